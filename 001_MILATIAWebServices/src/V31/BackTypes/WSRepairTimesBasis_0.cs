@@ -1,0 +1,3 @@
+namespace MILATIA.Web.Services.V31.BackTypes
+{
+}

@@ -1,0 +1,5 @@
+using System.Xml.Serialization;
+
+namespace MILATIA.Web.Services.V31.BackTypes
+{
+}

@@ -1,0 +1,20 @@
+namespace Lanvolia.Client.Custom
+{
+    using Infragistics.Win.UltraWinEditors;
+    using Lanvolia.Client;
+
+    /// <summary>
+    /// Picture box that is styled on creation, but only when a data module exists.
+    /// </summary>
+    public class LANVOLIAPictureBox : UltraPictureBox
+    {
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (MainApp.DataModule != null)
+            {
+                MainApp.DataModule.Functions.StyleManager.ApplyStyle(this);
+            }
+        }
+    }
+}

@@ -1,0 +1,165 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Lanvolia.Client.Globals;
+using LANVOLIA.Client.V2;
+
+namespace Lanvolia.Client.Dialogs {
+///////////////////////////////////////////////////////////////////////
+/// 
+///     Create KeyTab Dialog
+/// 
+///////////////////////////////////////////////////////////////////////
+
+  public class DlgCreateKeyTab : Lanvolia.Client.Custom.LANVOLIAForm {
+
+    private  System.ComponentModel.Container components;
+    /// <summary>
+    /// LID is the input. TabNr and Bez are the results the caller reads after OK; TabNr stays -1
+    /// otherwise.
+    /// </summary>
+    public decimal LID = MainApp.LID_POOL;
+    public decimal  TabNr = -1;
+    public string	Bez    = "";
+
+
+///////////////////////////////////////////////////////////////////////
+/// 
+///     Init / Dispose
+/// 
+///////////////////////////////////////////////////////////////////////
+
+    public DlgCreateKeyTab() {
+
+      InitializeComponent();
+	  }
+
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
+        if (components != null) {
+          components.Dispose();
+        }
+      }
+      base.Dispose(disposing);
+    }
+
+    #region Designer generated code
+
+    private Lanvolia.Client.Custom.LANVOLIALabel Lab_Bez;
+    private Lanvolia.Client.Custom.LANVOLIATextEditor Txt_Bez;
+    private Lanvolia.Client.Custom.LANVOLIAButton But_Create;
+		
+	private void InitializeComponent() {
+			Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+			this.Lab_Bez = new Lanvolia.Client.Custom.LANVOLIALabel();
+			this.Txt_Bez = new Lanvolia.Client.Custom.LANVOLIATextEditor();
+			this.But_Create = new Lanvolia.Client.Custom.LANVOLIAButton();
+			((System.ComponentModel.ISupportInitialize)(this.Txt_Bez)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// Lab_Bez
+			// 
+			appearance1.TextVAlignAsString = "Middle";
+			this.Lab_Bez.Appearance = appearance1;
+			this.Lab_Bez.Font = new System.Drawing.Font("Microsoft YaHei", 9F);
+			this.Lab_Bez.Location = new System.Drawing.Point(12, 12);
+			this.Lab_Bez.Name = "Lab_Bez";
+			this.Lab_Bez.Size = new System.Drawing.Size(100, 25);
+			this.Lab_Bez.TabIndex = 0;
+			this.Lab_Bez.Text = "Lab_Bez";
+			// 
+			// Txt_Bez
+			// 
+			this.Txt_Bez.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+			this.Txt_Bez.Font = new System.Drawing.Font("Microsoft YaHei", 9F);
+			this.Txt_Bez.Location = new System.Drawing.Point(118, 12);
+			this.Txt_Bez.MaxLength = 32;
+			this.Txt_Bez.Name = "Txt_Bez";
+			this.Txt_Bez.Size = new System.Drawing.Size(152, 25);
+			this.Txt_Bez.TabIndex = 1;
+			// 
+			// But_Create
+			// 
+			this.But_Create.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.But_Create.Font = new System.Drawing.Font("Microsoft YaHei", 9F);
+			this.But_Create.Location = new System.Drawing.Point(276, 12);
+			this.But_Create.Name = "But_Create";
+			this.But_Create.Size = new System.Drawing.Size(85, 25);
+			this.But_Create.TabIndex = 2;
+			this.But_Create.Text = "But_Create";
+			this.But_Create.Click += new System.EventHandler(this.But_Create_Click);
+			// 
+			// DlgCreateKeyTab
+			// 
+			this.AcceptButton = this.But_Create;
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.ClientSize = new System.Drawing.Size(371, 49);
+			this.Controls.Add(this.But_Create);
+			this.Controls.Add(this.Txt_Bez);
+			this.Controls.Add(this.Lab_Bez);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "DlgCreateKeyTab";
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = "DlgCreateKeyTab";
+			((System.ComponentModel.ISupportInitialize)(this.Txt_Bez)).EndInit();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+		}
+    #endregion
+
+
+///////////////////////////////////////////////////////////////////////
+/// 
+///     I18N
+/// 
+///////////////////////////////////////////////////////////////////////
+
+    protected override void Load_MSG() {
+
+      this.Text = MSG.Get(MSG_DLG.KEYTAB_CREATE);
+      Lab_Bez.Text = MSG.Get(MSG_LAB.BEZ);
+      But_Create.Text = MSG.Get(MSG_BUT.CREATE);
+
+      base.Load_MSG();
+
+    }
+
+   
+///////////////////////////////////////////////////////////////////////
+/// 
+///     Event Create KeyTab
+/// 
+///////////////////////////////////////////////////////////////////////
+
+  private void But_Create_Click(object sender, System.EventArgs e) {
+
+        // Trimmed in place, so the length check and the stored name both match what the box shows.
+        Txt_Bez.Text = Txt_Bez.Text.Trim();
+
+        if (Txt_Bez.Text.Length < MainApp.Min_Chars) {
+
+          MessageBox.Show(this,MSG.Get(MSG_ERR.ENTER_MIN_CHARS_CREATE),MSG.Get(MSG_DLG.ERROR),MessageBoxButtons.OK,MessageBoxIcon.Hand);
+          Txt_Bez.Focus();
+          return;
+
+        }
+
+        // Bez keeps the trimmed name, and TabNr keeps the number Create_Tab returns for it.
+        Bez = Txt_Bez.Text;
+
+        TabNr = Globals.Services.Krit.Create_Tab(LID,Bez);
+
+        // OK is reached only after Create_Tab returned, so an OK result always comes with a TabNr
+        // from the service.
+        DialogResult = System.Windows.Forms.DialogResult.OK;
+        Close();
+
+  }
+
+  }
+}

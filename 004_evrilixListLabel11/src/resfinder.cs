@@ -1,0 +1,4 @@
+/// <summary> 
+///    Wrapper class for satellite assembly loading.
+/// </summary>
+internal class resfinder { } 

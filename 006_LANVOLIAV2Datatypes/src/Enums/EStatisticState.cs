@@ -1,0 +1,21 @@
+namespace LANVOLIA.V2.Datatypes.Enums
+{
+    /// <summary>
+    /// Gibt an welche Statistik abgfragt werden soll
+    /// </summary>
+    public enum EStatisticState
+    {
+        /// <summary>
+        /// TraderStatistic
+        /// </summary>
+        TraderStatistic = 0,
+        /// <summary>
+        /// CustomerStatistic
+        /// </summary>
+        CustomerStatistic = 1,
+        /// <summary>
+        /// CustomerUserStatistic
+        /// </summary>
+        CustomerUserStatistic = 2
+    }
+}

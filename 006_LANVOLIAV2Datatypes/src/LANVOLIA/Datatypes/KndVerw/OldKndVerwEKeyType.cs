@@ -1,0 +1,17 @@
+using System;
+namespace LANVOLIA.Datatypes.KndVerw
+{
+    /// <summary>
+    /// Explicit values are fixed; do not renumber existing members.
+    /// </summary>
+    [Serializable]
+    public enum OldKndVerwEKeyType
+    {
+        TextBox = 0,
+        CheckBox = 1,
+        Password = 2,
+        Date = 3,
+        DynamicIntValue = 4,
+        DynamicIntValueParent = 5,
+    }
+}

@@ -1,0 +1,32 @@
+namespace LANVOLIA.V2.Datatypes.MasterData.Enums
+{
+  using LANVOLIA.V2.Datatypes.Intern;
+  using System;
+
+  /// <summary>
+  /// Gibt das Austauschformat der Stammdaten an.
+  /// </summary>
+  [Serializable]
+  public enum EDataFormat
+  {
+    /// <summary>
+    /// Austauschformat V2.2 
+    /// </summary>
+    TAF_2_2 = 0,
+
+    /// <summary>
+    ///  Austauschformat V2.2A
+    /// </summary>
+    TAF_2_2A = 1,
+
+    /// <summary>
+    ///  Austauschformat V2.4
+    /// </summary>
+    TAF_2_4 = 2,
+
+    /// <summary>
+    ///  Austauschformat V2.4M
+    /// </summary>
+    TAF_2_4M = 3,
+  }
+}

@@ -1,0 +1,15 @@
+using WebServiceCommon.Classes.Request;
+
+namespace LANVOLIA.V2.Datatypes.Request.TmIDSwitchDate
+{
+    public class GetTmIDSwitchDateRequest : RequestData
+	{
+		#region Constructors
+
+		public GetTmIDSwitchDateRequest()
+		{
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,11 @@
+namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums
+{
+   /// <summary>
+   /// Not marked Serializable, unlike the other enums here.
+   /// </summary>
+   public enum EModuleMode
+   {
+      ModuleMainMode,
+      ModuleSubMode
+   }
+}

@@ -1,0 +1,15 @@
+using System;
+using WebServiceCommon.Classes.Request;
+using MILATIA.Xml;
+
+namespace LANVOLIA.KndVerw.V3.Datatypes.Request.Customer.GetLANVOLIAUsers
+{
+    /// <summary>
+    /// Request with no fields of its own for the user list.
+    /// </summary>
+    [Serializable]
+    public class GetLANVOLIAUsersRequest_V1 : RequestData
+    {
+     
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using Newtonsoft.Json;
+using System.Xml.Serialization;
+
+namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Customer.SetCustomerUserStatistic
+{
+    /// <summary>
+    /// Antwortdatentyp, der für eine Anfrage mit <see cref="Request.Customer.SetCustomerUserStatistic.SetCustomerUserStatistic_V1"/> zurückgegeben wird.
+    /// </summary>
+    [Serializable()]
+    public class SetCustomerUserStatistic_V1
+    {
+        /// <summary>
+        /// Gibt an, ob die Funktion erfolgreich abgearbeitet wurde
+        /// </summary>        
+        public Boolean Success { get; set; }
+    }
+}
