@@ -1,4 +1,0 @@
-/// <summary> 
-///    Wrapper class for satellite assembly loading.
-/// </summary>
-internal class resfinder { } 
