@@ -43,6 +43,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         public event InitializeRowEventHandler InitializeRow;
 
+        /// <summary>Raised before a column's filter list drops down (the stand-in has no filter drop-down of its own).</summary>
+        public event BeforeRowFilterDropDownEventHandler BeforeRowFilterDropDown;
+
         public UltraGridLayout DisplayLayout
         {
             get { return layout; }
@@ -212,6 +215,14 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        protected virtual void OnBeforeRowFilterDropDown(BeforeRowFilterDropDownEventArgs e)
+        {
+            if (BeforeRowFilterDropDown != null)
+            {
+                BeforeRowFilterDropDown(this, e);
+            }
+        }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
@@ -268,7 +279,7 @@ namespace Infragistics.Win.UltraWinGrid
             OnRowsChanged();
         }
 
-        internal void SetRowSelected(UltraGridRow row, bool value)
+        internal virtual void SetRowSelected(UltraGridRow row, bool value)
         {
             if (value)
             {
@@ -428,6 +439,11 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>Called when the rows were (re)built from the data source.</summary>
+        internal virtual void OnDataBound()
+        {
+        }
+
         internal virtual void RaiseAfterCellUpdate(UltraGridCell cell)
         {
         }
@@ -567,6 +583,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (list == null)
             {
                 OnRowsChanged();
+                OnDataBound();
                 EnsureView();
                 return;
             }
@@ -602,6 +619,7 @@ namespace Infragistics.Win.UltraWinGrid
             FireInitializeRows(newRows, false);
             SortRows();
             Hook();
+            OnDataBound();
             viewDirty = true;
             EnsureView();
         }
@@ -657,6 +675,7 @@ namespace Infragistics.Win.UltraWinGrid
             Version++;
             FireInitializeRows(initializeAll ? newRows : added, initializeAll);
             SortRows();
+            OnDataBound();
         }
 
         private void FireInitializeRows(IEnumerable<UltraGridRow> toInit, bool reInitialize)

@@ -1,0 +1,169 @@
+// Stand-in for the third-party Infragistics WinForms suite, built on System.Windows.Forms with only the members the code uses.
+namespace Infragistics.Win.UltraWinGrid
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// The DataGridView an UltraGrid shows its rows in. Mouse, keyboard and drag input is handed to
+    /// the grid control itself, whose OnXxx methods then let this view do its own processing.
+    /// </summary>
+    internal class GridView : DataGridView
+    {
+        private readonly UltraGrid owner;
+        private Point downPoint;
+        private bool dragArmed;
+
+        public GridView(UltraGrid owner)
+        {
+            this.owner = owner;
+            VirtualMode = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            AllowUserToResizeRows = false;
+            AllowUserToOrderColumns = false;
+            RowHeadersVisible = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            BackgroundColor = SystemColors.Window;
+            BorderStyle = BorderStyle.None;
+            Dock = DockStyle.Fill;
+        }
+
+        internal void BaseKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+        }
+
+        internal void BaseMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            owner.ForwardKeyDown(e);
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            owner.ForwardKeyUp(e);
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            // Enter outside edit mode is a key for the grid (IG does not move down on Enter).
+            if ((keyData & Keys.KeyCode) == Keys.Enter && !IsCurrentCellInEditMode)
+            {
+                var e = new KeyEventArgs(keyData);
+                owner.ForwardKeyDown(e);
+                return true;
+            }
+
+            return base.ProcessDialogKey(keyData);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            downPoint = e.Location;
+            var hit = HitTest(e.X, e.Y);
+            dragArmed = e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.Cell;
+            owner.ForwardMouse(MouseKind.Down, e, this);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            dragArmed = false;
+            owner.ForwardMouse(MouseKind.Up, e, this);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            if (dragArmed && (e.Button & MouseButtons.Left) != 0)
+            {
+                var size = SystemInformation.DragSize;
+                if (Math.Abs(e.X - downPoint.X) > size.Width || Math.Abs(e.Y - downPoint.Y) > size.Height)
+                {
+                    dragArmed = false;
+                    if (owner.RaiseSelectionDrag(downPoint))
+                    {
+                        return;
+                    }
+                }
+            }
+
+            base.OnMouseMove(e);
+            owner.ForwardMouse(MouseKind.Move, e, this);
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            owner.ForwardMouse(MouseKind.Wheel, e, this);
+        }
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            owner.ForwardEvent(MouseKind.Enter, e);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            owner.ForwardEvent(MouseKind.Leave, e);
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            owner.ForwardEvent(MouseKind.Click, e);
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            owner.ForwardEvent(MouseKind.DoubleClick, e);
+        }
+
+        protected override void OnDragEnter(DragEventArgs e)
+        {
+            base.OnDragEnter(e);
+            owner.ForwardDrag(MouseKind.Enter, e);
+        }
+
+        protected override void OnDragOver(DragEventArgs e)
+        {
+            base.OnDragOver(e);
+            owner.ForwardDrag(MouseKind.Move, e);
+        }
+
+        protected override void OnDragDrop(DragEventArgs e)
+        {
+            base.OnDragDrop(e);
+            owner.ForwardDrag(MouseKind.Up, e);
+        }
+
+        protected override void OnDragLeave(EventArgs e)
+        {
+            base.OnDragLeave(e);
+            owner.ForwardEvent(MouseKind.DragLeave, e);
+        }
+
+        internal enum MouseKind
+        {
+            Down,
+            Up,
+            Move,
+            Wheel,
+            Enter,
+            Leave,
+            Click,
+            DoubleClick,
+            DragLeave,
+        }
+    }
+}

@@ -1,0 +1,1206 @@
+// Stand-in for the third-party Infragistics WinForms suite, built on System.Windows.Forms with only the members the code uses.
+namespace Infragistics.Win.UltraWinGrid
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Linq;
+    using System.Windows.Forms;
+    using Appearance = Infragistics.Win.Appearance;
+
+    /// <summary>
+    /// The grid control. It shows the rows of UltraGridBase in an inner DataGridView (virtual
+    /// mode) and raises the grid's events; mouse, keyboard and drag input arrive on this control.
+    /// </summary>
+    public class UltraGrid : UltraGridBase
+    {
+        private readonly GridView view;
+        private readonly Label caption;
+        private List<UltraGridColumn> shown = new List<UltraGridColumn>();
+        private List<UltraGridRow> shownRows = new List<UltraGridRow>();
+        private string shownSignature;
+        private bool syncing;
+        private Control editingControl;
+        private UltraGridCell editingCell;
+        private bool keyFromView;
+        private bool wheelFromView;
+
+        public UltraGrid()
+        {
+            view = new GridView(this);
+            caption = new Label { Dock = DockStyle.Top, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleCenter, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
+            Controls.Add(view);
+            Controls.Add(caption);
+            Size = new Size(150, 100);
+
+            view.CellValueNeeded += OnCellValueNeeded;
+            view.CellValuePushed += OnCellValuePushed;
+            view.CellFormatting += OnCellFormatting;
+            view.CellBeginEdit += OnCellBeginEdit;
+            view.CellEndEdit += OnCellEndEdit;
+            view.EditingControlShowing += OnEditingControlShowing;
+            view.CurrentCellDirtyStateChanged += OnCurrentCellDirtyStateChanged;
+            view.CurrentCellChanged += OnCurrentCellChanged;
+            view.SelectionChanged += OnViewSelectionChanged;
+            view.CellContentClick += OnCellContentClick;
+            view.CellDoubleClick += OnCellDoubleClick;
+            view.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
+            view.CellToolTipTextNeeded += OnCellToolTipTextNeeded;
+            view.CellMouseEnter += (s, e) => RaiseElementEvent(e.RowIndex, e.ColumnIndex, true);
+            view.CellMouseLeave += (s, e) => RaiseElementEvent(e.RowIndex, e.ColumnIndex, false);
+            view.DataError += (s, e) => { e.ThrowException = false; };
+            view.Leave += OnViewLeave;
+        }
+
+        public event AfterSelectChangeEventHandler AfterSelectChange;
+
+        public event BeforeSelectChangeEventHandler BeforeSelectChange;
+
+        public event DoubleClickRowEventHandler DoubleClickRow;
+
+        public event CancelEventHandler SelectionDrag;
+
+        public event CellEventHandler AfterCellUpdate;
+
+        public event CellEventHandler CellChange;
+
+        public event CellEventHandler AfterCellListCloseUp;
+
+        public event CellEventHandler ClickCellButton;
+
+        public event RowEventHandler AfterRowUpdate;
+
+        public event CellDataErrorEventHandler CellDataError;
+
+        public event AfterRowFilterChangedEventHandler AfterRowFilterChanged;
+
+        public event BeforeRowFilterChangedEventHandler BeforeRowFilterChanged;
+
+        public event BandEventHandler AfterSortChange;
+
+        public event UIElementEventHandler MouseEnterElement;
+
+        public event UIElementEventHandler MouseLeaveElement;
+
+        public override bool AllowDrop
+        {
+            get { return base.AllowDrop; }
+            set { base.AllowDrop = value; view.AllowDrop = value; }
+        }
+
+        internal override bool IsInEditMode
+        {
+            get { return view.IsCurrentCellInEditMode; }
+        }
+
+        public override bool PerformAction(UltraGridAction action, bool shift, bool control)
+        {
+            switch (action)
+            {
+                case UltraGridAction.ExitEditMode:
+                    if (!view.IsCurrentCellInEditMode)
+                    {
+                        return false;
+                    }
+
+                    return view.EndEdit();
+                case UltraGridAction.EnterEditMode:
+                case UltraGridAction.EditCell:
+                case UltraGridAction.EnterEditModeAndDropdown:
+                    EnsureView();
+                    if (ActiveCell == null || !ActiveCell.CanEdit)
+                    {
+                        return false;
+                    }
+
+                    SyncActiveToView();
+                    return view.CurrentCell != null && view.BeginEdit(true);
+                case UltraGridAction.UndoCell:
+                    return view.CancelEdit();
+                case UltraGridAction.ToggleCheckRow:
+                case UltraGridAction.ToggleRowSel:
+                    if (ActiveRow == null)
+                    {
+                        return false;
+                    }
+
+                    ActiveRow.Selected = !ActiveRow.Selected;
+                    return true;
+                case UltraGridAction.ToggleDropdown:
+                    if (ActiveCell == null)
+                    {
+                        return false;
+                    }
+
+                    ActiveCell.DroppedDown = !ActiveCell.DroppedDown;
+                    return true;
+            }
+
+            return base.PerformAction(action, shift, control);
+        }
+
+        protected virtual void OnAfterSelectChange(AfterSelectChangeEventArgs e)
+        {
+            if (AfterSelectChange != null)
+            {
+                AfterSelectChange(this, e);
+            }
+        }
+
+        protected virtual void OnBeforeSelectChange(BeforeSelectChangeEventArgs e)
+        {
+            if (BeforeSelectChange != null)
+            {
+                BeforeSelectChange(this, e);
+            }
+        }
+
+        protected virtual void OnDoubleClickRow(DoubleClickRowEventArgs e)
+        {
+            if (DoubleClickRow != null)
+            {
+                DoubleClickRow(this, e);
+            }
+        }
+
+        protected virtual void OnSelectionDrag(CancelEventArgs e)
+        {
+            if (SelectionDrag != null)
+            {
+                SelectionDrag(this, e);
+            }
+        }
+
+        protected virtual void OnAfterCellUpdate(CellEventArgs e)
+        {
+            if (AfterCellUpdate != null)
+            {
+                AfterCellUpdate(this, e);
+            }
+        }
+
+        protected virtual void OnCellChange(CellEventArgs e)
+        {
+            if (CellChange != null)
+            {
+                CellChange(this, e);
+            }
+        }
+
+        protected virtual void OnAfterCellListCloseUp(CellEventArgs e)
+        {
+            if (AfterCellListCloseUp != null)
+            {
+                AfterCellListCloseUp(this, e);
+            }
+        }
+
+        protected virtual void OnClickCellButton(CellEventArgs e)
+        {
+            if (ClickCellButton != null)
+            {
+                ClickCellButton(this, e);
+            }
+        }
+
+        protected virtual void OnAfterRowUpdate(RowEventArgs e)
+        {
+            if (AfterRowUpdate != null)
+            {
+                AfterRowUpdate(this, e);
+            }
+        }
+
+        protected virtual void OnCellDataError(CellDataErrorEventArgs e)
+        {
+            if (CellDataError != null)
+            {
+                CellDataError(this, e);
+            }
+        }
+
+        protected virtual void OnAfterRowFilterChanged(AfterRowFilterChangedEventArgs e)
+        {
+            if (AfterRowFilterChanged != null)
+            {
+                AfterRowFilterChanged(this, e);
+            }
+        }
+
+        protected virtual void OnBeforeRowFilterChanged(BeforeRowFilterChangedEventArgs e)
+        {
+            if (BeforeRowFilterChanged != null)
+            {
+                BeforeRowFilterChanged(this, e);
+            }
+        }
+
+        protected virtual void OnAfterSortChange(BandEventArgs e)
+        {
+            if (AfterSortChange != null)
+            {
+                AfterSortChange(this, e);
+            }
+        }
+
+        protected virtual void OnAfterCellActivate()
+        {
+        }
+
+        protected virtual void OnBeforeCellActivate(CancelableCellEventArgs e)
+        {
+        }
+
+        protected virtual void OnAfterExitEditMode()
+        {
+        }
+
+        protected virtual void OnMouseEnterElement(UIElementEventArgs e)
+        {
+            if (MouseEnterElement != null)
+            {
+                MouseEnterElement(this, e);
+            }
+        }
+
+        protected virtual void OnMouseLeaveElement(UIElementEventArgs e)
+        {
+            if (MouseLeaveElement != null)
+            {
+                MouseLeaveElement(this, e);
+            }
+        }
+
+        /// <summary>The grid handles its keys after the KeyDown event (unless a handler set Handled).</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            bool enterOutsideEdit = e.KeyCode == Keys.Enter && !view.IsCurrentCellInEditMode;
+            if (!e.Handled && !enterOutsideEdit)
+            {
+                view.BaseKeyDown(e);
+            }
+        }
+
+        /// <summary>The grid scrolls after the MouseWheel event.</summary>
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            view.BaseMouseWheel(new MouseEventArgs(e.Button, e.Clicks, e.X - view.Left, e.Y - view.Top, e.Delta));
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            view.Focus();
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            UpdateCaption();
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            caption.Font = Font;
+        }
+
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            view.ContextMenuStrip = ContextMenuStrip;
+        }
+
+        protected override void OnContextMenuChanged(EventArgs e)
+        {
+            base.OnContextMenuChanged(e);
+            view.ContextMenu = ContextMenu;
+        }
+
+        internal void ForwardKeyDown(KeyEventArgs e)
+        {
+            OnKeyDown(e);
+        }
+
+        internal void ForwardKeyUp(KeyEventArgs e)
+        {
+            OnKeyUp(e);
+        }
+
+        internal void ForwardMouse(GridView.MouseKind kind, MouseEventArgs e, Control from)
+        {
+            var p = PointToClient(from.PointToScreen(e.Location));
+            var args = new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
+            switch (kind)
+            {
+                case GridView.MouseKind.Down:
+                    OnMouseDown(args);
+                    break;
+                case GridView.MouseKind.Up:
+                    OnMouseUp(args);
+                    break;
+                case GridView.MouseKind.Move:
+                    OnMouseMove(args);
+                    break;
+                case GridView.MouseKind.Wheel:
+                    OnMouseWheel(args);
+                    break;
+            }
+        }
+
+        internal void ForwardEvent(GridView.MouseKind kind, EventArgs e)
+        {
+            switch (kind)
+            {
+                case GridView.MouseKind.Enter:
+                    OnMouseEnter(e);
+                    break;
+                case GridView.MouseKind.Leave:
+                    OnMouseLeave(e);
+                    break;
+                case GridView.MouseKind.Click:
+                    OnClick(e);
+                    break;
+                case GridView.MouseKind.DoubleClick:
+                    OnDoubleClick(e);
+                    break;
+                case GridView.MouseKind.DragLeave:
+                    OnDragLeave(e);
+                    break;
+            }
+        }
+
+        internal void ForwardDrag(GridView.MouseKind kind, DragEventArgs e)
+        {
+            switch (kind)
+            {
+                case GridView.MouseKind.Enter:
+                    OnDragEnter(e);
+                    break;
+                case GridView.MouseKind.Move:
+                    OnDragOver(e);
+                    break;
+                case GridView.MouseKind.Up:
+                    OnDragDrop(e);
+                    break;
+            }
+        }
+
+        /// <summary>Raises SelectionDrag when the user drags from a selected row; true when a handler took it.</summary>
+        internal bool RaiseSelectionDrag(Point viewPoint)
+        {
+            var hit = view.HitTest(viewPoint.X, viewPoint.Y);
+            var row = RowAt(hit.RowIndex);
+            if (row == null || !row.Selected)
+            {
+                return false;
+            }
+
+            var e = new CancelEventArgs();
+            OnSelectionDrag(e);
+            return !e.Cancel && SelectionDrag != null;
+        }
+
+        internal override void RaiseAfterCellUpdate(UltraGridCell cell)
+        {
+            OnAfterCellUpdate(new CellEventArgs(cell));
+        }
+
+        internal override void RaiseAfterRowUpdate(UltraGridRow row)
+        {
+            OnAfterRowUpdate(new RowEventArgs(row));
+        }
+
+        internal override void RaiseBeforeCellActivate(CancelableCellEventArgs e)
+        {
+            OnBeforeCellActivate(e);
+        }
+
+        internal override void RaiseAfterCellActivate()
+        {
+            OnAfterCellActivate();
+        }
+
+        internal override void OnSelectedRowsChanged()
+        {
+            if (!syncing && IsHandleCreated)
+            {
+                SyncSelectionToView();
+            }
+        }
+
+        internal override void InvalidateView()
+        {
+            view.Invalidate();
+        }
+
+        internal override string GetEditText()
+        {
+            if (!view.IsCurrentCellInEditMode || view.CurrentCell == null)
+            {
+                return null;
+            }
+
+            object v = view.CurrentCell.EditedFormattedValue;
+            return v == null ? string.Empty : v.ToString();
+        }
+
+        internal override TextBox GetEditTextBox(UltraGridCell cell)
+        {
+            return cell == editingCell ? editingControl as TextBox : null;
+        }
+
+        internal override bool IsCellDroppedDown()
+        {
+            var combo = editingControl as ComboBox;
+            return combo != null && combo.DroppedDown;
+        }
+
+        internal override void SetCellDroppedDown(UltraGridCell cell, bool value)
+        {
+            if (cell != ActiveCell || cell.ValueList == null || !IsHandleCreated)
+            {
+                return;
+            }
+
+            BeginInvoke(new MethodInvoker(() =>
+            {
+                if (value && !view.IsCurrentCellInEditMode && cell.CanEdit)
+                {
+                    view.BeginEdit(false);
+                }
+
+                var combo = editingControl as ComboBox;
+                if (combo != null)
+                {
+                    combo.DroppedDown = value;
+                }
+            }));
+        }
+
+        internal override void ScrollRowIntoView(UltraGridRow row)
+        {
+            EnsureView();
+            int i = shownRows.IndexOf(row);
+            if (i >= 0 && i < view.RowCount && !view.Rows[i].Displayed)
+            {
+                try
+                {
+                    view.FirstDisplayedScrollingRowIndex = i;
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
+        }
+
+        internal override void ScrollRows(RowScrollAction action)
+        {
+            EnsureView();
+            if (view.RowCount == 0)
+            {
+                return;
+            }
+
+            try
+            {
+                if (action == RowScrollAction.First || action == RowScrollAction.Top)
+                {
+                    view.FirstDisplayedScrollingRowIndex = 0;
+                }
+                else if (action == RowScrollAction.Last || action == RowScrollAction.Bottom)
+                {
+                    view.FirstDisplayedScrollingRowIndex = view.RowCount - 1;
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+
+        internal override void ScrollColumns(ColScrollAction action)
+        {
+            if (action == ColScrollAction.LeftEdge || action == ColScrollAction.First)
+            {
+                view.HorizontalScrollingOffset = 0;
+            }
+        }
+
+        internal override UIElement HitTest(UIElement gridElement, Point point)
+        {
+            EnsureView();
+            var hit = view.HitTest(point.X - view.Left, point.Y - view.Top);
+            switch (hit.Type)
+            {
+                case DataGridViewHitTestType.Cell:
+                case DataGridViewHitTestType.RowHeader:
+                    var row = RowAt(hit.RowIndex);
+                    if (row == null)
+                    {
+                        return null;
+                    }
+
+                    var column = hit.Type == DataGridViewHitTestType.Cell ? ColumnAt(hit.ColumnIndex) : null;
+                    var rect = view.GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false);
+                    rect.Offset(view.Left, view.Top);
+                    return new CellUIElement(gridElement, row, column, rect);
+                case DataGridViewHitTestType.ColumnHeader:
+                    var header = view.GetCellDisplayRectangle(hit.ColumnIndex, -1, false);
+                    header.Offset(view.Left, view.Top);
+                    return new CellUIElement(gridElement, null, ColumnAt(hit.ColumnIndex), header);
+            }
+
+            return null;
+        }
+
+        /// <summary>Brings the view up to date: columns in display order, the shown rows, selection and the active row.</summary>
+        internal override void RefreshView()
+        {
+            syncing = true;
+            try
+            {
+                var band = DisplayLayout.Bands[0];
+                var columns = band.Columns.InDisplayOrder().Where(c => !c.Hidden).ToList();
+                string signature = string.Join("|", columns.Select(c => c.Key + ":" + KindOf(c, null)).ToArray());
+                if (signature != shownSignature)
+                {
+                    if (view.IsCurrentCellInEditMode)
+                    {
+                        view.CancelEdit();
+                    }
+
+                    view.RowCount = 0;
+                    view.Columns.Clear();
+                    foreach (var c in columns)
+                    {
+                        view.Columns.Add(CreateViewColumn(c));
+                    }
+
+                    shownSignature = signature;
+                }
+
+                shown = columns;
+                for (int i = 0; i < columns.Count; i++)
+                {
+                    var c = columns[i];
+                    var vc = view.Columns[i];
+                    vc.HeaderText = c.Header.Caption;
+                    vc.Width = c.Width;
+                    vc.MinimumWidth = Math.Max(2, c.MinWidth);
+                    vc.HeaderCell.SortGlyphDirection = c.SortIndicator == SortIndicator.Ascending ? SortOrder.Ascending : c.SortIndicator == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
+                    var combo = vc as DataGridViewComboBoxColumn;
+                    if (combo != null)
+                    {
+                        combo.Items.Clear();
+                        if (c.ValueList != null)
+                        {
+                            combo.Items.AddRange(c.ValueList.GetTexts());
+                        }
+                    }
+
+                    bool fill = AutoFitStyle == AutoFitStyle.ResizeAllColumns || (AutoFitStyle == AutoFitStyle.ExtendLastColumn && i == columns.Count - 1);
+                    vc.AutoSizeMode = fill ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
+                }
+
+                shownRows = new List<UltraGridRow>(Rows.VisibleRows());
+                int count = columns.Count == 0 ? 0 : shownRows.Count;
+                if (view.RowCount != count)
+                {
+                    view.RowCount = count;
+                }
+
+                ApplyCellValueLists(columns);
+                view.ColumnHeadersVisible = band.ColHeadersVisible;
+                view.RowHeadersVisible = DisplayLayout.Override.RowSelectors == DefaultableBoolean.True;
+                var selectType = DisplayLayout.Override.SelectTypeRow;
+                view.MultiSelect = selectType == SelectType.Default || selectType == SelectType.Extended || selectType == SelectType.ExtendedAutoDrag;
+                view.ReadOnly = false;
+                UpdateCaption();
+                SyncActiveToView();
+                SyncSelectionToView();
+                view.Invalidate();
+            }
+            finally
+            {
+                syncing = false;
+            }
+        }
+
+        internal override void SyncActiveToView()
+        {
+            if (!IsHandleCreated)
+            {
+                return;
+            }
+
+            EnsureView();
+            bool was = syncing;
+            syncing = true;
+            try
+            {
+                int r = ActiveRow == null ? -1 : shownRows.IndexOf(ActiveRow);
+                if (r < 0 || r >= view.RowCount || view.ColumnCount == 0)
+                {
+                    if (view.CurrentCell != null && ActiveRow == null)
+                    {
+                        view.CurrentCell = null;
+                    }
+
+                    return;
+                }
+
+                int c = ActiveCell != null ? shown.IndexOf(ActiveCell.Column) : -1;
+                if (c < 0)
+                {
+                    c = view.CurrentCell != null ? view.CurrentCell.ColumnIndex : 0;
+                }
+
+                if (view.CurrentCell == null || view.CurrentCell.RowIndex != r || view.CurrentCell.ColumnIndex != c)
+                {
+                    view.CurrentCell = view[c, r];
+                    SyncSelectionToView();
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            finally
+            {
+                syncing = was;
+            }
+        }
+
+        private void SyncSelectionToView()
+        {
+            bool was = syncing;
+            syncing = true;
+            try
+            {
+                view.ClearSelection();
+                foreach (var row in Selected.Rows)
+                {
+                    int i = shownRows.IndexOf(row);
+                    if (i >= 0 && i < view.RowCount)
+                    {
+                        view.Rows[i].Selected = true;
+                    }
+                }
+            }
+            finally
+            {
+                syncing = was;
+            }
+        }
+
+        private void UpdateCaption()
+        {
+            caption.Text = Text;
+            caption.Visible = CaptionVisible == DefaultableBoolean.True || (CaptionVisible == DefaultableBoolean.Default && !string.IsNullOrEmpty(Text));
+        }
+
+        private UltraGridRow RowAt(int index)
+        {
+            return index >= 0 && index < shownRows.Count ? shownRows[index] : null;
+        }
+
+        private UltraGridColumn ColumnAt(int index)
+        {
+            return index >= 0 && index < shown.Count ? shown[index] : null;
+        }
+
+        private UltraGridCell CellAt(int row, int column)
+        {
+            var r = RowAt(row);
+            var c = ColumnAt(column);
+            return r != null && c != null ? r.Cells[c] : null;
+        }
+
+        /// <summary>How a column (or one cell of it) is shown: text, check box, button, picture or drop-down.</summary>
+        private static string KindOf(UltraGridColumn column, UltraGridCell cell)
+        {
+            var style = cell != null ? cell.Style : column.Style;
+            var list = cell != null ? cell.ValueList : column.ValueList;
+            if (style == ColumnStyle.Button || style == ColumnStyle.EditButton)
+            {
+                return "button";
+            }
+
+            if (list != null || style == ColumnStyle.DropDownList || style == ColumnStyle.DropDown || style == ColumnStyle.DropDownValidate)
+            {
+                return "list";
+            }
+
+            if (style == ColumnStyle.CheckBox || style == ColumnStyle.CheckBoxWithoutCaption || style == ColumnStyle.TriStateCheckBox
+                || (style == ColumnStyle.Default && (column.DataType == typeof(bool) || column.DataType == typeof(bool?))))
+            {
+                return "check";
+            }
+
+            if (typeof(Image).IsAssignableFrom(column.DataType))
+            {
+                return "image";
+            }
+
+            return "text";
+        }
+
+        private static DataGridViewColumn CreateViewColumn(UltraGridColumn c)
+        {
+            DataGridViewColumn vc;
+            switch (KindOf(c, null))
+            {
+                case "button":
+                    vc = new DataGridViewButtonColumn();
+                    break;
+                case "list":
+                    vc = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton, FlatStyle = FlatStyle.Flat };
+                    break;
+                case "check":
+                    vc = new DataGridViewCheckBoxColumn();
+                    vc.ValueType = typeof(bool);
+                    break;
+                case "image":
+                    vc = new DataGridViewImageColumn();
+                    vc.DefaultCellStyle.NullValue = null;
+                    vc.ReadOnly = true;
+                    break;
+                default:
+                    vc = new DataGridViewTextBoxColumn();
+                    vc.ValueType = typeof(string);
+                    break;
+            }
+
+            vc.Name = c.Key;
+            vc.SortMode = DataGridViewColumnSortMode.Programmatic;
+            vc.Tag = c;
+            return vc;
+        }
+
+        /// <summary>Cells with a value list of their own get a drop-down cell with that list's texts.</summary>
+        private void ApplyCellValueLists(List<UltraGridColumn> columns)
+        {
+            if (shownRows.Count > 2000)
+            {
+                return;
+            }
+
+            for (int r = 0; r < view.RowCount; r++)
+            {
+                for (int c = 0; c < columns.Count; c++)
+                {
+                    var cell = shownRows[r].Cells[columns[c]];
+                    bool own = cell.ValueList != columns[c].ValueList && cell.ValueList != null;
+                    var current = view.Rows[r].Cells[c];
+                    if (own)
+                    {
+                        var combo = current as DataGridViewComboBoxCell;
+                        if (combo == null)
+                        {
+                            combo = new DataGridViewComboBoxCell { DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton, FlatStyle = FlatStyle.Flat };
+                            view.Rows[r].Cells[c] = combo;
+                        }
+
+                        combo.Items.Clear();
+                        combo.Items.AddRange(cell.ValueList.GetTexts());
+                    }
+                    else if (current is DataGridViewComboBoxCell && !(view.Columns[c] is DataGridViewComboBoxColumn))
+                    {
+                        view.Rows[r].Cells[c] = (DataGridViewCell)view.Columns[c].CellTemplate.Clone();
+                    }
+                }
+            }
+        }
+
+        private void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null)
+            {
+                return;
+            }
+
+            var vc = view.Columns[e.ColumnIndex];
+            object value = cell.Value;
+            if (vc is DataGridViewCheckBoxColumn && !(view.Rows[e.RowIndex].Cells[e.ColumnIndex] is DataGridViewComboBoxCell))
+            {
+                bool b = false;
+                try
+                {
+                    b = value != null && !(value is DBNull) && Convert.ToBoolean(value);
+                }
+                catch (Exception)
+                {
+                }
+
+                e.Value = b;
+            }
+            else if (vc is DataGridViewImageColumn)
+            {
+                e.Value = value as Image ?? cell.Appearance.Image as Image;
+            }
+            else
+            {
+                e.Value = cell.Text;
+            }
+        }
+
+        private void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null || !cell.CanEdit)
+            {
+                return;
+            }
+
+            object newValue;
+            try
+            {
+                newValue = ParseInput(cell, e.Value);
+            }
+            catch (Exception)
+            {
+                var args = new CellDataErrorEventArgs(false);
+                OnCellDataError(args);
+                return;
+            }
+
+            if (!ValueList.ValuesEqual(cell.Value, newValue) || ((cell.Value == null || cell.Value is DBNull) != (newValue == null)))
+            {
+                SetCellValue(cell, newValue, true);
+            }
+        }
+
+        /// <summary>Turns what the user entered into a value of the column's type (value list texts map to their data values).</summary>
+        private static object ParseInput(UltraGridCell cell, object input)
+        {
+            var list = cell.ValueList;
+            if (list != null && input is string)
+            {
+                bool found;
+                object v = list.GetDataValue((string)input, out found);
+                if (found)
+                {
+                    return v;
+                }
+
+                if (cell.Style == ColumnStyle.DropDownList)
+                {
+                    return cell.Value;
+                }
+            }
+
+            Type type = cell.Column.DataType;
+            if (input is string && ((string)input).Length == 0 && type != typeof(string))
+            {
+                return null;
+            }
+
+            return UltraGridRow.ConvertTo(input, type);
+        }
+
+        private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null)
+            {
+                return;
+            }
+
+            var style = e.CellStyle;
+            var o = DisplayLayout.Override;
+            Apply(o.RowAppearance, style);
+            Apply(o.CellAppearance, style);
+            if (cell.Column.HasCellAppearance)
+            {
+                Apply(cell.Column.CellAppearance, style);
+            }
+
+            if (cell.Row.HasAppearance)
+            {
+                Apply(cell.Row.Appearance, style);
+            }
+
+            if (cell.HasAppearance)
+            {
+                Apply(cell.Appearance, style);
+            }
+
+            if (cell.ResolvedActivation == Activation.Disabled || (cell.Row.IsFilteredOut && o.RowFilterAction == RowFilterAction.AppearancesOnly))
+            {
+                style.ForeColor = SystemColors.GrayText;
+            }
+
+            var box = cell.EditorComponent as TextBox;
+            if (box != null && box.PasswordChar != '\0' && e.Value is string)
+            {
+                e.Value = new string(box.PasswordChar, ((string)e.Value).Length);
+                e.FormattingApplied = true;
+            }
+        }
+
+        private void Apply(Appearance appearance, DataGridViewCellStyle style)
+        {
+            if (appearance != null)
+            {
+                appearance.ApplyTo(style, Font);
+            }
+        }
+
+        private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null || !cell.CanEdit)
+            {
+                e.Cancel = true;
+                return;
+            }
+
+            cell.BeginEdit();
+            editingCell = cell;
+        }
+
+        private void OnCellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (editingControl != null)
+            {
+                editingControl.TextChanged -= OnEditTextChanged;
+                var combo = editingControl as ComboBox;
+                if (combo != null)
+                {
+                    combo.DropDownClosed -= OnEditDropDownClosed;
+                }
+            }
+
+            var cell = editingCell;
+            editingControl = null;
+            editingCell = null;
+            if (cell != null)
+            {
+                cell.EndEdit();
+                OnAfterExitEditMode();
+            }
+        }
+
+        private void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            editingControl = e.Control;
+            var cell = editingCell;
+            var box = e.Control as TextBox;
+            if (box != null && cell != null)
+            {
+                box.MaxLength = cell.Column.MaxLength > 0 ? cell.Column.MaxLength : 32767;
+                var editor = cell.EditorComponent as TextBox;
+                box.PasswordChar = editor != null ? editor.PasswordChar : '\0';
+            }
+
+            var combo = e.Control as ComboBox;
+            if (combo != null)
+            {
+                combo.DropDownStyle = cell != null && cell.Style == ColumnStyle.DropDown ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+                combo.DropDownClosed += OnEditDropDownClosed;
+            }
+
+            e.Control.TextChanged += OnEditTextChanged;
+        }
+
+        private void OnEditTextChanged(object sender, EventArgs e)
+        {
+            if (editingCell != null && !syncing)
+            {
+                OnCellChange(new CellEventArgs(editingCell));
+            }
+        }
+
+        private void OnEditDropDownClosed(object sender, EventArgs e)
+        {
+            if (editingCell != null)
+            {
+                view.NotifyCurrentCellDirty(true);
+                OnAfterCellListCloseUp(new CellEventArgs(editingCell));
+            }
+        }
+
+        private void OnCurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            // A check box changes at once: CellChange, then the value is committed.
+            if (view.IsCurrentCellDirty && view.CurrentCell is DataGridViewCheckBoxCell && editingCell != null)
+            {
+                OnCellChange(new CellEventArgs(editingCell));
+                view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            }
+        }
+
+        private void OnCurrentCellChanged(object sender, EventArgs e)
+        {
+            if (syncing)
+            {
+                return;
+            }
+
+            var current = view.CurrentCell;
+            if (current == null)
+            {
+                return;
+            }
+
+            var cell = CellAt(current.RowIndex, current.ColumnIndex);
+            if (cell == null)
+            {
+                return;
+            }
+
+            SetActiveRow(cell.Row, true);
+            if (cell.ResolvedClickAction != CellClickAction.RowSelect && cell.ResolvedActivation != Activation.Disabled)
+            {
+                SetActiveCell(cell, true);
+            }
+        }
+
+        private void OnViewSelectionChanged(object sender, EventArgs e)
+        {
+            if (syncing)
+            {
+                return;
+            }
+
+            var selectType = DisplayLayout.Override.SelectTypeRow;
+            var newRows = new List<UltraGridRow>();
+            if (selectType != SelectType.None)
+            {
+                foreach (DataGridViewRow vr in view.SelectedRows)
+                {
+                    var row = RowAt(vr.Index);
+                    if (row != null)
+                    {
+                        newRows.Add(row);
+                    }
+                }
+
+                newRows.Sort((a, b) => shownRows.IndexOf(a).CompareTo(shownRows.IndexOf(b)));
+                if ((selectType == SelectType.Single || selectType == SelectType.SingleAutoDrag) && newRows.Count > 1)
+                {
+                    newRows.RemoveRange(1, newRows.Count - 1);
+                }
+            }
+
+            if (newRows.SequenceEqual(Selected.Rows))
+            {
+                return;
+            }
+
+            var next = new Selected(null);
+            next.Rows.Set(newRows);
+            var before = new BeforeSelectChangeEventArgs(typeof(UltraGridRow), next);
+            OnBeforeSelectChange(before);
+            if (before.Cancel)
+            {
+                SyncSelectionToView();
+                return;
+            }
+
+            syncing = true;
+            try
+            {
+                Selected.Rows.Set(newRows);
+            }
+            finally
+            {
+                syncing = false;
+            }
+
+            OnAfterSelectChange(new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
+        }
+
+        private void OnCellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell != null && (cell.Style == ColumnStyle.Button || cell.Style == ColumnStyle.EditButton) && cell.ResolvedActivation != Activation.Disabled)
+            {
+                OnClickCellButton(new CellEventArgs(cell));
+            }
+        }
+
+        private void OnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var row = RowAt(e.RowIndex);
+            if (row != null)
+            {
+                OnDoubleClickRow(new DoubleClickRowEventArgs(row));
+            }
+        }
+
+        /// <summary>A header click sorts by the column (Ctrl keeps the other sorted columns with SortMulti).</summary>
+        private void OnColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            var column = ColumnAt(e.ColumnIndex);
+            var action = DisplayLayout.Override.HeaderClickAction;
+            if (column == null || e.Button != MouseButtons.Left || action == HeaderClickAction.Select || column.SortIndicator == SortIndicator.Disabled)
+            {
+                return;
+            }
+
+            var band = column.Band;
+            bool keep = action == HeaderClickAction.SortMulti && (ModifierKeys & Keys.Control) != 0;
+            var next = column.SortIndicator == SortIndicator.Ascending ? SortIndicator.Descending : SortIndicator.Ascending;
+            if (!keep)
+            {
+                band.SortedColumns.Clear();
+            }
+
+            column.SortIndicator = next;
+            OnAfterSortChange(new BandEventArgs(band));
+        }
+
+        private void OnCellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell != null && !string.IsNullOrEmpty(cell.ToolTipText))
+            {
+                e.ToolTipText = cell.ToolTipText;
+            }
+        }
+
+        private void RaiseElementEvent(int rowIndex, int columnIndex, bool enter)
+        {
+            if ((enter ? MouseEnterElement : MouseLeaveElement) == null && GetType() == typeof(UltraGrid))
+            {
+                return;
+            }
+
+            var row = RowAt(rowIndex);
+            var column = ColumnAt(columnIndex);
+            var rect = rowIndex >= 0 && columnIndex >= 0 ? view.GetCellDisplayRectangle(columnIndex, rowIndex, false) : Rectangle.Empty;
+            rect.Offset(view.Left, view.Top);
+            var element = new CellUIElement(GetUIElementRoot(), row, column, rect);
+            if (enter)
+            {
+                OnMouseEnterElement(new UIElementEventArgs(element));
+            }
+            else
+            {
+                OnMouseLeaveElement(new UIElementEventArgs(element));
+            }
+        }
+
+        private UIElement GetUIElementRoot()
+        {
+            return DisplayLayout.UIElement;
+        }
+
+        private void OnViewLeave(object sender, EventArgs e)
+        {
+            if (view.IsCurrentCellInEditMode)
+            {
+                view.EndEdit();
+            }
+
+            if (ActiveRow != null && ActiveRow.Dirty && (UpdateMode == UpdateMode.OnRowChangeOrLostFocus || UpdateMode == UpdateMode.OnCellChangeOrLostFocus))
+            {
+                CommitRow(ActiveRow);
+            }
+        }
+    }
+}
