@@ -62,12 +62,29 @@ namespace Infragistics.Win.UltraWinGrid
                 return true;
             }
 
-            return base.ProcessDialogKey(keyData);
+            owner.BeginUserInput();
+            try
+            {
+                return base.ProcessDialogKey(keyData);
+            }
+            finally
+            {
+                owner.EndUserInput();
+            }
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            base.OnMouseDown(e);
+            owner.BeginUserInput();
+            try
+            {
+                base.OnMouseDown(e);
+            }
+            finally
+            {
+                owner.EndUserInput();
+            }
+
             downPoint = e.Location;
             var hit = HitTest(e.X, e.Y);
             dragArmed = e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.Cell;
@@ -76,7 +93,16 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            base.OnMouseUp(e);
+            owner.BeginUserInput();
+            try
+            {
+                base.OnMouseUp(e);
+            }
+            finally
+            {
+                owner.EndUserInput();
+            }
+
             dragArmed = false;
             owner.ForwardMouse(MouseKind.Up, e, this);
         }
@@ -96,7 +122,16 @@ namespace Infragistics.Win.UltraWinGrid
                 }
             }
 
-            base.OnMouseMove(e);
+            owner.BeginUserInput();
+            try
+            {
+                base.OnMouseMove(e);
+            }
+            finally
+            {
+                owner.EndUserInput();
+            }
+
             owner.ForwardMouse(MouseKind.Move, e, this);
         }
 

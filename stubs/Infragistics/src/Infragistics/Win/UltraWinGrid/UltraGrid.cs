@@ -23,8 +23,8 @@ namespace Infragistics.Win.UltraWinGrid
         private bool syncing;
         private Control editingControl;
         private UltraGridCell editingCell;
-        private bool keyFromView;
-        private bool wheelFromView;
+        private int inputDepth;
+        private bool selectionDirty;
 
         public UltraGrid()
         {
@@ -279,7 +279,15 @@ namespace Infragistics.Win.UltraWinGrid
             bool enterOutsideEdit = e.KeyCode == Keys.Enter && !view.IsCurrentCellInEditMode;
             if (!e.Handled && !enterOutsideEdit)
             {
-                view.BaseKeyDown(e);
+                BeginUserInput();
+                try
+                {
+                    view.BaseKeyDown(e);
+                }
+                finally
+                {
+                    EndUserInput();
+                }
             }
         }
 
@@ -1059,6 +1067,21 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>Selection changes of the view count only while it handles a user's mouse or key input.</summary>
+        internal void BeginUserInput()
+        {
+            inputDepth++;
+        }
+
+        internal void EndUserInput()
+        {
+            if (--inputDepth == 0 && selectionDirty)
+            {
+                selectionDirty = false;
+                TakeViewSelection();
+            }
+        }
+
         private void OnViewSelectionChanged(object sender, EventArgs e)
         {
             if (syncing)
@@ -1066,6 +1089,19 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             }
 
+            if (inputDepth > 0)
+            {
+                selectionDirty = true;
+            }
+            else if (IsHandleCreated)
+            {
+                BeginInvoke(new MethodInvoker(() => { if (inputDepth == 0 && !syncing) { SyncSelectionToView(); } }));
+            }
+        }
+
+        /// <summary>Takes the rows the user selected in the view, with BeforeSelectChange (cancelable) and AfterSelectChange.</summary>
+        private void TakeViewSelection()
+        {
             var selectType = DisplayLayout.Override.SelectTypeRow;
             var newRows = new List<UltraGridRow>();
             if (selectType != SelectType.None)

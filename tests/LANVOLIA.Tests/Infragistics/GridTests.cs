@@ -1,0 +1,109 @@
+namespace LANVOLIA.Tests.Infragistics
+{
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Drawing;
+    using System.Linq;
+    using System.Windows.Forms;
+    using global::Infragistics.Win;
+    using global::Infragistics.Win.UltraWinGrid;
+    using Xunit;
+
+    /// <summary>The grid stand-in used the way the grid classes of 002/005 use it.</summary>
+    public class GridTests
+    {
+        public class Item
+        {
+            public int ID { get; set; }
+
+            public string Bez { get; set; }
+        }
+
+        private class HitGrid : UltraGrid
+        {
+            public UltraGridRow Clicked;
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                base.OnMouseDown(e);
+                var element = DisplayLayout.UIElement.ElementFromPoint(new Point(e.X, e.Y));
+                Clicked = element == null ? null : (UltraGridRow)element.GetContext(typeof(UltraGridRow));
+            }
+        }
+
+        [Fact]
+        public void DataTableBindsWithUnboundColumnsAndWritesBack()
+        {
+            var table = new DataTable();
+            table.Columns.Add("MODE_GEN", typeof(decimal));
+            table.Columns.Add("BEZ", typeof(string));
+            table.Rows.Add(2M, "b");
+            table.Rows.Add(1M, "a");
+            var grid = new UltraGrid();
+            grid.InitializeLayout += (s, e) => e.Layout.Bands[0].Columns.Add("LICENSEE", "Lic");
+            grid.InitializeRow += (s, e) => e.Row.Cells["licensee"].Value = "L" + (decimal)e.Row.Cells["mode_gen"].Value;
+            grid.DataSource = table;
+
+            Assert.Equal("L2", grid.Rows[0].Cells["LICENSEE"].Value);
+            grid.Rows[1].Cells["Bez"].Value = "z";
+            Assert.Equal("z", table.Rows[1]["BEZ"]);
+        }
+
+        [Fact]
+        public void ListBindsCaseInsensitiveAndFiltersAndSorts()
+        {
+            var items = new List<Item> { new Item { ID = 3, Bez = "c" }, new Item { ID = 1, Bez = "a" }, new Item { ID = 2, Bez = "b" } };
+            var grid = new UltraGrid();
+            grid.DataSource = items;
+            var band = grid.DisplayLayout.Bands[0];
+
+            band.Columns["id"].SortIndicator = SortIndicator.Ascending;
+            Assert.Equal(new[] { 1, 2, 3 }, grid.Rows.Select(r => ((Item)r.ListObject).ID));
+
+            band.ColumnFilters["ID"].FilterConditions.Add(FilterComparisionOperator.GreaterThanOrEqualTo, (short)2);
+            Assert.Equal(2, grid.Rows.VisibleRowCount);
+            Assert.True(grid.Rows[0].IsFilteredOut);
+            Assert.Equal("b", grid.Rows.GetRowAtVisibleIndex(0).Cells["BEZ"].Value);
+        }
+
+        [Fact]
+        public void ComboValueSelectsRowByValueMember()
+        {
+            var combo = new UltraCombo { DisplayMember = "bez", ValueMember = "id" };
+            int changed = 0;
+            combo.ValueChanged += (s, e) => changed++;
+            combo.DataSource = new List<Item> { new Item { ID = 1, Bez = "a" }, new Item { ID = 2, Bez = "b" } };
+
+            combo.Value = 2;
+            Assert.Equal("b", combo.Text);
+            Assert.Equal(1, changed);
+            combo.Value = 9;
+            Assert.Null(combo.SelectedRow);
+        }
+
+        [Fact]
+        public void MouseAndSelectionOnTheInnerViewReachTheGrid()
+        {
+            var grid = new HitGrid { Dock = DockStyle.Fill };
+            grid.DisplayLayout.Override.SelectTypeRow = SelectType.Extended;
+            int afterSelect = 0;
+            grid.AfterSelectChange += (s, e) => afterSelect++;
+            grid.DataSource = new List<Item> { new Item { ID = 1, Bez = "a" }, new Item { ID = 2, Bez = "b" } };
+            using (var form = new Form())
+            {
+                form.Controls.Add(grid);
+                form.Show();
+                Application.DoEvents();
+                var view = grid.Controls.OfType<DataGridView>().Single();
+                var cell = view.GetCellDisplayRectangle(0, 1, false);
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 3, cell.Y + 3, 0) });
+                Application.DoEvents();
+
+                Assert.Same(grid.Rows[1], grid.Clicked);
+                Assert.Same(grid.Rows[1], grid.Selected.Rows.Single());
+                Assert.Equal(1, afterSelect);
+            }
+        }
+    }
+}
