@@ -14,6 +14,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly UltraGrid owner;
         private Point downPoint;
         private bool dragArmed;
+        private MouseEventArgs pendingDown;
 
         public GridView(UltraGrid owner)
         {
@@ -75,19 +76,30 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            owner.BeginUserInput();
-            try
-            {
-                base.OnMouseDown(e);
-            }
-            finally
-            {
-                owner.EndUserInput();
-            }
-
             downPoint = e.Location;
             var hit = HitTest(e.X, e.Y);
             dragArmed = e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.Cell;
+
+            // A plain press on one of several selected rows keeps the selection, so it can be
+            // dragged; the click selects only that row when the button goes up without a drag.
+            pendingDown = null;
+            if (dragArmed && ModifierKeys == Keys.None && SelectedRows.Count > 1 && Rows[hit.RowIndex].Selected)
+            {
+                pendingDown = e;
+            }
+            else
+            {
+                owner.BeginUserInput();
+                try
+                {
+                    base.OnMouseDown(e);
+                }
+                finally
+                {
+                    owner.EndUserInput();
+                }
+            }
+
             owner.ForwardMouse(MouseKind.Down, e, this);
         }
 
@@ -96,6 +108,12 @@ namespace Infragistics.Win.UltraWinGrid
             owner.BeginUserInput();
             try
             {
+                if (pendingDown != null)
+                {
+                    base.OnMouseDown(pendingDown);
+                    pendingDown = null;
+                }
+
                 base.OnMouseUp(e);
             }
             finally
@@ -115,6 +133,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (Math.Abs(e.X - downPoint.X) > size.Width || Math.Abs(e.Y - downPoint.Y) > size.Height)
                 {
                     dragArmed = false;
+                    pendingDown = null;
                     if (owner.RaiseSelectionDrag(downPoint))
                     {
                         return;

@@ -524,16 +524,22 @@ namespace Infragistics.Win.UltraWinGrid
                     view.FirstDisplayedScrollingRowIndex = view.RowCount - 1;
                 }
             }
-            catch (InvalidOperationException)
+            catch (Exception)
             {
             }
         }
 
         internal override void ScrollColumns(ColScrollAction action)
         {
-            if (action == ColScrollAction.LeftEdge || action == ColScrollAction.First)
+            try
             {
-                view.HorizontalScrollingOffset = 0;
+                if ((action == ColScrollAction.LeftEdge || action == ColScrollAction.First) && view.ColumnCount > 0)
+                {
+                    view.HorizontalScrollingOffset = 0;
+                }
+            }
+            catch (Exception)
+            {
             }
         }
 
@@ -639,12 +645,17 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal override void SyncActiveToView()
         {
-            if (!IsHandleCreated)
+            if (!IsHandleCreated || Initializing)
             {
                 return;
             }
 
             EnsureView();
+            if (ViewPending)
+            {
+                return;
+            }
+
             bool was = syncing;
             syncing = true;
             try
@@ -1036,8 +1047,9 @@ namespace Infragistics.Win.UltraWinGrid
             // A check box changes at once: CellChange, then the value is committed.
             if (view.IsCurrentCellDirty && view.CurrentCell is DataGridViewCheckBoxCell && editingCell != null)
             {
-                OnCellChange(new CellEventArgs(editingCell));
-                view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                var cell = editingCell;
+                OnCellChange(new CellEventArgs(cell));
+                view.EndEdit();
             }
         }
 
@@ -1153,6 +1165,14 @@ namespace Infragistics.Win.UltraWinGrid
         private void OnCellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell != null && cell == editingCell && view.CurrentCell is DataGridViewCheckBoxCell && view.IsCurrentCellInEditMode)
+            {
+                // Where the view toggles a check box without marking it dirty, commit it here.
+                OnCellChange(new CellEventArgs(cell));
+                view.EndEdit();
+                return;
+            }
+
             if (cell != null && (cell.Style == ColumnStyle.Button || cell.Style == ColumnStyle.EditButton) && cell.ResolvedActivation != Activation.Disabled)
             {
                 OnClickCellButton(new CellEventArgs(cell));

@@ -25,6 +25,7 @@ namespace Infragistics.Win.UltraWinGrid
         private UltraGridRow activeRow;
         private UltraGridCell activeCell;
         private int updateCount;
+        private int initDepth;
         private bool viewDirty;
         private bool refreshPosted;
         private bool ignoreListChanged;
@@ -118,7 +119,16 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>Raised while binding and when rows are re-initialised (Rows.Refresh).</summary>
-        internal bool Initializing { get; private set; }
+        internal bool Initializing
+        {
+            get { return initDepth > 0; }
+        }
+
+        /// <summary>True while a refresh of the view is due.</summary>
+        internal bool ViewPending
+        {
+            get { return viewDirty; }
+        }
 
         /// <summary>Changes whenever sort, filters, hidden rows or values change; caches compare it.</summary>
         internal int Version { get; private set; }
@@ -281,7 +291,12 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal virtual void SetRowSelected(UltraGridRow row, bool value)
         {
-            if (value)
+            var type = layout.Override.SelectTypeRow;
+            if (value && (type == SelectType.Single || type == SelectType.SingleAutoDrag))
+            {
+                selected.Rows.Set(new[] { row });
+            }
+            else if (value)
             {
                 selected.Rows.Add(row);
             }
@@ -606,14 +621,14 @@ namespace Infragistics.Win.UltraWinGrid
 
             rows.SetRows(newRows);
             Version++;
-            Initializing = true;
+            initDepth++;
             try
             {
                 OnInitializeLayout(new InitializeLayoutEventArgs(layout));
             }
             finally
             {
-                Initializing = false;
+                initDepth--;
             }
 
             FireInitializeRows(newRows, false);
@@ -680,7 +695,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void FireInitializeRows(IEnumerable<UltraGridRow> toInit, bool reInitialize)
         {
-            Initializing = true;
+            initDepth++;
             try
             {
                 foreach (var row in toInit)
@@ -690,7 +705,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             finally
             {
-                Initializing = false;
+                initDepth--;
             }
 
             Version++;
