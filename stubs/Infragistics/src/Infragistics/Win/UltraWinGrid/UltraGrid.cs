@@ -564,7 +564,8 @@ namespace Infragistics.Win.UltraWinGrid
                 case DataGridViewHitTestType.ColumnHeader:
                     var header = view.GetCellDisplayRectangle(hit.ColumnIndex, -1, false);
                     header.Offset(view.Left, view.Top);
-                    return new CellUIElement(gridElement, null, ColumnAt(hit.ColumnIndex), header);
+                    var headerColumn = ColumnAt(hit.ColumnIndex);
+                    return headerColumn == null ? null : new HeaderUIElement(gridElement, headerColumn.Header, header);
             }
 
             return null;
@@ -619,14 +620,22 @@ namespace Infragistics.Win.UltraWinGrid
                     vc.AutoSizeMode = fill ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
                 }
 
-                shownRows = new List<UltraGridRow>(Rows.VisibleRows());
+                var visibleRows = Rows.VisibleRows();
+                if (view.IsCurrentCellInEditMode && view.CurrentCell != null
+                    && (editingCell == null || visibleRows.IndexOf(editingCell.Row) != view.CurrentCell.RowIndex))
+                {
+                    // The edited row moves (sort, filter): the edit ends as in IG.
+                    view.EndEdit();
+                }
+
+                shownRows = new List<UltraGridRow>(visibleRows);
                 int count = columns.Count == 0 ? 0 : shownRows.Count;
                 if (view.RowCount != count)
                 {
                     view.RowCount = count;
                 }
 
-                ApplyCellValueLists(columns);
+                ApplyCellKinds(columns);
                 view.ColumnHeadersVisible = band.ColHeadersVisible;
                 view.RowHeadersVisible = DisplayLayout.Override.RowSelectors == DefaultableBoolean.True;
                 var selectType = DisplayLayout.Override.SelectTypeRow;
@@ -798,39 +807,64 @@ namespace Infragistics.Win.UltraWinGrid
             return vc;
         }
 
-        /// <summary>Cells with a value list of their own get a drop-down cell with that list's texts.</summary>
-        private void ApplyCellValueLists(List<UltraGridColumn> columns)
+        /// <summary>
+        /// Cells whose own style or value list differ from their column's get a view cell of their
+        /// kind (check box, button, drop-down with the cell's list); the others use the column's.
+        /// </summary>
+        private void ApplyCellKinds(List<UltraGridColumn> columns)
         {
             if (shownRows.Count > 2000)
             {
                 return;
             }
 
-            for (int r = 0; r < view.RowCount; r++)
+            for (int c = 0; c < columns.Count; c++)
             {
-                for (int c = 0; c < columns.Count; c++)
+                string columnKind = KindOf(columns[c], null);
+                for (int r = 0; r < view.RowCount; r++)
                 {
                     var cell = shownRows[r].Cells[columns[c]];
-                    bool own = cell.ValueList != columns[c].ValueList && cell.ValueList != null;
-                    var current = view.Rows[r].Cells[c];
-                    if (own)
+                    string kind = KindOf(columns[c], cell);
+                    var shared = view.Rows.SharedRow(r);
+                    var current = shared.Index < 0 ? null : shared.Cells[c];
+                    bool ownList = kind == "list" && cell.ValueList != null && cell.ValueList != columns[c].ValueList;
+                    if (kind == columnKind && !ownList && (current == null || current.GetType() == view.Columns[c].CellTemplate.GetType()))
                     {
-                        var combo = current as DataGridViewComboBoxCell;
-                        if (combo == null)
-                        {
-                            combo = new DataGridViewComboBoxCell { DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton, FlatStyle = FlatStyle.Flat };
-                            view.Rows[r].Cells[c] = combo;
-                        }
+                        continue;
+                    }
 
+                    var viewRow = view.Rows[r];
+                    DataGridViewCell wanted = kind == columnKind ? (DataGridViewCell)view.Columns[c].CellTemplate.Clone() : CreateViewCell(kind);
+                    if (viewRow.Cells[c].GetType() != wanted.GetType())
+                    {
+                        viewRow.Cells[c] = wanted;
+                    }
+
+                    var combo = viewRow.Cells[c] as DataGridViewComboBoxCell;
+                    if (combo != null && ownList)
+                    {
                         combo.Items.Clear();
                         combo.Items.AddRange(cell.ValueList.GetTexts());
                     }
-                    else if (current is DataGridViewComboBoxCell && !(view.Columns[c] is DataGridViewComboBoxColumn))
-                    {
-                        view.Rows[r].Cells[c] = (DataGridViewCell)view.Columns[c].CellTemplate.Clone();
-                    }
                 }
             }
+        }
+
+        private static DataGridViewCell CreateViewCell(string kind)
+        {
+            switch (kind)
+            {
+                case "button":
+                    return new DataGridViewButtonCell();
+                case "list":
+                    return new DataGridViewComboBoxCell { DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton, FlatStyle = FlatStyle.Flat };
+                case "check":
+                    return new DataGridViewCheckBoxCell();
+                case "image":
+                    return new DataGridViewImageCell { ValueIsIcon = false };
+            }
+
+            return new DataGridViewTextBoxCell();
         }
 
         private void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
@@ -841,9 +875,10 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             }
 
-            var vc = view.Columns[e.ColumnIndex];
+            var shared = view.Rows.SharedRow(e.RowIndex);
+            var vc = shared.Index >= 0 ? shared.Cells[e.ColumnIndex] : view.Columns[e.ColumnIndex].CellTemplate;
             object value = cell.Value;
-            if (vc is DataGridViewCheckBoxColumn && !(view.Rows[e.RowIndex].Cells[e.ColumnIndex] is DataGridViewComboBoxCell))
+            if (vc is DataGridViewCheckBoxCell)
             {
                 bool b = false;
                 try
@@ -856,7 +891,7 @@ namespace Infragistics.Win.UltraWinGrid
 
                 e.Value = b;
             }
-            else if (vc is DataGridViewImageColumn)
+            else if (vc is DataGridViewImageCell)
             {
                 e.Value = value as Image ?? cell.Appearance.Image as Image;
             }
@@ -1035,7 +1070,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnEditDropDownClosed(object sender, EventArgs e)
         {
-            if (editingCell != null)
+            if (editingCell != null && !view.IsDisposed && view.IsCurrentCellInEditMode && view.CurrentCell != null)
             {
                 view.NotifyCurrentCellDirty(true);
                 OnAfterCellListCloseUp(new CellEventArgs(editingCell));
@@ -1228,7 +1263,12 @@ namespace Infragistics.Win.UltraWinGrid
 
             var row = RowAt(rowIndex);
             var column = ColumnAt(columnIndex);
-            var rect = rowIndex >= 0 && columnIndex >= 0 ? view.GetCellDisplayRectangle(columnIndex, rowIndex, false) : Rectangle.Empty;
+            if (row == null || column == null)
+            {
+                return;
+            }
+
+            var rect = view.GetCellDisplayRectangle(columnIndex, rowIndex, false);
             rect.Offset(view.Left, view.Top);
             var element = new CellUIElement(GetUIElementRoot(), row, column, rect);
             if (enter)
@@ -1244,6 +1284,23 @@ namespace Infragistics.Win.UltraWinGrid
         private UIElement GetUIElementRoot()
         {
             return DisplayLayout.UIElement;
+        }
+
+        /// <summary>The element of a column header; its context is the ColumnHeader (and so the column).</summary>
+        private class HeaderUIElement : UIElement
+        {
+            private readonly ColumnHeader header;
+
+            public HeaderUIElement(UIElement parent, ColumnHeader header, Rectangle rect)
+                : base(parent, parent.Control, header, rect)
+            {
+                this.header = header;
+            }
+
+            public override object GetContext(Type type)
+            {
+                return type.IsInstanceOfType(header.Column) ? header.Column : base.GetContext(type);
+            }
         }
 
         private void OnViewLeave(object sender, EventArgs e)

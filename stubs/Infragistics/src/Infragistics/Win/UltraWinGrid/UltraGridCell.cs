@@ -235,6 +235,7 @@ namespace Infragistics.Win.UltraWinGrid
                 return Band.Layout.Override.AllowUpdate != DefaultableBoolean.False
                     && ResolvedActivation == Activation.AllowEdit
                     && ResolvedClickAction != CellClickAction.RowSelect
+                    && ResolvedClickAction != CellClickAction.CellSelect
                     && Style != ColumnStyle.Button
                     && !(Column.IsBound && Column.Descriptor.IsReadOnly && !(Row.ListObject is System.Data.DataRowView));
             }
