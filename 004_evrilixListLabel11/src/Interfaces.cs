@@ -9,6 +9,7 @@ using evrilix.ListLabel11.Design;
 
 namespace evrilix.ListLabel11
 {
+#if DUPLICATE_DELEGATES
 	/// <summary>
 	/// EventHandler for the ListLabel.AutoDefindField and ListLabel.AutoDefindVariable Events.
 	/// </summary>
@@ -44,6 +45,7 @@ namespace evrilix.ListLabel11
 	/// EventHandler for the ListLabel.DefinePrintOptions Event.
 	/// </summary>
 	public delegate void DefinePrintOptionsHandler(object sender, EventArgs e);
+#endif
 
 	/// <summary>
 	/// EventHandler for the ListLabel.ShowHelp Event.
@@ -55,10 +57,12 @@ namespace evrilix.ListLabel11
 	/// </summary>
 	public delegate void ModifyMenuHandler(object sender, ModifyMenuEventArgs e);
 
+#if DUPLICATE_DELEGATES
 	/// <summary>
 	/// EventHandler for the ListLabel.EnableMenu Event.
 	/// </summary>
 	public delegate void EnableMenuHandler(object sender, EnableMenuEventArgs e);
+#endif
 
 	/// <summary>
 	/// EventHandler for the ListLabel.SelectMenu Event.
@@ -80,6 +84,7 @@ namespace evrilix.ListLabel11
 	/// </summary>
 	public delegate void VariableHelpTextHandler(object sender, VariableHelpTextEventArgs e);
 
+#if DUPLICATE_DELEGATES
 	/// <summary>
 	/// EventHandler for the ListLabel.ExpressionError Event.
 	/// </summary>
@@ -104,12 +109,14 @@ namespace evrilix.ListLabel11
 	/// EventHandler for the ListLabel.ChangeDCPropertiesDoc Event.
 	/// </summary>
 	public delegate void ChangeDCPropertiesDocHandler(object sender, ChangeDCPropertiesDocEventArgs e);
+#endif
 
 	/// <summary>
 	/// EventHandler for the ListLabel.InfoMeter Event.
 	/// </summary>
 	public delegate void InfoMeterHandler(object sender, InfoMeterEventArgs e);
 
+#if DUPLICATE_DELEGATES
 	/// <summary>
 	/// EventHandler for the ListLabel.DrawTableLine Event.
 	/// </summary>
@@ -154,6 +161,7 @@ namespace evrilix.ListLabel11
 	/// EventHandler for the ListLabel.DrawUserObject Event.
 	/// </summary>
 	public delegate void DrawUserObjectHandler(object sender, DrawUserObjectEventArgs e);
+#endif
 
 	/// <summary>
 	/// EventHandler for the ListLabel.PrintJobInfo Event.
@@ -347,6 +355,7 @@ namespace evrilix.ListLabel11
 	}
 
 
+#if DUPLICATE_DESIGNEROBJECTCOLLECTION
 	/// <summary>
 	/// Designer collection for ListLabel Designer Objects. 
 	/// </summary>
@@ -519,4 +528,5 @@ namespace evrilix.ListLabel11
 
 		#endregion
 	}
+#endif
 }
