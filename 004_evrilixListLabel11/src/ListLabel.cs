@@ -635,13 +635,10 @@ namespace evrilix.ListLabel11
 		/// </summary>
 		protected DateTime JulianToDate(double myDate)
 		{
-			// The number is formatted as eight digits and read as DDMMYYYY. For example, 11101906
-			// gives 11 October 1906.
-			string sDate = myDate.ToString("00000000");
-			System.DateTime myDay = 
-				new DateTime(Int32.Parse(sDate.Substring(4,4)),
-				Int32.Parse(sDate.Substring(2,2)),
-				Int32.Parse(sDate.Substring(0,2)));
+			// The inverse of DateToJulian: the number counts days from 1899-12-30, with the time
+			// of day as the fraction. For example, 2.5 gives 1900-01-01 12:00.
+			System.DateTime myZero = new DateTime(1899,12,30,0,0,0);
+			System.DateTime myDay = myZero.AddDays(myDate);
 			return myDay;
 		}
 		/// <summary>
@@ -2852,7 +2849,7 @@ namespace evrilix.ListLabel11
 				else
 				{
 					InitDataBinding();
-					SimplePrint(null, projectType, projectFile, showFileSelect, printMode, boxType, windowHandle, null, showPrintOptions, tempPath);
+					SimplePrint(null, projectType, projectFile, showFileSelect, printMode, boxType, windowHandle, dialogTitle, showPrintOptions, tempPath);
 				}
 			}
 			finally
