@@ -239,9 +239,9 @@ namespace Lanvolia.Client.Dialogs {
             Row = 0;
 
             if (CB_RepDesign.Checked) {
-                LL_Report.Design(null, this.Handle, Application.StartupPath + "\\Reports\\HandFlt.lst", evrilix.ListLabel11.LlProject.List | evrilix.ListLabel11.LlProject.FileAlsoNew, "", true);
+                LL_Report.Design(null, this.Handle, "", evrilix.ListLabel11.LlProject.List | evrilix.ListLabel11.LlProject.FileAlsoNew, Path.Combine(Application.StartupPath, "Reports", "HandFlt.lst"), true);
             } else {
-                LL_Report.Print(null, evrilix.ListLabel11.LlProject.List, Application.StartupPath + "\\Reports\\HandFlt.lst", false,
+                LL_Report.Print(null, evrilix.ListLabel11.LlProject.List, Path.Combine(Application.StartupPath, "Reports", "HandFlt.lst"), false,
                     evrilix.ListLabel11.LlPrintMode.Preview, evrilix.ListLabel11.LlBoxType.NormalWait, this.Handle, "", false, Path.GetTempPath());
             }
         }
