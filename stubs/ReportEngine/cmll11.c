@@ -26,12 +26,9 @@
 #include <stdlib.h>
 #include <string.h>
 
-#define MAX_JOBS 64
-
 typedef struct {
 	char *name;
 	char *value;
-	int type;
 } entry;
 
 typedef struct {
@@ -52,16 +49,17 @@ typedef struct {
 	size_t out_len, out_cap;
 } job;
 
-static job jobs[MAX_JOBS];
+static job **jobs;
+static int job_count;
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static int debug_flags;
 
-/* Job handles are slot numbers from 1; slot 0 stays unused. */
+/* A job handle is its slot number plus 1; a closed job's slot is used again. */
 static job *get_job(int h)
 {
-	if (h < 1 || h >= MAX_JOBS || !jobs[h].open)
+	if (h < 1 || h > job_count || !jobs[h - 1]->open)
 		return NULL;
-	return &jobs[h];
+	return jobs[h - 1];
 }
 
 static char *dup_str(const char *s)
@@ -78,14 +76,13 @@ static void table_clear(table *t)
 	t->count = 0;
 }
 
-/* A name defined again keeps its place and takes the new value. */
-static void table_set(table *t, const char *name, const char *value, int type)
+/* A name defined again keeps its place and takes the new value; the field type is not kept. */
+static void table_set(table *t, const char *name, const char *value)
 {
 	for (int i = 0; i < t->count; i++)
 		if (strcmp(t->items[i].name, name) == 0) {
 			free(t->items[i].value);
 			t->items[i].value = dup_str(value);
-			t->items[i].type = type;
 			return;
 		}
 	if (t->count == t->cap) {
@@ -94,7 +91,6 @@ static void table_set(table *t, const char *name, const char *value, int type)
 	}
 	t->items[t->count].name = dup_str(name);
 	t->items[t->count].value = dup_str(value);
-	t->items[t->count].type = type;
 	t->count++;
 }
 
@@ -201,17 +197,17 @@ void LlSetDebug(int nOnOff)
 
 int LlJobOpen(int nLanguage)
 {
-	int h = -1;
+	int i;
 	pthread_mutex_lock(&lock);
-	for (int i = 1; i < MAX_JOBS; i++)
-		if (!jobs[i].open) {
-			memset(&jobs[i], 0, sizeof(job));
-			jobs[i].open = 1;
-			h = i;
-			break;
-		}
+	for (i = 0; i < job_count && jobs[i]->open; i++)
+		;
+	if (i == job_count) {
+		jobs = realloc(jobs, ++job_count * sizeof(job *));
+		jobs[i] = calloc(1, sizeof(job));
+	}
+	jobs[i]->open = 1;
 	pthread_mutex_unlock(&lock);
-	return h;
+	return i + 1;
 }
 
 void LlJobClose(int hJob)
@@ -300,13 +296,13 @@ static void define_start(int hJob, int fields)
 	pthread_mutex_unlock(&lock);
 }
 
-static int define(int hJob, int fields, const char *name, const char *contents, int type)
+static int define(int hJob, int fields, const char *name, const char *contents)
 {
 	int r = -1;
 	pthread_mutex_lock(&lock);
 	job *j = get_job(hJob);
 	if (j) {
-		table_set(fields ? &j->fields : &j->variables, name ? name : "", contents, type);
+		table_set(fields ? &j->fields : &j->variables, name ? name : "", contents);
 		r = 0;
 	}
 	pthread_mutex_unlock(&lock);
@@ -323,12 +319,12 @@ void LlDefineChartFieldStart(int hJob)
 
 int LlDefineVariableExtA(int hJob, const char *name, const char *contents, int type, int reserved)
 {
-	return define(hJob, 0, name, contents, type);
+	return define(hJob, 0, name, contents);
 }
 
 int LlDefineFieldExtA(int hJob, const char *name, const char *contents, int type, int reserved)
 {
-	return define(hJob, 1, name, contents, type);
+	return define(hJob, 1, name, contents);
 }
 
 int LlPrintIsVariableUsedA(int hJob, const char *name) { return 1; }
