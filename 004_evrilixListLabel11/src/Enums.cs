@@ -140,7 +140,7 @@ namespace evrilix.ListLabel11
 	}
 
 	/// <summary>
-	/// Kept in bits 8 to 12, clear of the LlFieldType values and of the text mode bits.
+	/// From 0x100 up, clear of the LlFieldType values; text mode bits lie above them.
 	/// </summary>
 	public enum LlBarcodeType
 	{
@@ -163,8 +163,8 @@ namespace evrilix.ListLabel11
 	}
 
 	/// <summary>
-	/// Flag bits OR-ed into the barcode type, so any member must lie above bit 12. The code names
-	/// no member.
+	/// Flag bits OR-ed into the barcode type, so any member must lie above the LlBarcodeType
+	/// values. The code names no member.
 	/// </summary>
 	[Flags]
 	public enum LlBarcodeTextmode
