@@ -1,0 +1,11 @@
+namespace MILATIA.Data.MsOra
+{
+  /// <summary>
+  /// Direction of a stored procedure parameter.
+  /// </summary>
+  public enum Direction
+  {
+    Input,
+    Output
+  }
+}

@@ -1,0 +1,11 @@
+namespace MILATIA.Data.MsOra
+{
+  /// <summary>
+  /// Database type of a stored procedure parameter.
+  /// </summary>
+  public enum ORADBType
+  {
+    Varchar,
+    Int32
+  }
+}
