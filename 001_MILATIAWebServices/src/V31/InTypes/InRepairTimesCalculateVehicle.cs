@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using System.Collections.Generic;
-using MILATIA.Web.Services.InTypes;
 
 namespace MILATIA.Web.Services.V31.InTypes
 {

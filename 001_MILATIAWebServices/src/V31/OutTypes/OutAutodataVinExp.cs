@@ -1,6 +1,4 @@
-using MILATIA.Framework.Base;
 using System;
-using MILATIA.Exceptions;
 
 namespace MILATIA.Web.Services.V31.OutTypes
 {

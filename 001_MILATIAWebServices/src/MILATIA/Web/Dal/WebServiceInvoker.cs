@@ -1,9 +1,6 @@
 using System;
 using System.Diagnostics;
-using MILATIA.Base.Constants;
-using MILATIA.Base.Enums;
 using MILATIA.Base.Exceptions;
-using MILATIA.Base.Interfaces;
 using MILATIA.Base.Helper;
 using MILATIA.Web.Dal;
 
