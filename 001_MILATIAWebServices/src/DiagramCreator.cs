@@ -104,8 +104,8 @@ namespace MILATIA.Web.Services
 
       _outHitsData = i_outHitsData;
 
-      // There is one x unit per entry. With an empty array this is zero, so the floating-point
-      // division for px_step yields infinity.
+      // There is one x unit per entry. With an empty array this is zero: no bars are drawn, and
+      // calcPoint scales x as if there were one slot.
       dx_maxVal = Convert.ToDouble(_outHitsData.HitEntrys.Length);
       dy_maxVal =  C_Y_GRIDCOUNT;
 
@@ -156,7 +156,7 @@ namespace MILATIA.Web.Services
       for (double y=0;y<=py_maxVal;y+=py_step)
       {
         p1 = calcPoint(0,y);
-        p2 = calcPoint(dx_maxVal,y);
+        p2 = calcPoint(Math.Max(dx_maxVal, 1),y);
         graph.DrawLine(LightGrayPen, p1,p2);
       }
        
@@ -276,7 +276,7 @@ namespace MILATIA.Web.Services
       if (py_val>py_maxVal)
           py_val = py_maxVal;
 
-      int x = (int)Math.Round((ix_val / dx_maxVal * DiagramWidth));
+      int x = (int)Math.Round((ix_val / Math.Max(dx_maxVal, 1) * DiagramWidth));
       int y = (int)Math.Round((py_val / py_maxVal * DiagramHeight));
 
       // GDI y grows downward, so the value is flipped and zero lands on the bottom margin line.

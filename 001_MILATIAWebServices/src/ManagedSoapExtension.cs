@@ -67,6 +67,9 @@ namespace MILATIA.Web.Services
           {
             ManagedSoapHeader msh = (ManagedSoapHeader)header;
             ManagedWebService ws = (ManagedWebService)((SoapServerMessage)message).Server;
+            // Only a call without a session id is rejected.
+            if (!String.IsNullOrEmpty(msh._SID))
+              return;
           }
         }
           throw new SoapException("Unauthorized", SoapException.ClientFaultCode);

@@ -69,6 +69,9 @@ namespace MILATIA.Web.Services
             ManagedWebServiceDb ws = (ManagedWebServiceDb)((SoapServerMessage)message).Server;
 
               ws.ManagedSession = ws.SessionManager.GetSession(msh._SID);
+              // Only a call whose session id is not found is rejected.
+              if (!String.IsNullOrEmpty(ws.ManagedSession.Items.ID))
+                return;
 
           }
         }

@@ -89,13 +89,13 @@ namespace MILATIA.Web.Services
         string sFirstTag, sLastTag;
 
         int indexBodyNextStart = -1, indexBodyNextEnd = -1, nameLength = -1;
-        // A client request wraps parameters in the method element, whose opening tag may carry
+        // A client request wraps parameters in the request element, whose opening tag may carry
         // attributes, so its length is measured up to the first '>'. A server response uses the
         // fixed <NameResult> tag.
         if (message.GetType() == typeof(SoapClientMessage))
         {
-          sFirstTag = string.Format("<{0}", message.MethodInfo.Name);
-          sLastTag = string.Format("</{0}>", message.MethodInfo.Name);
+          sFirstTag = string.Format("<{0}", RequestElementName(xml));
+          sLastTag = string.Format("</{0}>", RequestElementName(xml));
           indexBodyNextStart = xml.IndexOf(sFirstTag);
           indexBodyNextEnd = xml.LastIndexOf(sLastTag);
           nameLength = xml.IndexOf(">", indexBodyNextStart) - indexBodyNextStart + 1;
@@ -155,8 +155,8 @@ namespace MILATIA.Web.Services
         }
         else if (message.GetType() == typeof(SoapServerMessage))
         {
-          sFirstTag = string.Format("<{0}", message.MethodInfo.Name);
-          sLastTag = string.Format("</{0}>", message.MethodInfo.Name);
+          sFirstTag = string.Format("<{0}", RequestElementName(data));
+          sLastTag = string.Format("</{0}>", RequestElementName(data));
           indexBodyNextStart = data.IndexOf(sFirstTag);
           indexBodyNextEnd = data.LastIndexOf(sLastTag);
           nameLength = data.IndexOf(">", indexBodyNextStart) - indexBodyNextStart + 1;
@@ -185,6 +185,16 @@ namespace MILATIA.Web.Services
         newStream.Position = 0;
 
       }
+    }
+
+    /// <summary>
+    /// The request element is the first element in the SOAP body; its name may differ from the
+    /// method name (RequestElementName, MessageName).
+    /// </summary>
+    private static string RequestElementName(string xml)
+    {
+      int start = xml.IndexOf('<', xml.IndexOf('>', xml.IndexOf(":Body"))) + 1;
+      return xml.Substring(start, xml.IndexOfAny(new[] { ' ', '>', '/' }, start) - start);
     }
 
     /// <summary>

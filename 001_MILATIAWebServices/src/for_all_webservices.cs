@@ -17,8 +17,8 @@ namespace MILATIA.Web.Services
       WebBack.get_back_xmldoc GET_BACK = new WebBack.get_back_xmldoc();
       if(get_back_temp.error_code >= 0)
       {
-        // Expects the dataset to contain at least one table.
-        if(get_back_temp.return_value.Tables[0].Rows.Count != 0)
+        // A dataset without tables counts as empty.
+        if(get_back_temp.return_value.Tables.Count != 0 && get_back_temp.return_value.Tables[0].Rows.Count != 0)
         {
           GET_BACK.error_code = get_back_temp.error_code;
           GET_BACK.return_value = new XmlDataDocument(get_back_temp.return_value);

@@ -137,11 +137,7 @@ namespace MILATIA.Web.Services.V30.OutTypes
     protected string _AWBEZ;
     protected Int32 _CALCAW;
     protected string _HINWEIS;
-    /// <summary>
-    /// Only the full constructor creates this list. After the parameterless constructor it stays
-    /// null until myINCLUDEDWORK is assigned.
-    /// </summary>
-    protected List<OutBasketRepairTimesIncludedWork> _INCLUDEDWORK;
+    protected List<OutBasketRepairTimesIncludedWork> _INCLUDEDWORK = new List<OutBasketRepairTimesIncludedWork>();
 
     public Int32 KTYPNR
     {
@@ -198,13 +194,14 @@ namespace MILATIA.Web.Services.V30.OutTypes
     public OutBasketRepairTimesIncludedWork[] INCLUDEDWORK
     {
       get { return _INCLUDEDWORK.ToArray(); }
-      set { }
+      set { _INCLUDEDWORK = new List<OutBasketRepairTimesIncludedWork>(value); }
     }
 
     /// <summary>
     /// Gives out the live list itself, so items added through this property appear in the next
     /// INCLUDEDWORK read.
     /// </summary>
+    [System.Xml.Serialization.XmlIgnore]
     public List<OutBasketRepairTimesIncludedWork> myINCLUDEDWORK
     {
       get { return _INCLUDEDWORK; }

@@ -48,7 +48,7 @@ namespace MILATIA.Web.Services.V31.OutTypes
         /// than int makes this cast throw.
         /// </summary>
         public int KTYPNR { get { return (dic.ContainsKey("KTYPNR") && dic["KTYPNR"] != null ? ((int)dic["KTYPNR"]) : -1); } set { dic["KTYPNR"] = value; } }
-        public short MODE { get { return (dic.ContainsKey("MODE") ? ((short)dic["MODE"]) : (short)0); } set { dic["MODE"] = value; } }
+        public short MODE { get { return (dic.ContainsKey("MODE") && dic["MODE"] != null ? ((short)dic["MODE"]) : (short)0); } set { dic["MODE"] = value; } }
         /// <summary>
         /// Returns null when the key is missing. A missing key and a stored null read the same
         /// here.

@@ -1566,18 +1566,15 @@ namespace MILATIA.Web.Services.V31.OutTypes {
         /// <summary>
         /// INCLUDEDWORK is what XmlSerializer writes for included work, and each get returns a new
         /// array copied from the list. Changing an element of that array does nothing to the
-        /// object, and neither does assigning the array. The setter is empty, so XML read back into
-        /// this type always ends up with an empty included-work list. Add items through
-        /// myINCLUDEDWORK instead.
+        /// object. Assigning the array replaces the list with its items, so XML read back into
+        /// this type keeps its included work. Add items through myINCLUDEDWORK.
         /// </summary>
         public OutBasketRepairTimesIncludedWork[] INCLUDEDWORK {
             get {
                 return this._INCLUDEDWORK.ToArray();
             }
-            // This setter has to exist because XmlSerializer only writes public read/write
-            // properties. It throws the value away on purpose, so that the list stays the only
-            // place the items are stored.
             set {
+                this._INCLUDEDWORK = new System.Collections.Generic.List<OutBasketRepairTimesIncludedWork>(value);
             }
         }
         

@@ -1,5 +1,7 @@
 using System;
 using System.Diagnostics;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using MILATIA.Base.Exceptions;
 using MILATIA.Base.Helper;
 using MILATIA.Web.Dal;
@@ -38,20 +40,32 @@ namespace MILATIA.Web.Dal
 
 
 
+        /// <summary>
+        /// Class and method that called Invoke: frame 0 is this method, frame 1 Invoke.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static string CallerName()
+        {
+            MethodBase caller = new StackFrame(2).GetMethod();
+            return caller.DeclaringType.Name + "." + caller.Name;
+        }
+
         public delegate T InvokerDelegate<T>();
         public delegate void InvokerDelegate();
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public T Invoke<T>(InvokerDelegate<T> methodCall) where T : class
         {
             T result = default(T);
+            string call = CallerName();
 
             try
             {
-                Debug.WriteLine("Start WebSvcCall " + methodCall.ToString());
-                WriteTraceMsg("Start WebSvcCall WebFuncRepairTimes.GetHinweis");
+                Debug.WriteLine("Start WebSvcCall " + call);
+                WriteTraceMsg("Start WebSvcCall " + call);
                 result = methodCall();
 
-                WriteTraceMsg("End WebSvcCall WebFuncRepairTimes.GetHinweis");
+                WriteTraceMsg("End WebSvcCall " + call);
             }
             finally
             {
@@ -72,13 +86,15 @@ namespace MILATIA.Web.Dal
         /// Any exception from the call or from logging is swallowed, so the caller gets no signal
         /// whether the call succeeded.
         /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Invoke(InvokerDelegate methodCall) 
         {
+            string call = CallerName();
             try
             {
-                WriteTraceMsg("Start WebSvcCall WebFuncRepairTimes.GetHinweis");
+                WriteTraceMsg("Start WebSvcCall " + call);
                 methodCall();
-                WriteTraceMsg("End WebSvcCall WebFuncRepairTimes.GetHinweis");
+                WriteTraceMsg("End WebSvcCall " + call);
             }
             catch
             {

@@ -21,11 +21,12 @@ namespace MILATIA.Web.Sessions
         }
 
         /// <summary>
-        /// The session returned is not loaded yet; call Load on it before reading values.
+        /// The session returned is loaded; for an unknown id its Items.ID stays null.
         /// </summary>
         public ManagedSession GetSession(string SessionId)
         {
             ManagedSession tmpSesssion = new ManagedSession(SessionId, this);
+            tmpSesssion.Load();
             return tmpSesssion;
         }
 

@@ -11,7 +11,7 @@ namespace MILATIA.Web.Sessions
     {
         #region fields
         private ManagedSession _mSession;
-        private Dictionary<string, object> _dic;
+        private Dictionary<string, object> _dic = new Dictionary<string, object>();
         /// <summary>
         /// An unknown key returns null, so a missing key cannot be told apart from a stored null.
         /// </summary>
@@ -19,8 +19,6 @@ namespace MILATIA.Web.Sessions
         {
             get
             {
-                // _dic is set only by Load, so using this indexer or the methods below before Load
-                // throws a NullReferenceException.
                 if (this._dic.ContainsKey(Key))
                 {
                     return this._dic[Key];
