@@ -10,8 +10,9 @@ namespace OracleSession
   /// <summary>
   /// The tables of one data source and the web.pk_sess procedures on them. Tables: SESSIONS (the 25
   /// columns read_session returns, in its order, then SHW and LAST_ACCESS), SESSION_PARAMS
-  /// (SESSION_ID, PARAMSTR) and SESSION_LOG. A data source naming an existing XML file starts with
-  /// the rows of that file (DataSet.WriteXml format).
+  /// (SESSION_ID, PARAMSTR) and SESSION_LOG. A data source naming an existing XML file (absolute or
+  /// relative to the application's folder) starts with the rows of that file (DataSet.WriteXml
+  /// format).
   /// </summary>
   public static class SessionDatabase
   {
@@ -38,9 +39,11 @@ namespace OracleSession
         if (!_databases.TryGetValue(dataSource, out db))
         {
           db = Create();
-          if (File.Exists(dataSource))
+          // A relative file name is taken from the application's folder.
+          string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dataSource);
+          if (dataSource.Length != 0 && File.Exists(file))
           {
-            db.ReadXml(dataSource, XmlReadMode.IgnoreSchema);
+            db.ReadXml(file, XmlReadMode.IgnoreSchema);
           }
           _databases.Add(dataSource, db);
         }
