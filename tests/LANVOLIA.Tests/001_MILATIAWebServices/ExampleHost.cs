@@ -1,8 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Web.Services;
 using System.Web.Services.Description;
 using System.Web.Services.Protocols;
@@ -33,12 +35,16 @@ namespace LANVOLIA.Tests.WebServices
             string host = Path.Combine(root, "stubs", "LanvoliaServer", "Host", "bin", "Debug", "net48", "LanvoliaServer.Host.exe");
             string www = Path.Combine(Path.GetTempPath(), "milatia-example-" + Guid.NewGuid().ToString("N"));
             Copy(Path.Combine(root, "001_MILATIAWebServices", "example"), www);
+            // bin/ holds the host's assemblies (its application host type is loaded from there) and 001's.
             Directory.CreateDirectory(Path.Combine(www, "bin"));
+            foreach (string file in Directory.GetFiles(Path.GetDirectoryName(host), "*.dll").Concat(new[] { host }))
+            {
+                File.Copy(file, Path.Combine(www, "bin", Path.GetFileName(file)), true);
+            }
             foreach (string file in new[] { "MILATIA.Web.Services.dll", "MILATIA.Framework.dll", "OracleSession.dll" })
             {
-                File.Copy(Path.Combine(bin, file), Path.Combine(www, "bin", file));
+                File.Copy(Path.Combine(bin, file), Path.Combine(www, "bin", file), true);
             }
-            File.Copy(host, Path.Combine(www, "bin", Path.GetFileName(host)));
 
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -58,6 +64,8 @@ namespace LANVOLIA.Tests.WebServices
             {
             }
             Assert.NotNull(line);
+            // Keeps the host's output drained, so it never blocks on a full pipe.
+            new Thread(() => process.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
         }
 
         private static void Copy(string from, string to)
