@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleMain;
-using LANVOLIA.KndVerw.V3.Extern.Datatypes.Validation;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleSub;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserRole;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserParameter;

@@ -443,7 +443,7 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserInfo
         /// instance built by the parameterless constructor or by deserialization they throw
         /// NullReferenceException.
         /// </summary>
-        public Customer.CustomerFunctionCallInfo.CustomerFunctionCallInfo_V2 GetFunctionCallInfo(
+        public CustomerFunctionCallInfo.CustomerFunctionCallInfo_V2 GetFunctionCallInfo(
             int? functionID, short? moduleSubPosition, bool withCount)
         {
             return _InternalCustomerUserInfo.GetFunctionCallInfo_V2(functionID, moduleSubPosition, withCount);
@@ -465,7 +465,8 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserInfo
         {
             // The length check comes first because the strings are trimmed after their last '1',
             // so for module 5 the string must be at least 6 characters long.
-            if ((TraderModulesArr.Length >= ((int)module + 1)) && (TraderModulesArr[(int)module] == '1'))
+            // A negative module (GlobalData) has no position and counts as missing.
+            if (((int)module >= 0) && (TraderModulesArr.Length >= ((int)module + 1)) && (TraderModulesArr[(int)module] == '1'))
                 return ((UserModulesArr.Length >= ((int)module + 1)) && (UserModulesArr[(int)module] == '1')) ? (short)1 : (short)0;
             return (short)-1;
         }

@@ -1,6 +1,5 @@
 using System;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleMain;
-using LANVOLIA.KndVerw.V3.Extern.Datatypes.Validation;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleSub;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserParameter;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Helper;

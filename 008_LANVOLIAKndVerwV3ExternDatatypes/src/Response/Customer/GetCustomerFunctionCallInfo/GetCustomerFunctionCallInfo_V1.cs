@@ -1,7 +1,7 @@
 using System;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
-using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer;
+using CustomerFunctionCallInfo = LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerFunctionCallInfo;
 
 namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Customer.GetCustomerFunctionCallInfo
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
-using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer;
+using CustomerSearchResult = LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerSearchResult;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerSearchResultColumn;
 
 namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Customer.GetCustomerSearchResults

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using LANVOLIA.KndVerw.V3.Extern.Datatypes.Session.FunctionCallInfo;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerFunctionCallInfo;
 
 namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Session.GetFunctionCallInfo

@@ -38,9 +38,9 @@ namespace LANVOLIA.KndVerw.V3.Extern.Database
 			return LowerBound <= errorCode && errorCode <= UpperBound;
 		}
 		/// <summary>
-		/// Trim drops the trailing dash of a single code, so (5, null) prints "5" and (5, 7) prints
-		/// "5-7".
+		/// TrimEnd drops the trailing dash of a single code, so (5, null) prints "5", (5, 7) prints
+		/// "5-7" and (-10, -5) prints "-10--5".
 		/// </summary>
-		public override string ToString() => $"{LowerBound}-{UpperBound}".Trim('-');
+		public override string ToString() => $"{LowerBound}-{UpperBound}".TrimEnd('-');
 	}
 }
