@@ -36,7 +36,7 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData
                     // Without a language manager on both sides, the label cannot be resolved, so
                     // the two count as equal.
                     if ((x.LanguageManager != null) && (y.LanguageManager != null))
-                        return x.Bez.CompareTo(y.Bez);
+                        return string.Compare(x.Bez, y.Bez);
                     else
                         return 0;
                 }

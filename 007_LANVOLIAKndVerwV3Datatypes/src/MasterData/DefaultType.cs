@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using LANVOLIA.KndVerw.V3.Datatypes.Extern.KeyValueTable;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using MILATIA.Globalization;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
-using LANVOLIA.KndVerw.V3.Datatypes.Extern.KeyValueTable;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using System.Globalization;
 using MILATIA.Globalization;
@@ -190,7 +189,7 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData
                         return new KeyValue()
                         {
                             Key = this.ID,
-                            Value = ((string)valueObject).Trim()
+                            Value = valueObject.ToString().Trim()
                         };
                     case EKeyType.KT_DATE:
                         return new KeyValue()

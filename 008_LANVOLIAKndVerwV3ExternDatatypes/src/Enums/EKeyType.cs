@@ -12,6 +12,18 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
     Password = 2,
     Date = 3,
     DynamicValues = 4,
-    DynamicValuesCatalogSelection = 5
+    DynamicValuesCatalogSelection = 5,
+    /// <summary>
+    /// Names of the stored-value formats that KeyDefinition converts: a text key is stored as
+    /// trimmed text, a check box as "0"/"1", a date as dd.MM.yyyy. KT_STRING, KT_LOGICAL and
+    /// KT_DATE are the TextBox, CheckBox and Date keys; KT_CHAR, KT_INTEGER and KT_MEMO are text
+    /// keys of their own.
+    /// </summary>
+    KT_STRING = TextBox,
+    KT_LOGICAL = CheckBox,
+    KT_DATE = Date,
+    KT_CHAR = 6,
+    KT_INTEGER = 7,
+    KT_MEMO = 8
   }
 }

@@ -5,7 +5,6 @@ using LANVOLIA.KndVerw.V3.Datatypes.Response.Trader;
 using LANVOLIA.KndVerw.V3.Datatypes.Customer;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using System.Xml.Serialization;
-using LANVOLIA.KndVerw.V3.Datatypes.SerializationInfo;
 
 namespace LANVOLIA.KndVerw.V3.Datatypes.Request.TMDvd
 {

@@ -1,6 +1,5 @@
 using System;
 using WebServiceCommon.Classes.Request;
-using MILATIA.Xml;
 
 namespace LANVOLIA.KndVerw.V3.Datatypes.Request.Customer.GetLANVOLIAUsers
 {

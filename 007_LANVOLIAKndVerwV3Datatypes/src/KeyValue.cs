@@ -1,0 +1,16 @@
+using System;
+
+namespace LANVOLIA.KndVerw.V3.Datatypes
+{
+    /// <summary>
+    /// One key setting of the customer management: key number, its stored text value and, for
+    /// keys that hold a file or picture, the binary value.
+    /// </summary>
+    [Serializable]
+    public class KeyValue
+    {
+        public short Key { get; set; }
+        public string Value { get; set; }
+        public byte[] ValueBinary { get; set; }
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+
+namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
+{
+    /// <summary>
+    /// Everything a trader sets up: its programs (main modules) and rights (sub-modules), roles,
+    /// web services, address keys and types, session limits and contact data.
+    /// </summary>
+    [Serializable]
+    public class TraderDetail
+    {
+        public List<TraderModuleMain> ModuleMains { get; set; }
+        public List<TraderModuleSub> ModuleSubs { get; set; }
+        public List<TraderRole> Roles { get; set; }
+        public List<TraderWebSvc> WebServices { get; set; }
+        public List<int> Customers { get; set; }
+        public List<TraderAdrKey> AdrKeys { get; set; }
+        public List<TraderAdrType> AdrTypes { get; set; }
+        public List<string> ExternAdminAddresses { get; set; }
+
+        public int? MaxHitsMinute { get; set; }
+        public int? MaxHitsHour { get; set; }
+        public int? MaxHitsDay { get; set; }
+        public int? MaxTimeSession { get; set; }
+        public int? MaxTimeIdle { get; set; }
+
+        public string Memo { get; set; }
+        public string AnsprP { get; set; }
+        public string Tel { get; set; }
+        public string EMail { get; set; }
+
+        public bool CustomerUserUnique { get; set; }
+        public bool DisableExternAdminAddressFilter { get; set; }
+
+        public TraderModuleMain GetTraderModuleMain(short module)
+        {
+            if (this.ModuleMains != null)
+                foreach (TraderModuleMain moduleMain in this.ModuleMains)
+                    if (moduleMain.Module == module)
+                        return moduleMain;
+            return null;
+        }
+    }
+}

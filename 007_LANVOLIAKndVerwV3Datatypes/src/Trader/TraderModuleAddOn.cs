@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+
+namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
+{
+    /// <summary>
+    /// An add-on of a module (EAddOn number) with the keys it offers.
+    /// </summary>
+    [Serializable]
+    public class TraderModuleAddOn
+    {
+        public short AddOn { get; set; }
+        public string Bez { get; set; }
+        public List<TraderModuleAddOnKey> KeyDefinitions { get; set; }
+
+        public override string ToString()
+        {
+            return this.Bez;
+        }
+
+        // Array bridge of the add-on dictionaries (item[AddOn]); empty travels as null.
+        internal static TraderModuleAddOn[] ToArray(Dictionary<short, TraderModuleAddOn> addOns)
+        {
+            if (addOns == null || addOns.Count == 0)
+                return null;
+            TraderModuleAddOn[] result = new TraderModuleAddOn[addOns.Count];
+            addOns.Values.CopyTo(result, 0);
+            return result;
+        }
+
+        internal static Dictionary<short, TraderModuleAddOn> ToDictionary(TraderModuleAddOn[] addOns)
+        {
+            Dictionary<short, TraderModuleAddOn> result = new Dictionary<short, TraderModuleAddOn>();
+            if (addOns != null)
+                foreach (TraderModuleAddOn addOn in addOns)
+                    result.Add(addOn.AddOn, addOn);
+            return result;
+        }
+    }
+
+    /// <summary>
+    /// One key of an add-on, e.g. a catalogue or licensee number, with its label.
+    /// </summary>
+    [Serializable]
+    public class TraderModuleAddOnKey
+    {
+        public int Key { get; set; }
+        public string Bez { get; set; }
+    }
+}
