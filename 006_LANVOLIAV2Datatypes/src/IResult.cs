@@ -158,7 +158,8 @@ namespace LANVOLIA.V2.Datatypes
                     return DialogResult.None;
                 default:
                     buttons = MessageBoxButtons.AbortRetryIgnore;
-                    msg = lManager.GetText(595);
+                    // A connection error marks the head text with "(ONLINE)" instead of repeating it.
+                    msg = saveError.Code == EError.ConnectionError ? GetErrorMessageByID(lManager, saveError.Code) : lManager.GetText(595);
                     // The detail is chosen in priority order: the alternative message, then the
                     // raw error message (only when showErrMsg is set), then the text for the code.
                     // If none of these exists, only a blank line is added.
@@ -173,7 +174,7 @@ namespace LANVOLIA.V2.Datatypes
                     else
                     {
                         string errormessage = GetErrorMessageByID(lManager, saveError.Code);
-                        if (errormessage != null)
+                        if (errormessage != null && saveError.Code != EError.ConnectionError)
                         {
                             msg += string.Format("\n\n{0}", errormessage);
                         }

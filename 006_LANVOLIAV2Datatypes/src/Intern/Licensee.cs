@@ -49,6 +49,11 @@ namespace LANVOLIA.V2.Datatypes.Intern
 			return Bez;
 		}
 
+		public Licensee Clone()
+		{
+			return (Licensee)MemberwiseClone();
+		}
+
 		#endregion
 	}
 }

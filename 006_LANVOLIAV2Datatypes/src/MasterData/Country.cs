@@ -31,9 +31,9 @@ namespace LANVOLIA.V2.Datatypes.MasterData
 
 		public object Clone()
 		{
-			// Currency is not copied, so a clone has a null Currency.
 			return new Country
 			{
+				Currency = Currency,
 				Description = Description,
 				ID = ID,
 				IsGroup = IsGroup,

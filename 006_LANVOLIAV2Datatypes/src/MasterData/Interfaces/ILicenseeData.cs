@@ -1,7 +1,6 @@
 namespace LANVOLIA.V2.Datatypes.MasterData.Interfaces
 {
   using LANVOLIA.V2.Datatypes.Intern;
-  using LANVOLIA.V2.Datatypes.MasterData.Stammdaten.KndTeDsp;
   using System.Drawing;
 
   /// <summary>

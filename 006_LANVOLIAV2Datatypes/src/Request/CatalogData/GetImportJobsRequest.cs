@@ -18,9 +18,9 @@ namespace LANVOLIA.V2.Datatypes.Request.CatalogData
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public string ClientTimeZoneInfoString
 		{
-			// Throws NullReferenceException when serializing with no time zone set.
-			get { return ClientTimeZoneInfo.ToSerializedString(); }
-			set { ClientTimeZoneInfo = TimeZoneInfo.FromSerializedString(value); }
+			// Without a time zone the string is null, so it is left out of the message.
+			get { return ClientTimeZoneInfo == null ? null : ClientTimeZoneInfo.ToSerializedString(); }
+			set { ClientTimeZoneInfo = value == null ? null : TimeZoneInfo.FromSerializedString(value); }
 		}
 
 

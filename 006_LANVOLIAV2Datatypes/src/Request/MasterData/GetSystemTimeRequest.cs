@@ -20,10 +20,9 @@ namespace LANVOLIA.V2.Datatypes.Request.MasterData
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public string ClientTimeZoneInfoString
 		{
-			// Throws NullReferenceException while ClientTimeZoneInfo is null, which includes XML
-			// serialization of a request left unset.
-			get { return ClientTimeZoneInfo.ToSerializedString(); }
-			set { ClientTimeZoneInfo = TimeZoneInfo.FromSerializedString(value); }
+			// Without a time zone the string is null, so it is left out of the message.
+			get { return ClientTimeZoneInfo == null ? null : ClientTimeZoneInfo.ToSerializedString(); }
+			set { ClientTimeZoneInfo = value == null ? null : TimeZoneInfo.FromSerializedString(value); }
 		}
 
 		#endregion

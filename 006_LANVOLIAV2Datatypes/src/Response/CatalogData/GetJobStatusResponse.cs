@@ -16,7 +16,7 @@ namespace LANVOLIA.V2.Datatypes.Response.CatalogData
         /// collection of job status
         /// </summary>
         [System.NonSerialized]
-        Dictionary<Enums.EJobStatus, Datatypes.CatalogData.JobStatus> jobStatus = null;
+        Dictionary<Datatypes.CatalogData.Enums.EJobStatus, Datatypes.CatalogData.JobStatus> jobStatus = null;
         /// <summary>
         /// Gets or sets the job status.
         /// </summary>
@@ -24,7 +24,7 @@ namespace LANVOLIA.V2.Datatypes.Response.CatalogData
         /// The job status.
         /// </value>
         [XmlIgnore]
-        public Dictionary<Enums.EJobStatus, Datatypes.CatalogData.JobStatus> JobStatus
+        public Dictionary<Datatypes.CatalogData.Enums.EJobStatus, Datatypes.CatalogData.JobStatus> JobStatus
         {
             set
             {
@@ -64,7 +64,7 @@ namespace LANVOLIA.V2.Datatypes.Response.CatalogData
             {
                 // Always a new dictionary keyed by status ID. A null or empty array leaves it
                 // empty, and two entries with the same status ID make Add throw.
-                jobStatus = new Dictionary<Enums.EJobStatus, Datatypes.CatalogData.JobStatus>();
+                jobStatus = new Dictionary<Datatypes.CatalogData.Enums.EJobStatus, Datatypes.CatalogData.JobStatus>();
                 if (value != null && value.Length > 0)
                     foreach (var jobState in value)
                         jobStatus.Add(jobState.ID, jobState);

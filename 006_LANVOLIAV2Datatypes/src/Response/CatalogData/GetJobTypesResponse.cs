@@ -15,7 +15,7 @@ namespace LANVOLIA.V2.Datatypes.Response.CatalogData
         /// Field for the Dictionary of job types
         /// </summary>
         [System.NonSerialized]
-        Dictionary<Enums.EJobType, Datatypes.CatalogData.JobType> jobTypes = null;
+        Dictionary<Datatypes.CatalogData.Enums.EJobType, Datatypes.CatalogData.JobType> jobTypes = null;
         /// <summary>
         /// Gets or sets the job types.
         /// </summary>
@@ -23,7 +23,7 @@ namespace LANVOLIA.V2.Datatypes.Response.CatalogData
         /// The job types.
         /// </value>
         [XmlIgnore]
-        public Dictionary<Enums.EJobType, Datatypes.CatalogData.JobType> JobTypes
+        public Dictionary<Datatypes.CatalogData.Enums.EJobType, Datatypes.CatalogData.JobType> JobTypes
         {
             set
             {
@@ -63,7 +63,7 @@ namespace LANVOLIA.V2.Datatypes.Response.CatalogData
             {
                 // Always a new dictionary keyed by JobTypeID. A null or empty array leaves it
                 // empty, and a duplicate JobTypeID makes Add throw.
-                jobTypes = new Dictionary<Enums.EJobType, Datatypes.CatalogData.JobType>();
+                jobTypes = new Dictionary<Datatypes.CatalogData.Enums.EJobType, Datatypes.CatalogData.JobType>();
                 if (value != null && value.Length > 0)
                     foreach (var jobType in value)
                         jobTypes.Add(jobType.JobTypeID, jobType);

@@ -1,4 +1,3 @@
-using LANVOLIA.Datatypes.Interface;
 using LANVOLIA.Datatypes.Stammdaten;
 using LANVOLIA.V2.Datatypes.MasterData;
 using System;
@@ -6,7 +5,6 @@ using System.Collections.Generic;
 namespace LANVOLIA.Datatypes.BackTypes
 {
   using MILATIA.Globalization;
-  using LANVOLIA.KndVerw.Datatypes;
   using LANVOLIA.V2.Datatypes.Intern;
   using LANVOLIA.V2.Datatypes.MasterData;
   using System;

@@ -1,0 +1,13 @@
+using LANVOLIA.V2.Datatypes.CatalogData.Enums;
+
+namespace LANVOLIA.V2.Datatypes.CatalogData
+{
+    /// <summary>
+    /// A state of an import job with its text (TextID).
+    /// </summary>
+    [System.Serializable]
+    public class JobStatus : LanguageManagerDescription
+    {
+        public EJobStatus ID { get; set; }
+    }
+}
