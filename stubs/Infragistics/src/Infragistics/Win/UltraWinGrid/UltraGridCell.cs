@@ -6,7 +6,7 @@ namespace Infragistics.Win.UltraWinGrid
     using Appearance = Infragistics.Win.Appearance;
 
     /// <summary>The cell of a row and a column; Value reads and writes the row's item.</summary>
-    public class UltraGridCell
+    public class UltraGridCell : Infragistics.Shared.SubObjectBase
     {
         private Activation? activation;
         private ColumnStyle? style;
@@ -106,8 +106,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get { return new EditorWithText(() => Row.Grid.GetEditTextBox(this), () => Text); }
         }
-
-        public object Tag { get; set; }
 
         public Appearance Appearance
         {
