@@ -1,0 +1,19 @@
+// Stands in for the third-party Infragistics WinForms suite (assembly Infragistics.Win), which
+// cannot be had here: built on System.Windows.Forms, with only the members the code uses.
+
+using System.ComponentModel;
+
+namespace Infragistics.Win.UltraWinTabControl
+{
+    public class UltraTabControl : UltraTabControlBase, ISupportInitialize
+    {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            LayoutPages();
+        }
+    }
+}

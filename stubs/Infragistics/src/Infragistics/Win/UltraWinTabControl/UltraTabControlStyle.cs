@@ -1,0 +1,20 @@
+// Stands in for the third-party Infragistics WinForms suite (assembly Infragistics.Win), which
+// cannot be had here: built on System.Windows.Forms, with only the members the code uses.
+
+namespace Infragistics.Win.UltraWinTabControl
+{
+    public enum UltraTabControlStyle
+    {
+        Default,
+        Flat,
+        Excel,
+        ExcelFlat,
+        PropertyPage,
+        PropertyPage2003,
+        StateButtons,
+        Wizard,
+        VisualStudio,
+        VisualStudio2005,
+        Office2007Ribbon,
+    }
+}
