@@ -14,6 +14,7 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraCheckEditor : CheckBox, ISupportInitialize
     {
         private Appearance _appearance;
+        private CheckState _lastState;
 
         public UltraCheckEditor()
         {
@@ -52,6 +53,20 @@ namespace Infragistics.Win.UltraWinEditors
         protected override void OnCheckStateChanged(EventArgs e)
         {
             base.OnCheckStateChanged(e);
+            RaiseAfterCheckStateChanged(e);
+        }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            RaiseAfterCheckStateChanged(e);
+        }
+
+        // Mono raises only CheckedChanged on a change of Checked, .NET both; the state seen last keeps it to one event.
+        private void RaiseAfterCheckStateChanged(EventArgs e)
+        {
+            if (CheckState == _lastState) return;
+            _lastState = CheckState;
             CheckEditor.AfterCheckStateChangedHandler handler = AfterCheckStateChanged;
             if (handler != null) handler(this, e);
         }

@@ -1,0 +1,15 @@
+// Stands in for the third-party Infragistics WinForms suite (assembly Infragistics.Win), which
+// cannot be had here: built on System.Windows.Forms, with only the members the code uses.
+
+namespace Infragistics.Win.UltraWinTree
+{
+    public enum SelectType
+    {
+        Default,
+        None,
+        Single,
+        Extended,
+        SingleAutoDrag,
+        ExtendedAutoDrag,
+    }
+}
