@@ -1,16 +1,16 @@
-// Stands in for the third-party Infragistics WinForms suite (assembly Infragistics.Win), which
-// cannot be had here: built on System.Windows.Forms, with only the members the code uses.
-
-using System;
-using System.Drawing;
-
+// Stand-in for the third-party Infragistics WinForms suite, built on System.Windows.Forms with only the members the code uses.
 namespace Infragistics.Win
 {
-    /// <summary>Font settings of an Appearance; unset parts fall back to the control's font.</summary>
+    using System;
+    using System.Drawing;
+
+    /// <summary>Font settings of an Appearance; unset values keep the control's font.</summary>
     public class FontData
     {
         public string Name { get; set; }
+
         public float SizeInPoints { get; set; }
+
         public DefaultableBoolean Bold { get; set; }
 
         public string BoldAsString
@@ -19,15 +19,24 @@ namespace Infragistics.Win
             set { Bold = (DefaultableBoolean)Enum.Parse(typeof(DefaultableBoolean), value, true); }
         }
 
-        /// <summary>The font to draw with, built on the given font.</summary>
-        public Font ToFont(Font baseFont)
+        internal Font Apply(Font font)
         {
-            string name = string.IsNullOrEmpty(Name) ? baseFont.Name : Name;
-            float size = SizeInPoints > 0 ? SizeInPoints : baseFont.SizeInPoints;
-            FontStyle style = baseFont.Style;
-            if (Bold == DefaultableBoolean.True) style |= FontStyle.Bold;
-            if (Bold == DefaultableBoolean.False) style &= ~FontStyle.Bold;
-            return new Font(name, size, style, GraphicsUnit.Point);
+            if (font == null || (Name == null && SizeInPoints <= 0 && Bold == DefaultableBoolean.Default))
+            {
+                return font;
+            }
+
+            FontStyle style = font.Style;
+            if (Bold == DefaultableBoolean.True)
+            {
+                style |= FontStyle.Bold;
+            }
+            else if (Bold == DefaultableBoolean.False)
+            {
+                style &= ~FontStyle.Bold;
+            }
+
+            return new Font(Name ?? font.FontFamily.Name, SizeInPoints > 0 ? SizeInPoints : font.SizeInPoints, style, GraphicsUnit.Point);
         }
     }
 }

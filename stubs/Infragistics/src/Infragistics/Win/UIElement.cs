@@ -1,56 +1,59 @@
-// Stands in for the third-party Infragistics WinForms suite (assembly Infragistics.Win), which
-// cannot be had here: built on System.Windows.Forms, with only the members the code uses.
-
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-
+// Stand-in for the third-party Infragistics WinForms suite, built on System.Windows.Forms with only the members the code uses.
 namespace Infragistics.Win
 {
-    /// <summary>
-    /// One rectangle of a control's drawn surface (a row, a cell, a group header, an item ...). Elements
-    /// form a tree; ElementFromPoint finds the deepest one under a point and GetContext walks up to the
-    /// first element whose context object is of the asked type.
-    /// </summary>
-    public class UIElement
-    {
-        private readonly List<UIElement> _childElements = new List<UIElement>();
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
 
-        public UIElement(UIElement parent, Rectangle rect, object context)
+    /// <summary>
+    /// A painted part of a control (a row, a cell, a header ...) with its rectangle and the object
+    /// it shows. Controls derive their own elements and answer ElementFromPoint with them.
+    /// </summary>
+    public abstract class UIElement
+    {
+        private readonly object context;
+
+        protected UIElement(UIElement parent, Control control, object context, Rectangle rect)
         {
             Parent = parent;
+            Control = control;
+            this.context = context;
             Rect = rect;
-            Context = context;
-            if (parent != null) parent._childElements.Add(this);
         }
 
         public UIElement Parent { get; private set; }
-        public Rectangle Rect { get; set; }
-        public object Context { get; set; }
-        public IList<UIElement> ChildElements { get { return _childElements; } }
+
+        public Control Control { get; private set; }
+
+        public Rectangle Rect { get; protected set; }
 
         public virtual Rectangle RectInsideBorders
         {
-            get { return Rect; }
+            get
+            {
+                var r = Rect;
+                r.Inflate(-1, -1);
+                return r;
+            }
         }
 
+        /// <summary>The innermost element under a point in the control's client coordinates.</summary>
         public virtual UIElement ElementFromPoint(Point point)
         {
-            if (!Rect.Contains(point)) return null;
-            for (int i = _childElements.Count - 1; i >= 0; i--)
-            {
-                UIElement hit = _childElements[i].ElementFromPoint(point);
-                if (hit != null) return hit;
-            }
-            return this;
+            return Rect.Contains(point) ? this : null;
         }
 
+        /// <summary>The nearest object of the given type shown by this element or one around it.</summary>
         public virtual object GetContext(Type type)
         {
             for (UIElement e = this; e != null; e = e.Parent)
             {
-                if (e.Context != null && type.IsInstanceOfType(e.Context)) return e.Context;
+                if (e.context != null && type.IsInstanceOfType(e.context))
+                {
+                    return e.context;
+                }
             }
+
             return null;
         }
     }

@@ -1,18 +1,8 @@
-// Stands in for the third-party Infragistics WinForms suite (assembly Infragistics.Win), which
-// cannot be had here: built on System.Windows.Forms, with only the members the code uses.
-
+// Stand-in for the third-party Infragistics WinForms suite, built on System.Windows.Forms with only the members the code uses.
 namespace Infragistics.Win
 {
     public enum UIElementBorderStyle
     {
-        Default,
-        None,
-        Solid,
-        Dotted,
-        Dashed,
-        Etched,
-        Rounded1,
-        Inset,
-        Raised,
+        Default, None, Solid, Inset, InsetSoft, Raised, RaisedSoft, Dotted, Dashed, Etched, Rounded1, Rounded1Etched, Rounded4, Rounded4Thick, TwoColor, WindowsVista
     }
 }

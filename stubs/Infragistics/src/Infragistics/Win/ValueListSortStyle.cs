@@ -1,0 +1,8 @@
+// Stand-in for the third-party Infragistics WinForms suite, built on System.Windows.Forms with only the members the code uses.
+namespace Infragistics.Win
+{
+    public enum ValueListSortStyle
+    {
+        None, Ascending, Descending
+    }
+}
