@@ -2,20 +2,24 @@
 // cannot be had here: built on System.Windows.Forms, with only the members the code uses.
 
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinExplorerBar
 {
     /// <summary>The drawn rectangle of one item.</summary>
     public class ItemUIElement : UIElement
     {
-        public ItemUIElement(UIElement parent, Rectangle rect, UltraExplorerBarItem item)
-            : base(parent, rect, item)
+        private readonly UltraExplorerBarItem _item;
+
+        public ItemUIElement(UIElement parent, Control control, Rectangle rect, UltraExplorerBarItem item)
+            : base(parent, control, item, rect)
         {
+            _item = item;
         }
 
         public object SelectableItem
         {
-            get { return Context; }
+            get { return _item; }
         }
     }
 }

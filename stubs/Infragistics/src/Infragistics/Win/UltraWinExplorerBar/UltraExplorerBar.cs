@@ -89,8 +89,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         {
             get
             {
-                Rectangle r = ClientRectangle;
-                return new BorderedElement(new Rectangle(r.X, r.Y, r.Width, r.Height));
+                return new BarElement(null, this, this, ClientRectangle);
             }
         }
 
@@ -385,13 +384,13 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
         private UIElement HitTest(Point p)
         {
-            UIElement root = new UIElement(null, ClientRectangle, this);
+            UIElement root = new BarElement(null, this, this, ClientRectangle);
             foreach (GroupLayout gl in ComputeLayout())
             {
-                if (gl.Header.Contains(p)) return new UIElement(root, gl.Header, gl.Group);
+                if (gl.Header.Contains(p)) return new BarElement(root, this, gl.Group, gl.Header);
                 foreach (KeyValuePair<UltraExplorerBarItem, Rectangle> i in gl.Items)
                 {
-                    if (i.Value.Contains(p)) return new ItemUIElement(new UIElement(root, gl.Body, gl.Group), i.Value, i.Key);
+                    if (i.Value.Contains(p)) return new ItemUIElement(new BarElement(root, this, gl.Group, gl.Body), this, i.Value, i.Key);
                 }
             }
             return null;
@@ -419,13 +418,13 @@ namespace Infragistics.Win.UltraWinExplorerBar
         {
             base.OnMouseMove(e);
             UIElement hit = HitTest(e.Location);
-            object oldContext = _hotElement == null ? null : _hotElement.Context;
-            object newContext = hit == null ? null : hit.Context;
+            object oldContext = ContextOf(_hotElement);
+            object newContext = ContextOf(hit);
             if (oldContext == newContext) return;
             if (_hotElement != null) OnMouseLeaveElement(new UIElementEventArgs(_hotElement));
             _hotElement = hit;
             if (hit != null) OnMouseEnterElement(new UIElementEventArgs(hit));
-            Cursor = hit is ItemUIElement && ((UltraExplorerBarItem)hit.Context).ResolvedEnabled ? Cursors.Hand : Cursors.Default;
+            Cursor = newContext is UltraExplorerBarItem && ((UltraExplorerBarItem)newContext).ResolvedEnabled ? Cursors.Hand : Cursors.Default;
         }
 
         protected override void OnMouseLeave(EventArgs e)
@@ -444,11 +443,11 @@ namespace Infragistics.Win.UltraWinExplorerBar
             ItemUIElement itemElement = hit as ItemUIElement;
             if (itemElement != null)
             {
-                UltraExplorerBarItem item = (UltraExplorerBarItem)itemElement.Context;
+                UltraExplorerBarItem item = (UltraExplorerBarItem)itemElement.SelectableItem;
                 if (item.ResolvedEnabled) OnItemClick(new ItemEventArgs(item));
                 return;
             }
-            UltraExplorerBarGroup group = hit.Context as UltraExplorerBarGroup;
+            UltraExplorerBarGroup group = ContextOf(hit) as UltraExplorerBarGroup;
             if (group == null || !group.Enabled) return;
             OnGroupClick(new GroupEventArgs(group));
             if (!ShowsExpansionIndicator(group)) return;
@@ -496,16 +495,19 @@ namespace Infragistics.Win.UltraWinExplorerBar
             gr.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
         }
 
-        private sealed class BorderedElement : UIElement
+private static object ContextOf(UIElement element)
         {
-            public BorderedElement(Rectangle rect)
-                : base(null, rect, null)
-            {
-            }
+            if (element == null) return null;
+            ItemUIElement item = element as ItemUIElement;
+            if (item != null) return item.SelectableItem;
+            return element.GetContext(typeof(UltraExplorerBarGroup));
+        }
 
-            public override Rectangle RectInsideBorders
+        private sealed class BarElement : UIElement
+        {
+            public BarElement(UIElement parent, Control control, object context, Rectangle rect)
+                : base(parent, control, context, rect)
             {
-                get { Rectangle r = Rect; r.Inflate(-1, -1); return r; }
             }
         }
     }

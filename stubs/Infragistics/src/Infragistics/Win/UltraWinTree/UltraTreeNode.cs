@@ -157,7 +157,7 @@ namespace Infragistics.Win.UltraWinTree
             }
             if (tree != null)
             {
-                if (a != null && a.FontData.Bold != DefaultableBoolean.Default) Node.NodeFont = a.FontData.ToFont(tree.Font);
+                if (a != null && a.FontData.Bold != DefaultableBoolean.Default) Node.NodeFont = a.FontData.Apply(tree.Font);
                 object image = _leftImages.Count > 0 ? _leftImages[0] : a != null ? a.Image : null;
                 int index = tree.ImageIndexOf(image as Image);
                 Node.ImageIndex = index;
