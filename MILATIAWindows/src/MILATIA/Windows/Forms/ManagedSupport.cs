@@ -1,0 +1,117 @@
+// Part of the MILATIA Windows framework: the language- and rights-aware control classes the client
+// builds its controls on.
+
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using MILATIA.Globalization;
+using MILATIA.Security;
+
+namespace MILATIA.Windows.Forms
+{
+    /// <summary>
+    /// The logic the Managed* classes share: where a control finds its managers, its text for a
+    /// TextID, and how a rights action is applied.
+    /// </summary>
+    internal static class ManagedSupport
+    {
+        /// <summary>The managers met last; a new control starts with them.</summary>
+        internal static LanguageManager DefaultLanguageManager;
+
+        internal static RightsManager DefaultRightsManager;
+
+        internal static void Publish(LanguageManager languageManager, RightsManager rightsManager)
+        {
+            if (languageManager != null) DefaultLanguageManager = languageManager;
+            if (rightsManager != null) DefaultRightsManager = rightsManager;
+        }
+
+        /// <summary>Fills missing managers from the nearest managed parent (through menus to their owner), else from the defaults.</summary>
+        internal static void FindManagers(Control control, ref LanguageManager languageManager, ref RightsManager rightsManager)
+        {
+            for (Control c = control; c != null && (languageManager == null || rightsManager == null); c = ParentOf(c))
+            {
+                IManagedControl managed = c as IManagedControl;
+                if (managed == null) continue;
+                if (languageManager == null) languageManager = managed.LanguageManager;
+                if (rightsManager == null) rightsManager = managed.RightsManager;
+            }
+            if (languageManager == null) languageManager = DefaultLanguageManager;
+            if (rightsManager == null) rightsManager = DefaultRightsManager;
+            Publish(languageManager, rightsManager);
+        }
+
+        private static Control ParentOf(Control c)
+        {
+            ToolStripDropDown dropDown = c as ToolStripDropDown;
+            if (dropDown != null && dropDown.OwnerItem != null) return dropDown.OwnerItem.Owner;
+            return c.Parent;
+        }
+
+        /// <summary>The text for the id, or null for no id (-1) or no manager.</summary>
+        internal static string GetText(LanguageManager languageManager, int textId)
+        {
+            if (languageManager == null || textId < 0) return null;
+            return languageManager.GetText(textId);
+        }
+
+        /// <summary>
+        /// Applies the okay action when the user holds every needed right, else the failed action
+        /// (Visible/Enabled as failed action mean hidden/disabled, as okay action shown/enabled). A
+        /// control without needed rights is left as it is. ReadOnly makes a control read-only where it
+        /// has such a property and disables it otherwise; ShowClean shows it without function.
+        /// </summary>
+        internal static void ApplyRights(object target, RightsManager rightsManager, List<int> neededRights, ERightsAction failedAction, ERightsAction okayAction)
+        {
+            if (rightsManager == null || neededRights == null || neededRights.Count == 0) return;
+            bool okay = rightsManager.HaveRights(neededRights);
+            if (okay)
+            {
+                // Undo what the failed action did, then apply the okay action.
+                switch (RightsActions.Resolve(failedAction, false))
+                {
+                    case ERightsAction.Hide:
+                        SetBool(target, "Visible", true);
+                        break;
+                    case ERightsAction.Disable:
+                    case ERightsAction.ShowClean:
+                        SetBool(target, "Enabled", true);
+                        break;
+                    case ERightsAction.ReadOnly:
+                        if (!SetBool(target, "ReadOnly", false)) SetBool(target, "Enabled", true);
+                        break;
+                }
+            }
+            switch (RightsActions.Resolve(okay ? okayAction : failedAction, okay))
+            {
+                case ERightsAction.Hide:
+                    SetBool(target, "Visible", false);
+                    break;
+                case ERightsAction.Show:
+                    SetBool(target, "Visible", true);
+                    break;
+                case ERightsAction.Disable:
+                    SetBool(target, "Enabled", false);
+                    break;
+                case ERightsAction.Enable:
+                    SetBool(target, "Enabled", true);
+                    break;
+                case ERightsAction.ReadOnly:
+                    if (!SetBool(target, "ReadOnly", true)) SetBool(target, "Enabled", false);
+                    break;
+                case ERightsAction.ShowClean:
+                    SetBool(target, "Visible", true);
+                    SetBool(target, "Enabled", false);
+                    break;
+            }
+        }
+
+        private static bool SetBool(object target, string name, bool value)
+        {
+            PropertyInfo p = target.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance, null, typeof(bool), System.Type.EmptyTypes, null);
+            if (p == null || !p.CanWrite) return false;
+            p.SetValue(target, value, null);
+            return true;
+        }
+    }
+}
