@@ -1,9 +1,12 @@
 using System.Web.Services;
+using System.Web.Services.Protocols;
 namespace LanvoliaServer.Services
 {
     [WebService(Namespace = "http://lanvolia.local/")]
     public class Ping : WebService
     {
-        [WebMethod] public string Echo(string s) { return "echo:" + s + ":" + (Application["CONFIG"] != null); }
+        public MILATIA.Web.Services.ManagedSoapHeader _Header;
+        [WebMethod, NoSession] public string Login(string u, string p) { SessionInfo s; var r = Sessions.Login(u, p, null, out s); return r + ":" + (s == null ? "" : s.SID); }
+        [WebMethod, SoapHeader("_Header")] public string Echo(string s) { return "echo:" + s + ":" + Sessions.Current.Username + ":" + LanvoliaServer.Data.Store.Table("GenArt").Rows.Count; }
     }
 }
