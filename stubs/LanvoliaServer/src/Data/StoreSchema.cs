@@ -91,12 +91,17 @@ namespace LanvoliaServer.Data
             Table(ds, "TraderModule", "TraderID:int*", "ModuleMainID:short*", "Module*");
             Table(ds, "TraderRole", "TraderID:int*", "RoleID:int*", "RoleType:short", "Bez", "Modules?");
             Table(ds, "TraderKey", "TraderID:int*", "ModuleMainID:short*", "Key*", "Value?");
-            Table(ds, "TraderAddOn", "TraderID:int*", "ModuleMainID:short*", "AddOn*", "KeyID:int*", "Value?", "Description?");
+            // An add-on has keys (KeyID, e.g. the numbered service URLs, or a catalogue by its
+            // ShortCode), and each key has values by EKey number (89 = URL, 163 = warning).
+            Table(ds, "TraderAddOnKey", "TraderID:int*", "ModuleMainID:short*", "AddOn*", "KeyID:int*", "Description?", "ShortCode?");
+            Table(ds, "TraderAddOnKeyValue", "TraderID:int*", "ModuleMainID:short*", "AddOn*", "KeyID:int*", "ValueKeyID:short*", "Value?");
             Table(ds, "Customer", "IKndNr:int*", "TraderID:int", "KndNr", "Name", "Demo:bool", "Memo?");
             Table(ds, "CustomerUser", "IKndNr:int*", "LfdNr:short*", "Username", "Password", "Guid", "Language:short", "ModuleMainID:short",
                 "Active:bool", "EMail?", "RoleID:int?");
             Table(ds, "CustomerUserModule", "IKndNr:int*", "LfdNr:short*", "Module*");
-            Table(ds, "CustomerUserAddOn", "IKndNr:int*", "LfdNr:short*", "AddOn*", "KeyID:int*", "Value?", "Description?");
+            Table(ds, "CustomerUserAddOnKey", "IKndNr:int*", "LfdNr:short*", "AddOn*", "KeyID:int*", "Description?", "ShortCode?");
+            Table(ds, "CustomerUserAddOnKeyValue", "IKndNr:int*", "LfdNr:short*", "AddOn*", "KeyID:int*", "ValueKeyID:short*", "Value?");
+            Table(ds, "CustomerUserModuleKeyValue", "IKndNr:int*", "LfdNr:short*", "Module*", "Key*", "Value?");
             Table(ds, "CustomerUserKey", "IKndNr:int*", "LfdNr:short*", "Key*", "Value?");
             Table(ds, "CustomerUserAddress", "IKndNr:int*", "LfdNr:short*", "AddressType*", "AddressKey*", "Value?");
             Table(ds, "Hit", "ID:int*", "TraderID:int", "IKndNr:int?", "LfdNr:short?", "ModuleMainID:short", "Date:DateTime", "Hits:int", "FunctionID:int?");
