@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using Infragistics.Win.UltraWinProgressBar;
+using LANVOLIA.DataModule.Functions.CatalogData;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
+using LANVOLIA.KndVerw.V3.Datatypes.Request.GEOStatistic.GetTraders;
+using LANVOLIA.KndVerw.V3.Datatypes.Request.MasterData;
+using LANVOLIA.KndVerw.V3.Datatypes.Request.MasterData.GetDynamicValues;
+using LANVOLIA.KndVerw.V3.Datatypes.Response.MasterData.GetMasterData;
+using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
+using LANVOLIA.V2.Datatypes.Enums;
+using LANVOLIA.V2.Datatypes.Request.MasterData;
+
+namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
+{
+  /// <summary>
+  /// The customer-management reference tables, loaded together by LoadAllData (GetMasterData in
+  /// the user's language) and kept until Clear.
+  /// </summary>
+  public class MasterDataFunctions
+  {
+    private readonly DataModule _DataModule;
+    private GetMasterDataResponse _MasterData;
+
+    internal MasterDataFunctions(DataModule dataModule)
+    {
+      _DataModule = dataModule;
+    }
+
+    private Services.KndVerwService Service
+    {
+      get { return KundenverwaltungFunctions.Service(_DataModule); }
+    }
+
+    public Dictionary<short, ModuleMain> ModuleMains { get; private set; }
+    public Dictionary<short, ModuleMain> SortedModuleMains { get; private set; }
+    public Dictionary<short, ModuleSub> ModuleSubs { get; private set; }
+    public Dictionary<short, AddOn> AddOns { get; private set; }
+    public Dictionary<short, KeyDefinition> AddressKeys { get; private set; }
+    public Dictionary<short, AdrType> AddressTypes { get; private set; }
+    public Dictionary<short, CodeVersion> CodeVersions { get; private set; }
+    public Dictionary<short, Code> Codes { get; private set; }
+    public Dictionary<EDefaultType, DefaultType> DefaultTypes { get; private set; }
+    public Dictionary<string, DynamicFunction> DynamicFunctions { get; private set; }
+    public Dictionary<EEditMode, EditMode> EditModes { get; private set; }
+    public Dictionary<short, ExternSystemType> ExternSystemTypes { get; private set; }
+    public Dictionary<EKeyType, KeyType> KeyTypes { get; private set; }
+    public Dictionary<short, Key> Keys { get; private set; }
+    public Dictionary<string, ResultColumn> ResultColumns { get; private set; }
+    public Dictionary<short, RoleType> RoleTypes { get; private set; }
+    public Dictionary<short, Search> Searchs { get; private set; }
+    public Dictionary<short, WebServiceUrl> WebServiceUrls { get; private set; }
+    public SessionDefaults SessionDefaultValues { get; private set; }
+
+    /// <summary>The server time when the master data was loaded.</summary>
+    public DateTime SystemTime { get; private set; }
+
+    /// <summary>The traders that have GEO statistic data, by ID.</summary>
+    public Dictionary<int, int> TraderGEOStatistic { get; private set; }
+
+    internal void Clear()
+    {
+      _MasterData = null;
+      TraderGEOStatistic = null;
+    }
+
+    internal void ClearGEOStatistic()
+    {
+      TraderGEOStatistic = null;
+    }
+
+    /// <summary>
+    /// True when LoadAllData has to run for the mode: the trader list for TraderOnly, the master
+    /// data and the traders for the others.
+    /// </summary>
+    public bool CheckMissingMasterData(ELoadMode loadMode)
+    {
+      if (_DataModule.Functions.Kundenverwaltung.Trader.Traders == null)
+        return true;
+      return loadMode != ELoadMode.LoadTraderVerw && _MasterData == null;
+    }
+
+    /// <summary>
+    /// Loads what the mode needs: TraderOnly only the traders; Customer (and CatalogData) the master
+    /// data, the traders, the sync schema type and the GEO statistic traders.
+    /// </summary>
+    public void LoadAllData(ELoadMode loadMode, UltraProgressBar progressBar)
+    {
+      List<Action> steps = new List<Action>();
+      if (loadMode != ELoadMode.LoadTraderVerw)
+      {
+        steps.Add(LoadMasterData);
+        steps.Add(() => _DataModule.Functions.Kundenverwaltung.DbParameter.Load());
+        steps.Add(() => TraderGEOStatistic = ToSet(Connection.Value(Service.GetTradersGEOStatistic(new GetTradersGEOStatisticRequest_V1()))));
+      }
+      steps.Add(() => _DataModule.Functions.Kundenverwaltung.Trader.Load());
+      Progress.Run(progressBar, steps);
+    }
+
+    private void LoadMasterData()
+    {
+      GetMasterDataResponse masterData = Connection.Value(Service.GetMasterData(new GetMasterDataRequest { LanguageID = _DataModule.LanguageManager.Language != null ? _DataModule.LanguageManager.Language.SprachNr : _DataModule.Settings.SprNrApp }));
+
+      ModuleMains = ToDictionary<short, ModuleMain>(masterData.ModuleMains);
+      List<ModuleMain> sorted = new List<ModuleMain>(masterData.ModuleMains);
+      sorted.Sort((a, b) => string.Compare(a.Bez, b.Bez, StringComparison.CurrentCulture));
+      SortedModuleMains = ToDictionary<short, ModuleMain>(sorted);
+      ModuleSubs = ToDictionary<short, ModuleSub>(masterData.ModuleSubs);
+      AddOns = ToDictionary<short, AddOn>(masterData.AddOns);
+      AddressKeys = ToDictionary<short, KeyDefinition>(masterData.AddressKeys);
+      AddressTypes = ToDictionary<short, AdrType>(masterData.AddressTypes);
+      CodeVersions = ToDictionary<short, CodeVersion>(masterData.CodeVersions);
+      Codes = ToDictionary<short, Code>(masterData.Codes);
+      DefaultTypes = ToDictionary<EDefaultType, DefaultType>(masterData.DefaultTypes);
+      DynamicFunctions = ToDictionary<string, DynamicFunction>(masterData.DynamicFunctions);
+      EditModes = ToDictionary<EEditMode, EditMode>(masterData.EditModes);
+      ExternSystemTypes = ToDictionary<short, ExternSystemType>(masterData.ExternSystemTypes);
+      KeyTypes = ToDictionary<EKeyType, KeyType>(masterData.KeyTypes);
+      Keys = ToDictionary<short, Key>(masterData.Keys);
+      ResultColumns = ToDictionary<string, ResultColumn>(masterData.ResultColumns);
+      RoleTypes = ToDictionary<short, RoleType>(masterData.RoleTypes);
+      Searchs = ToDictionary<short, Search>(masterData.Searchs);
+      WebServiceUrls = ToDictionary<short, WebServiceUrl>(masterData.WebServiceUrls);
+      SessionDefaultValues = masterData.SessionDefaultValues;
+      SystemTime = masterData.SystemTime;
+
+      // The labels of the tables follow the user-interface language.
+      SetLanguageManager(ModuleMains.Values);
+      SetLanguageManager(ModuleSubs.Values);
+      SetLanguageManager(AddOns.Values);
+      SetLanguageManager(AddressKeys.Values);
+      SetLanguageManager(AddressTypes.Values);
+      SetLanguageManager(ExternSystemTypes.Values);
+      SetLanguageManager(Keys.Values);
+      _MasterData = masterData;
+    }
+
+    private static Dictionary<TKey, TValue> ToDictionary<TKey, TValue>(IEnumerable<TValue> values) where TValue : MasterDataBase<TKey>
+    {
+      Dictionary<TKey, TValue> dictionary = new Dictionary<TKey, TValue>();
+      if (values != null)
+        foreach (TValue value in values)
+          dictionary[value.ID] = value;
+      return dictionary;
+    }
+
+    private void SetLanguageManager(System.Collections.IEnumerable values)
+    {
+      foreach (object value in values)
+      {
+        MILATIA.Globalization.ILanguageManager item = value as MILATIA.Globalization.ILanguageManager;
+        if (item != null)
+          item.LanguageManager = _DataModule.LanguageManager;
+      }
+    }
+
+    private static Dictionary<int, int> ToSet(List<int> ids)
+    {
+      Dictionary<int, int> set = new Dictionary<int, int>();
+      foreach (int id in ids)
+        set[id] = id;
+      return set;
+    }
+
+    /// <summary>The server's current time (in this client's time zone).</summary>
+    public DateTime GetCurrentSystemTime()
+    {
+      return Connection.Value(Service.GetSystemTime(new GetSystemTimeRequest { ClientTimeZoneInfo = TimeZoneInfo.Local }));
+    }
+
+    /// <summary>The values a dynamic key offers for a trader's module (and extern system).</summary>
+    public List<DynamicValue> GetDynamicValues(int traderID, short moduleID, int? externalSystemID, short languageID, string function)
+    {
+      GetDynamicValuesRequest_V1 request = new GetDynamicValuesRequest_V1
+      {
+        TraderID = traderID, ModuleID = moduleID, ExternalSystemID = externalSystemID, LanguageID = languageID, Function = function
+      };
+      return Connection.Value(Service.GetDynamicValues(request));
+    }
+
+    /// <summary>
+    /// Fresh key definitions for a module's available keys (grouped by key mode), in key order,
+    /// each a copy so that the caller can change it.
+    /// </summary>
+    public List<KeyDefinition> GetGeneratedKeys(Dictionary<short, Dictionary<short, KeyDefinition>> availableKeys)
+    {
+      List<KeyDefinition> keys = new List<KeyDefinition>();
+      if (availableKeys != null)
+        foreach (Dictionary<short, KeyDefinition> group in availableKeys.Values)
+          foreach (KeyDefinition keyDefinition in group.Values)
+            keys.Add(MILATIA.Cloner.XmlClone(keyDefinition));
+      keys.Sort((a, b) => a.ID.CompareTo(b.ID));
+      return keys;
+    }
+  }
+}
