@@ -19,5 +19,14 @@ namespace LANVOLIA.V2.Datatypes.Enums
     /// Kataloge inkl. Kataloginhalte laden
     /// </summary>
     LoadCatalogData = 2,
+
+    // The names the clients use for the same three modes: 002 when it asks for data, 005's
+    // activity indicator when it loads them.
+    TraderOnly = LoadTraderVerw,
+    NoConnection = LoadTraderVerw,
+    Customer = LoadKndVerw,
+    Offline = LoadKndVerw,
+    CatalogData = LoadCatalogData,
+    Online = LoadCatalogData,
   }
 }
