@@ -36,7 +36,7 @@ namespace Lanvolia.Client.Custom
 
             // Editing is enabled only in edit mode with readwrite rights on the module. Otherwise
             // the grid keeps its default, non-editing behaviour.
-            if (this.EditMode == true && MainApp.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules._9751_Erstversorgung) == LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModuleRights.readwrite)
+            if (this.EditMode == true && MainApp.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules._9751_Erstversorgung) == 1)
             {
                 this.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.True;
                 this.DisplayLayout.Override.SelectTypeCell = Infragistics.Win.UltraWinGrid.SelectType.Single;
@@ -136,7 +136,7 @@ namespace Lanvolia.Client.Custom
 
             // PRIO stays editable only when all three hold: edit mode, readwrite rights and
             // PrioEnabled. If any one is missing, it behaves like the other read-only columns.
-            if (this.EditMode == false || MainApp.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules._9751_Erstversorgung) != LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModuleRights.readwrite || this.PrioEnabled == false)
+            if (this.EditMode == false || MainApp.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules._9751_Erstversorgung) != 1 || this.PrioEnabled == false)
             {
                 e.Layout.Bands[0].Columns["PRIO"].CellActivation = Infragistics.Win.UltraWinGrid.Activation.Disabled;
                 e.Layout.Bands[0].Columns["PRIO"].CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
@@ -235,7 +235,7 @@ namespace Lanvolia.Client.Custom
                         row.Selected = true;
                     }
 
-                    if (this.EditMode == true && MainApp.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules._9751_Erstversorgung) == LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModuleRights.readwrite)
+                    if (this.EditMode == true && MainApp.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules._9751_Erstversorgung) == 1)
                     {
                         // The menu offers its options based on the mode of the clicked row.
                         this.CM.Mode = System.Convert.ToInt32(row.Cells["MODE_GEN"].Value);

@@ -197,7 +197,7 @@ namespace Lanvolia.Client.Custom
 								if(Mode_React==1 && EditMode==true && ((Prop_KeyVal)(Owner)).Tab_LID==MainApp.LID_POOL)
 								{
 									#region   Add
-										if(MainApp.DataModule.CurrentUser.HasModule(EModules.Datenpflege)==true)
+										if(MainApp.DataModule.CurrentUser.HasModule(EModules.Datenpflege)==1)
 										{
 											if(MainApp.DataModule.IsAPOLLOWriteProtectionEnabled==false)
 											{
@@ -229,7 +229,7 @@ namespace Lanvolia.Client.Custom
 														)
 													{
 														//Löeschen --> EIGENE Einträge
-														if(MainApp.DataModule.CurrentUser.HasModule(EModules.Datenpflege)==true)
+														if(MainApp.DataModule.CurrentUser.HasModule(EModules.Datenpflege)==1)
 														{
 															if(MainApp.DataModule.IsAPOLLOWriteProtectionEnabled==false)
 															{
@@ -241,7 +241,7 @@ namespace Lanvolia.Client.Custom
 													if(EditMode==true)
 													{
 														//"Übernehmen" in Trees 
-														if(MainApp.DataModule.CurrentUser.HasModule(EModules.TreeParts)==true)
+														if(MainApp.DataModule.CurrentUser.HasModule(EModules.TreeParts)==1)
 														{
 															if(MainApp.DataModule.IsAPOLLOWriteProtectionEnabled==false)
 															{

@@ -344,7 +344,7 @@ namespace Lanvolia.Client.Custom
 
             // The edit area is shown only in edit mode, for the user's own LID, with the
             // catalogue-update module, and without write protection.
-            if (EditMode == true && ASS_LID == Globals.User.LID && MainApp.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules.UPDATE_CATALOGUE) && !MainApp.DataModule.IsAPOLLOWriteProtectionEnabled)
+            if (EditMode == true && ASS_LID == Globals.User.LID && MainApp.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules.UPDATE_CATALOGUE) == 1 && !MainApp.DataModule.IsAPOLLOWriteProtectionEnabled)
                 Pan_Edit.Visible = true;
             else
                 Pan_Edit.Visible = false;
@@ -364,7 +364,7 @@ namespace Lanvolia.Client.Custom
         /// </summary>
         public void Load_Syn(decimal lfdNr, string bez)
         {
-            if (EditMode == false || ASS_LID != Globals.User.LID || MainApp.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules.UPDATE_CATALOGUE) != true && !MainApp.DataModule.IsAPOLLOWriteProtectionEnabled)
+            if (EditMode == false || ASS_LID != Globals.User.LID || MainApp.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules.UPDATE_CATALOGUE) != 1 && !MainApp.DataModule.IsAPOLLOWriteProtectionEnabled)
                 return;
 
             //Mauszeigeranpassungen

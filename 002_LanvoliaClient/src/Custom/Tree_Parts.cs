@@ -157,7 +157,7 @@ namespace Lanvolia.Client.Custom
 				// The menu is rebuilt from nothing on every selection.
 				CM.HideAll();
 
-				if ( MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == Access.GRANTED )
+				if ( MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == 1 )
 				{
 					CM.Copy.Visible = true;
 				}
@@ -167,12 +167,12 @@ namespace Lanvolia.Client.Custom
 					CM.Change_Col.Visible	= true;
 				}
 				
-				if ( EditMode && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == Access.GRANTED )
+				if ( EditMode && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == 1 )
 				{
 					CM.New_Tree.Visible	= true;
 				}
 
-				if ( Own_Tree && EditMode && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == Access.GRANTED )
+				if ( Own_Tree && EditMode && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == 1 )
 				{
 					CM.Delete.Visible		= true;
 
@@ -197,12 +197,12 @@ namespace Lanvolia.Client.Custom
 					}
 				}
 
-				if ( EditMode && Own_Tree && CheckForPaste( e.NewSelections ) && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == Access.GRANTED )
+				if ( EditMode && Own_Tree && CheckForPaste( e.NewSelections ) && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == 1 )
 				{
 					CM.Paste.Visible	= true;
 				}
 
-				if ( ( node.IsTree || node.IsNode ) && EditMode && Own_Tree && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == Access.GRANTED )
+				if ( ( node.IsTree || node.IsNode ) && EditMode && Own_Tree && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == 1 )
 				{
 					CM.ToggleHasGraphicalChildNodes.Visible = treeMetaData.GraphicalChildNodesAllowed;
 					CM.ToggleHasGraphicalChildNodes.Checked = node.HasGraphicalChildNodes;
@@ -214,7 +214,7 @@ namespace Lanvolia.Client.Custom
 
 				if ( node.IsTree )
 				{
-					if ( EditMode &&  Own_Tree && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == Access.GRANTED )
+					if ( EditMode &&  Own_Tree && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == 1 )
 					{
 						// On a tree root, New node is shown without the level and count limits
 						// checked above.
@@ -228,7 +228,7 @@ namespace Lanvolia.Client.Custom
 				}
 				else if ( node.IsNode )
 				{
-					if (  EditMode && Nodes_Selected == 1 && Own_Tree && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == Access.GRANTED )
+					if (  EditMode && Nodes_Selected == 1 && Own_Tree && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == 1 )
 					{
 						if ( treeMetaData.GenArtNodeCombinationAllowed || ( !node.HaveNodes ) )
 						{
@@ -260,7 +260,7 @@ namespace Lanvolia.Client.Custom
 						( ( DlgTreeParts ) Owner ).Search_GenArt.Grid_GenArts.EditMode			= false;
 					}
 					
-					if ( EditMode && Nodes_Selected == 1 && MainApp.DataModule.CurrentUser.HasModule( EModules.TRANSLATION ) == Access.GRANTED )
+					if ( EditMode && Nodes_Selected == 1 && MainApp.DataModule.CurrentUser.HasModule( EModules.TRANSLATION ) == 1 )
 					{
 						CM.Trans.Visible	= true;
 					}
@@ -272,18 +272,18 @@ namespace Lanvolia.Client.Custom
 				}
 				else if ( node.IsGenArt )
 				{
-					if ( EditMode && Nodes_Selected == 1 && MainApp.DataModule.CurrentUser.HasModule( EModules.TRANSLATION ) == Access.GRANTED && !MainApp.DataModule.IsAPOLLOWriteProtectionEnabled)
+					if ( EditMode && Nodes_Selected == 1 && MainApp.DataModule.CurrentUser.HasModule( EModules.TRANSLATION ) == 1 && !MainApp.DataModule.IsAPOLLOWriteProtectionEnabled)
 					{
 						CM.Trans.Visible	= true;
 					}
 
-					if ( Own_Tree && EditMode && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == Access.GRANTED )
+					if ( Own_Tree && EditMode && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == 1 )
 					{
 						( ( DlgTreeParts ) Owner ).TCP_Search_Krit.Enabled	= true;
 						( ( DlgTreeParts ) Owner ).TCP_Krit_KeyVal.Enabled	= false;
 					}
 
-					if ( EditMode && Nodes_Selected == 1 && MainApp.DataModule.CurrentUser.HasModule( EModules.TRANSLATION ) == Access.GRANTED && !MainApp.DataModule.IsAPOLLOWriteProtectionEnabled)
+					if ( EditMode && Nodes_Selected == 1 && MainApp.DataModule.CurrentUser.HasModule( EModules.TRANSLATION ) == 1 && !MainApp.DataModule.IsAPOLLOWriteProtectionEnabled)
 					{
 						CM.Trans.Visible	= true;
 					}
@@ -294,7 +294,7 @@ namespace Lanvolia.Client.Custom
 				}
 				else if ( node.IsKrit )
 				{
-					if ( EditMode && Nodes_Selected == 1 && MainApp.DataModule.CurrentUser.HasModule( EModules.TRANSLATION ) == Access.GRANTED && !MainApp.DataModule.IsAPOLLOWriteProtectionEnabled )
+					if ( EditMode && Nodes_Selected == 1 && MainApp.DataModule.CurrentUser.HasModule( EModules.TRANSLATION ) == 1 && !MainApp.DataModule.IsAPOLLOWriteProtectionEnabled )
 					{
 						CM.Trans_Krit.Visible	= true;
 						CM.Trans_KeyVal.Visible	= true;
@@ -585,7 +585,7 @@ namespace Lanvolia.Client.Custom
 					}
 					// Export is offered if the user has the export module or the tree's metadata
 					// allows export.
-					CM.Export.Visible = metaData != null && (MainApp.DataModule.CurrentUser.HasModule(EModules.TREEPARTS_EXPORT) == Access.GRANTED || metaData.Export);
+					CM.Export.Visible = metaData != null && (MainApp.DataModule.CurrentUser.HasModule(EModules.TREEPARTS_EXPORT) == 1 || metaData.Export);
 					CM.GetMissingGenArts.Visible = true;
 				}
 				else
@@ -603,7 +603,7 @@ namespace Lanvolia.Client.Custom
 						CM.Change_Col.Visible	= true;
 					}
 					
-					if ( EditMode && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == Access.GRANTED )
+					if ( EditMode && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == 1 )
 					{
 						CM.New_Tree.Visible	= true;
 					}
@@ -1842,7 +1842,7 @@ namespace Lanvolia.Client.Custom
 		{
 			// The base drag handling runs only when these conditions hold. Otherwise no drag
 			// starts.
-			if ( this.EditMode && MainApp.DataModule.CurrentUser.HasModule(EModules.TREEPARTS_IMPORT_EXPORT) == Access.GRANTED &&  ( ( DlgTreeParts ) this.Owner ).Show_Search && this.SelectedNodes.Count >= 1 )
+			if ( this.EditMode && MainApp.DataModule.CurrentUser.HasModule(EModules.TREEPARTS_IMPORT_EXPORT) == 1 &&  ( ( DlgTreeParts ) this.Owner ).Show_Search && this.SelectedNodes.Count >= 1 )
 			{
 				if ( ( ( LANVOLIA.Program.Service.Tree_Parts.Treenode ) this.SelectedNodes[ 0 ].Tag ).IsNode )
 				{

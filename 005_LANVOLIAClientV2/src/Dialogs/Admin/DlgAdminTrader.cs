@@ -93,7 +93,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
                 return;
             }
 
-            if (this.DataModule.CurrentUser.HasModule(EModules.Administration))
+            if (this.DataModule.CurrentUser.HasModule(EModules.Administration) == 1)
             {
                 this.Grid_Trader.ContextMenuStrip = this.CMS_Main;
             }

@@ -84,7 +84,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
             // Only users with set permission on global settings may edit rules; without a current
             // user the dialog is read-only.
             if ((this.DataModule.CurrentUser != null)
-                && (this.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules.GlobalSettings) == EPermission.ePSet))
+                && (this.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules.GlobalSettings) == 1))
             {
                 this.adminMode = true;
             }

@@ -44,8 +44,8 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
             this.DataModule.Functions.Katalog.LoadKIDs(false);
             // The manage tab needs any one of the three catalog module rights; a tab whose right
             // is not True stays hidden.
-            this.TPC_Manage.Tab.Visible = this.DataModule.CurrentUser.HasModule(EModules.AttributkatalogVerwaltung) == Tri.True || this.DataModule.CurrentUser.HasModule(EModules.WerteListenkatalogVerwaltung) == Tri.True || this.DataModule.CurrentUser.HasModule(EModules.TabellenkatalogVerwaltung) == Tri.True;
-            this.TPC_Parameter.Tab.Visible = this.DataModule.CurrentUser.HasModule(EModules.KatalogParameterVerwaltung) == Tri.True;
+            this.TPC_Manage.Tab.Visible = this.DataModule.CurrentUser.HasModule(EModules.AttributkatalogVerwaltung) == 1 || this.DataModule.CurrentUser.HasModule(EModules.WerteListenkatalogVerwaltung) == 1 || this.DataModule.CurrentUser.HasModule(EModules.TabellenkatalogVerwaltung) == 1;
+            this.TPC_Parameter.Tab.Visible = this.DataModule.CurrentUser.HasModule(EModules.KatalogParameterVerwaltung) == 1;
             // Picks the user control on the first tab page that has one as the initial save-check
             // target; the outer break stops at the first hit.
             foreach (UltraTab tab in this.TC_Main.Tabs)

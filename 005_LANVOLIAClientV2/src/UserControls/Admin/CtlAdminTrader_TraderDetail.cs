@@ -61,12 +61,12 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
       Drop_KID.ValueMember = "id";
       Drop_KID.DataSource = (new List<Catalog>(this.DataModule.Functions.Katalog.KIDs.Values));
       // Catalog changes additionally need the customer administration module.
-      Drop_KID.Enabled = (this.DataModule.CurrentUser.HasModule(EModules.AdministrationKunden)) && (!isSyncedSchema);
+      Drop_KID.Enabled = (this.DataModule.CurrentUser.HasModule(EModules.AdministrationKunden) == 1) && (!isSyncedSchema);
       #endregion
 
       #region Session-Management
-      CB_CustomerUserUnique.ReadOnly = !this.DataModule.CurrentUser.HasModule(EModules.AdministrationKunden);
-      CB_MainClientMode.ReadOnly = !this.DataModule.CurrentUser.HasModule(EModules.AdministrationKunden);
+      CB_CustomerUserUnique.ReadOnly = this.DataModule.CurrentUser.HasModule(EModules.AdministrationKunden) != 1;
+      CB_MainClientMode.ReadOnly = this.DataModule.CurrentUser.HasModule(EModules.AdministrationKunden) != 1;
 
       Txt_Bez.Enabled = !isSyncedSchema;
       SessionDefaults sd = this.DataModule.Functions.Kundenverwaltung.MasterData.SessionDefaultValues;
@@ -366,7 +366,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
 
       // Users with the customer administration module get EXTERN as the default and see a warning
       // text.
-      if (this.DataModule.CurrentUser.HasModule(EModules.AdministrationKunden))
+      if (this.DataModule.CurrentUser.HasModule(EModules.AdministrationKunden) == 1)
       {
         this.Grid_WebSvcs.DefaultType = EDefaultType.EXTERN;
         this.Grid_WebSvcs.ShowWarningMessage = true;

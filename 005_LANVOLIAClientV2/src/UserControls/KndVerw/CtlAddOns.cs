@@ -203,7 +203,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
                             addonGrid.BezTextID = 574;
                             addonGrid.ValueChanged += new System.EventHandler(AddOnsGrid_ValueChanged);
                             addonGrid.Dock = DockStyle.Fill;
-                            addonGrid.EditMode = (this.DataModule.CurrentUser.HasModule(EModules.UserSettings) == (int)EModuleRight.ModuleRight);
+                            addonGrid.EditMode = (this.DataModule.CurrentUser.HasModule(EModules.UserSettings) == 1);
                             addonGrid.EnableEditModeFilter = true;
                             addonGrid.ShowDevModeColumn = false;
 

@@ -142,7 +142,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             extSysKeys.ExternalSystemID = externSystem.System;
             extSysKeys.ValueChanged += this.Data_ValueChanged;
             //Modulberechtigung prüfen
-            if (DataModule.CurrentUser.HasModule(EModules.ExternKeys) == KndVerwFunctions.eHasModule.HASMODULE)
+            if (DataModule.CurrentUser.HasModule(EModules.ExternKeys) == 1)
             {
                 // Keys are editable only with the ExternKeys module and either no system
                 // restriction or this system listed in editableSystems. editableSystems is read

@@ -72,7 +72,7 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog.TradeFilter.Grids
             e.Layout.Bands[0].ColumnFilters.LogicalOperator = Infragistics.Win.UltraWinGrid.FilterLogicalOperator.Or;
             // Users without the LOG_WORKING module only see rows whose Internal flag equals 0; the
             // same module also decides whether the error count column is shown.
-            if (DataModule.CurrentUser.HasModule(EModules.LOG_WORKING) != true)
+            if (DataModule.CurrentUser.HasModule(EModules.LOG_WORKING) != 1)
             {
                 e.Layout.Bands[0].ColumnFilters["Internal"].LogicalOperator = Infragistics.Win.UltraWinGrid.FilterLogicalOperator.Or;
                 e.Layout.Bands[0].ColumnFilters["Internal"].FilterConditions.Add(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, 0);
@@ -147,7 +147,7 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog.TradeFilter.Grids
             UltraGridColumn c_errorcount = e.Layout.Bands[0].Columns["ErrorCount"];
             c_errorcount.Header.Caption = LanguageManager.GetText((int)ETextIDs.Errors);
             c_errorcount.Header.VisiblePosition = pos++;
-            c_errorcount.Hidden = DataModule.CurrentUser.HasModule(EModules.LOG_WORKING) != true;
+            c_errorcount.Hidden = DataModule.CurrentUser.HasModule(EModules.LOG_WORKING) != 1;
             c_errorcount.Format = "N0";
             c_errorcount.PerformAutoResize(Infragistics.Win.UltraWinGrid.PerformAutoSizeType.None, true);
             DataModule.Functions.StyleManager.ApplyStyleDevModeColumn(c_errorcount);
