@@ -1005,7 +1005,7 @@ namespace Lanvolia.Client
                     DlgSplash dlgs = new DlgSplash();
                     if (Updater.GetUpdateStatus(LANVOLIA.Client.V2.MainAppTemp.UpdaterGuid, LANVOLIA.Client.V2.MainAppTemp.Version, DataModule.WebServicesProxy,
                         DataModule.Settings.WebServices.KeepAlive, true)
-                        == MILATIA.V2.Datatypes.Enums.EUpdaterStatus.NeedToUpdate)
+                        == EUpdaterStatus.UpdateAvailable)
                         ManagedMessageBox.Show(DataModule.LanguageManager, this, 690, 597, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 catch { }
