@@ -1,0 +1,139 @@
+// Part of the MILATIA Windows framework: the language- and rights-aware control classes the client
+// builds its controls on. Shared logic is in ManagedSupport.
+
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using MILATIA.Globalization;
+using MILATIA.Security;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
+using MILATIA.Windows.Forms;
+
+namespace MILATIA.Windows.Forms.InfragisticsControls
+{
+    /// <summary>An UltraGrid with language and rights handling (TextID gives the caption); NumericColumnsAlign aligns the numeric columns' cells.</summary>
+    public class ManagedUltraGrid : UltraGrid, IManagedControl
+    {
+        protected LanguageManager _lManager = ManagedSupport.DefaultLanguageManager;
+        protected RightsManager _rManager = ManagedSupport.DefaultRightsManager;
+        private readonly List<int> _neededRights = new List<int>();
+        private LanguageManager _hookedLanguageManager;
+        private RightsManager _hookedRightsManager;
+        private int _textID = -1;
+
+        public LanguageManager LanguageManager
+        {
+            get { return _lManager; }
+            set { _lManager = value; ManagedSupport.Publish(value, null); HookManagers(); }
+        }
+
+        public RightsManager RightsManager
+        {
+            get { return _rManager; }
+            set { _rManager = value; ManagedSupport.Publish(null, value); HookManagers(); }
+        }
+
+        /// <summary>The id of the control's text in the LanguageManager; -1 keeps the text as it is.</summary>
+        public int TextID
+        {
+            get { return _textID; }
+            set { _textID = value; if (_hookedLanguageManager != null) LanguageChanged(_hookedLanguageManager.Language); }
+        }
+
+        /// <summary>The rights the user must all hold; an empty list leaves the control as it is.</summary>
+        public List<int> NeededRights
+        {
+            get { return _neededRights; }
+        }
+
+        public ERightsAction RightsFailedAction { get; set; }
+        public ERightsAction RightsOkayAction { get; set; }
+
+        /// <summary>Sets the text for TextID in the current language.</summary>
+        public virtual void LanguageChanged(Language language)
+        {
+            string text = ManagedSupport.GetText(_lManager, _textID);
+            if (text != null)
+            {
+                Text = text;
+            }
+        }
+
+        /// <summary>Applies RightsOkayAction or RightsFailedAction, as the user holds NeededRights or not.</summary>
+        public virtual void RightsChanged()
+        {
+            ManagedSupport.ApplyRights(this, _rManager, _neededRights, RightsFailedAction, RightsOkayAction);
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            HookManagers();
+        }
+
+        /// <summary>Takes missing managers from the parents, then follows their changes once and applies them now.</summary>
+        private void HookManagers()
+        {
+            if (!IsHandleCreated) return;
+            ManagedSupport.FindManagers(this, ref _lManager, ref _rManager);
+            if (_lManager != null && _hookedLanguageManager != _lManager)
+            {
+                if (_hookedLanguageManager != null) _hookedLanguageManager.LanguageChanged -= LanguageChanged;
+                _hookedLanguageManager = _lManager;
+                _lManager.LanguageChanged += LanguageChanged;
+                LanguageChanged(_lManager.Language);
+            }
+            if (_rManager != null && _hookedRightsManager != _rManager)
+            {
+                if (_hookedRightsManager != null) _hookedRightsManager.RightsChanged -= RightsChanged;
+                _hookedRightsManager = _rManager;
+                _rManager.RightsChanged += RightsChanged;
+                RightsChanged();
+            }
+        }
+
+        /// <summary>The alignment given to the cells of numeric columns when the layout is initialized (Default: left as it is).</summary>
+        public HAlign NumericColumnsAlign { get; set; }
+
+        /// <summary>Scrolls the row into view, on the grid's own thread when called from another.</summary>
+        public void InvokeScrollRowIntoView(UltraGridRow row)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<UltraGridRow>(InvokeScrollRowIntoView), row);
+                return;
+            }
+            ActiveRowScrollRegion.ScrollRowIntoView(row);
+        }
+
+        protected override void OnInitializeLayout(InitializeLayoutEventArgs e)
+        {
+            if (NumericColumnsAlign != HAlign.Default)
+            {
+                foreach (UltraGridBand band in e.Layout.Bands)
+                {
+                    foreach (UltraGridColumn column in band.Columns)
+                    {
+                        if (IsNumeric(column.DataType)) column.CellAppearance.TextHAlign = NumericColumnsAlign;
+                    }
+                }
+            }
+            base.OnInitializeLayout(e);
+        }
+
+        private static bool IsNumeric(Type type)
+        {
+            if (type == null) return false;
+            type = System.Nullable.GetUnderlyingType(type) ?? type;
+            switch (Type.GetTypeCode(type))
+            {
+                case TypeCode.Byte: case TypeCode.SByte: case TypeCode.Int16: case TypeCode.UInt16: case TypeCode.Int32:
+                case TypeCode.UInt32: case TypeCode.Int64: case TypeCode.UInt64: case TypeCode.Single: case TypeCode.Double: case TypeCode.Decimal:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+    }
+}
