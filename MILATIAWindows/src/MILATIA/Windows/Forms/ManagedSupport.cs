@@ -26,18 +26,24 @@ namespace MILATIA.Windows.Forms
             if (rightsManager != null) DefaultRightsManager = rightsManager;
         }
 
-        /// <summary>Fills missing managers from the nearest managed parent (through menus to their owner), else from the defaults.</summary>
-        internal static void FindManagers(Control control, ref LanguageManager languageManager, ref RightsManager rightsManager)
+        /// <summary>
+        /// Fills missing managers from the nearest managed parent (through menus to their owner), else
+        /// from the defaults. A manager that is still the default the control started with counts as
+        /// missing, so the parent's managers win over those of an earlier form.
+        /// </summary>
+        internal static void FindManagers(Control control, ref LanguageManager languageManager, ref RightsManager rightsManager, LanguageManager startLanguageManager, RightsManager startRightsManager)
         {
-            for (Control c = control; c != null && (languageManager == null || rightsManager == null); c = ParentOf(c))
+            LanguageManager lm = languageManager == startLanguageManager ? null : languageManager;
+            RightsManager rm = rightsManager == startRightsManager ? null : rightsManager;
+            for (Control c = control; c != null && (lm == null || rm == null); c = ParentOf(c))
             {
                 IManagedControl managed = c as IManagedControl;
-                if (managed == null) continue;
-                if (languageManager == null) languageManager = managed.LanguageManager;
-                if (rightsManager == null) rightsManager = managed.RightsManager;
+                if (managed == null || managed == (object)control) continue;
+                if (lm == null) lm = managed.LanguageManager;
+                if (rm == null) rm = managed.RightsManager;
             }
-            if (languageManager == null) languageManager = DefaultLanguageManager;
-            if (rightsManager == null) rightsManager = DefaultRightsManager;
+            languageManager = lm ?? languageManager ?? DefaultLanguageManager;
+            rightsManager = rm ?? rightsManager ?? DefaultRightsManager;
             Publish(languageManager, rightsManager);
         }
 

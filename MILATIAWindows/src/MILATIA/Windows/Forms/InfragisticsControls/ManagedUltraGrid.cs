@@ -17,6 +17,8 @@ namespace MILATIA.Windows.Forms.InfragisticsControls
     {
         protected LanguageManager _lManager = ManagedSupport.DefaultLanguageManager;
         protected RightsManager _rManager = ManagedSupport.DefaultRightsManager;
+        private readonly LanguageManager _startLanguageManager = ManagedSupport.DefaultLanguageManager;
+        private readonly RightsManager _startRightsManager = ManagedSupport.DefaultRightsManager;
         private readonly List<int> _neededRights = new List<int>();
         private LanguageManager _hookedLanguageManager;
         private RightsManager _hookedRightsManager;
@@ -76,7 +78,7 @@ namespace MILATIA.Windows.Forms.InfragisticsControls
         private void HookManagers()
         {
             if (!IsHandleCreated) return;
-            ManagedSupport.FindManagers(this, ref _lManager, ref _rManager);
+            ManagedSupport.FindManagers(this, ref _lManager, ref _rManager, _startLanguageManager, _startRightsManager);
             if (_lManager != null && _hookedLanguageManager != _lManager)
             {
                 if (_hookedLanguageManager != null) _hookedLanguageManager.LanguageChanged -= LanguageChanged;
