@@ -8,10 +8,15 @@ namespace Infragistics.Win.UltraWinStatusBar
     /// <summary>One panel of the status bar, shown as a status label.</summary>
     public class UltraStatusPanel
     {
-        private readonly ToolStripStatusLabel _label = new ToolStripStatusLabel();
+        private readonly PanelLabel _label;
         private Appearance _appearance;
         private PanelSizingMode _sizingMode;
         private UIElementBorderStyle _borderStyle;
+
+        public UltraStatusPanel()
+        {
+            _label = new PanelLabel(this);
+        }
 
         internal ToolStripStatusLabel Label
         {
@@ -57,7 +62,29 @@ namespace Infragistics.Win.UltraWinStatusBar
         public Appearance Appearance
         {
             get { return _appearance ?? (_appearance = new Appearance()); }
-            set { _appearance = value; }
+            set { _appearance = value; _label.Invalidate(); }
+        }
+
+        /// <summary>The status label that shows the panel, in the colours of its Appearance.</summary>
+        private sealed class PanelLabel : ToolStripStatusLabel
+        {
+            private readonly UltraStatusPanel _panel;
+
+            public PanelLabel(UltraStatusPanel panel)
+            {
+                _panel = panel;
+            }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                Appearance a = _panel._appearance;
+                if (a != null)
+                {
+                    if (!a.BackColor.IsEmpty && BackColor != a.BackColor) BackColor = a.BackColor;
+                    if (!a.ForeColor.IsEmpty && ForeColor != a.ForeColor) ForeColor = a.ForeColor;
+                }
+                base.OnPaint(e);
+            }
         }
     }
 }
