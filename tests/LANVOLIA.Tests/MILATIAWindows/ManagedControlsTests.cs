@@ -62,6 +62,10 @@ namespace LANVOLIA.Tests.MILATIAWindows
             var button = new ManagedUltraButton { TextID = 1011, RightsFailedAction = ERightsAction.Visible, RightsOkayAction = ERightsAction.Enabled };
             button.NeededRights.Add(59);
             form.Controls.Add(button);
+            // A user control uses _lManager in its Initialize, before it is shown: it has the form's managers once added.
+            var userControl = new global::MILATIA.Windows.Forms.Controls.ManagedUserControl();
+            form.Controls.Add(userControl);
+            Assert.Same(_Languages, userControl.LanguageManager);
 
             ShowAndRun(form, () =>
             {

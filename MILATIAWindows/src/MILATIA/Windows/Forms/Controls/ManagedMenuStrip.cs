@@ -72,6 +72,13 @@ namespace MILATIA.Windows.Forms.Controls
             HookManagers();
         }
 
+        /// <summary>Takes the managers of the new parent at once, so they serve before the control is shown.</summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            ManagedSupport.FindManagers(this, ref _lManager, ref _rManager, _startLanguageManager, _startRightsManager);
+        }
+
         /// <summary>Takes missing managers from the parents, then follows their changes once and applies them now.</summary>
         private void HookManagers()
         {
