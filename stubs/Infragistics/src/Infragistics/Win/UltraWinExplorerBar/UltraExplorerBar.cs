@@ -33,6 +33,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         {
             _groups = new GroupsCollection(this);
             _itemSettings.Changed = RefreshLayout;
+            _groupSettings.Changed = RefreshLayout;
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable, true);
             BackColor = SystemColors.Window;
             _scrollBar.Dock = DockStyle.Right;
@@ -205,6 +206,13 @@ namespace Infragistics.Win.UltraWinExplorerBar
             return g.Settings.ItemAreaOuterMargins.IsEmpty ? _groupSettings.ItemAreaOuterMargins : g.Settings.ItemAreaOuterMargins;
         }
 
+        private int ContainerHeightOf(UltraExplorerBarGroup g)
+        {
+            if (g.Settings.ContainerHeight > 0) return g.Settings.ContainerHeight;
+            if (_groupSettings.ContainerHeight > 0) return _groupSettings.ContainerHeight;
+            return g.Container.Height;
+        }
+
         private int ContentHeightOf(UltraExplorerBarGroup g)
         {
             if (!g.Expanded) return 0;
@@ -213,7 +221,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
             int body;
             if (g.Container != null)
             {
-                body = g.Container.Height;
+                body = ContainerHeightOf(g);
             }
             else
             {
@@ -282,7 +290,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
                     bool show = g.Visible && g.Expanded;
                     if (show)
                     {
-                        g.Container.SetBounds(gl.Body.X, gl.Body.Y, gl.Body.Width, g.Container.Height);
+                        g.Container.SetBounds(gl.Body.X, gl.Body.Y, gl.Body.Width, ContainerHeightOf(g));
                     }
                     g.Container.Visible = show;
                 }

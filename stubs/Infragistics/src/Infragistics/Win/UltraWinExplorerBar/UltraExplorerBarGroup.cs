@@ -23,6 +23,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         {
             _items = new ItemsCollection(this);
             _itemSettings.Changed = Refresh;
+            _settings.Changed = Refresh;
         }
 
         public UltraExplorerBarGroup(string key, string text)

@@ -30,7 +30,16 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public DefaultableBoolean ShowExpansionIndicator { get; set; }
         public DefaultableBoolean AllowDrag { get; set; }
         public UIElementBorderStyle BorderStyleItemArea { get; set; }
-        public int ContainerHeight { get; set; }
+        private int _containerHeight;
+
+        internal System.Action Changed;
+
+        /// <summary>The height of the container area of a ControlContainer group (0: the container's own height).</summary>
+        public int ContainerHeight
+        {
+            get { return _containerHeight; }
+            set { _containerHeight = value; if (Changed != null) Changed(); }
+        }
         public ItemSortType ItemSort { get; set; }
     }
 }
