@@ -159,7 +159,7 @@ namespace Infragistics.Win.UltraWinEditors
             int x = ItemOrigin.X, y = ItemOrigin.Y;
             foreach (RadioButton b in _buttons)
             {
-                b.Location = new Point(x, y);
+                b.Bounds = new Rectangle(new Point(x, y), b.PreferredSize);
                 if (sideBySide) x += b.PreferredSize.Width + ItemSpacingHorizontal;
                 else y += b.PreferredSize.Height + ItemSpacingVertical;
             }
