@@ -29,16 +29,27 @@ namespace MILATIA.Windows.Forms
         /// <summary>
         /// Fills missing managers from the nearest managed parent (through menus to their owner), else
         /// from the defaults. A manager that is still the default the control started with counts as
-        /// missing, so the parent's managers win over those of an earlier form.
+        /// missing, so the parent's managers win over those of an earlier form. A control looks from
+        /// its parent on; a menu item passes its owner strip, which counts itself.
         /// </summary>
         internal static void FindManagers(Control control, ref LanguageManager languageManager, ref RightsManager rightsManager, LanguageManager startLanguageManager, RightsManager startRightsManager)
+        {
+            FindManagers(control, true, ref languageManager, ref rightsManager, startLanguageManager, startRightsManager);
+        }
+
+        internal static void FindManagersForItem(ToolStrip owner, ref LanguageManager languageManager, ref RightsManager rightsManager, LanguageManager startLanguageManager, RightsManager startRightsManager)
+        {
+            FindManagers(owner, false, ref languageManager, ref rightsManager, startLanguageManager, startRightsManager);
+        }
+
+        private static void FindManagers(Control control, bool skipFirst, ref LanguageManager languageManager, ref RightsManager rightsManager, LanguageManager startLanguageManager, RightsManager startRightsManager)
         {
             LanguageManager lm = languageManager == startLanguageManager ? null : languageManager;
             RightsManager rm = rightsManager == startRightsManager ? null : rightsManager;
             for (Control c = control; c != null && (lm == null || rm == null); c = ParentOf(c))
             {
                 IManagedControl managed = c as IManagedControl;
-                if (managed == null || managed == (object)control) continue;
+                if (managed == null || (skipFirst && managed == (object)control)) continue;
                 if (lm == null) lm = managed.LanguageManager;
                 if (rm == null) rm = managed.RightsManager;
             }
@@ -51,6 +62,8 @@ namespace MILATIA.Windows.Forms
         {
             ToolStripDropDown dropDown = c as ToolStripDropDown;
             if (dropDown != null && dropDown.OwnerItem != null) return dropDown.OwnerItem.Owner;
+            ContextMenuStrip contextMenu = c as ContextMenuStrip;
+            if (contextMenu != null && contextMenu.SourceControl != null) return contextMenu.SourceControl;
             return c.Parent;
         }
 

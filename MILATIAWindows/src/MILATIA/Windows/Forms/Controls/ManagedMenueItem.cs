@@ -85,7 +85,7 @@ namespace MILATIA.Windows.Forms.Controls
         private void HookManagers()
         {
             if (_FirstPaint) return;
-            ManagedSupport.FindManagers(Owner, ref _lManager, ref _rManager, _startLanguageManager, _startRightsManager);
+            ManagedSupport.FindManagersForItem(Owner, ref _lManager, ref _rManager, _startLanguageManager, _startRightsManager);
             if (_lManager != null && _hookedLanguageManager != _lManager)
             {
                 if (_hookedLanguageManager != null) _hookedLanguageManager.LanguageChanged -= LanguageChanged;
