@@ -106,5 +106,30 @@ namespace LANVOLIA.Tests.MILATIAWindows
                 Assert.False(free.Enabled); // no needed rights: the code's own Enabled stands
             });
         }
+    
+
+        [Fact]
+        public void ExplorerBarHeightSumsMatchWhereTheGroupsAreDrawn()
+        {
+            // NavigateToPosition (CtlAddOns, CtlAddress, CtlModuleSubs) scrolls to the sum of the group heights above a group plus its header.
+            var form = new TestForm(_Languages, _Rights);
+            var bar = new ManagedUltraExplorerBar { Dock = DockStyle.Fill };
+            bar.Margins.Top = 4;
+            bar.GroupSpacing = 3;
+            var first = bar.Groups.Add("A", "A");
+            first.Items.Add("1", "one");
+            first.Items.Add("2", "two");
+            var hidden = bar.Groups.Add("H", "hidden");
+            hidden.Visible = false;
+            var target = bar.Groups.Add("B", "B");
+            target.Container = new global::Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl { Height = 60 };
+            form.Controls.Add(bar);
+
+            ShowAndRun(form, () =>
+            {
+                Assert.Equal(2, bar.VisibleGroupCount);
+                Assert.Equal(bar.Margins.Top + bar.GetGroupHeight(first) + bar.GetGroupHeaderHeight(target), target.Container.Top);
+            });
+        }
     }
 }
