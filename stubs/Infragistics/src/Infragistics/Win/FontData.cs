@@ -19,11 +19,22 @@ namespace Infragistics.Win
             set { Bold = (DefaultableBoolean)Enum.Parse(typeof(DefaultableBoolean), value, true); }
         }
 
+        private Font lastBase;
+        private Font lastResult;
+        private string lastKey;
+
+        /// <summary>The font with these settings applied; the result is kept while nothing changes.</summary>
         internal Font Apply(Font font)
         {
             if (font == null || (Name == null && SizeInPoints <= 0 && Bold == DefaultableBoolean.Default))
             {
                 return font;
+            }
+
+            string key = Name + "|" + SizeInPoints + "|" + Bold;
+            if (lastResult != null && ReferenceEquals(lastBase, font) && key == lastKey)
+            {
+                return lastResult;
             }
 
             FontStyle style = font.Style;
@@ -36,7 +47,10 @@ namespace Infragistics.Win
                 style &= ~FontStyle.Bold;
             }
 
-            return new Font(Name ?? font.FontFamily.Name, SizeInPoints > 0 ? SizeInPoints : font.SizeInPoints, style, GraphicsUnit.Point);
+            lastBase = font;
+            lastKey = key;
+            lastResult = new Font(Name ?? font.FontFamily.Name, SizeInPoints > 0 ? SizeInPoints : font.SizeInPoints, style, GraphicsUnit.Point);
+            return lastResult;
         }
     }
 }
