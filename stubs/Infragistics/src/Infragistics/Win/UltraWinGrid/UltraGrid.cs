@@ -24,6 +24,7 @@ namespace Infragistics.Win.UltraWinGrid
         private Control editingControl;
         private UltraGridCell editingCell;
         private int inputDepth;
+        private bool fitting;
         private bool selectionDirty;
 
         public UltraGrid()
@@ -37,6 +38,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellValueNeeded += OnCellValueNeeded;
             view.CellValuePushed += OnCellValuePushed;
             view.CellFormatting += OnCellFormatting;
+            view.CellPainting += OnCellPainting;
             view.CellBeginEdit += OnCellBeginEdit;
             view.CellEndEdit += OnCellEndEdit;
             view.EditingControlShowing += OnEditingControlShowing;
@@ -51,6 +53,18 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellMouseLeave += (s, e) => RaiseElementEvent(e.RowIndex, e.ColumnIndex, false);
             view.DataError += (s, e) => { e.ThrowException = false; };
             view.Leave += OnViewLeave;
+            view.Resize += (s, e) => FitColumns();
+            view.ColumnWidthChanged += (s, e) =>
+            {
+                // A width the user dragged is kept by the column.
+                var column = ColumnAt(e.Column.Index);
+                if (!syncing && !fitting && column != null && e.Column.Width != column.Width)
+                {
+                    column.Width = e.Column.Width;
+                }
+            };
+            view.RowsAdded += (s, e) => FitColumns();
+            view.RowsRemoved += (s, e) => FitColumns();
         }
 
         public event AfterSelectChangeEventHandler AfterSelectChange;
@@ -616,9 +630,9 @@ namespace Infragistics.Win.UltraWinGrid
                         }
                     }
 
-                    bool fill = AutoFitStyle == AutoFitStyle.ResizeAllColumns || (AutoFitStyle == AutoFitStyle.ExtendLastColumn && i == columns.Count - 1);
-                    vc.AutoSizeMode = fill ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
                 }
+
+                FitColumns();
 
                 var visibleRows = Rows.VisibleRows();
                 if (view.IsCurrentCellInEditMode && view.CurrentCell != null
@@ -649,6 +663,54 @@ namespace Infragistics.Win.UltraWinGrid
             finally
             {
                 syncing = false;
+            }
+        }
+
+        /// <summary>AutoFitStyle: ExtendLastColumn widens the last column to the grid's width, ResizeAllColumns spreads the width.</summary>
+        private void FitColumns()
+        {
+            fitting = true;
+            try
+            {
+                FitColumnsNow();
+            }
+            finally
+            {
+                fitting = false;
+            }
+        }
+
+        private void FitColumnsNow()
+        {
+            int n = view.ColumnCount;
+            if (n == 0 || n != shown.Count || AutoFitStyle == AutoFitStyle.None)
+            {
+                return;
+            }
+
+            int available = view.ClientSize.Width - (view.RowHeadersVisible ? view.RowHeadersWidth : 0) - 2;
+            if (view.Controls.OfType<VScrollBar>().Any(s => s.Visible))
+            {
+                available -= SystemInformation.VerticalScrollBarWidth;
+            }
+
+            if (AutoFitStyle == AutoFitStyle.ExtendLastColumn)
+            {
+                int others = 0;
+                for (int i = 0; i < n - 1; i++)
+                {
+                    others += view.Columns[i].Width;
+                }
+
+                view.Columns[n - 1].Width = Math.Max(shown[n - 1].Width, available - others);
+            }
+            else
+            {
+                int total = shown.Sum(c => c.Width);
+                for (int i = 0; i < n && total > 0 && available > n * 4; i++)
+                {
+                    view.Columns[i].Width = Math.Max(4, shown[i].Width * available / total);
+                }
             }
         }
 
@@ -993,6 +1055,54 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Value = new string(box.PasswordChar, ((string)e.Value).Length);
                 e.FormattingApplied = true;
             }
+        }
+
+        /// <summary>Draws the pictures of appearances: a button's image, or an image before a cell's text.</summary>
+        private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null || e.ColumnIndex < 0)
+            {
+                return;
+            }
+
+            var shared = view.Rows.SharedRow(e.RowIndex);
+            var vc = shared.Index >= 0 ? shared.Cells[e.ColumnIndex] : view.Columns[e.ColumnIndex].CellTemplate;
+            bool button = vc is DataGridViewButtonCell;
+            Image image = null;
+            if (button)
+            {
+                image = (cell.HasButtonAppearance ? cell.ButtonAppearance.Image as Image : null)
+                    ?? (cell.Column.HasCellButtonAppearance ? cell.Column.CellButtonAppearance.Image as Image : null);
+            }
+            else if (!(vc is DataGridViewImageCell) && cell.HasAppearance)
+            {
+                image = cell.Appearance.Image as Image;
+            }
+
+            if (image == null)
+            {
+                return;
+            }
+
+            var bounds = e.CellBounds;
+            int size = Math.Min(image.Height, bounds.Height - 4);
+            int w = image.Height > 0 ? image.Width * size / image.Height : size;
+            if (button)
+            {
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                e.Graphics.DrawImage(image, bounds.X + (bounds.Width - w) / 2, bounds.Y + (bounds.Height - size) / 2, w, size);
+            }
+            else
+            {
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                e.Graphics.DrawImage(image, bounds.X + 2, bounds.Y + (bounds.Height - size) / 2, w, size);
+                var textRect = new Rectangle(bounds.X + w + 4, bounds.Y, Math.Max(0, bounds.Width - w - 6), bounds.Height);
+                bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+                TextRenderer.DrawText(e.Graphics, e.FormattedValue as string ?? string.Empty, e.CellStyle.Font ?? Font, textRect, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            }
+
+            e.Handled = true;
         }
 
         private void Apply(Appearance appearance, DataGridViewCellStyle style)

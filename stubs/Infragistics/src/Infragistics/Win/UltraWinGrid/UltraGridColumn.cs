@@ -185,6 +185,11 @@ namespace Infragistics.Win.UltraWinGrid
             get { return cellAppearance != null; }
         }
 
+        internal bool HasCellButtonAppearance
+        {
+            get { return cellButtonAppearance != null; }
+        }
+
         public void PerformAutoResize(PerformAutoSizeType type, bool includeHeader)
         {
             Width = CalculateAutoResizeWidth(type, includeHeader);
@@ -221,7 +226,8 @@ namespace Infragistics.Win.UltraWinGrid
 
                 var cell = row.Cells[this];
                 Font f = cell.HasAppearance && cell.Appearance.FontData.Bold == DefaultableBoolean.True ? new Font(font, FontStyle.Bold) : font;
-                w = Math.Max(w, TextRenderer.MeasureText(cell.Text ?? string.Empty, f).Width + 8);
+                int image = cell.HasAppearance && cell.Appearance.Image is Image ? ((Image)cell.Appearance.Image).Width + 4 : 0;
+                w = Math.Max(w, TextRenderer.MeasureText(cell.Text ?? string.Empty, f).Width + 8 + image);
             }
 
             if (Style == ColumnStyle.CheckBox || Style == ColumnStyle.CheckBoxWithoutCaption || DataType == typeof(bool))
