@@ -82,6 +82,33 @@ namespace LANVOLIA.Tests.Infragistics
         }
 
         [Fact]
+        public void EditingThroughPerformActionWritesTheItemAndRaisesTheCellEvents()
+        {
+            var items = new List<Item> { new Item { ID = 1, Bez = "a" } };
+            var grid = new UltraGrid { Dock = DockStyle.Fill };
+            var updates = new List<string>();
+            grid.AfterCellUpdate += (s, e) => updates.Add(e.Cell.Column.Key);
+            grid.DataSource = items;
+            grid.DisplayLayout.Bands[0].Columns["ID"].CellActivation = Activation.NoEdit;
+            using (var form = new Form())
+            {
+                form.Controls.Add(grid);
+                form.Show();
+                Application.DoEvents();
+                grid.ActiveCell = grid.Rows[0].Cells["ID"];
+                Assert.False(grid.PerformAction(UltraGridAction.EnterEditMode));
+
+                grid.ActiveCell = grid.Rows[0].Cells["Bez"];
+                Assert.True(grid.PerformAction(UltraGridAction.EnterEditMode));
+                ((EditorWithText)grid.ActiveCell.EditorResolved).TextBox.Text = "edited";
+                Assert.True(grid.PerformAction(UltraGridAction.ExitEditMode));
+            }
+
+            Assert.Equal("edited", items[0].Bez);
+            Assert.Equal(new[] { "Bez" }, updates);
+        }
+
+        [Fact]
         public void MouseAndSelectionOnTheInnerViewReachTheGrid()
         {
             var grid = new HitGrid { Dock = DockStyle.Fill };

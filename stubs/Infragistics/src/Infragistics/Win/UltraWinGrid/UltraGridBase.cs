@@ -806,7 +806,7 @@ namespace Infragistics.Win.UltraWinGrid
                 itemType = items[0].GetType();
             }
 
-            props = itemType == null ? PropertyDescriptorCollection.Empty : TypeDescriptor.GetProperties(itemType);
+            props = itemType == null ? PropertyDescriptorCollection.Empty : TypeDescriptor.GetProperties(itemType, new Attribute[] { BrowsableAttribute.Yes });
             return items;
         }
 
