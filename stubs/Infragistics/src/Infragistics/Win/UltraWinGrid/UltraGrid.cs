@@ -971,22 +971,26 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             }
 
-            object newValue;
             try
             {
-                newValue = ParseInput(cell, e.Value);
+                object newValue = ParseInput(cell, e.Value);
+                bool wasEmpty = cell.Value == null || cell.Value is DBNull;
+                if (ValueList.ValuesEqual(cell.Value, newValue) && wasEmpty == (newValue == null))
+                {
+                    return;
+                }
+
+                cell.Row.SetValue(cell.Column, newValue);
             }
             catch (Exception)
             {
-                var args = new CellDataErrorEventArgs(false);
-                OnCellDataError(args);
+                // The text does not fit the column (type, range, empty where a value is needed):
+                // the cell keeps its value.
+                OnCellDataError(new CellDataErrorEventArgs(false));
                 return;
             }
 
-            if (!ValueList.ValuesEqual(cell.Value, newValue) || ((cell.Value == null || cell.Value is DBNull) != (newValue == null)))
-            {
-                SetCellValue(cell, newValue, true);
-            }
+            AfterCellValueSet(cell);
         }
 
         /// <summary>Turns what the user entered into a value of the column's type (value list texts map to their data values).</summary>
@@ -1009,12 +1013,20 @@ namespace Infragistics.Win.UltraWinGrid
             }
 
             Type type = cell.Column.DataType;
-            if (input is string && ((string)input).Length == 0 && type != typeof(string))
+            object value = input is string && ((string)input).Length == 0 && type != typeof(string) ? null : UltraGridRow.ConvertTo(input, type);
+            if (value == null && type.IsValueType && System.Nullable.GetUnderlyingType(type) == null && !(cell.Row.ListObject is System.Data.DataRowView))
             {
-                return null;
+                throw new FormatException("A value is required.");
             }
 
-            return UltraGridRow.ConvertTo(input, type);
+            var column = cell.Column;
+            if (value != null && ((column.MinValue != null && UltraGridRow.CompareValues(value, column.MinValue) < 0)
+                || (column.MaxValue != null && UltraGridRow.CompareValues(value, column.MaxValue) > 0)))
+            {
+                throw new ArgumentOutOfRangeException("value");
+            }
+
+            return value;
         }
 
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

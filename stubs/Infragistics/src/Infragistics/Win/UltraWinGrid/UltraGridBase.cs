@@ -310,6 +310,12 @@ namespace Infragistics.Win.UltraWinGrid
         internal void SetCellValue(UltraGridCell cell, object value, bool byUser)
         {
             cell.Row.SetValue(cell.Column, value);
+            AfterCellValueSet(cell);
+        }
+
+        /// <summary>What follows a written value: caches, AfterCellUpdate and the row commit the UpdateMode asks for.</summary>
+        internal void AfterCellValueSet(UltraGridCell cell)
+        {
             Version++;
             if (!Initializing)
             {
