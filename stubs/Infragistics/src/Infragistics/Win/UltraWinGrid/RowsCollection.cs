@@ -74,7 +74,15 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal int IndexOf(UltraGridRow row)
         {
-            return rows.IndexOf(row);
+            int i = row.CachedIndex;
+            return i >= 0 && i < rows.Count && rows[i] == row ? i : rows.IndexOf(row);
+        }
+
+        internal int VisibleIndexOf(UltraGridRow row)
+        {
+            var v = VisibleRows();
+            int i = row.CachedVisibleIndex;
+            return i >= 0 && i < v.Count && v[i] == row ? i : -1;
         }
 
         internal List<UltraGridRow> AllRows()
@@ -86,11 +94,21 @@ namespace Infragistics.Win.UltraWinGrid
         {
             rows.Clear();
             rows.AddRange(newRows);
+            Reindex();
         }
 
         internal void Remove(UltraGridRow row)
         {
             rows.Remove(row);
+            Reindex();
+        }
+
+        private void Reindex()
+        {
+            for (int i = 0; i < rows.Count; i++)
+            {
+                rows[i].CachedIndex = i;
+            }
         }
 
         internal List<UltraGridRow> VisibleRows()
@@ -102,8 +120,10 @@ namespace Infragistics.Win.UltraWinGrid
                 visible = new List<UltraGridRow>(rows.Count);
                 foreach (var row in rows)
                 {
+                    row.CachedVisibleIndex = -1;
                     if (!row.Hidden && !(hideFiltered && row.IsFilteredOut))
                     {
+                        row.CachedVisibleIndex = visible.Count;
                         visible.Add(row);
                     }
                 }

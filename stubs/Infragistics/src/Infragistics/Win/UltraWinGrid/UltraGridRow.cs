@@ -106,7 +106,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The place among the shown rows, or -1 when the row is not shown.</summary>
         public int VisibleIndex
         {
-            get { return Grid.Rows.VisibleRows().IndexOf(this); }
+            get { return Grid.Rows.VisibleIndexOf(this); }
         }
 
         public bool IsActiveRow
@@ -115,6 +115,10 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         internal int ListIndex { get; set; }
+
+        internal int CachedIndex { get; set; }
+
+        internal int CachedVisibleIndex { get; set; }
 
         internal bool HasAppearance
         {
