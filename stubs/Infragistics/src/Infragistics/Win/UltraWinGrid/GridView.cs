@@ -30,6 +30,11 @@ namespace Infragistics.Win.UltraWinGrid
             BackgroundColor = SystemColors.Window;
             BorderStyle = BorderStyle.None;
             Dock = DockStyle.Fill;
+
+            // Heights as the grid model counts them (header 20, rows 20 sharing a border line).
+            RowTemplate.Height = 19;
+            ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            ColumnHeadersHeight = 20;
         }
 
         internal void BaseKeyDown(KeyEventArgs e)

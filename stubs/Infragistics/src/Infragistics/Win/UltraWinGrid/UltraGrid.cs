@@ -651,6 +651,16 @@ namespace Infragistics.Win.UltraWinGrid
 
                 ApplyCellKinds(columns);
                 view.ColumnHeadersVisible = band.ColHeadersVisible;
+                var look = DisplayLayout.Appearance;
+                view.BackgroundColor = look != null && !look.BackColor.IsEmpty ? look.BackColor : SystemColors.Window;
+                var header = DisplayLayout.Override.HeaderAppearance;
+                if (header != null && !header.BackColor.IsEmpty)
+                {
+                    view.EnableHeadersVisualStyles = false;
+                    var headerStyle = view.ColumnHeadersDefaultCellStyle;
+                    header.ApplyTo(headerStyle, Font);
+                }
+
                 view.RowHeadersVisible = DisplayLayout.Override.RowSelectors == DefaultableBoolean.True;
                 var selectType = DisplayLayout.Override.SelectTypeRow;
                 view.MultiSelect = selectType == SelectType.Default || selectType == SelectType.Extended || selectType == SelectType.ExtendedAutoDrag;
