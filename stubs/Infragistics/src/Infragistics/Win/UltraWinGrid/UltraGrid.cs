@@ -1082,6 +1082,12 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Draws the pictures of appearances: a button's image, or an image before a cell's text.</summary>
         private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
+            if (e.RowIndex == -1 && e.ColumnIndex >= 0)
+            {
+                PaintFilterGlyph(e);
+                return;
+            }
+
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null || e.ColumnIndex < 0)
             {
@@ -1125,6 +1131,95 @@ namespace Infragistics.Win.UltraWinGrid
             }
 
             e.Handled = true;
+        }
+
+        private const int FilterGlyphWidth = 14;
+
+        /// <summary>A column can be filtered by the user when AllowRowFiltering is True (on the column, or by default on the layout).</summary>
+        private bool IsFilterable(UltraGridColumn column)
+        {
+            var allow = column.AllowRowFiltering != DefaultableBoolean.Default ? column.AllowRowFiltering : DisplayLayout.Override.AllowRowFiltering;
+            return allow == DefaultableBoolean.True;
+        }
+
+        private void PaintFilterGlyph(DataGridViewCellPaintingEventArgs e)
+        {
+            var column = ColumnAt(e.ColumnIndex);
+            if (column == null || !IsFilterable(column))
+            {
+                return;
+            }
+
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            var b = e.CellBounds;
+            int x = b.Right - FilterGlyphWidth + 3;
+            int y = b.Y + b.Height / 2 - 2;
+            bool active = column.Band.ColumnFilters[column.Key].FilterConditions.Count > 0;
+            using (var brush = new SolidBrush(active ? Color.RoyalBlue : SystemColors.ControlDarkDark))
+            {
+                e.Graphics.FillPolygon(brush, new[] { new Point(x, y), new Point(x + 8, y), new Point(x + 4, y + 5) });
+            }
+
+            e.Handled = true;
+        }
+
+        /// <summary>
+        /// The user's filter list of a column: (All) and the column's values. BeforeRowFilterDropDown
+        /// may change the texts; picking one filters the rows on it (Before/AfterRowFilterChanged).
+        /// </summary>
+        private void ShowFilterMenu(UltraGridColumn column, int viewColumn)
+        {
+            var list = new ValueList();
+            var seen = new List<object>();
+            foreach (var row in Rows)
+            {
+                object value = row.Cells[column].Value;
+                if (!seen.Any(v => ValueList.ValuesEqual(v, value) && (v == null || v is DBNull) == (value == null || value is DBNull)))
+                {
+                    seen.Add(value);
+                    list.ValueListItems.Add(new ValueListItem(value, row.Cells[column].Text));
+                }
+            }
+
+            list.SortStyle = ValueListSortStyle.Ascending;
+            list.SortStyle = ValueListSortStyle.None;
+            var before = new BeforeRowFilterDropDownEventArgs(column, list);
+            OnBeforeRowFilterDropDown(before);
+            if (before.Cancel)
+            {
+                return;
+            }
+
+            var menu = new ContextMenuStrip();
+            menu.Items.Add("(All)").Click += (s, e) => ApplyUserFilter(column, null, false);
+            foreach (var item in list.ValueListItems)
+            {
+                var picked = item;
+                menu.Items.Add(picked.DisplayText).Click += (s, e) => ApplyUserFilter(column, picked.DataValue, true);
+            }
+
+            var rect = view.GetCellDisplayRectangle(viewColumn, -1, false);
+            menu.Show(view, new Point(rect.Left, rect.Bottom));
+        }
+
+        private void ApplyUserFilter(UltraGridColumn column, object value, bool filter)
+        {
+            var columnFilter = column.Band.ColumnFilters[column.Key];
+            var before = new BeforeRowFilterChangedEventArgs(columnFilter);
+            OnBeforeRowFilterChanged(before);
+            if (before.Cancel)
+            {
+                return;
+            }
+
+            columnFilter.FilterConditions.Clear();
+            if (filter)
+            {
+                columnFilter.FilterConditions.Add(FilterComparisionOperator.Equals, value);
+            }
+
+            EnsureView();
+            OnAfterRowFilterChanged(new AfterRowFilterChangedEventArgs(columnFilter));
         }
 
         private void Apply(Appearance appearance, DataGridViewCellStyle style)
@@ -1359,6 +1454,12 @@ namespace Infragistics.Win.UltraWinGrid
         private void OnColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             var column = ColumnAt(e.ColumnIndex);
+            if (column != null && e.Button == MouseButtons.Left && IsFilterable(column) && e.X >= view.Columns[e.ColumnIndex].Width - FilterGlyphWidth)
+            {
+                ShowFilterMenu(column, e.ColumnIndex);
+                return;
+            }
+
             var action = DisplayLayout.Override.HeaderClickAction;
             if (column == null || e.Button != MouseButtons.Left || action == HeaderClickAction.Select || column.SortIndicator == SortIndicator.Disabled)
             {
