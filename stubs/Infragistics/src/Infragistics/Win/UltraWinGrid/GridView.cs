@@ -87,12 +87,13 @@ namespace Infragistics.Win.UltraWinGrid
 
             // A plain press on one of several selected rows keeps the selection, so it can be
             // dragged; the click selects only that row when the button goes up without a drag.
+            // A right press leaves selection and active row alone (the grid's handlers decide).
             pendingDown = null;
-            if (dragArmed && ModifierKeys == Keys.None && SelectedRows.Count > 1 && Rows[hit.RowIndex].Selected)
+            if (dragArmed && ModifierKeys == Keys.None && SelectedRows.Count > 1 && (Rows.GetRowState(hit.RowIndex) & DataGridViewElementStates.Selected) != 0)
             {
                 pendingDown = e;
             }
-            else
+            else if (e.Button != MouseButtons.Right)
             {
                 owner.BeginUserInput();
                 try
