@@ -601,7 +601,7 @@ namespace Infragistics.Win.UltraWinGrid
                         view.CancelEdit();
                     }
 
-                    view.RowCount = 0;
+                    view.Rows.Clear();
                     view.Columns.Clear();
                     foreach (var c in columns)
                     {
@@ -646,6 +646,12 @@ namespace Infragistics.Win.UltraWinGrid
                 int count = columns.Count == 0 ? 0 : shownRows.Count;
                 if (view.RowCount != count)
                 {
+                    // Dropping many rows one by one is slow in the view; it is faster to start over.
+                    if (count < view.RowCount && view.RowCount - count > 100)
+                    {
+                        view.Rows.Clear();
+                    }
+
                     view.RowCount = count;
                 }
 
