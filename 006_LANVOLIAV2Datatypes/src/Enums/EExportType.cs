@@ -14,5 +14,8 @@ namespace LANVOLIA.V2.Datatypes.Enums
         /// Sortierung nach Artikelbezeichnung
         /// </summary>
         SortedByDescription,
+        // Used by the clients; not in the first list.
+        CsvByProductGroup = 2,
+        CsvByTree = 3,
     }
 }

@@ -17,5 +17,7 @@ namespace LANVOLIA.V2.Datatypes.Enums
     /// Modus SFTP
     /// </summary>
     SFTP = 1,
+    // Used by the clients; not in the first list.
+    Testsystem = 2,
   }
 }

@@ -12,6 +12,9 @@ namespace LANVOLIA.V2.Datatypes.Enums
         /// <summary>
         /// IconMulti - 16 * 64 Bild
         /// </summary>
-        SmallMulti = 1
+        SmallMulti = 1,
+        // Used by the clients; not in the first list.
+        eBlue = 2,
+        eGreen = 3,
     }
 }

@@ -19,5 +19,12 @@ namespace LANVOLIA.V2.Datatypes.Enums
     /// Kataloge inkl. Kataloginhalte laden
     /// </summary>
     LoadCatalogData = 2,
+    // The program asks for TraderOnly/Customer/CatalogData, the load dialog switches on NoConnection/Offline/Online: the same three loads.
+    TraderOnly = LoadTraderVerw,
+    Customer = LoadKndVerw,
+    CatalogData = LoadCatalogData,
+    NoConnection = LoadTraderVerw,
+    Offline = LoadKndVerw,
+    Online = LoadCatalogData,
   }
 }

@@ -16,6 +16,8 @@ namespace LANVOLIA.V2.Datatypes.Enums
         /// <summary>
         /// CustomerUserStatistic
         /// </summary>
-        CustomerUserStatistic = 2
+        CustomerUserStatistic = 2,
+        // Used by the clients; not in the first list.
+        Catalogue = 3,
     }
 }

@@ -55,6 +55,8 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
 		Title = 13,
 
 		VAT = 17,
+		// Used by the clients; not in the first list.
+		Language = 20,
 	}
 
 	#endregion

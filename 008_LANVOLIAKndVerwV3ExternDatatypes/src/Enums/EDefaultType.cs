@@ -16,6 +16,22 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
 		Changeable = 2,
 
 		NotChangeable = 3,
+		// Used by the clients; not in the first list.
+		Yes = 4,
+		No = 5,
+		Intern = 6,
+		EXTERN = 7,
+		External = 8,
+		Initial = 9,
+		Invalid = 10,
+		Locked = 11,
+		Order = 12,
+		Pnp = 13,
+		Erp = 14,
+		Web = 15,
+		Removed = 16,
+		ACTIV = 17,
+		Dafault = 18,
 	}
 
 	#endregion

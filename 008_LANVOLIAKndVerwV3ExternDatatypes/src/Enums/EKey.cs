@@ -636,5 +636,14 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
     WebServiceUsername = 157,
     WebServicePassword = 158,
     Width = 209,
+    // Used by the clients; not in the first list.
+    BenutzerNr = 600,
+    ExternSystemType = 601,
+    LinkToManual = 602,
+    LinkToMSClearTypeHelp = 603,
+    MarginToolStartLink = 604,
+    Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Katalog = 605,
+    Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Licensee = 606,
+    Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Trader = 607,
   }
 }

@@ -33,5 +33,8 @@ namespace LANVOLIA.V2.Datatypes.CatalogData.Enums
     /// Job wurde automatischn nachdem der letzten eingeplante Arbeitsschritt durchgelaufen ist oder manuell vom Benutzer gesetzt
     /// </summary>
     Finished = 5,
+    // Used by the clients; not in the first list.
+    Error = 6,
+    Terminated = 7,
   }
 }

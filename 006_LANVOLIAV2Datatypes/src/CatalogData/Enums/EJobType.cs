@@ -20,5 +20,8 @@ namespace LANVOLIA.V2.Datatypes.CatalogData.Enums
     /// Zusätzlich kann angegeben, ob für nicht zugeordnete Artikel ein Pseudoartikel anzulegen ist
     /// </summary>
     TradeFilterDataSupplierGenArt = 8,
+    // Used by the clients; not in the first list.
+    TradeFilterImport = 1,
+    TradeFilterUpdateImport = 2,
   }
 }

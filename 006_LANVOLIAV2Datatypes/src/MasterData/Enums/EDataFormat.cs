@@ -28,5 +28,15 @@ namespace LANVOLIA.V2.Datatypes.MasterData.Enums
     ///  Austauschformat V2.4M
     /// </summary>
     TAF_2_4M = 3,
+    // Used by the clients; not in the first list.
+    TECDOC_CSV = 4,
+    MASTERDATAFORMAT1 = 5,
+    MASTERDATAFORMAT2 = 6,
+    SSfe = 7,
+    SSkf = 8,
+    SSta = 9,
+    SSlid = 10,
+    VERSATILE = 11,
+    COMFORT = 12,
   }
 }

@@ -17,5 +17,7 @@ namespace LANVOLIA.V2.Datatypes.TradeFilter.Enums
     /// Nach ABC filtern
     /// </summary>
     ABC = 2,
+    // Used by the clients; not in the first list.
+    Categorized = 3,
   }
 }

@@ -19,6 +19,7 @@ namespace LANVOLIA.V2.Datatypes.TradeFilter.Enums
     /// Es sollen Filter und Modifikationen an Artikelnummern von Lieferanten durchgeführt werden.
     /// </summary>
     DataSupplierGenericArticle = 2,
-
+    // Used by the clients; not in the first list.
+    InclusiveExclusive = 3,
   }
 }

@@ -13,6 +13,9 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Customer.Enums
         /// <summary>
         /// handelt es sich um die Ã¼reprÃ¼fvorgang nach Zahlungseingang
         /// </summary>
-        Activate = 2
+        Activate = 2,
+        // Used by the clients; not in the first list.
+        UnlockFromServer = 3,
+        ActivateFromServer = 4,
     }
 }

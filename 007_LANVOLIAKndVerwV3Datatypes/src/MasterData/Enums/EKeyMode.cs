@@ -10,6 +10,12 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums
       /// </summary>
       Unkown,
       Trader,
-      User
+      User,
+      // Used by the clients; not in the first list.
+      Address = 3,
+      Addresses = Address,
+      Customer = 4,
+      CurrentCustomerStep = 5,
+      Text = 6,
    }
 }

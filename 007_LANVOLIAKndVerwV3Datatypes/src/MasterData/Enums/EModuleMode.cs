@@ -6,6 +6,9 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums
    public enum EModuleMode
    {
       ModuleMainMode,
-      ModuleSubMode
+      ModuleSubMode,
+      // Used by the clients; not in the first list.
+      Default = 2,
+      Trader = 3,
    }
 }

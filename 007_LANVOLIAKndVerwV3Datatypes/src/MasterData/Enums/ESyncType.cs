@@ -16,6 +16,16 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums
         MasterdataOnly,
         Subsystem,
         SubsystemSubSchema,
-        SubsystemMainSchema
+        SubsystemMainSchema,
+        // Used by the clients; not in the first list.
+        KS = 9,
+        Master = 10,
+        Vendor = 11,
+        Both = 12,
+        Datasync = 13,
+        AdminSynchron = 14,
+        AadOnlySynchron = 15,
+        PartialSynchron = 16,
+        FullSynchron = 17,
     }
 }

@@ -11,5 +11,7 @@ namespace LANVOLIA.Datatypes.KndVerw
         Trader = 1,
         User = 2,
         NONE = -1,
+        // Used by the clients; not in the first list.
+        Einspeiser = 3,
     }
 }

@@ -13,5 +13,10 @@ namespace LANVOLIA.Datatypes.KndVerw
         Date = 3,
         DynamicIntValue = 4,
         DynamicIntValueParent = 5,
+        // Used by the clients; not in the first list.
+        Integer = 6,
+        Int = 7,
+        Float = 8,
+        Table = 9,
     }
 }
