@@ -14,5 +14,15 @@ namespace LANVOLIA.Tests.Extern
             Assert.Equal("100-200", range.ToString());
             Assert.Equal("5", new ErrorCodeRange(5).ToString());
         }
+
+        [Fact]
+        public void NegativeCodesKeepTheirMinus()
+        {
+            var range = new ErrorCodeRange(-10, -5);
+            Assert.True(range.Contains(-7));
+            Assert.False(range.Contains(-4));
+            Assert.Equal("-10--5", range.ToString());
+            Assert.Equal("-5", new ErrorCodeRange(-5).ToString());
+        }
     }
 }
