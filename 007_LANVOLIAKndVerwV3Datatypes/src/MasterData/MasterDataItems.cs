@@ -44,14 +44,4 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData
         public int? MaxHitsHour { get; set; }
         public int? MaxHitsDay { get; set; }
     }
-
-    /// <summary>
-    /// A text in one language.
-    /// </summary>
-    [System.Serializable]
-    public class Translation
-    {
-        public short LanguageID { get; set; }
-        public string Text { get; set; }
-    }
 }

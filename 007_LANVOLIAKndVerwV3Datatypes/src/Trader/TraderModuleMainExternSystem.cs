@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Xml.Serialization;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
@@ -7,33 +9,61 @@ using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
 {
     /// <summary>
-    /// An extern system a trader's program connects to, with its keys, add-ons and the labels
-    /// per language (ExternSystemTranslation: language number, text).
+    /// An extern system a trader's program connects to, with its keys, add-ons and its labels per
+    /// language (item[LanguageID]).
     /// </summary>
     [Serializable]
     public class TraderModuleMainExternSystem
     {
+        [NonSerialized]
+        private Dictionary<short, Translation> externSystemTranslation;
+
         public int System { get; set; }
         public string Bez { get; set; }
         public List<TraderModuleAddOn> AddOns { get; set; }
         public List<KeyDefinition> KeyDefinitions { get; set; }
-        public List<KeyValPair<short, string>> ExternSystemTranslation { get; set; }
+
+        [XmlIgnore]
+        public Dictionary<short, Translation> ExternSystemTranslation
+        {
+            get { return this.externSystemTranslation; }
+            set { this.externSystemTranslation = value; }
+        }
+
+        [Browsable(false)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public Translation[] ExternSystemTranslationArray
+        {
+            get
+            {
+                if (this.externSystemTranslation == null || this.externSystemTranslation.Count == 0)
+                    return null;
+                Translation[] result = new Translation[this.externSystemTranslation.Count];
+                this.externSystemTranslation.Values.CopyTo(result, 0);
+                return result;
+            }
+            set
+            {
+                this.externSystemTranslation = new Dictionary<short, Translation>();
+                if (value != null)
+                    foreach (Translation translation in value)
+                        this.externSystemTranslation[translation.LanguageID] = translation;
+            }
+        }
 
         /// <summary>
-        /// The label in the given language, else the language-neutral one (255), else Bez.
+        /// The label in the given language, else the language-neutral one (255), else Bez; in
+        /// developer mode followed by the system number.
         /// </summary>
-        public string GetExternSystemTranslation(short language)
+        public string GetExternSystemTranslation(short language, bool devMode)
         {
-            string neutral = null;
-            if (this.ExternSystemTranslation != null)
-                foreach (KeyValPair<short, string> translation in this.ExternSystemTranslation)
-                {
-                    if (translation.Key == language)
-                        return translation.Value;
-                    if (translation.Key == 255)
-                        neutral = translation.Value;
-                }
-            return neutral ?? this.Bez;
+            Translation translation = null;
+            string text = this.Bez;
+            if (this.externSystemTranslation != null
+                && (this.externSystemTranslation.TryGetValue(language, out translation) || this.externSystemTranslation.TryGetValue(255, out translation))
+                && !String.IsNullOrEmpty(translation.Text))
+                text = translation.Text;
+            return devMode ? String.Format("{0} ({1})", text, this.System) : text;
         }
     }
 

@@ -4,8 +4,9 @@ using System.Collections.Generic;
 namespace LANVOLIA.Datatypes.Stammdaten
 {
   /// <summary>
-  /// A data supplier of a licensee: number, match code, alias, its number at the supplier
-  /// (EinspKID / KIDEinsp) and the generic articles it delivers.
+  /// A data supplier of a licensee: number, match code, alias, the catalogues assigned to it
+  /// (EinspKID) and those it may be assigned to (KIDEinsp), and whether it delivers generic
+  /// articles.
   /// </summary>
   [Serializable]
   public class EinspeiserInfo
@@ -18,11 +19,11 @@ namespace LANVOLIA.Datatypes.Stammdaten
 
     public short LID { get; set; }
 
-    public int EinspKID { get; set; }
+    public List<short> EinspKID { get; set; }
 
-    public int KIDEinsp { get; set; }
+    public List<short> KIDEinsp { get; set; }
 
-    public List<int> GenArts { get; set; }
+    public bool GenArts { get; set; }
   }
 
   /// <summary>
@@ -48,18 +49,5 @@ namespace LANVOLIA.Datatypes.Stammdaten
     public short Key { get; set; }
 
     public string Value { get; set; }
-  }
-
-  /// <summary>
-  /// A data supplier as the assignment lists show it.
-  /// </summary>
-  [Serializable]
-  public class AssignEinspeiser
-  {
-    public int ID { get; set; }
-
-    public short LID { get; set; }
-
-    public string Alias { get; set; }
   }
 }
