@@ -27,12 +27,6 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
     KT_MEMO = 8,
     // Used by the clients; not in the first list.
     Number = 9,
-    Bool = 10,
-    Boolean = 11,
-    DateTime = 12,
-    MultiChoice = 13,
-    DynamicMultiChoice = 14,
-    List = 15,
-    TraderModuleSet = 16,
+    TraderModuleSet = 10,
   }
 }
