@@ -50,7 +50,7 @@ namespace LANVOLIA.Tests.LanvoliaServer
         {
             // tests/LANVOLIA.Tests/bin/<Configuration>/net48 → the host's output of the same
             // configuration (its build lays out www/ beside it).
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            DirectoryInfo dir = new FileInfo(typeof(ServerFixture).Assembly.Location).Directory;
             string configuration = dir.Parent.Name;
             for (DirectoryInfo d = dir; d != null; d = d.Parent)
             {
