@@ -1,4 +1,14 @@
 // Stands in for the product's server: what every service of the stand-in shares.
+//
+// Adding a service: Services/<Name>.cs with a class deriving from ManagedWebService, marked
+// [WebService(Namespace = StandIn.Namespace)], each [WebMethod] also marked
+// [SoapHeader("_Header")] (the session check reads the session id from it; [NoSession] marks the
+// few methods that run without one), and Services/<Name>.asmx holding the line
+// <%@ WebService Class="LanvoliaServer.Services.<Name>" %>; its URL is the base URL followed by
+// Services/<Name>.asmx (old/<name>.asmx for the five old services, whose .asmx files sit in old/).
+// Sessions.Current tells who calls; take Store.Lock around every read and change of the store's
+// tables; new tables or columns come from a [StoreSchema] method, their rows from an
+// App_Data/seed.<area>.xml file. Results carry EError codes through Result<T> (StandIn.Error).
 using System.Threading;
 using System.Web;
 using LANVOLIA.V2.Datatypes.Response;
