@@ -12,6 +12,8 @@ namespace LANVOLIA.DataModule.Functions
   {
     private readonly DataModule _DataModule;
     private SessionService _Session;
+    private UserService _User;
+    private SessionService _KndVerwSession;
     private CatalogService _Catalog;
     private CatalogDataService _CatalogData;
     private KndVerwService _KndVerw;
@@ -24,6 +26,8 @@ namespace LANVOLIA.DataModule.Functions
     public void Reset()
     {
       _Session = null;
+      _User = null;
+      _KndVerwSession = null;
       _Catalog = null;
       _CatalogData = null;
       _KndVerw = null;
@@ -33,6 +37,17 @@ namespace LANVOLIA.DataModule.Functions
     public SessionService Session
     {
       get { return Prepare(_Session ?? (_Session = Create(new SessionService(), SessionService.Asmx, _DataModule.WebServicesBaseUrl)), _DataModule.SessionID); }
+    }
+
+    public UserService User
+    {
+      get { return Prepare(_User ?? (_User = Create(new UserService(), UserService.Asmx, _DataModule.WebServicesBaseUrl)), _DataModule.SessionID); }
+    }
+
+    /// <summary>Login and logout of the customer-management session at KndVerwWebServiceUrl.</summary>
+    public SessionService KndVerwSession
+    {
+      get { return Prepare(_KndVerwSession ?? (_KndVerwSession = Create(new SessionService(), SessionService.Asmx, _DataModule.KndVerwWebServiceUrl)), _DataModule.CustomerManagementSID); }
     }
 
     public CatalogService Catalog

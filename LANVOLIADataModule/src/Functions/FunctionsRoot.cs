@@ -56,7 +56,7 @@ namespace LANVOLIA.DataModule.Functions
       get
       {
         if (_InternalParameter == null)
-          _InternalParameter = Connection.Value(Connection.Session.GetInternalParameter(new GetInternalParameterRequest())).Parameter;
+          _InternalParameter = Connection.Value(Connection.User.GetInternalParameter(new GetInternalParameterRequest())).Parameter;
         return _InternalParameter;
       }
     }
@@ -134,7 +134,7 @@ namespace LANVOLIA.DataModule.Functions
         InnerExceptionStackTrace = exception.InnerException != null ? exception.InnerException.StackTrace : null,
         ProgramScreenshot = screenshot
       };
-      Connection.Value(Connection.Session.SendError(request));
+      Connection.Value(Connection.User.SendError(request));
     }
 
     /// <summary>Sends the client's environment (system, runtime, screen, culture) as a statistic of the session.</summary>
@@ -149,7 +149,7 @@ namespace LANVOLIA.DataModule.Functions
       };
       if (!_DataModule.RunConsole && SystemInformation.PrimaryMonitorSize.Width > 0)
         values.Add(new KeyValue_V2 { KeyID = 5, Value = SystemInformation.PrimaryMonitorSize.Width + "x" + SystemInformation.PrimaryMonitorSize.Height });
-      Connection.Value(Connection.Session.SetStatistic(new SetStatistic_V2 { StatisticType = EnvironmentStatisticType, KeyValues = values }));
+      Connection.Value(Connection.User.SetStatistic(new SetStatistic_V2 { StatisticType = EnvironmentStatisticType, KeyValues = values }));
     }
   }
 }

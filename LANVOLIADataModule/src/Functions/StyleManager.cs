@@ -61,7 +61,6 @@ namespace LANVOLIA.DataModule.Functions
     public void ApplyStyleDevModeColumn(UltraGridColumn column)
     {
       column.CellAppearance.BackColor = DevModeBackColor;
-      column.Header.Appearance.BackColor = DevModeBackColor;
     }
 
     public void ApplyStyleBetaWarning(UltraStatusPanel panel)

@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Net;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleAddOnKey;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.AddOn;
-using LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Customer.LoginCustomerUser;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Customer.SendCustomerUserLoginData;
-using LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Session.Check;
-using LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Session.SetParameters;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Customer.LoginCustomerUser;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Session.SessionParameter;
 using LANVOLIA.V2.Datatypes.Response;
 using MILATIA;
 using MILATIA.Enums;
-using LogoutRequest = LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Customer.LogoutCustomerUser.LogoutCustomerUser_V1;
 using SendLoginDataResponse = LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Customer.SendCustomerUserLoginData.SendCustomerUserLoginData_V1;
 
 namespace LANVOLIA.DataModule.Functions
@@ -24,7 +20,9 @@ namespace LANVOLIA.DataModule.Functions
     public const short KeyWebServiceUrl = 89;
 
     private readonly DataModule _DataModule;
-    private LoginCustomerUserRequest_V1 _Credentials;
+    private string _Username;
+    private string _Password;
+    private short? _CatalogID;
 
     internal UserFunctions(DataModule dataModule)
     {
@@ -45,27 +43,28 @@ namespace LANVOLIA.DataModule.Functions
     /// </summary>
     public Result<LoginCustomerUser_V2> LoginCustomerUser(string username, string password, short? catalogID)
     {
-      LoginCustomerUserRequest_V1 request = new LoginCustomerUserRequest_V1 { Username = username, Password = password, CatalogID = catalogID };
       string fallbackUrl = _DataModule.Settings.WebServices.KndVerwFallbackUrl;
       Result<LoginCustomerUser_V2> result;
       bool restricted = false;
       try
       {
-        result = Connection.Session.LoginCustomerUser(request);
+        result = Connection.Session.LoginCustomerUser(username, password, catalogID);
       }
       catch (WebException)
       {
         if (string.IsNullOrEmpty(fallbackUrl) || fallbackUrl.Trim() == (_DataModule.WebServicesBaseUrl ?? "").Trim())
           throw;
         _DataModule.KndVerwWebServiceUrl = fallbackUrl;
-        result = Connection.KndVerw.LoginCustomerUser(request);
+        result = Connection.KndVerwSession.LoginCustomerUser(username, password, catalogID);
         restricted = true;
       }
 
       if (result.Code != EError.None)
         return result;
 
-      _Credentials = request;
+      _Username = username;
+      _Password = password;
+      _CatalogID = catalogID;
       _DataModule.IsRestrictedMode = restricted;
       _DataModule.CurrentUser = result.Value.CustomerUser;
       _DataModule.SetRights();
@@ -101,17 +100,18 @@ namespace LANVOLIA.DataModule.Functions
     /// </summary>
     internal void EnsureCustomerManagementSession()
     {
-      if (_DataModule.CustomerManagementSID != null || _Credentials == null)
+      if (_DataModule.CustomerManagementSID != null || _Username == null)
         return;
-      Result<LoginCustomerUser_V2> result = Connection.KndVerw.LoginCustomerUser(_Credentials);
+      Result<LoginCustomerUser_V2> result = Connection.KndVerwSession.LoginCustomerUser(_Username, _Password, _CatalogID);
       _DataModule.CustomerManagementSID = Connection.Value(result).SessionID;
     }
 
     public void LogoutCustomerUser()
     {
       if (_DataModule.SessionID != null)
-        Connection.Session.LogoutCustomerUser(new LogoutRequest());
-      _Credentials = null;
+        Connection.Session.LogoutCustomerUser();
+      _Username = null;
+      _Password = null;
       SetSessionID(null);
     }
 
@@ -121,19 +121,19 @@ namespace LANVOLIA.DataModule.Functions
     /// </summary>
     public void CheckSession()
     {
-      if (_Credentials == null || _DataModule.IsRestrictedMode)
+      if (_Username == null || _DataModule.IsRestrictedMode)
         return;
-      Result<KndVerw.V3.Extern.Datatypes.Response.Session.Check.Check_V1> result = Connection.Session.Check(new Check_V1());
+      Result<KndVerw.V3.Extern.Datatypes.Response.Session.Check.Check_V1> result = Connection.Session.Check();
       if (result.Code == EError.None && result.Value.Valid)
         return;
 
-      Result<LoginCustomerUser_V2> login = Connection.Session.LoginCustomerUser(_Credentials);
+      Result<LoginCustomerUser_V2> login = Connection.Session.LoginCustomerUser(_Username, _Password, _CatalogID);
       SetSessionID(Connection.Value(login).SessionID);
     }
 
     public void SetSessionParameters(Dictionary<string, SessionParameter_V1> parameters)
     {
-      Connection.Value(Connection.Session.SetParameters(new SetParameters_V1 { Parameters = parameters }));
+      Connection.Value(Connection.Session.SetParameters(new List<SessionParameter_V1>(parameters.Values).ToArray()));
     }
 
     /// <summary>Asks the server to mail the login data of username (the lost-password dialog).</summary>
@@ -145,7 +145,7 @@ namespace LANVOLIA.DataModule.Functions
         MailSubject = _DataModule.LanguageManager.GetText(10008),
         CatalogID = _DataModule.Settings.LoginInfo.CatalogID ?? 0,
       };
-      return Connection.Session.SendCustomerUserLoginData(request);
+      return Connection.User.SendCustomerUserLoginData(request);
     }
 
     private void SetSessionID(string sessionID)

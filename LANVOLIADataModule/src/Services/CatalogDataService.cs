@@ -4,11 +4,11 @@ using System.Web.Services.Protocols;
 
 namespace LANVOLIA.DataModule.Services
 {
-  /// <summary>SOAP proxy of CatalogDataService (services/catalogdata.asmx).</summary>
+  /// <summary>SOAP proxy of CatalogDataService (Services/CatalogDataService.asmx).</summary>
   [WebServiceBinding(Name = "CatalogDataService", Namespace = Namespace)]
   public class CatalogDataService : ServiceProxy
   {
-    public const string Asmx = "services/catalogdata.asmx";
+    public const string Asmx = "Services/CatalogDataService.asmx";
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetDataVersions", RequestNamespace = Namespace, ResponseNamespace = Namespace)]

@@ -4,11 +4,11 @@ using System.Web.Services.Protocols;
 
 namespace LANVOLIA.DataModule.Services
 {
-  /// <summary>SOAP proxy of CatalogService (services/catalog.asmx).</summary>
+  /// <summary>SOAP proxy of CatalogService (Services/CatalogService.asmx).</summary>
   [WebServiceBinding(Name = "CatalogService", Namespace = Namespace)]
   public class CatalogService : ServiceProxy
   {
-    public const string Asmx = "services/catalog.asmx";
+    public const string Asmx = "Services/CatalogService.asmx";
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetLIDs", RequestNamespace = Namespace, ResponseNamespace = Namespace)]

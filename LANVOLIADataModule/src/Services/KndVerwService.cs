@@ -4,31 +4,17 @@ using System.Web.Services.Protocols;
 
 namespace LANVOLIA.DataModule.Services
 {
-  /// <summary>SOAP proxy of KndVerwService (services/kndverw.asmx).</summary>
+  /// <summary>SOAP proxy of KndVerwService (Services/KndVerwService.asmx).</summary>
   [WebServiceBinding(Name = "KndVerwService", Namespace = Namespace)]
   public class KndVerwService : ServiceProxy
   {
-    public const string Asmx = "services/kndverw.asmx";
-
-    [SoapHeader("ManagedSoapHeaderValue")]
-    [SoapDocumentMethod(Namespace + "LoginCustomerUser", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Customer.LoginCustomerUser.LoginCustomerUser_V2> LoginCustomerUser(LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Customer.LoginCustomerUser.LoginCustomerUserRequest_V1 request)
-    {
-      return (LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Customer.LoginCustomerUser.LoginCustomerUser_V2>)Invoke("LoginCustomerUser", new object[] { request })[0];
-    }
-
-    [SoapHeader("ManagedSoapHeaderValue")]
-    [SoapDocumentMethod(Namespace + "LogoutCustomerUser", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Customer.LogoutCustomerUser.LogoutCustomerUser_V1> LogoutCustomerUser(LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Customer.LogoutCustomerUser.LogoutCustomerUser_V1 request)
-    {
-      return (LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Customer.LogoutCustomerUser.LogoutCustomerUser_V1>)Invoke("LogoutCustomerUser", new object[] { request })[0];
-    }
+    public const string Asmx = "Services/KndVerwService.asmx";
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetMasterData", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Datatypes.Response.MasterData.GetMasterData.GetMasterDataResponse> GetMasterData(LANVOLIA.KndVerw.V3.Datatypes.Request.MasterData.GetMasterDataRequest request)
+    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Datatypes.Response.MasterData.GetMasterData.GetMasterData> GetMasterData(LANVOLIA.KndVerw.V3.Datatypes.Request.MasterData.GetMasterDataRequest request)
     {
-      return (LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Datatypes.Response.MasterData.GetMasterData.GetMasterDataResponse>)Invoke("GetMasterData", new object[] { request })[0];
+      return (LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Datatypes.Response.MasterData.GetMasterData.GetMasterData>)Invoke("GetMasterData", new object[] { request })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
@@ -40,9 +26,9 @@ namespace LANVOLIA.DataModule.Services
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetDynamicValues", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.MasterData.DynamicValue>> GetDynamicValues(LANVOLIA.KndVerw.V3.Datatypes.Request.MasterData.GetDynamicValues.GetDynamicValuesRequest_V1 request)
+    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.MasterData.DynamicFunctionValue>> GetDynamicValues(LANVOLIA.KndVerw.V3.Datatypes.Request.MasterData.GetDynamicValues.GetDynamicValuesRequest_V1 request)
     {
-      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.MasterData.DynamicValue>>)Invoke("GetDynamicValues", new object[] { request })[0];
+      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.MasterData.DynamicFunctionValue>>)Invoke("GetDynamicValues", new object[] { request })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
@@ -159,9 +145,9 @@ namespace LANVOLIA.DataModule.Services
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetCustomerHits", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.MasterData.CustomerHits>> GetCustomerHits(LANVOLIA.KndVerw.V3.Datatypes.Request.Customer.GetCustomerHits.GetCustomerHitsRequest_V1 request)
+    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.Customer.CustomerHits>> GetCustomerHits(LANVOLIA.KndVerw.V3.Datatypes.Request.Customer.GetCustomerHits.GetCustomerHitsRequest_V1 request)
     {
-      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.MasterData.CustomerHits>>)Invoke("GetCustomerHits", new object[] { request })[0];
+      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.Customer.CustomerHits>>)Invoke("GetCustomerHits", new object[] { request })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
@@ -173,9 +159,9 @@ namespace LANVOLIA.DataModule.Services
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetCustomerUserModuleMainAddressLANVOLIA", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Datatypes.Customer.CustomerUserModuleMainAddressSetting> GetCustomerUserModuleMainAddressLANVOLIA(LANVOLIA.KndVerw.V3.Datatypes.Request.Customer.GetCustomerUserModuleMainAddressLANVOLIA.GetCustomerUserModuleMainAddressLANVOLIARequest_V1 request)
+    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.KeyValue>> GetCustomerUserModuleMainAddressLANVOLIA(LANVOLIA.KndVerw.V3.Datatypes.Request.Customer.GetCustomerUserModuleMainAddressLANVOLIA.GetCustomerUserModuleMainAddressLANVOLIARequest_V1 request)
     {
-      return (LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Datatypes.Customer.CustomerUserModuleMainAddressSetting>)Invoke("GetCustomerUserModuleMainAddressLANVOLIA", new object[] { request })[0];
+      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.KeyValue>>)Invoke("GetCustomerUserModuleMainAddressLANVOLIA", new object[] { request })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]

@@ -11,7 +11,7 @@ namespace LANVOLIA.DataModule.Services
   /// </summary>
   public abstract class ServiceProxy : ManagedSoapHttpClientProtocol
   {
-    public const string Namespace = "http://lanvolia.local/datamodule/";
+    public const string Namespace = "http://lanvolia.local/";
 
     protected ServiceProxy()
     {

@@ -123,9 +123,7 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
       return new ImportJobInfo
       {
         FileName = fileID,
-        JobType = filterType == EFilterType.DataSupplier ? EJobType.TradeFilterDataSupplier : EJobType.TradeFilterDataSupplierGenArt,
-        VersionID = versionID,
-        IsMixedModeDb = isMixedModeDb
+        JobType = filterType == EFilterType.DataSupplier ? EJobType.TradeFilterDataSupplier : EJobType.TradeFilterDataSupplierGenArt
       };
     }
 
@@ -142,11 +140,11 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
         return valueList;
 
       List<OnlineSystemTimeSpan> timeSpans = new List<OnlineSystemTimeSpan>(onlineSystem.TimeSpans);
-      timeSpans.Sort((a, b) => a.Time.CompareTo(b.Time));
+      timeSpans.Sort((a, b) => a.StartMinute.CompareTo(b.StartMinute));
       DateTime earliest = devMode ? systemTime : systemTime + LeadTime;
       foreach (OnlineSystemTimeSpan timeSpan in timeSpans)
       {
-        DateTime slot = date.Date + timeSpan.Time;
+        DateTime slot = date.Date.AddMinutes(timeSpan.StartMinute);
         if (isEditable && slot <= earliest)
           continue;
         if (IsTaken(onlineSystem.ID, slot, importJobs))

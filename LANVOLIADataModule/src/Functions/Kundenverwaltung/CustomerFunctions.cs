@@ -98,7 +98,7 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
     }
 
     /// <summary>The address settings of the logged-in user.</summary>
-    public Result<CustomerUserModuleMainAddressSetting> GetCustomerUserModuleMainAddressLANVOLIA()
+    public Result<List<KeyValue>> GetCustomerUserModuleMainAddressLANVOLIA()
     {
       return Service.GetCustomerUserModuleMainAddressLANVOLIA(new GetCustomerUserModuleMainAddressLANVOLIARequest_V1());
     }
@@ -130,17 +130,12 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
     }
 
     /// <summary>
-    /// Whether the logged-in user may see a user of a customer: a user of the same customer sees
-    /// only himself, other customers' users are all visible.
+    /// Whether the logged-in user may see a user of the customer being edited (asked only for
+    /// users whose own rights are limited to themselves): only his own user number.
     /// </summary>
     public bool IsCustomerUserVisibleForCurrentUser(CustomerUser customerUser)
     {
-      var currentUser = _DataModule.CurrentUser;
-      if (currentUser == null)
-        return false;
-      if (customerUser.IKndNr != currentUser.IKndNr)
-        return true;
-      return customerUser.LfdNr == currentUser.LfdNr;
+      return _DataModule.CurrentUser != null && customerUser.LfdNr == _DataModule.CurrentUser.LfdNr;
     }
 
     public List<LANVOLIAUser> LANVOLIAUsers

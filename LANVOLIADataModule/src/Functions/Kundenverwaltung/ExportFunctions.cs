@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using LANVOLIA.KndVerw.V3.Datatypes.Customer;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.V2.Datatypes.Response;

@@ -4,7 +4,6 @@ using LANVOLIA.KndVerw.V3.Datatypes.Request.Trader.GetNextRoleID;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleAddOnKey;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.AddOn;
 using LANVOLIA.V2.Datatypes.Response;
-using LogoutRequest = LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Customer.LogoutCustomerUser.LogoutCustomerUser_V1;
 
 namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
 {
@@ -75,7 +74,7 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
     public void LogoutCustomerUser()
     {
       if (_DataModule.CustomerManagementSID != null)
-        _DataModule.Functions.Connection.KndVerw.LogoutCustomerUser(new LogoutRequest());
+        _DataModule.Functions.Connection.KndVerwSession.LogoutCustomerUser();
       _DataModule.CustomerManagementSID = null;
     }
 

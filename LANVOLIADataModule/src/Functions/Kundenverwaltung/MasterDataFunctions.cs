@@ -7,7 +7,7 @@ using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.GEOStatistic.GetTraders;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.MasterData;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.MasterData.GetDynamicValues;
-using LANVOLIA.KndVerw.V3.Datatypes.Response.MasterData.GetMasterData;
+using GetMasterDataData = LANVOLIA.KndVerw.V3.Datatypes.Response.MasterData.GetMasterData.GetMasterData;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.V2.Datatypes.Enums;
 using LANVOLIA.V2.Datatypes.Request.MasterData;
@@ -21,7 +21,7 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
   public class MasterDataFunctions
   {
     private readonly DataModule _DataModule;
-    private GetMasterDataResponse _MasterData;
+    private GetMasterDataData _MasterData;
 
     internal MasterDataFunctions(DataModule dataModule)
     {
@@ -47,8 +47,8 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
     public Dictionary<short, ExternSystemType> ExternSystemTypes { get; private set; }
     public Dictionary<EKeyType, KeyType> KeyTypes { get; private set; }
     public Dictionary<short, Key> Keys { get; private set; }
-    public Dictionary<string, ResultColumn> ResultColumns { get; private set; }
-    public Dictionary<short, RoleType> RoleTypes { get; private set; }
+    public Dictionary<short, ResultColumn> ResultColumns { get; private set; }
+    public Dictionary<ERoleType, RoleType> RoleTypes { get; private set; }
     public Dictionary<short, Search> Searchs { get; private set; }
     public Dictionary<short, WebServiceUrl> WebServiceUrls { get; private set; }
     public SessionDefaults SessionDefaultValues { get; private set; }
@@ -100,7 +100,7 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
 
     private void LoadMasterData()
     {
-      GetMasterDataResponse masterData = Connection.Value(Service.GetMasterData(new GetMasterDataRequest { LanguageID = _DataModule.LanguageManager.Language != null ? _DataModule.LanguageManager.Language.SprachNr : _DataModule.Settings.SprNrApp }));
+      GetMasterDataData masterData = Connection.Value(Service.GetMasterData(new GetMasterDataRequest { LanguageID = _DataModule.LanguageManager.Language != null ? _DataModule.LanguageManager.Language.SprachNr : _DataModule.Settings.SprNrApp }));
 
       ModuleMains = ToDictionary<short, ModuleMain>(masterData.ModuleMains);
       List<ModuleMain> sorted = new List<ModuleMain>(masterData.ModuleMains);
@@ -118,8 +118,8 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
       ExternSystemTypes = ToDictionary<short, ExternSystemType>(masterData.ExternSystemTypes);
       KeyTypes = ToDictionary<EKeyType, KeyType>(masterData.KeyTypes);
       Keys = ToDictionary<short, Key>(masterData.Keys);
-      ResultColumns = ToDictionary<string, ResultColumn>(masterData.ResultColumns);
-      RoleTypes = ToDictionary<short, RoleType>(masterData.RoleTypes);
+      ResultColumns = ToDictionary<short, ResultColumn>(masterData.ResultColumns);
+      RoleTypes = ToDictionary<ERoleType, RoleType>(masterData.RoleTypes);
       Searchs = ToDictionary<short, Search>(masterData.Searchs);
       WebServiceUrls = ToDictionary<short, WebServiceUrl>(masterData.WebServiceUrls);
       SessionDefaultValues = masterData.SessionDefaultValues;
@@ -133,6 +133,8 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
       SetLanguageManager(AddressTypes.Values);
       SetLanguageManager(ExternSystemTypes.Values);
       SetLanguageManager(Keys.Values);
+      SetLanguageManager(ResultColumns.Values);
+      SetLanguageManager(RoleTypes.Values);
       _MasterData = masterData;
     }
 
@@ -170,13 +172,16 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
     }
 
     /// <summary>The values a dynamic key offers for a trader's module (and extern system).</summary>
-    public List<DynamicValue> GetDynamicValues(int traderID, short moduleID, int? externalSystemID, short languageID, string function)
+    public Dictionary<string, DynamicFunctionValue> GetDynamicValues(int traderID, short moduleID, int? externalSystemID, short languageID, string function)
     {
       GetDynamicValuesRequest_V1 request = new GetDynamicValuesRequest_V1
       {
         TraderID = traderID, ModuleID = moduleID, ExternalSystemID = externalSystemID, LanguageID = languageID, Function = function
       };
-      return Connection.Value(Service.GetDynamicValues(request));
+      Dictionary<string, DynamicFunctionValue> values = new Dictionary<string, DynamicFunctionValue>();
+      foreach (DynamicFunctionValue value in Connection.Value(Service.GetDynamicValues(request)))
+        values[value.ID] = value;
+      return values;
     }
 
     /// <summary>

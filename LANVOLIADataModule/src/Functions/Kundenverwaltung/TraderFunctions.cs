@@ -90,16 +90,7 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
 
     public Result<TraderDetail> GetTraderDetail(int traderID)
     {
-      Result<TraderDetail> result = Service.GetTraderDetail(new GetTraderDetailRequest_V1 { Trader = traderID, Language = _DataModule.Settings.SprNrApp });
-      if (result.Value != null)
-        SetLanguageManager(result.Value);
-      return result;
-    }
-
-    private void SetLanguageManager(TraderDetail detail)
-    {
-      // The labels follow the user-interface language.
-      detail.LanguageManager = _DataModule.LanguageManager;
+      return Service.GetTraderDetail(new GetTraderDetailRequest_V1 { Trader = traderID, Language = _DataModule.Settings.SprNrApp });
     }
 
     /// <summary>
