@@ -78,6 +78,12 @@ namespace LANVOLIA.DataModule.Functions
       return proxy;
     }
 
+    /// <summary>For the calls answered yes or no: true only when the result has no error and is true.</summary>
+    public static bool Success(Result<bool> result)
+    {
+      return result.Code == EError.None && result.Value;
+    }
+
     /// <summary>The value of a result, or ErrorException when it carries an error code.</summary>
     public static T Value<T>(Result<T> result)
     {

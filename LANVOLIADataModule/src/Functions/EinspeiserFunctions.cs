@@ -2,7 +2,10 @@ using System.Collections.Generic;
 using LANVOLIA.Datatypes.Stammdaten;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
 using LANVOLIA.V2.Datatypes.MasterData;
+using LANVOLIA.V2.Datatypes.Interfaces;
 using LANVOLIA.V2.Datatypes.Request.MasterData;
+using LANVOLIA.V2.Datatypes.Response;
+using MILATIA.Enums;
 
 namespace LANVOLIA.DataModule.Functions
 {
@@ -27,39 +30,52 @@ namespace LANVOLIA.DataModule.Functions
       _ExtraDataKeys = null;
     }
 
-    public EinspeiserInfo GetEinspInfo(short lid, short id)
+    public EinspeiserInfo GetEinspInfo(short lid, int id)
     {
       return Connection.Value(Service.GetEinspInfo(lid, id));
     }
 
-    public EinspeiserExtraData GetEinspExtraData(short lid, short id)
+    public EinspeiserExtraData GetEinspExtraData(short lid, int id)
     {
       return Connection.Value(Service.GetEinspExtraData(lid, id));
     }
 
-    /// <summary>Saves a data supplier; gives its ID (new for a new one).</summary>
-    public short SaveEinspInfo(EinspeiserInfo info)
+    /// <summary>Saves a data supplier; gives its number, or -2 when the match code is taken and -1 on any other error.</summary>
+    public int SaveEinspInfo(EinspeiserInfo info)
     {
-      return Connection.Value(Service.SaveEinspInfo(info));
+      Result<int> result = Service.SaveEinspInfo(info);
+      return result.Code == EError.None ? result.Value : ErrorNumber(result);
     }
 
-    public int SaveEinspExtraData(short lid, short id, EinspeiserExtraData extraData)
+    /// <summary>Saves the extra data of a data supplier; 0 when saved, -1 on an error.</summary>
+    public int SaveEinspExtraData(short lid, int id, EinspeiserExtraData extraData)
     {
-      return Connection.Value(Service.SaveEinspExtraData(lid, id, extraData));
+      Result<int> result = Service.SaveEinspExtraData(lid, id, extraData);
+      return result.Code == EError.None ? result.Value : ErrorNumber(result);
     }
 
-    public bool SaveEinspKID(short lid, short id, List<short> kids)
+    public bool SaveEinspKID(short lid, int id, List<short> kids)
     {
-      return Connection.Value(Service.SaveEinspKID(lid, id, kids));
+      return Connection.Success(Service.SaveEinspKID(lid, id, kids));
     }
 
-    /// <summary>Imports a data supplier (under the given ID when one is given); gives its ID.</summary>
-    public short ImportEinsp(EinspeiserInfo info, int? id)
+    /// <summary>
+    /// Adds a data supplier read from an import (with its manufacturer number, when known); gives
+    /// its number, or -2 when number or match code are taken and -1 on any other error.
+    /// </summary>
+    public short ImportEinsp(EinspeiserInfo info, int? herNr)
     {
-      return Connection.Value(Service.ImportEinsp(info, id));
+      Result<short> result = Service.ImportEinsp(info, herNr);
+      return result.Code == EError.None ? result.Value : (short)ErrorNumber(result);
     }
 
-    public void AssignEinspToKID(short lid, short id, short kid)
+    /// <summary>The old interface's error numbers: -2 for a duplicate, -1 for any other error.</summary>
+    private static int ErrorNumber(IResult result)
+    {
+      return result.Code == EError.Duplicate || result.Code == EError.DBDuplicateKey ? -2 : -1;
+    }
+
+    public void AssignEinspToKID(short lid, int id, short kid)
     {
       Connection.Value(Service.AssignEinspToKID(lid, id, kid));
     }

@@ -93,32 +93,32 @@ namespace LANVOLIA.DataModule.Functions
 
     public bool SetTrees(List<short> trees)
     {
-      return Connection.Value(Service.SetTrees(KID, trees));
+      return Connection.Success(Service.SetTrees(KID, trees));
     }
 
     public bool SetSprs(List<short> languages)
     {
-      return Connection.Value(Service.SetSprs(KID, languages));
+      return Connection.Success(Service.SetSprs(KID, languages));
     }
 
     public bool SetEinsps(List<AssignEinspeiser> assigned, List<AssignEinspeiser> excluded)
     {
-      return Connection.Value(Service.SetEinsps(KID, assigned, excluded));
+      return Connection.Success(Service.SetEinsps(KID, assigned, excluded));
     }
 
     public bool SaveKID(Catalog catalog)
     {
-      return Connection.Value(Service.SaveKID(catalog));
+      return Connection.Success(Service.SaveKID(catalog));
     }
 
     public bool SaveKIDParams(Catalog catalog)
     {
-      return Connection.Value(Service.SaveKIDParams(catalog));
+      return Connection.Success(Service.SaveKIDParams(catalog));
     }
 
     public bool SaveLID(Licensee licensee)
     {
-      return Connection.Value(Service.SaveLID(licensee));
+      return Connection.Success(Service.SaveLID(licensee));
     }
 
     /// <summary>The data-supplier client ID of a licensee as text; empty when it has none.</summary>

@@ -103,49 +103,49 @@ namespace LANVOLIA.DataModule.Services
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetEinspInfo", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.Datatypes.Stammdaten.EinspeiserInfo> GetEinspInfo(short lid, short id)
+    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.Datatypes.Stammdaten.EinspeiserInfo> GetEinspInfo(short lid, int id)
     {
       return (LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.Datatypes.Stammdaten.EinspeiserInfo>)Invoke("GetEinspInfo", new object[] { lid, id })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetEinspExtraData", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.Datatypes.Stammdaten.EinspeiserExtraData> GetEinspExtraData(short lid, short id)
+    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.Datatypes.Stammdaten.EinspeiserExtraData> GetEinspExtraData(short lid, int id)
     {
       return (LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.Datatypes.Stammdaten.EinspeiserExtraData>)Invoke("GetEinspExtraData", new object[] { lid, id })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "SaveEinspInfo", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<short> SaveEinspInfo(LANVOLIA.Datatypes.Stammdaten.EinspeiserInfo info)
+    public LANVOLIA.V2.Datatypes.Response.Result<int> SaveEinspInfo(LANVOLIA.Datatypes.Stammdaten.EinspeiserInfo info)
     {
-      return (LANVOLIA.V2.Datatypes.Response.Result<short>)Invoke("SaveEinspInfo", new object[] { info })[0];
+      return (LANVOLIA.V2.Datatypes.Response.Result<int>)Invoke("SaveEinspInfo", new object[] { info })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "SaveEinspExtraData", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<int> SaveEinspExtraData(short lid, short id, LANVOLIA.Datatypes.Stammdaten.EinspeiserExtraData extraData)
+    public LANVOLIA.V2.Datatypes.Response.Result<int> SaveEinspExtraData(short lid, int id, LANVOLIA.Datatypes.Stammdaten.EinspeiserExtraData extraData)
     {
       return (LANVOLIA.V2.Datatypes.Response.Result<int>)Invoke("SaveEinspExtraData", new object[] { lid, id, extraData })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "SaveEinspKID", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<bool> SaveEinspKID(short lid, short id, System.Collections.Generic.List<short> kids)
+    public LANVOLIA.V2.Datatypes.Response.Result<bool> SaveEinspKID(short lid, int id, System.Collections.Generic.List<short> kids)
     {
       return (LANVOLIA.V2.Datatypes.Response.Result<bool>)Invoke("SaveEinspKID", new object[] { lid, id, kids })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "ImportEinsp", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<short> ImportEinsp(LANVOLIA.Datatypes.Stammdaten.EinspeiserInfo info, int? id)
+    public LANVOLIA.V2.Datatypes.Response.Result<short> ImportEinsp(LANVOLIA.Datatypes.Stammdaten.EinspeiserInfo info, int? herNr)
     {
-      return (LANVOLIA.V2.Datatypes.Response.Result<short>)Invoke("ImportEinsp", new object[] { info, id })[0];
+      return (LANVOLIA.V2.Datatypes.Response.Result<short>)Invoke("ImportEinsp", new object[] { info, herNr })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "AssignEinspToKID", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<bool> AssignEinspToKID(short lid, short id, short kid)
+    public LANVOLIA.V2.Datatypes.Response.Result<bool> AssignEinspToKID(short lid, int id, short kid)
     {
       return (LANVOLIA.V2.Datatypes.Response.Result<bool>)Invoke("AssignEinspToKID", new object[] { lid, id, kid })[0];
     }

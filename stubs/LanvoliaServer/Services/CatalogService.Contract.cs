@@ -90,43 +90,43 @@ namespace LanvoliaServer.Services
     }
 
     [WebMethod, SoapHeader("_Header")]
-    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.Datatypes.Stammdaten.EinspeiserInfo> GetEinspInfo(short lid, short id)
+    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.Datatypes.Stammdaten.EinspeiserInfo> GetEinspInfo(short lid, int id)
     {
       return Run(() => DoGetEinspInfo(lid, id));
     }
 
     [WebMethod, SoapHeader("_Header")]
-    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.Datatypes.Stammdaten.EinspeiserExtraData> GetEinspExtraData(short lid, short id)
+    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.Datatypes.Stammdaten.EinspeiserExtraData> GetEinspExtraData(short lid, int id)
     {
       return Run(() => DoGetEinspExtraData(lid, id));
     }
 
     [WebMethod, SoapHeader("_Header")]
-    public LANVOLIA.V2.Datatypes.Response.Result<short> SaveEinspInfo(LANVOLIA.Datatypes.Stammdaten.EinspeiserInfo info)
+    public LANVOLIA.V2.Datatypes.Response.Result<int> SaveEinspInfo(LANVOLIA.Datatypes.Stammdaten.EinspeiserInfo info)
     {
       return Run(() => DoSaveEinspInfo(info));
     }
 
     [WebMethod, SoapHeader("_Header")]
-    public LANVOLIA.V2.Datatypes.Response.Result<int> SaveEinspExtraData(short lid, short id, LANVOLIA.Datatypes.Stammdaten.EinspeiserExtraData extraData)
+    public LANVOLIA.V2.Datatypes.Response.Result<int> SaveEinspExtraData(short lid, int id, LANVOLIA.Datatypes.Stammdaten.EinspeiserExtraData extraData)
     {
       return Run(() => DoSaveEinspExtraData(lid, id, extraData));
     }
 
     [WebMethod, SoapHeader("_Header")]
-    public LANVOLIA.V2.Datatypes.Response.Result<bool> SaveEinspKID(short lid, short id, System.Collections.Generic.List<short> kids)
+    public LANVOLIA.V2.Datatypes.Response.Result<bool> SaveEinspKID(short lid, int id, System.Collections.Generic.List<short> kids)
     {
       return Run(() => DoSaveEinspKID(lid, id, kids));
     }
 
     [WebMethod, SoapHeader("_Header")]
-    public LANVOLIA.V2.Datatypes.Response.Result<short> ImportEinsp(LANVOLIA.Datatypes.Stammdaten.EinspeiserInfo info, int? id)
+    public LANVOLIA.V2.Datatypes.Response.Result<short> ImportEinsp(LANVOLIA.Datatypes.Stammdaten.EinspeiserInfo info, int? herNr)
     {
-      return Run(() => DoImportEinsp(info, id));
+      return Run(() => DoImportEinsp(info, herNr));
     }
 
     [WebMethod, SoapHeader("_Header")]
-    public LANVOLIA.V2.Datatypes.Response.Result<bool> AssignEinspToKID(short lid, short id, short kid)
+    public LANVOLIA.V2.Datatypes.Response.Result<bool> AssignEinspToKID(short lid, int id, short kid)
     {
       return Run(() => DoAssignEinspToKID(lid, id, kid));
     }
