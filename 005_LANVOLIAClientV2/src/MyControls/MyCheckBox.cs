@@ -3,7 +3,6 @@ namespace LANVOLIA.Client.V2.MyControls
     using MILATIA.Security;
     using MILATIA.Windows.Forms.InfragisticsControls;
     using Infragistics.Win.UltraWinEditors;
-    using MainModule.Client.V65.MyMain;
 
     /// <summary>
     /// Check box that takes the shared data module at construction and is hidden, not just

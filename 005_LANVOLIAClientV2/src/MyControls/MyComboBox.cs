@@ -3,7 +3,6 @@ namespace LANVOLIA.Client.V2.MyControls
     using MILATIA.Globalization;
     using MILATIA.Windows.Forms.InfragisticsControls;
     using Infragistics.Win.UltraWinGrid;
-    using MainModule.Client.V65.MyMain;
 
     /// <summary>
     /// Combo box whose columns start hidden and which enables itself only when there is more than

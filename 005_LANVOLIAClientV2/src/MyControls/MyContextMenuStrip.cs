@@ -1,7 +1,6 @@
 namespace LANVOLIA.Client.V2.MyControls
 {
     using MILATIA.Windows.Forms.Controls;
-    using MainModule.Client.V65.MyMain;
 
     /// <summary>
     /// Context menu that applies the central style once its handle is created.

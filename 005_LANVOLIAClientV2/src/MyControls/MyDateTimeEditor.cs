@@ -2,7 +2,6 @@ namespace LANVOLIA.Client.V2.MyControls
 {
     using MILATIA.Windows.Forms.InfragisticsControls;
     using Infragistics.Win.UltraWinEditors;
-    using MainModule.Client.V65.MyMain;
 
     /// <summary>
     /// Date editor that takes the shared data module and applies the central style when created.

@@ -2,7 +2,6 @@ namespace LANVOLIA.Client.V2.MyControls
 {
     using MILATIA.Windows.Forms.InfragisticsControls;
     using Infragistics.Win.UltraWinExplorerBar;
-    using MainModule.Client.V65.MyMain;
 
     /// <summary>
     /// Explorer bar whose groups cannot be reordered by dragging, and which exposes a HeightChanged

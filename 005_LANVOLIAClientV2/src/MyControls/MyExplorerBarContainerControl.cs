@@ -1,7 +1,6 @@
 namespace LANVOLIA.Client.V2.MyControls
 {
     using MILATIA.Windows.Forms.InfragisticsControls;
-    using MainModule.Client.V65.MyMain;
 
     /// <summary>
     /// Container for explorer bar groups; it only takes the data module and unhooks manager events

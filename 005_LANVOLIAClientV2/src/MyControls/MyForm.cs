@@ -6,7 +6,6 @@ namespace LANVOLIA.Client.V2.MyControls
     using MILATIA.Enums;
     using MILATIA.Globalization;
     using MILATIA.Windows.Forms;
-    using MainModule.Client.V65.MyMain;
 
     /// <summary>
     /// Base form that prompts to save on close, and that shows a notice and may switch off editing

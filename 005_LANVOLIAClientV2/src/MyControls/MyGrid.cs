@@ -7,7 +7,6 @@ namespace LANVOLIA.Client.V2.MyControls
     using MILATIA.Windows.Forms.InfragisticsControls;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
-    using MainModule.Client.V65.MyMain;
 
     /// <summary>
     /// Grid that hides all columns at first, shows the visible row count in its caption, raises

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Datatypes;
 using Infragistics.Win.UltraWinGrid;
-using LANVOLIA.Client.V2.Forms;
 
 namespace LANVOLIA.Client.V2.UserControls
 {

@@ -1,23 +1,15 @@
 using System;
 using System.Windows.Forms;
 using LANVOLIA;
-using LANVOLIA.Cache;
-using LANVOLIA.DBTableCache;
-using LANVOLIA.BusinessFunctions;
-using LANVOLIA.Interfaces;
-using LANVOLIA.Interfaces.Extern;
 
 
-using LANVOLIA.Manager;
 
 using LANVOLIA.V2.Datatypes.Intern;
-using LANVOLIA.V2.Datatypes.Extern;
 using MILATIA.Windows.Forms;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using MILATIA;
-using LANVOLIA.Client.Windows.UserControls;
 using LANVOLIA.Client.V2.MyControls;
 
 namespace LANVOLIA.Client.V2.UserControls

@@ -1,5 +1,4 @@
 using System;
-using MILATIA.Framework.Windows.Interfaces;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Client.V2.UserControls;
 
@@ -27,7 +26,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
 			// Guards the CheckedChanged handler so that loading the state does not write it back
 			// as a change.
 			_Working = true;
-			CB_Status.Checked = (this.DataModule.CurrentUser.HasModule((KndVerw.V3.Extern.Datatypes.Enums.EModules)Convert.ToInt16(Txt_Right.Text)) == 1);
+			CB_Status.Checked = (this.DataModule.CurrentUser.HasModule((LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules)Convert.ToInt16(Txt_Right.Text)) == 1);
 			_Working = false;
 		}
 		private void CB_Status_CheckedChanged(object sender, System.EventArgs e)
@@ -45,7 +44,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
             // from ModuleSubs is added rather than failing.
             if (!this.DataModule.CurrentUser.ModuleSubs.ContainsKey(i))
             {
-                this.DataModule.CurrentUser.ModuleSubs[i] = new KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleSub.CustomerUserModuleSub_V1() { ModuleSubID = i, CustomerUserHasModuleSub = CB_Status.Checked };
+                this.DataModule.CurrentUser.ModuleSubs[i] = new LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleSub.CustomerUserModuleSub_V1() { ModuleSubID = i, CustomerUserHasModuleSub = CB_Status.Checked };
             }
 			else
 			{

@@ -13,14 +13,12 @@ using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.V2.Datatypes;
 using LANVOLIA.V2.Datatypes.Response;
-using LANVOLIA.V2.Datatypes.Structs;
 
 using System.Windows.Forms;
 using MILATIA;
 using MILATIA.Windows.Forms;
 using MILATIA.Enums;
 using MILATIA.Security;
-using MILATIA.Resources;
 
 using LANVOLIA.Client.V2.Dialogs.KndVerw;
 using LANVOLIA.Client.V2.MyControls;

@@ -33,7 +33,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
             var row = (Infragistics.Win.UltraWinGrid.UltraGridRow)hittest.GetContext(typeof(Infragistics.Win.UltraWinGrid.UltraGridRow));
             // Only a real search result row is selected, which SelectTrader relies on; anywhere
             // else the menu is cancelled so it never opens without a selection.
-            if ((row != null) && row.ListObject is KndVerw.V3.Datatypes.Trader.TraderSearchResult)
+            if ((row != null) && row.ListObject is LANVOLIA.KndVerw.V3.Datatypes.Trader.TraderSearchResult)
                 row.Selected = true;
             else
                 e.Cancel = true;
@@ -78,7 +78,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
                 {
                     // Takes the first selected row; the context menu opens only after a row was
                     // selected.
-                    var result = CatalogNumberSearchResultsGrid.Selected.Rows[0].ListObject as KndVerw.V3.Datatypes.Trader.TraderSearchResult;
+                    var result = CatalogNumberSearchResultsGrid.Selected.Rows[0].ListObject as LANVOLIA.KndVerw.V3.Datatypes.Trader.TraderSearchResult;
 
                     //notify the listener about the selected trader
                     SelectTraderEvent(mode, result.TraderID);

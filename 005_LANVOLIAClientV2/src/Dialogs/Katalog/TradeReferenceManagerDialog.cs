@@ -11,7 +11,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using MILATIA.Enums;
 using MILATIA.Security;
-using LANVOLIA.Client.V2.Dialogs.Gruppen;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.DataModule.Functions.CatalogData;
 using LANVOLIA.V2.Datatypes;

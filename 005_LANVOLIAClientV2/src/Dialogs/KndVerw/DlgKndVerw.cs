@@ -684,7 +684,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
                     column.Header.VisiblePosition = searchColumn.SortNr + 10;
                     column.Header.Caption = resultColumn.Bez;
                     column.CellMultiLine = DefaultableBoolean.True;
-                    column.Style = (Infragistics.Win.UltraWinGrid.ColumnStyle)Enum.Parse(typeof(Infragistics.Win.UltraWinGrid.ColumnStyle), resultColumn.Style.ToString());
+                    column.Style = (Infragistics.Win.UltraWinGrid.ColumnStyle)System.Enum.Parse(typeof(Infragistics.Win.UltraWinGrid.ColumnStyle), resultColumn.Style.ToString());
                     if (column.Style == Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox)
                     {
                         column.CellMultiLine = DefaultableBoolean.False;

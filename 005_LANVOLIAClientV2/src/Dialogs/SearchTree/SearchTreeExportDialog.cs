@@ -5,7 +5,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MILATIA.Framework.Windows.Forms.AsyncControls;
 using Infragistics.Win.UltraWinGrid;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.DataModule;
@@ -202,7 +201,7 @@ namespace LANVOLIA.Client.V2.Dialogs.SearchTree
             File.WriteAllText(this.ExportFilePathTextBox.Text, exportedText, System.Text.Encoding.UTF8);
         }
 
-        private string ExportTreeNode(string exportFormatTemplate, int exportCellCount, SearchTree searchTree, Dictionary<int, SearchTreeNode> nodes, int maximumLevel)
+        private string ExportTreeNode(string exportFormatTemplate, int exportCellCount, LANVOLIA.V2.Datatypes.MasterData.SearchTree searchTree, Dictionary<int, SearchTreeNode> nodes, int maximumLevel)
         {
             var stringBuilder = new System.Text.StringBuilder();
 

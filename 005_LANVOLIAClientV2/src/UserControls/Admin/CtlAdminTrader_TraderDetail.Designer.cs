@@ -132,7 +132,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
       this.TPC_Roles = new LANVOLIA.Client.V2.MyControls.MyTabPageControl();
       this.Ctl_Roles = new CtlAdminTrader_TraderDetailSystemRoles();
       this.TPC_WebSvc = new LANVOLIA.Client.V2.MyControls.MyTabPageControl();
-      this.Grid_WebSvcs = new LANVOLIA.Client.V2.UserControls.Admin.Grid_SimpleSelect();
+      this.Grid_WebSvcs = new LANVOLIA.Client.V2.UserControls.Grid_SimpleSelect();
       this.TPC_IPFilter = new LANVOLIA.Client.V2.MyControls.MyTabPageControl();
       this.Ctl_IPFilter = new LANVOLIA.Client.V2.UserControls.Admin.CtlAdminTrader_TraderDetailIPFilter();
       this.TC_Main = new LANVOLIA.Client.V2.MyControls.MyTabControl();

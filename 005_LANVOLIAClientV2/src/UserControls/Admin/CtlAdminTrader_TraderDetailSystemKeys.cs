@@ -7,20 +7,11 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
     using System.Windows.Forms;
     using MILATIA;
     using MILATIA.Diagnostics;
-    using MILATIA.ErrorCodes;
-    using MILATIA.Framework.Base.Exceptions;
-    using MILATIA.Framework.Base.Trace;
-    using MILATIA.Framework.Windows.Forms;
     using LANVOLIA.Datatypes;
-    using LANVOLIA.KndVerw.Datatypes;
-    using LANVOLIA.VersionInfo;
     using LANVOLIA.Client.V2.MyControls;
-    using LANVOLIA.Client.V2.MyControls.MasterData;
-    using LANVOLIA.Client.V2.UserControls.WorkArea;
 
     using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
     using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
-    using LANVOLIA.KndVerw.V3.Exception;
     using LANVOLIA.KndVerw.V3.Datatypes;
 
     /// <summary>
@@ -40,7 +31,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
 
         #region Fields
 
-        private KndVerw.V3.Datatypes.MasterData.Enums.EModuleMode _ModuleMode;
+        private LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums.EModuleMode _ModuleMode;
 
         #endregion Fields
 
@@ -249,7 +240,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
         /// <summary>
         /// Set/Get ModuleMode
         /// </summary>
-        public KndVerw.V3.Datatypes.MasterData.Enums.EModuleMode ModuleMode
+        public LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums.EModuleMode ModuleMode
         {
             get
             {

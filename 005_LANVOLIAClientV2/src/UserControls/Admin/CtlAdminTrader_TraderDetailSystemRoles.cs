@@ -4,21 +4,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using MILATIA.Enums;
-using MILATIA.SimpleTypes;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
-using LANVOLIA.BusinessFunctions;
-using LANVOLIA.Client.V2.MyConfiguration;
 using LANVOLIA.Client.V2.MyControls;
-using LANVOLIA.Client.V2.MyEventArgs;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.V2.Datatypes;
-using LANVOLIA.V2.Datatypes.INIT_AREA;
 using LANVOLIA.V2.Datatypes.Response;
-using LANVOLIA.V2.KnUVersion;
-using LANVOLIA.V2.Masterdata.Managers;
 using MILATIA.Security;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 #endregion
@@ -27,14 +20,10 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
     using System.ComponentModel;
     using System.Drawing;
 
-    using MILATIA.ErrorCodes;
 
     using Infragistics.Win;
     using Infragistics.Win.UltraWinEditors;
 
-    using LANVOLIA.V2.Datatypes.KnU_INIT_AREA;
-    using LANVOLIA.V2.KnU_Datatypes;
-    using LANVOLIA.V2.Masterdata;
 
     public class CtlAdminTrader_TraderDetailSystemRoles : MyUserControl
     {

@@ -7,13 +7,9 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog
     using MILATIA;
     using MILATIA.Enums;
     using MILATIA.Globalization;
-    using MILATIA.Groups;
     using MILATIA.Windows.Forms;
     using Infragistics.Win.UltraWinGrid;
-    using LANVOLIA.Client.V2.ErrorMessages;
-    using LANVOLIA.Client.V2.Functions;
     using LANVOLIA.Client.V2.MyControls;
-    using LANVOLIA.Client.V2.Tools;
     using LANVOLIA.Datatypes;
     using LANVOLIA.V2.Datatypes.Response;
 

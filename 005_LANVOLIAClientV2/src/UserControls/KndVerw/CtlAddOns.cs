@@ -2,7 +2,6 @@ using Infragistics.Win.UltraWinExplorerBar;
 using LANVOLIA.Datatypes;
 using LANVOLIA.Client.V2.DataTypes;
 using LANVOLIA.Client.V2.MyControls;
-using LANVOLIA.Client.V2.UserControls.Base;
 using LANVOLIA.V2.Datatypes;
 using LANVOLIA.V2.Datatypes.Enums;
 using LANVOLIA.V2.Datatypes.Intern;

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using LANVOLIA.V2.Datatypes.Enums;
 
 using LANVOLIA.Datatypes;
-using LANVOLIA.KndVerw.Datatypes;
 
 using LANVOLIA.Client.V2.DataTypes;
 

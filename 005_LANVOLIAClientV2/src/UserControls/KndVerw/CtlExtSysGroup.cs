@@ -2,7 +2,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
 using LANVOLIA.Client.V2.DataTypes;
-using LANVOLIA.Client.V2.Functions;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.V2.Datatypes.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.Customer;

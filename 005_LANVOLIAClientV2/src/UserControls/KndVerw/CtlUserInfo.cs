@@ -20,7 +20,6 @@ using LANVOLIA.V2.Datatypes;
 using LANVOLIA.V2.Datatypes.Enums;
 using LANVOLIA.V2.Datatypes.Response;
 using MILATIA.Enums;
-using MILATIA.Functions;
 using MILATIA.Windows.Forms;
 
 namespace LANVOLIA.Client.V2.UserControls.KndVerw

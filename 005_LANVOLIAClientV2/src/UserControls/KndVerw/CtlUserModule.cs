@@ -9,7 +9,6 @@ using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
 using Infragistics.Win;
-using MILATIA.Framework.Win.Language;
 using LANVOLIA.KndVerw.V3.Datatypes;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.Client.V2.MyControls;
@@ -18,12 +17,10 @@ using Infragistics.Win.Misc;
 using LANVOLIA.V2.Datatypes.Interfaces;
 using LANVOLIA.V2.Datatypes.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.Customer;
-using LANVOLIA.KndVerw.Datatypes.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.MainClient;
 using MILATIA.Windows.Forms;
 using LANVOLIA.Client.V2;
 using LANVOLIA.Client.V2.TmTransaction;
-using LANVOLIA.KndVerw.Datatypes;
 
 namespace LANVOLIA.Client.V2.UserControls.KndVerw
 {

@@ -5,7 +5,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
 using LANVOLIA.Client.V2.DataTypes;
-using LANVOLIA.Client.V2.Interfaces;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Datatypes;
 using LANVOLIA.KndVerw.V3.Datatypes.Customer;

@@ -1,10 +1,7 @@
-using MILATIA.Framework;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using LANVOLIA.DataModule;
-using LANVOLIA.Datatypes.Settings;
 using LANVOLIA.V2.Datatypes.CatalogData;
-using LANVOLIA.V2.Datatypes.Customer.Enums;
 using LANVOLIA.V2.Datatypes.TradeFilter.Enums;
 using System;
 using System.Collections.Generic;
@@ -12,16 +9,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using MILATIA.Framework.Windows;
-using LANVOLIA.AddressDialog;
-using LANVOLIA.CustomerFilter;
-using LANVOLIA.Client.V2.Datatypes.Settings;
-using LANVOLIA.V2.Datatypes.Customer;
-using LANVOLIA.UserDefinedControls;
 using LANVOLIA.DataModule.Settings;
 using LANVOLIA.V2.Datatypes.Enums;
-using LANVOLIA.DataModule.Customer.Enums;
-using LANVOLIA.DataModule.Customer;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.KeyValue;
 

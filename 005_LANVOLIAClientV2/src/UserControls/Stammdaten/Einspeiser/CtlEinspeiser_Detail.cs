@@ -40,8 +40,8 @@ namespace LANVOLIA.Client.V2.UserControls.Stammdaten.Einspeiser
 
             // The catalogue and extra-data tabs share one module check, so both are shown or
             // hidden together.
-            TPC_Katalog.Tab.Visible = this.DataModule.CurrentUser.HasModule((KndVerw.V3.Extern.Datatypes.Enums.EModules)48) == 1;
-            TPC_ExtraData.Tab.Visible = this.DataModule.CurrentUser.HasModule((KndVerw.V3.Extern.Datatypes.Enums.EModules)48) == 1;
+            TPC_Katalog.Tab.Visible = this.DataModule.CurrentUser.HasModule((LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules)48) == 1;
+            TPC_ExtraData.Tab.Visible = this.DataModule.CurrentUser.HasModule((LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules)48) == 1;
             TC_Main.TabLayoutStyle = (Infragistics.Win.UltraWinTabs.TabLayoutStyle)6;
             TC_Main.TabsPerRow = 4;
             // Loading null sets up an empty new-record state, and line 143 then leaves the whole
@@ -82,7 +82,7 @@ namespace LANVOLIA.Client.V2.UserControls.Stammdaten.Einspeiser
             // (LID 0, ID -1), and then only if the user has the edit module. Every other record
             // opens read-only.
             if (ps.LID == this.DataModule.Settings.CurrentLID.ID || (ps.LID == 0 && ps.ID == -1))
-                this.SetEditMode(this._EditMode && this.DataModule.CurrentUser.HasModule((KndVerw.V3.Extern.Datatypes.Enums.EModules)49) == 1);
+                this.SetEditMode(this._EditMode && this.DataModule.CurrentUser.HasModule((LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules)49) == 1);
             else
                 this.SetEditMode(false);
 

@@ -277,7 +277,7 @@ namespace LANVOLIA.Client.V2.UserControls.Stammdaten.Einspeiser
                 // add-on vorhanden?
                 Row.Hidden = 
                     this.DataModule.CurrentUser.GetAddOnKey(
-                    KndVerw.V3.Extern.Datatypes.Enums.AddOn.EAddOn.DALB,
+                    LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.AddOn.EAddOn.DALB,
                     ((LANVOLIA.V2.Datatypes.Intern.Licensee)Row.ListObject).ID.ToString()) == null;
 
                 // icon anziegen

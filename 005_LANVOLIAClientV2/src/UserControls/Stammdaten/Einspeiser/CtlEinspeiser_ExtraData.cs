@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using LANVOLIA.Datatypes;
 using MILATIA;
-using MILATIA.Framework.Base;
-using MILATIA.Framework.Windows;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Client.V2.UserControls.KndVerw;
 
