@@ -24,6 +24,7 @@ namespace Infragistics.Win.UltraWinGrid
         private Control editingControl;
         private UltraGridCell editingCell;
         private int inputDepth;
+        private bool fitting;
         private bool selectionDirty;
 
         public UltraGrid()
@@ -37,6 +38,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellValueNeeded += OnCellValueNeeded;
             view.CellValuePushed += OnCellValuePushed;
             view.CellFormatting += OnCellFormatting;
+            view.CellPainting += OnCellPainting;
             view.CellBeginEdit += OnCellBeginEdit;
             view.CellEndEdit += OnCellEndEdit;
             view.EditingControlShowing += OnEditingControlShowing;
@@ -51,6 +53,18 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellMouseLeave += (s, e) => RaiseElementEvent(e.RowIndex, e.ColumnIndex, false);
             view.DataError += (s, e) => { e.ThrowException = false; };
             view.Leave += OnViewLeave;
+            view.Resize += (s, e) => FitColumns();
+            view.ColumnWidthChanged += (s, e) =>
+            {
+                // A width the user dragged is kept by the column.
+                var column = ColumnAt(e.Column.Index);
+                if (!syncing && !fitting && column != null && e.Column.Width != column.Width)
+                {
+                    column.Width = e.Column.Width;
+                }
+            };
+            view.RowsAdded += (s, e) => FitColumns();
+            view.RowsRemoved += (s, e) => FitColumns();
         }
 
         public event AfterSelectChangeEventHandler AfterSelectChange;
@@ -587,7 +601,7 @@ namespace Infragistics.Win.UltraWinGrid
                         view.CancelEdit();
                     }
 
-                    view.RowCount = 0;
+                    view.Rows.Clear();
                     view.Columns.Clear();
                     foreach (var c in columns)
                     {
@@ -616,9 +630,9 @@ namespace Infragistics.Win.UltraWinGrid
                         }
                     }
 
-                    bool fill = AutoFitStyle == AutoFitStyle.ResizeAllColumns || (AutoFitStyle == AutoFitStyle.ExtendLastColumn && i == columns.Count - 1);
-                    vc.AutoSizeMode = fill ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
                 }
+
+                FitColumns();
 
                 var visibleRows = Rows.VisibleRows();
                 if (view.IsCurrentCellInEditMode && view.CurrentCell != null
@@ -632,11 +646,27 @@ namespace Infragistics.Win.UltraWinGrid
                 int count = columns.Count == 0 ? 0 : shownRows.Count;
                 if (view.RowCount != count)
                 {
+                    // Dropping many rows one by one is slow in the view; it is faster to start over.
+                    if (count < view.RowCount && view.RowCount - count > 100)
+                    {
+                        view.Rows.Clear();
+                    }
+
                     view.RowCount = count;
                 }
 
                 ApplyCellKinds(columns);
                 view.ColumnHeadersVisible = band.ColHeadersVisible;
+                var look = DisplayLayout.Appearance;
+                view.BackgroundColor = look != null && !look.BackColor.IsEmpty ? look.BackColor : SystemColors.Window;
+                var header = DisplayLayout.Override.HeaderAppearance;
+                if (header != null && !header.BackColor.IsEmpty)
+                {
+                    view.EnableHeadersVisualStyles = false;
+                    var headerStyle = view.ColumnHeadersDefaultCellStyle;
+                    header.ApplyTo(headerStyle, Font);
+                }
+
                 view.RowHeadersVisible = DisplayLayout.Override.RowSelectors == DefaultableBoolean.True;
                 var selectType = DisplayLayout.Override.SelectTypeRow;
                 view.MultiSelect = selectType == SelectType.Default || selectType == SelectType.Extended || selectType == SelectType.ExtendedAutoDrag;
@@ -649,6 +679,54 @@ namespace Infragistics.Win.UltraWinGrid
             finally
             {
                 syncing = false;
+            }
+        }
+
+        /// <summary>AutoFitStyle: ExtendLastColumn widens the last column to the grid's width, ResizeAllColumns spreads the width.</summary>
+        private void FitColumns()
+        {
+            fitting = true;
+            try
+            {
+                FitColumnsNow();
+            }
+            finally
+            {
+                fitting = false;
+            }
+        }
+
+        private void FitColumnsNow()
+        {
+            int n = view.ColumnCount;
+            if (n == 0 || n != shown.Count || AutoFitStyle == AutoFitStyle.None)
+            {
+                return;
+            }
+
+            int available = view.ClientSize.Width - (view.RowHeadersVisible ? view.RowHeadersWidth : 0) - 2;
+            if (view.Controls.OfType<VScrollBar>().Any(s => s.Visible))
+            {
+                available -= SystemInformation.VerticalScrollBarWidth;
+            }
+
+            if (AutoFitStyle == AutoFitStyle.ExtendLastColumn)
+            {
+                int others = 0;
+                for (int i = 0; i < n - 1; i++)
+                {
+                    others += view.Columns[i].Width;
+                }
+
+                view.Columns[n - 1].Width = Math.Max(shown[n - 1].Width, available - others);
+            }
+            else
+            {
+                int total = shown.Sum(c => c.Width);
+                for (int i = 0; i < n && total > 0 && available > n * 4; i++)
+                {
+                    view.Columns[i].Width = Math.Max(4, shown[i].Width * available / total);
+                }
             }
         }
 
@@ -909,22 +987,26 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             }
 
-            object newValue;
             try
             {
-                newValue = ParseInput(cell, e.Value);
+                object newValue = ParseInput(cell, e.Value);
+                bool wasEmpty = cell.Value == null || cell.Value is DBNull;
+                if (ValueList.ValuesEqual(cell.Value, newValue) && wasEmpty == (newValue == null))
+                {
+                    return;
+                }
+
+                cell.Row.SetValue(cell.Column, newValue);
             }
             catch (Exception)
             {
-                var args = new CellDataErrorEventArgs(false);
-                OnCellDataError(args);
+                // The text does not fit the column (type, range, empty where a value is needed):
+                // the cell keeps its value.
+                OnCellDataError(new CellDataErrorEventArgs(false));
                 return;
             }
 
-            if (!ValueList.ValuesEqual(cell.Value, newValue) || ((cell.Value == null || cell.Value is DBNull) != (newValue == null)))
-            {
-                SetCellValue(cell, newValue, true);
-            }
+            AfterCellValueSet(cell);
         }
 
         /// <summary>Turns what the user entered into a value of the column's type (value list texts map to their data values).</summary>
@@ -947,12 +1029,20 @@ namespace Infragistics.Win.UltraWinGrid
             }
 
             Type type = cell.Column.DataType;
-            if (input is string && ((string)input).Length == 0 && type != typeof(string))
+            object value = input is string && ((string)input).Length == 0 && type != typeof(string) ? null : UltraGridRow.ConvertTo(input, type);
+            if (value == null && type.IsValueType && System.Nullable.GetUnderlyingType(type) == null && !(cell.Row.ListObject is System.Data.DataRowView))
             {
-                return null;
+                throw new FormatException("A value is required.");
             }
 
-            return UltraGridRow.ConvertTo(input, type);
+            var column = cell.Column;
+            if (value != null && ((column.MinValue != null && UltraGridRow.CompareValues(value, column.MinValue) < 0)
+                || (column.MaxValue != null && UltraGridRow.CompareValues(value, column.MaxValue) > 0)))
+            {
+                throw new ArgumentOutOfRangeException("value");
+            }
+
+            return value;
         }
 
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -993,6 +1083,149 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Value = new string(box.PasswordChar, ((string)e.Value).Length);
                 e.FormattingApplied = true;
             }
+        }
+
+        /// <summary>Draws the pictures of appearances: a button's image, or an image before a cell's text.</summary>
+        private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex == -1 && e.ColumnIndex >= 0)
+            {
+                PaintFilterGlyph(e);
+                return;
+            }
+
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null || e.ColumnIndex < 0)
+            {
+                return;
+            }
+
+            var shared = view.Rows.SharedRow(e.RowIndex);
+            var vc = shared.Index >= 0 ? shared.Cells[e.ColumnIndex] : view.Columns[e.ColumnIndex].CellTemplate;
+            bool button = vc is DataGridViewButtonCell;
+            Image image = null;
+            if (button)
+            {
+                image = (cell.HasButtonAppearance ? cell.ButtonAppearance.Image as Image : null)
+                    ?? (cell.Column.HasCellButtonAppearance ? cell.Column.CellButtonAppearance.Image as Image : null);
+            }
+            else if (!(vc is DataGridViewImageCell) && cell.HasAppearance)
+            {
+                image = cell.Appearance.Image as Image;
+            }
+
+            if (image == null)
+            {
+                return;
+            }
+
+            var bounds = e.CellBounds;
+            int size = Math.Min(image.Height, bounds.Height - 4);
+            int w = image.Height > 0 ? image.Width * size / image.Height : size;
+            if (button)
+            {
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                e.Graphics.DrawImage(image, bounds.X + (bounds.Width - w) / 2, bounds.Y + (bounds.Height - size) / 2, w, size);
+            }
+            else
+            {
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                e.Graphics.DrawImage(image, bounds.X + 2, bounds.Y + (bounds.Height - size) / 2, w, size);
+                var textRect = new Rectangle(bounds.X + w + 4, bounds.Y, Math.Max(0, bounds.Width - w - 6), bounds.Height);
+                bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+                TextRenderer.DrawText(e.Graphics, e.FormattedValue as string ?? string.Empty, e.CellStyle.Font ?? Font, textRect, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            }
+
+            e.Handled = true;
+        }
+
+        private const int FilterGlyphWidth = 14;
+
+        /// <summary>A column can be filtered by the user when AllowRowFiltering is True (on the column, or by default on the layout).</summary>
+        private bool IsFilterable(UltraGridColumn column)
+        {
+            var allow = column.AllowRowFiltering != DefaultableBoolean.Default ? column.AllowRowFiltering : DisplayLayout.Override.AllowRowFiltering;
+            return allow == DefaultableBoolean.True;
+        }
+
+        private void PaintFilterGlyph(DataGridViewCellPaintingEventArgs e)
+        {
+            var column = ColumnAt(e.ColumnIndex);
+            if (column == null || !IsFilterable(column))
+            {
+                return;
+            }
+
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            var b = e.CellBounds;
+            int x = b.Right - FilterGlyphWidth + 3;
+            int y = b.Y + b.Height / 2 - 2;
+            bool active = column.Band.ColumnFilters[column.Key].FilterConditions.Count > 0;
+            using (var brush = new SolidBrush(active ? Color.RoyalBlue : SystemColors.ControlDarkDark))
+            {
+                e.Graphics.FillPolygon(brush, new[] { new Point(x, y), new Point(x + 8, y), new Point(x + 4, y + 5) });
+            }
+
+            e.Handled = true;
+        }
+
+        /// <summary>
+        /// The user's filter list of a column: (All) and the column's values. BeforeRowFilterDropDown
+        /// may change the texts; picking one filters the rows on it (Before/AfterRowFilterChanged).
+        /// </summary>
+        private void ShowFilterMenu(UltraGridColumn column, int viewColumn)
+        {
+            var list = new ValueList();
+            var seen = new List<object>();
+            foreach (var row in Rows)
+            {
+                object value = row.Cells[column].Value;
+                if (!seen.Any(v => ValueList.ValuesEqual(v, value) && (v == null || v is DBNull) == (value == null || value is DBNull)))
+                {
+                    seen.Add(value);
+                    list.ValueListItems.Add(new ValueListItem(value, row.Cells[column].Text));
+                }
+            }
+
+            list.SortStyle = ValueListSortStyle.Ascending;
+            list.SortStyle = ValueListSortStyle.None;
+            var before = new BeforeRowFilterDropDownEventArgs(column, list);
+            OnBeforeRowFilterDropDown(before);
+            if (before.Cancel)
+            {
+                return;
+            }
+
+            var menu = new ContextMenuStrip();
+            menu.Items.Add("(All)").Click += (s, e) => ApplyUserFilter(column, null, false);
+            foreach (var item in list.ValueListItems)
+            {
+                var picked = item;
+                menu.Items.Add(picked.DisplayText).Click += (s, e) => ApplyUserFilter(column, picked.DataValue, true);
+            }
+
+            var rect = view.GetCellDisplayRectangle(viewColumn, -1, false);
+            menu.Show(view, new Point(rect.Left, rect.Bottom));
+        }
+
+        private void ApplyUserFilter(UltraGridColumn column, object value, bool filter)
+        {
+            var columnFilter = column.Band.ColumnFilters[column.Key];
+            var before = new BeforeRowFilterChangedEventArgs(columnFilter);
+            OnBeforeRowFilterChanged(before);
+            if (before.Cancel)
+            {
+                return;
+            }
+
+            columnFilter.FilterConditions.Clear();
+            if (filter)
+            {
+                columnFilter.FilterConditions.Add(FilterComparisionOperator.Equals, value);
+            }
+
+            EnsureView();
+            OnAfterRowFilterChanged(new AfterRowFilterChangedEventArgs(columnFilter));
         }
 
         private void Apply(Appearance appearance, DataGridViewCellStyle style)
@@ -1227,6 +1460,12 @@ namespace Infragistics.Win.UltraWinGrid
         private void OnColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             var column = ColumnAt(e.ColumnIndex);
+            if (column != null && e.Button == MouseButtons.Left && IsFilterable(column) && e.X >= view.Columns[e.ColumnIndex].Width - FilterGlyphWidth)
+            {
+                ShowFilterMenu(column, e.ColumnIndex);
+                return;
+            }
+
             var action = DisplayLayout.Override.HeaderClickAction;
             if (column == null || e.Button != MouseButtons.Left || action == HeaderClickAction.Select || column.SortIndicator == SortIndicator.Disabled)
             {
