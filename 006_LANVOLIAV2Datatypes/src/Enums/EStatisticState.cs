@@ -19,5 +19,6 @@ namespace LANVOLIA.V2.Datatypes.Enums
         CustomerUserStatistic = 2,
         // Used by the clients; not in the first list.
         Catalogue = 3,
+        ByCustomerUser = 4,
     }
 }

@@ -11,5 +11,19 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Customer
     {
         public List<CustomerUserModuleMainAddressSetting> AddressSettings { get; set; }
         public List<CustomerUserModuleMainExternSystemSetting> ExternSystemSettings { get; set; }
+
+        /// <summary>
+        /// The value of one key of one address type (EAddressType, EAddressKey), or null.
+        /// </summary>
+        public KeyValue GetAddressSettingKey(short type, short key)
+        {
+            if (this.AddressSettings != null)
+                foreach (CustomerUserModuleMainAddressSetting address in this.AddressSettings)
+                    if (address.Type == type && address.KeySettings != null)
+                        foreach (KeyValue keyValue in address.KeySettings)
+                            if (keyValue.Key == key)
+                                return keyValue;
+            return null;
+        }
     }
 }

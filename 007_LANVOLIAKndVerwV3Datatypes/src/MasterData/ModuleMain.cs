@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData
 {
     /// <summary>
-    /// A program (main module) of the master data: its code, whether it counts statistics, its
+    /// A program (main module) of the master data: its code type (Codes, 0 = none), whether it counts statistics, its
     /// sub-modules, and per extern-system type the keys available there (type, key mode, key).
     /// </summary>
     [System.Serializable]
@@ -15,7 +15,7 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData
         [System.NonSerialized()]
         private Dictionary<short, Dictionary<short, Dictionary<short, KeyDefinition>>> externSystemAvailableKeys;
 
-        public string Code { get; set; }
+        public short Code { get; set; }
         public bool Statistic { get; set; }
         public bool ExternSystem { get; set; }
         public List<short> SubModules { get; set; }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
 
 namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
 {
@@ -19,7 +21,6 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
         public bool PcCode { get; set; }
         public bool ShowVersion { get; set; }
         public short? CodeVersion { get; set; }
-        public bool HasKeyMode { get; set; }
         public string PriceIntern { get; set; }
         public List<TraderModuleAddOnSetting> AddOnSettings { get; set; }
         public List<TraderModuleMainExternSystem> ExternSystems { get; set; }
@@ -38,6 +39,18 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
         {
             get { return TraderModuleAddOn.ToArray(this.addOns); }
             set { this.addOns = TraderModuleAddOn.ToDictionary(value); }
+        }
+
+        /// <summary>
+        /// Whether one of the module's keys is of the given key mode.
+        /// </summary>
+        public bool HasKeyMode(EKeyMode keyMode)
+        {
+            if (this.KeyDefinitions != null)
+                foreach (KeyDefinition keyDefinition in this.KeyDefinitions)
+                    if (keyDefinition.KeyMode == keyMode)
+                        return true;
+            return false;
         }
     }
 }

@@ -36,5 +36,6 @@ namespace LANVOLIA.V2.Datatypes.CatalogData.Enums
     // Used by the clients; not in the first list.
     Error = 6,
     Terminated = 7,
+    Success = 8,
   }
 }

@@ -23,5 +23,7 @@ namespace LANVOLIA.V2.Datatypes.CatalogData.Enums
     // Used by the clients; not in the first list.
     TradeFilterImport = 1,
     TradeFilterUpdateImport = 2,
+    TradeDataImport = 3,
+    TradeDataLoad = 4,
   }
 }

@@ -38,5 +38,7 @@ namespace LANVOLIA.V2.Datatypes.MasterData.Enums
     SSlid = 10,
     VERSATILE = 11,
     COMFORT = 12,
+    TecDocWmi1 = 13,
+    TecDocWmi1Full = 14,
   }
 }

@@ -19,5 +19,7 @@ namespace LANVOLIA.V2.Datatypes.TradeFilter.Enums
     ABC = 2,
     // Used by the clients; not in the first list.
     Categorized = 3,
+    Standard = 4,
+    TamEin = 5,
   }
 }

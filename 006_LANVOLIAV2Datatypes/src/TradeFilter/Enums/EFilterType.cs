@@ -21,5 +21,6 @@ namespace LANVOLIA.V2.Datatypes.TradeFilter.Enums
     DataSupplierGenericArticle = 2,
     // Used by the clients; not in the first list.
     InclusiveExclusive = 3,
+    PruefoperatorenRechte = 4,
   }
 }

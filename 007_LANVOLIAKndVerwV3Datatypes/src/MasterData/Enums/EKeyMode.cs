@@ -17,5 +17,6 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums
       Customer = 4,
       CurrentCustomerStep = 5,
       Text = 6,
+      Settings = 7,
    }
 }

@@ -10,5 +10,8 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums
       // Used by the clients; not in the first list.
       Default = 2,
       Trader = 3,
+      None = 4,
+      Global = 5,
+      ManageRoles = 6,
    }
 }
