@@ -22,10 +22,6 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
     URL_Logo = 9,                                     // URL für das Logo -> Enums.EKey
     URL_Imprint = 10,                                 // URL für das Imprint -> Enums.EKey
     URL_GeneralTermsAndConditions = 11,               // URL für die AGB -> Enums.EKey
-    /// <summary>
-    /// Shares the value 23 with IDSearch. Both names parse to the same key, and a stored 23 cannot
-    /// tell the two apart.
-    /// </summary>
     Address = 12,                                     // Adresse -> Enums.EKey
     Phone = 13,                                       // Telefon -> Enums.EKey
     Hotline = 14,                                     // Hotline -> Enums.EKey
@@ -37,6 +33,10 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
     PriceGroup = 20,                                  // Preisgruppe -> Enums.EKey
     CustomerIdentification = 21,                      // Kundenidentifikation -> Enums.EKey
     CompanyIdentification = 22,                       // Firmenidentifikation -> Enums.EKey
+    /// <summary>
+    /// Shares the value 23 with IDSearch. Both names parse to the same key, and a stored 23 cannot
+    /// tell the two apart.
+    /// </summary>
     VehicleLookupType = 23,                           // Fahrzeugsuchtyp -> Enums.EKey
     CustomerGroup = 24,                               // Kunden-Gruppe -> Enums.EKey
     Demo = 25,                                        // Demo -> Enums.EKey
