@@ -22,10 +22,6 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
     URL_Logo = 9,                                     // URL für das Logo -> Enums.EKey
     URL_Imprint = 10,                                 // URL für das Imprint -> Enums.EKey
     URL_GeneralTermsAndConditions = 11,               // URL für die AGB -> Enums.EKey
-    /// <summary>
-    /// Shares the value 23 with IDSearch. Both names parse to the same key, and a stored 23 cannot
-    /// tell the two apart.
-    /// </summary>
     Address = 12,                                     // Adresse -> Enums.EKey
     Phone = 13,                                       // Telefon -> Enums.EKey
     Hotline = 14,                                     // Hotline -> Enums.EKey
@@ -37,6 +33,10 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
     PriceGroup = 20,                                  // Preisgruppe -> Enums.EKey
     CustomerIdentification = 21,                      // Kundenidentifikation -> Enums.EKey
     CompanyIdentification = 22,                       // Firmenidentifikation -> Enums.EKey
+    /// <summary>
+    /// Shares the value 23 with IDSearch. Both names parse to the same key, and a stored 23 cannot
+    /// tell the two apart.
+    /// </summary>
     VehicleLookupType = 23,                           // Fahrzeugsuchtyp -> Enums.EKey
     CustomerGroup = 24,                               // Kunden-Gruppe -> Enums.EKey
     Demo = 25,                                        // Demo -> Enums.EKey
@@ -636,5 +636,14 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
     WebServiceUsername = 157,
     WebServicePassword = 158,
     Width = 209,
+    // Used by the clients; not in the first list.
+    BenutzerNr = 600,
+    ExternSystemType = 601,
+    LinkToManual = 602,
+    LinkToMSClearTypeHelp = 603,
+    MarginToolStartLink = 604,
+    Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Katalog = 605,
+    Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Licensee = 606,
+    Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Trader = 607,
   }
 }

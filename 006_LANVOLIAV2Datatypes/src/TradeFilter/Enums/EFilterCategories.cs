@@ -17,5 +17,9 @@ namespace LANVOLIA.V2.Datatypes.TradeFilter.Enums
     /// Nach ABC filtern
     /// </summary>
     ABC = 2,
+    // Used by the clients; not in the first list.
+    Categorized = 3,
+    Standard = 4,
+    TamEin = 5,
   }
 }

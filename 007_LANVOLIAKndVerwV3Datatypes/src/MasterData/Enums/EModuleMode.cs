@@ -6,6 +6,12 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums
    public enum EModuleMode
    {
       ModuleMainMode,
-      ModuleSubMode
+      ModuleSubMode,
+      // Used by the clients; not in the first list.
+      Default = 2,
+      Trader = 3,
+      None = 4,
+      Global = 5,
+      ManageRoles = 6,
    }
 }

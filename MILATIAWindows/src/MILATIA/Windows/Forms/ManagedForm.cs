@@ -14,6 +14,8 @@ namespace MILATIA.Windows.Forms
     {
         protected LanguageManager _lManager = ManagedSupport.DefaultLanguageManager;
         protected RightsManager _rManager = ManagedSupport.DefaultRightsManager;
+        private readonly LanguageManager _startLanguageManager = ManagedSupport.DefaultLanguageManager;
+        private readonly RightsManager _startRightsManager = ManagedSupport.DefaultRightsManager;
         private readonly List<int> _neededRights = new List<int>();
         private LanguageManager _hookedLanguageManager;
         private RightsManager _hookedRightsManager;
@@ -69,11 +71,18 @@ namespace MILATIA.Windows.Forms
             HookManagers();
         }
 
+        /// <summary>Takes the managers of the new parent at once, so they serve before the control is shown.</summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            ManagedSupport.FindManagers(this, ref _lManager, ref _rManager, _startLanguageManager, _startRightsManager);
+        }
+
         /// <summary>Takes missing managers from the parents, then follows their changes once and applies them now.</summary>
         private void HookManagers()
         {
             if (!IsHandleCreated) return;
-            ManagedSupport.FindManagers(this, ref _lManager, ref _rManager);
+            ManagedSupport.FindManagers(this, ref _lManager, ref _rManager, _startLanguageManager, _startRightsManager);
             if (_lManager != null && _hookedLanguageManager != _lManager)
             {
                 if (_hookedLanguageManager != null) _hookedLanguageManager.LanguageChanged -= LanguageChanged;

@@ -310,6 +310,12 @@ namespace Infragistics.Win.UltraWinGrid
         internal void SetCellValue(UltraGridCell cell, object value, bool byUser)
         {
             cell.Row.SetValue(cell.Column, value);
+            AfterCellValueSet(cell);
+        }
+
+        /// <summary>What follows a written value: caches, AfterCellUpdate and the row commit the UpdateMode asks for.</summary>
+        internal void AfterCellValueSet(UltraGridCell cell)
+        {
             Version++;
             if (!Initializing)
             {
@@ -806,7 +812,7 @@ namespace Infragistics.Win.UltraWinGrid
                 itemType = items[0].GetType();
             }
 
-            props = itemType == null ? PropertyDescriptorCollection.Empty : TypeDescriptor.GetProperties(itemType);
+            props = itemType == null ? PropertyDescriptorCollection.Empty : TypeDescriptor.GetProperties(itemType, new Attribute[] { BrowsableAttribute.Yes });
             return items;
         }
 
