@@ -230,6 +230,8 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             if (!AllowTabClosing || tab.AllowClosing == DefaultableBoolean.False) return false;
             if (tab.CloseButtonVisibility == TabCloseButtonVisibility.Never) return false;
+            // A tab that sets neither its close button nor AllowClosing keeps no close mark (the fixed tabs beside closable ones).
+            if (tab.CloseButtonVisibility == TabCloseButtonVisibility.Default && tab.AllowClosing != DefaultableBoolean.True) return false;
             if (tab.CloseButtonVisibility == TabCloseButtonVisibility.WhenSelected || tab.CloseButtonVisibility == TabCloseButtonVisibility.WhenSelectedOrHotTracked) return tab == _selectedTab;
             return true;
         }
