@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using LANVOLIA.Datatypes;
 using LANVOLIA.Datatypes.Stammdaten;
 using LANVOLIA.V2.Datatypes.Intern;
 using LANVOLIA.V2.Datatypes.MasterData;

@@ -145,7 +145,9 @@ namespace LANVOLIA.DataModule.Functions
         MailSubject = _DataModule.LanguageManager.GetText(10008),
         CatalogID = _DataModule.Settings.LoginInfo.CatalogID ?? 0,
       };
-      return Connection.User.SendCustomerUserLoginData(request);
+      // The server answers with the success flag alone (request and response share one XML type name).
+      Result<bool> result = Connection.User.SendCustomerUserLoginData(request);
+      return new Result<SendLoginDataResponse> { Code = result.Code, LogId = result.LogId, ErrorMessage = result.ErrorMessage, Value = new SendLoginDataResponse { Success = result.Value } };
     }
 
     private void SetSessionID(string sessionID)

@@ -103,9 +103,9 @@ namespace LANVOLIA.DataModule.Services
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "UploadImportFile", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<string> UploadImportFile(string fileName, byte[] data)
+    public LANVOLIA.V2.Datatypes.Response.Result<string> UploadImportFile(string fileName, int tradeFilterID, short versionID, byte[] data)
     {
-      return (LANVOLIA.V2.Datatypes.Response.Result<string>)Invoke("UploadImportFile", new object[] { fileName, data })[0];
+      return (LANVOLIA.V2.Datatypes.Response.Result<string>)Invoke("UploadImportFile", new object[] { fileName, tradeFilterID, versionID, data })[0];
     }
   }
 }

@@ -40,16 +40,16 @@ namespace LANVOLIA.DataModule.Services
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetEinspsAssigned", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.Stammdaten.AssignEinspeiser>> GetEinspsAssigned(short version, short kid)
+    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.AssignEinspeiser>> GetEinspsAssigned(short version, short kid)
     {
-      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.Stammdaten.AssignEinspeiser>>)Invoke("GetEinspsAssigned", new object[] { version, kid })[0];
+      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.AssignEinspeiser>>)Invoke("GetEinspsAssigned", new object[] { version, kid })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetEinspsExclude", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.Stammdaten.AssignEinspeiser>> GetEinspsExclude(short kid)
+    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.AssignEinspeiser>> GetEinspsExclude(short kid)
     {
-      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.Stammdaten.AssignEinspeiser>>)Invoke("GetEinspsExclude", new object[] { kid })[0];
+      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.AssignEinspeiser>>)Invoke("GetEinspsExclude", new object[] { kid })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
@@ -68,7 +68,7 @@ namespace LANVOLIA.DataModule.Services
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "SetEinsps", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<bool> SetEinsps(short kid, System.Collections.Generic.List<LANVOLIA.Datatypes.Stammdaten.AssignEinspeiser> assigned, System.Collections.Generic.List<LANVOLIA.Datatypes.Stammdaten.AssignEinspeiser> excluded)
+    public LANVOLIA.V2.Datatypes.Response.Result<bool> SetEinsps(short kid, System.Collections.Generic.List<LANVOLIA.Datatypes.AssignEinspeiser> assigned, System.Collections.Generic.List<LANVOLIA.Datatypes.AssignEinspeiser> excluded)
     {
       return (LANVOLIA.V2.Datatypes.Response.Result<bool>)Invoke("SetEinsps", new object[] { kid, assigned, excluded })[0];
     }
@@ -152,9 +152,9 @@ namespace LANVOLIA.DataModule.Services
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetKIDEinsps", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.Stammdaten.AssignEinspeiser>> GetKIDEinsps(short kid)
+    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.AssignEinspeiser>> GetKIDEinsps(short kid)
     {
-      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.Stammdaten.AssignEinspeiser>>)Invoke("GetKIDEinsps", new object[] { kid })[0];
+      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.AssignEinspeiser>>)Invoke("GetKIDEinsps", new object[] { kid })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]

@@ -12,16 +12,16 @@ namespace LANVOLIA.DataModule.Services
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "SendCustomerUserLoginData", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Customer.SendCustomerUserLoginData.SendCustomerUserLoginData_V1> SendCustomerUserLoginData(LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Customer.SendCustomerUserLoginData.SendCustomerUserLoginData_V1 request)
+    public LANVOLIA.V2.Datatypes.Response.Result<bool> SendCustomerUserLoginData(LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Customer.SendCustomerUserLoginData.SendCustomerUserLoginData_V1 request)
     {
-      return (LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Customer.SendCustomerUserLoginData.SendCustomerUserLoginData_V1>)Invoke("SendCustomerUserLoginData", new object[] { request })[0];
+      return (LANVOLIA.V2.Datatypes.Response.Result<bool>)Invoke("SendCustomerUserLoginData", new object[] { request })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "SetStatistic", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Session.SetStatistic.SetStatistic_V2> SetStatistic(LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Session.SetStatistic.SetStatistic_V2 request)
+    public LANVOLIA.V2.Datatypes.Response.Result<string> SetStatistic(LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Session.SetStatistic.SetStatistic_V2 request)
     {
-      return (LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Session.SetStatistic.SetStatistic_V2>)Invoke("SetStatistic", new object[] { request })[0];
+      return (LANVOLIA.V2.Datatypes.Response.Result<string>)Invoke("SetStatistic", new object[] { request })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]

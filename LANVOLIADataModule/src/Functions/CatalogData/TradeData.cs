@@ -9,6 +9,7 @@ using LANVOLIA.V2.Datatypes.Request.CatalogData;
 using LANVOLIA.V2.Datatypes.Request.TradeFilter;
 using LANVOLIA.V2.Datatypes.TradeFilter;
 using LANVOLIA.V2.Datatypes.TradeFilter.Enums;
+using LANVOLIA.V2.Datatypes.Response;
 using LANVOLIA.V2.Datatypes.Response.CatalogData;
 
 namespace LANVOLIA.DataModule.Functions.CatalogData
@@ -74,7 +75,7 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
       return Connection.Value(Service.GetTradeFilterOnlineSystems(new GetTradeFilterOnlineSystemsRequest { TradeFilterID = tradeFilterID, ClientTimeZoneInfo = TimeZoneInfo.Local })).OnlineSystems;
     }
 
-    /// <summary>Plans the import of a trade filter into online systems; notifies the given addresses.</summary>
+    /// <summary>Plans the import of a trade filter into online systems (notifying the given addresses); false when the server refused it.</summary>
     public bool CreateImportJob(int tradeFilterID, List<ImportJobInfo> importJobInfos, List<ImportJobOnlineSystemDefinition> onlineSystemDefinitions, string notificationReceiver)
     {
       CreateImportJobRequest request = new CreateImportJobRequest
@@ -86,7 +87,8 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
         NotificationLanguage = _DataModule.Settings.SprNrApp,
         ClientTimeZoneInfo = TimeZoneInfo.Local
       };
-      return Connection.Value(Service.CreateImportJob(request)).Success;
+      Result<CreateImportJobResponse> result = Service.CreateImportJob(request);
+      return result.Code == MILATIA.Enums.EError.None && result.Value.Success;
     }
 
     /// <summary>Moves the jobs of an import group; gives the online systems whose new slot was refused.</summary>
@@ -117,7 +119,7 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
       statusBoard.IncreaseProgress(_DataModule.LanguageManager.GetText(1030), null);
       string fileName = string.Format("TF_{0}_{1}_{2:yyyyMMddHHmmss}.csv", tradeFilterID, versionID, DateTime.Now);
       byte[] data = Encoding.UTF8.GetBytes(writer.ToString());
-      string fileID = Connection.Value(Service.UploadImportFile(fileName, data));
+      string fileID = Connection.Value(Service.UploadImportFile(fileName, tradeFilterID, versionID, data));
 
       statusBoard.IncreaseProgress(_DataModule.LanguageManager.GetText(1030), 3);
       return new ImportJobInfo
