@@ -4,24 +4,18 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Microsoft.Win32;
-using MILATIA.Framework.Web;
-using MILATIA.Framework.Windows;
 using MILATIA.Globalization;
 using MILATIA.Security;
-using MILATIA.V2.Datatypes.Interfaces;
 using MILATIA.Windows.Forms;
 using MILATIA.Windows.Forms.Controls;
 using MILATIA.Windows.Updater;
 using Lanvolia.Client.Custom;
 using Lanvolia.Client.Dialogs;
 using Lanvolia.Client.Globals;
-using Lanvolia.Client.Globals.StylesManager;
-using LANVOLIA.BusinessObjects;
 using LANVOLIA.DataModule;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.AddOn;
-using LANVOLIA.KndVerw.V3.ObjectModel.Types;
 using LANVOLIA.V2.Datatypes;
 using LANVOLIA.V2.Datatypes.Enums;
 using LANVOLIA.V2.Datatypes.Interfaces;
@@ -213,7 +207,7 @@ namespace Lanvolia.Client
 			SplashStatus++;
 			/*---------------------------------------------------*/
 			Me = this;
-            _DlgSplash.InitDialogs();
+            if (_DlgSplash != null) _DlgSplash.InitDialogs();
             Text += LANVOLIA.Client.V2.MainAppTemp.Version;
             if (Environment.Is64BitProcess) this.Text += " (x64)";
 
@@ -1929,11 +1923,11 @@ namespace Lanvolia.Client
 		    private void CatalogNumberSearchDialog_SelectTraderEvent(EOpenTraderByCatalogNumberMode mode, int traderID)
 		    {
 		        // A mode other than Customer or Trader is ignored.
-		        if (mode == EOpenTraderByCatalogNumberMode.Customer)
+		        if (mode == EOpenTraderByCatalogNumberMode.CustomerManagement)
 		        {
 		            OpenCustomerManagement(traderID);
 		        }
-		        else if (mode == EOpenTraderByCatalogNumberMode.Trader)
+		        else if (mode == EOpenTraderByCatalogNumberMode.TraderManagement)
 		        {
 		            OpenTraderManagement(traderID);
 		        }

@@ -812,7 +812,7 @@ namespace Lanvolia.Client.Custom
 				ds.Tables["304"].PrimaryKey= key;
 			}
 			//--------------
-			if (type==DataTypes.Gart)
+			if (type==DataTypes.GenArts)
 			{
 				// BAUGRUNR and VERWNR are Int16 in this table but Int32 in 324 and 325. A number
 				// above 32767 can be stored in those tables but not in this one.

@@ -43,7 +43,7 @@ namespace Lanvolia.Client.Custom
 
 			if (dataModule.RunConsole == true)
 			{
-				ErrorLog = File.CreateText(ManagedEnvironment.UserAppDataPath + @"\" + ErrorFile);
+				ErrorLog = File.CreateText(Path.Combine(ManagedEnvironment.UserAppDataPath, ErrorFile));
 			}
 
 			if (this.Check_Input() == false)
@@ -154,9 +154,9 @@ namespace Lanvolia.Client.Custom
 			{
 				ErrorLog.Close();
 
-				if (new FileInfo(ManagedEnvironment.UserAppDataPath + @"\" + ErrorFile).Length < 1)
+				if (new FileInfo(Path.Combine(ManagedEnvironment.UserAppDataPath, ErrorFile)).Length < 1)
 				{
-					File.Delete(ManagedEnvironment.UserAppDataPath + @"\" + ErrorFile);
+					File.Delete(Path.Combine(ManagedEnvironment.UserAppDataPath, ErrorFile));
 				}
 
 				ErrorLog = File.CreateText(DataModule.Settings.Export.ExportPath + ErrorFile);
@@ -203,9 +203,9 @@ namespace Lanvolia.Client.Custom
 				case ECharCode.OEM:
 					encoder = new OEMEncoder(DataModule.Functions.DataCache.CurrentTecDocDataLanguages.Values);
 					break;
-				case ECharCode.UTF8_SIG:
 				case ECharCode.UTF8:
-					encoder = new UTF8Encoder(DataModule.Settings.Export.CharCode == ECharCode.UTF8_SIG);
+				case ECharCode.UTF8WithoutBOM:
+					encoder = new UTF8Encoder(DataModule.Settings.Export.CharCode == ECharCode.UTF8);
 					break;
 			}
 

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using Lanvolia.Client.Controls; 
 using Lanvolia.Client.Menu; 
 using Lanvolia.Client.Custom; 
-using Lanvolia.Client.StartDLG.Lam; 
 using Lanvolia.Client.Globals;  
 
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;

@@ -1,6 +1,6 @@
 namespace Lanvolia.Client.Custom
 {
-    public class Grid_HandFltEinsp : Lanvolia.Client.LANVOLIAGrid
+    public class Grid_HandFltEinsp : Lanvolia.Client.Custom.LANVOLIAGrid
     {
         public bool ATRCode;
         public decimal FltID;

@@ -12,6 +12,7 @@ namespace Lanvolia.Client.Custom
   using System;
   using System.Drawing;
   using System.Windows.Forms;
+  using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
   /// <summary>
   /// Lists the data suppliers of one product group in a manual trade filter. The Working flag is

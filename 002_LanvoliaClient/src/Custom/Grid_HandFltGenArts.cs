@@ -6,8 +6,8 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Lanvolia.Client.Menu;
 using Lanvolia.Client.Globals;
-using static LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
-using static LANVOLIA.V2.Datatypes.TradeFilter.Enums;
+using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
+using LANVOLIA.V2.Datatypes.TradeFilter.Enums;
 using LANVOLIA.Client.V2;
 
 //////////////////////////////////////////////////////////////////////////////////////////////

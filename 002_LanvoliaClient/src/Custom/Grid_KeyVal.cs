@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using LANVOLIA.Datatypes;
 using Lanvolia.Client.Menu;
 using LANVOLIA.Client.V2;
-using Lanvolia.Client.Service;
 using Lanvolia.Client.Controls;
 using Lanvolia.Client.Dialogs;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using LANVOLIA.Datatypes;
 using Lanvolia.Client.Menu;
 using LANVOLIA.Client.V2;
-using Lanvolia.Client.Service;
 using Lanvolia.Client.Controls;
 using Lanvolia.Client.Dialogs;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Lanvolia.Client.Dialogs;
 using Lanvolia.Client.Menu;

@@ -9,13 +9,10 @@ using System.ComponentModel;
 using Lanvolia.Client.Custom;
 using Lanvolia.Client.Globals;
 using Lanvolia.Client.Menu;
-using Lanvolia.Client.Helper;
-using Lanvolia.Client.Flyout;
 using Infragistics.Win.Misc;
 
 
 using LANVOLIA.DataModule;
-using LANVOLIA.Interfaces;
 
 
 namespace Lanvolia.Client.Custom

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
-using LANVOLIA.Utils;
 
 namespace Lanvolia.Client.Custom
 {

@@ -5,7 +5,6 @@ namespace Lanvolia.Client.Custom
     using Infragistics.Win.UltraWinGrid;
     using Lanvolia.Client.Globals;
     using LANVOLIA.Client.V2;
-    using LANVOLIA.Interface;
     using System;
     using System.ComponentModel;
     using System.Data;

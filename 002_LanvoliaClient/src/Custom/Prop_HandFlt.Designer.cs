@@ -10,6 +10,9 @@ namespace Lanvolia.Client.Custom
 			Z = 3,
 			Verschieden = 4,
             NichtBearbeitet = 5,
+            Mixed = Verschieden,
+            ForwarderCheck = 6,
+            OnTopVorhanden = 7,
         }
 
 		#region Fields

@@ -96,7 +96,7 @@ namespace Lanvolia.Client.Custom {
         {
             SimpleBinding<EFilterType, string> emptyFilterType = new SimpleBinding<EFilterType, string>
             {
-                Key = EFilterType.Empty,
+                Key = EFilterType.None,
                 Value = MSG.Get(1250)
             };
 
@@ -118,7 +118,7 @@ namespace Lanvolia.Client.Custom {
         {
             SimpleBinding<EFilterCategories, string> empty = new SimpleBinding<EFilterCategories, string>
             {
-                Key = EFilterCategories.Empty,
+                Key = EFilterCategories.None,
                 Value = MSG.Get(1248)
             };
 

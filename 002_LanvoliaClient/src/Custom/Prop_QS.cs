@@ -1,9 +1,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using LANVOLIA.Interfaces;
-using LANVOLIA.DataManager;
-using LANVOLIA.KndVerw.Extern.Datatypes;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;

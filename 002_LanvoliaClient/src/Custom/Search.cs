@@ -9,8 +9,6 @@ using Infragistics.Win;
 
 using LANVOLIA;
 using LANVOLIA.Datatypes;
-using LANVOLIA.Interfaces;
-using LANVOLIA.ClientModule.Interfaces;
 
 namespace Lanvolia.Client.Custom
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Lanvolia.Client.Globals;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
-using LANVOLIA.KndVerw.V3.Extern.Datatypes.Functions.SearchTree;
 using LANVOLIA.Client.V2;
 
 namespace Lanvolia.Client.Custom

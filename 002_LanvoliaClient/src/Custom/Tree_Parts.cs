@@ -3,17 +3,14 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using LANVOLIA.V2.Datatypes.Comparer;
 using LANVOLIA.V2.Datatypes.Delegates;
 using LANVOLIA.V2.Datatypes.MasterData;
 using Lanvolia.Client.Dialogs;
 using LANVOLIA.Client.V2.Dialogs.SearchTree;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
-using milatia = MILATIA.Framework.Base;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using Lanvolia.Client.Globals;
-using SearchTree = LANVOLIA.V2.Datatypes.SearchTree.SearchTree;
 
 namespace Lanvolia.Client.Custom
 {

@@ -786,7 +786,7 @@ namespace Lanvolia.Client.Dialogs
         private void Load_LID()
         {
             DataTable dt = new DataTable();
-            var cua = (Globals.MainApp.DataModule.CurrentUser).GetAddOn(EAddOn.NA_DATA_CUSTOMER_SWITCH);
+            var cua = (MainApp.DataModule.CurrentUser).GetAddOn(EAddOn.NA_DATA_CUSTOMER_SWITCH);
 
             dt.Columns.Add("LID", typeof (decimal));
             dt.Columns.Add("IMG", typeof (Bitmap));
@@ -1064,7 +1064,7 @@ namespace Lanvolia.Client.Dialogs
             Exp.Owner = this;
             Exp.PB_Status = PB_Status;
 
-            if (Exp.Start(Globals.MainApp.DataModule))
+            if (Exp.Start(MainApp.DataModule))
             {
                 MessageBox.Show(this, MSG.Get(MSG_ERR.EXPORT_FINISHED), MSG.Get(MSG_DLG.INFO), MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
@@ -1098,11 +1098,11 @@ namespace Lanvolia.Client.Dialogs
 
             // The option set holds the strings "LID" and "9999". Any value other than "LID" saves
             // UseLID as false.
-            Globals.MainApp.DataModule.Settings.Export.UseLID = ((string) OS_EinspNr.Value) == "LID" ? true : false;
-            Globals.MainApp.DataModule.Settings.Export.CharCode = (ECharCode) CB_CT.Value;
-            Globals.MainApp.DataModule.Settings.Export.FileExtension = Txt_Extension.Text;
-            Globals.MainApp.DataModule.Settings.Export.ExportFormat = (EDataFormat)CB_ExportFormat.Value;
-            Globals.MainApp.DataModule.Settings.Export.ExportPath = Txt_SaveDir.Text;
+            MainApp.DataModule.Settings.Export.UseLID = ((string) OS_EinspNr.Value) == "LID" ? true : false;
+            MainApp.DataModule.Settings.Export.CharCode = (ECharCode) CB_CT.Value;
+            MainApp.DataModule.Settings.Export.FileExtension = Txt_Extension.Text;
+            MainApp.DataModule.Settings.Export.ExportFormat = (EDataFormat)CB_ExportFormat.Value;
+            MainApp.DataModule.Settings.Export.ExportPath = Txt_SaveDir.Text;
 
             // The lists are rebuilt from the current selections. An empty grid selection saves an
             // empty list, not the old values.

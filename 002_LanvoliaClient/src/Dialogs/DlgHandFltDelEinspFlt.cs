@@ -6,18 +6,15 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
+using SelectType = Infragistics.Win.UltraWinGrid.SelectType;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 
 using Lanvolia.Client.Globals;
 using Lanvolia.Client.Custom;
-using MILATIA.Framework.Web;
-using MILATIA.Framework;
-using LANVOLIA.KndVerw.Extern.Datatypes;
 using LANVOLIA.Client.V2;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using LANVOLIA.V2.Datatypes.Intern;
-using Lanvolia.Client.Custom.Misc;
 
 namespace Lanvolia.Client.Dialogs
 {

@@ -12,7 +12,6 @@ using LANVOLIA.Client.V2;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.DataModule.Settings.TradeFilter;
 using LANVOLIA.Enum;
-using LANVOLIA.V2.Datatypes.CatalogData.TradeData;
 using MSG = Lanvolia.Client.Globals.MSG;
 using MSG_BUT = Lanvolia.Client.Globals.MSG_BUT;
 using MSG_DLG = Lanvolia.Client.Globals.MSG_DLG;
@@ -207,7 +206,7 @@ namespace Lanvolia.Client.Dialogs
                             t.Columns.Add("modeid", typeof(short));
                             // Filter rows are loaded into the typed table so that the column types
                             // match the casts in Export_CD.
-                            Custom.Export.Add_ToTable(ref flt, t.TableName, Globals.Services.HandFlt.Get_Export(SelectedTradeFilterVersion, Convert.ToDecimal(CB_Flt.Value)));
+                            Lanvolia.Client.Custom.Export.Add_ToTable(ref flt, t.TableName, Globals.Services.HandFlt.Get_Export(SelectedTradeFilterVersion, Convert.ToDecimal(CB_Flt.Value)));
 
                             Export_CD(ref flt, ref file);
                             break;
@@ -523,7 +522,7 @@ namespace Lanvolia.Client.Dialogs
                 , textWriter
 				, (LANVOLIA.V2.Datatypes.TradeFilter.Enums.EFilterCategories)this.filterCategory
 				, this.exportCategory
-				, EExportIDFormat.TecDocStandard
+				, EExportIDFormat.TecDoc
 				);
 		}
 
