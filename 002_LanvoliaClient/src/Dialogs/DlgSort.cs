@@ -16,6 +16,14 @@ namespace Lanvolia.Client.Dialogs
     /// </summary>
     public class DlgSort : Lanvolia.Client.Custom.LANVOLIAForm
     {
+        /// <summary>
+        /// The modes of Load_Data that the search tree uses.
+        /// </summary>
+        public class MODES
+        {
+            public const int NODES = 1;
+            public const int GENARTS = 2;
+        }
 
         private int SortMode = -1;
         private Lanvolia.Client.Custom.Grid_Sort Grid_Sort;

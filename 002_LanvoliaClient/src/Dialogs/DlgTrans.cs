@@ -19,6 +19,17 @@ namespace Lanvolia.Client.Dialogs
 	/// </summary>
 	public class DlgTrans : LANVOLIAForm
 	{
+		/// <summary>
+		/// The modes of Load_Data that the search tree uses.
+		/// </summary>
+		public class MODES
+		{
+			public const int NODE = 0;
+			public const int GENART = 1;
+			public const int KRIT = 2;
+			public const int KRIT_KEYTYPE = 3;
+		}
+
 		#region Member Variables
 
 		private Grid_Trans        Grid_Trans;

@@ -8,6 +8,13 @@ namespace Lanvolia.Client.Menu
 {
   public class CM_Tree_Parts : LANVOLIAContextMenu
   {
+    /// <summary>
+    /// The only mode Set_Functions wires: the menu of a Tree_Parts.
+    /// </summary>
+    public class MODES
+    {
+      public const short TREE = 1;
+    }
     public MenuItem New_Tree = new MenuItem();
     public MenuItem New_Node = new MenuItem();
     public MenuItem Delete = new MenuItem();
