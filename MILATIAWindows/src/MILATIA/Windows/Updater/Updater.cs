@@ -99,7 +99,8 @@ namespace MILATIA.Windows.Updater
         /// <summary>
         /// Replaces the installed updater with the update server's newer one: Success when it did,
         /// Okay when the installed one is current, ConnectionFailed when the server cannot be
-        /// reached (the installed updater then stays as it was).
+        /// reached (the installed updater then stays as it was), Unknown when the server does not
+        /// know the updater or hands out no files for it.
         /// </summary>
         public virtual EUpdaterStatus UpdateUpdater()
         {
@@ -112,7 +113,11 @@ namespace MILATIA.Windows.Updater
                 {
                     return status;
                 }
-                InstallFiles(UpdaterGuid, folder, null);
+                if (InstallFiles(UpdaterGuid, folder, null) == 0)
+                {
+                    // A server that hands out no updater files has nothing to replace it with.
+                    return EUpdaterStatus.Unknown;
+                }
                 File.WriteAllText(Path.Combine(folder, VersionFileName), current);
                 return EUpdaterStatus.Success;
             }
@@ -170,9 +175,9 @@ namespace MILATIA.Windows.Updater
         /// <summary>
         /// Fetches every file of the product from the update server into folder, replacing what is
         /// there. All files are fetched before the first is written, so a broken connection leaves
-        /// the folder as it was.
+        /// the folder as it was. Gives the number of files written.
         /// </summary>
-        protected static void InstallFiles(Guid product, string folder, Proxy proxy)
+        protected static int InstallFiles(Guid product, string folder, Proxy proxy)
         {
             UpdateServiceClient client = Client(proxy, true, true);
             Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
@@ -186,6 +191,7 @@ namespace MILATIA.Windows.Updater
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
                 File.WriteAllBytes(path, file.Value);
             }
+            return files.Count;
         }
 
         /// <summary>Starts a program (under Mono through the mono command) in its own folder.</summary>
