@@ -499,7 +499,7 @@ namespace LanvoliaServer.Services.Old
             lock (Store.Lock)
             {
                 DataRow t = Tree(tree);
-                return Binary(Store.Table("TreeNode").Select("TreeID = " + tree, "Parent, SortNr, Node").Select(n => new object[]
+                return Binary(Store.Table("TreeNode").Select("TreeID = " + tree, "[Parent], SortNr, Node").Select(n => new object[]
                 {
                     (short)tree, n["Node"], (int)n["Parent"] == 0 ? null : n["Parent"], (byte)(short)n["SortNr"], BezNr(Kind.Node, tree, n["Node"]),
                     Store.Table("TreeNodeGenArt").Select("TreeID = " + tree + " AND Node = " + n["Node"]).Length > 0 ? (byte)1 : (byte)0,

@@ -32,7 +32,7 @@ namespace LanvoliaServer.Services.Old
 
         private static DataRow[] Children(decimal tree, decimal node)
         {
-            return Store.Table("TreeNode").Select("TreeID = " + tree + " AND Parent = " + node, "SortNr, Node");
+            return Store.Table("TreeNode").Select("TreeID = " + tree + " AND [Parent] = " + node, "SortNr, Node");
         }
 
         private static DataRow[] GenArts(decimal tree, decimal node)
