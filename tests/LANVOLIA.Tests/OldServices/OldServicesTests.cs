@@ -68,6 +68,34 @@ namespace LANVOLIA.Tests.OldServices
         }
 
         [Fact]
+        public void QuickStartNodesAreAddedSortedAndRemoved()
+        {
+            TreeService trees = server.Open<TreeService>("tree_parts.asmx");
+            Assert.Equal(new[] { 2m, 3m }, trees.Get_LID_QS(UserLid, 1, En).Tables[0].Rows.Cast<DataRow>().Select(r => (decimal)r["qsid"]));
+            trees.Add_QS_Tree(1, 2, UserLid, En, "Filter parts", false);
+            trees.Add_QS_Tree_Node(1, 2, 4);
+            trees.Add_QS_Tree_Node(1, 2, 3);
+            trees.Save_Sort_QS_Tree_Node(new object[] { new object[] { 4m, 2m }, new object[] { 3m, 1m } }, 1, 2);
+            Assert.Equal(new[] { 3m, 4m }, trees.Get_QS_Tree_Nodes(2, 1, UserLid, En).Tables[0].Rows.Cast<DataRow>().Select(r => (decimal)r["node"]));
+            Assert.Equal("Filter parts", trees.Get_QS_Tree(1, UserLid, En).Tables[0].Rows.Cast<DataRow>().Single(r => (decimal)r["qsid"] == 2)["bez"]);
+            Assert.Throws<SoapException>(() => trees.Add_QS_Tree_Node(1, 2, 99));
+
+            trees.Delete_QS_Tree_Node(1, 2, 3);
+            Assert.Equal(new[] { 4m }, trees.Get_QS_Tree_Nodes(2, 1, UserLid, En).Tables[0].Rows.Cast<DataRow>().Select(r => (decimal)r["node"]));
+            trees.Delete_QS_Tree(1, 2);
+            Assert.Equal(new[] { 1m }, trees.Get_QS_Tree(1, UserLid, En).Tables[0].Rows.Cast<DataRow>().Select(r => (decimal)r["qsid"]));
+        }
+
+        [Fact]
+        public void PastingNodesDeeperThanTheTreeAllowsIsRefusedByName()
+        {
+            // Tree 2 allows three levels; the brake system (two levels) below its level-2 node would make four.
+            TreeService trees = server.Open<TreeService>("tree_parts.asmx");
+            Assert.Equal("Brake system", trees.Paste_Nodes(UserLid, En, 2, 2, 2, new object[] { 1m, new object[] { 1m } }));
+            Assert.False(trees.Have_Nodes(2, 2));
+        }
+
+        [Fact]
         public void GenericArticlesAreFoundCreatedTranslatedAndDeleted()
         {
             GenArtService genArts = server.Open<GenArtService>("genart.asmx");

@@ -878,6 +878,55 @@ namespace LanvoliaServer.Services.Old
             }
         }
 
+        /// <summary>Puts a node of the tree into a quick start or group (at its end) or takes it out.</summary>
+        private static void Member(string table, string idColumn, decimal tree, decimal id, decimal node, bool add)
+        {
+            DataTable t = Store.Table(table);
+            DataRow[] rows = t.Select("TreeID = " + tree + " AND " + idColumn + " = " + id);
+            DataRow row = rows.FirstOrDefault(r => D(r["Node"]) == node);
+            if (add && row == null)
+            {
+                if (Store.Table("TreeNode").Rows.Find(new object[] { (short)tree, (int)node }) == null)
+                {
+                    throw new SoapException("no node " + node + " in tree " + tree, SoapException.ClientFaultCode);
+                }
+                DataRow r = t.NewRow();
+                r["TreeID"] = (short)tree;
+                r[idColumn] = Convert.ChangeType(id, t.Columns[idColumn].DataType);
+                r["Node"] = (int)node;
+                r["SortNr"] = (short)(rows.Select(x => (int)(short)x["SortNr"]).DefaultIfEmpty(0).Max() + 1);
+                t.Rows.Add(r);
+            }
+            else if (!add && row != null)
+            {
+                Delete(new[] { row });
+            }
+        }
+
+        [WebMethod, SoapHeader("_Header")]
+        public void Add_QS_Tree_Node(decimal tree, decimal id, decimal node)
+        {
+            lock (Store.Lock) { Member("TreeQSNode", "QSID", tree, id, node, true); }
+        }
+
+        [WebMethod, SoapHeader("_Header")]
+        public void Delete_QS_Tree_Node(decimal tree, decimal id, decimal node)
+        {
+            lock (Store.Lock) { Member("TreeQSNode", "QSID", tree, id, node, false); }
+        }
+
+        [WebMethod, SoapHeader("_Header")]
+        public void Add_Tree_Group_Node(decimal tree, decimal id, decimal node)
+        {
+            lock (Store.Lock) { Member("TreeGroupNode", "GrpID", tree, id, node, true); }
+        }
+
+        [WebMethod, SoapHeader("_Header")]
+        public void Delete_Tree_Group_Node(decimal tree, decimal id, decimal node)
+        {
+            lock (Store.Lock) { Member("TreeGroupNode", "GrpID", tree, id, node, false); }
+        }
+
         [WebMethod, SoapHeader("_Header")]
         public void Delete_QS_Tree(decimal tree, decimal id)
         {

@@ -400,6 +400,34 @@ namespace LANVOLIA.Program.Service.Tree_Parts
         {
             Invoke("Delete_Tree_Group", new object[] { tree, id });
         }
+
+        [SoapHeader("ManagedSoapHeaderValue")]
+        [SoapDocumentMethod(Ns + "Add_QS_Tree_Node", RequestNamespace = Ns, ResponseNamespace = Ns, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public void Add_QS_Tree_Node(decimal tree, decimal id, decimal node)
+        {
+            Invoke("Add_QS_Tree_Node", new object[] { tree, id, node });
+        }
+
+        [SoapHeader("ManagedSoapHeaderValue")]
+        [SoapDocumentMethod(Ns + "Delete_QS_Tree_Node", RequestNamespace = Ns, ResponseNamespace = Ns, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public void Delete_QS_Tree_Node(decimal tree, decimal id, decimal node)
+        {
+            Invoke("Delete_QS_Tree_Node", new object[] { tree, id, node });
+        }
+
+        [SoapHeader("ManagedSoapHeaderValue")]
+        [SoapDocumentMethod(Ns + "Add_Tree_Group_Node", RequestNamespace = Ns, ResponseNamespace = Ns, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public void Add_Tree_Group_Node(decimal tree, decimal id, decimal node)
+        {
+            Invoke("Add_Tree_Group_Node", new object[] { tree, id, node });
+        }
+
+        [SoapHeader("ManagedSoapHeaderValue")]
+        [SoapDocumentMethod(Ns + "Delete_Tree_Group_Node", RequestNamespace = Ns, ResponseNamespace = Ns, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public void Delete_Tree_Group_Node(decimal tree, decimal id, decimal node)
+        {
+            Invoke("Delete_Tree_Group_Node", new object[] { tree, id, node });
+        }
     }
 
     /// <summary>
