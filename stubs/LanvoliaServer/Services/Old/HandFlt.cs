@@ -62,14 +62,14 @@ namespace LanvoliaServer.Services.Old
             lock (Store.Lock) { return Filters(Store.Table("TradeFilter").Select("", "Bez")); }
         }
 
-        /// <summary>The filters of a catalogue in a version; fid -1 for all of them.</summary>
+        /// <summary>The filters of a catalogue in a version (0: in any version); fid -1 for all of them.</summary>
         [WebMethod, SoapHeader("_Header")]
         public DataSet Get_Flt(decimal version, decimal kid, decimal fid)
         {
             lock (Store.Lock)
             {
                 return Filters(Store.Table("TradeFilter").Select("KID = " + kid + (fid < 0 ? "" : " AND FID = " + fid), "Bez")
-                    .Where(f => Store.Table("TradeFilterVersion").Rows.Find(new object[] { f["FID"], (short)version }) != null));
+                    .Where(f => version == 0 || Store.Table("TradeFilterVersion").Rows.Find(new object[] { f["FID"], (short)version }) != null));
             }
         }
 

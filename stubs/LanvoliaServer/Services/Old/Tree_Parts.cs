@@ -79,13 +79,14 @@ namespace LanvoliaServer.Services.Old
                     bool assigned = Store.Table("CatalogTree").Rows.Find(new object[] { (short)kid, id }) != null;
                     Row(ds.Tables[0], id, t["TypeID"], t["SortABC"], t["UpdType"], Children(id, 0).Length > 0, TreeBez(t, sprache), assigned, MaxSort(id, 0),
                         t["HasGraphicalChildNodes"], t["Export"], t["GANodeCombiAllowed"], t["GraphicalChildNodesAllowed"],
-                        Num(t["MaxGenArts"]), Num(t["MaxGroups"]), Num(t["MaxLevel"]), Num(t["MaxNodes"]), Num(t["ExpBezNr"]));
+                        Limit(t["MaxGenArts"]), Limit(t["MaxGroups"]), Limit(t["MaxLevel"]), Limit(t["MaxNodes"]), IsNull(t["ExpBezNr"]) ? 0 : t["ExpBezNr"]);
                 }
                 return ds;
             }
         }
 
-        private static object Num(object value) { return IsNull(value) ? 0 : value; }
+        /// <summary>A tree's limit; without one, the largest the client's Int16 takes.</summary>
+        private static object Limit(object value) { return IsNull(value) ? short.MaxValue : value; }
 
         [WebMethod, SoapHeader("_Header")]
         public DataSet Get_Nodes(decimal tree, decimal node, decimal userLid, decimal sprache)
