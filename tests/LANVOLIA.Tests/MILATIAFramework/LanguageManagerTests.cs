@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
 using System.IO;
 using MILATIA.Globalization;
 using Xunit;
@@ -38,6 +40,16 @@ namespace LANVOLIA.Tests.Framework
             Assert.Equal("Fehler\nZeile 2", lm.GetText(596)); // missing in English: default language
             Assert.Equal("#10073", lm.GetText(10073));        // missing everywhere
             Assert.Equal(new short[] { 1, 4 }, lm.GetAllAllowedLanguages().ConvertAll(l => l.SprachNr).ToArray());
+        }
+
+        [Fact]
+        public void DataLabelsFollowTheLanguageSwitch()
+        {
+            var lm = new LanguageManager(_Folder);
+            var type = new AdrType { LanguageManager = lm, SprBez = new Dictionary<short, string> { { 1, "Rechnung" }, { 255, "Invoice" } } };
+            Assert.Equal("Rechnung", type.Bez);
+            lm.Language = lm.GetLanguageBySprNr(4);
+            Assert.Equal("Invoice", type.Bez); // no English label: the neutral one (255)
         }
 
         [Fact]
