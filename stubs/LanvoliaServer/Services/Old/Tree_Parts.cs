@@ -186,10 +186,12 @@ namespace LanvoliaServer.Services.Old
         {
             lock (Store.Lock)
             {
-                DataSet ds = Set("treetypes", "typeid", "bez$");
+                // A type allows graphical child nodes when a tree of it does.
+                DataSet ds = Set("treetypes", "typeid", "bez$", "graphical_child_nodes_allowed");
                 foreach (DataRow r in Store.Table("TreeType").Select("", "TypeID"))
                 {
-                    Row(ds.Tables[0], r["TypeID"], Text("TREETYPE", Convert.ToString(r["TypeID"]), sprNrApp, (string)r["Bez"]));
+                    Row(ds.Tables[0], r["TypeID"], Text("TREETYPE", Convert.ToString(r["TypeID"]), sprNrApp, (string)r["Bez"]),
+                        Store.Table("Tree").Select("TypeID = " + r["TypeID"] + " AND GraphicalChildNodesAllowed = true").Length > 0);
                 }
                 return ds;
             }
