@@ -92,5 +92,16 @@ namespace LANVOLIA.DataModule.Functions
     {
       return Connection.Value(_DataModule.Functions.Connection.Catalog.GetTradeFilterVersions(new V2.Datatypes.Request.TradeFilter.GetTradeFilterVersionsRequest { FilterID = filterID })).FilterVersions;
     }
+
+    /// <summary>Copies the contents of one trade filter version into another filter's version; true when the server did it.</summary>
+    public bool CopyTradeFilter(int sourceFilterID, short sourceVersionID, int targetFilterID, short targetVersionID, bool restoreDefaultValues)
+    {
+      var request = new V2.Datatypes.Request.TradeFilter.CopyTradeFilterRequest
+      {
+        SourceTradeFilterID = sourceFilterID, SourceVersionID = sourceVersionID, TargetTradeFilterID = targetFilterID, TargetVersionID = targetVersionID,
+        RestoreDefaultValues = restoreDefaultValues
+      };
+      return Connection.Value(_DataModule.Functions.Connection.Catalog.CopyTradeFilter(request)).Success;
+    }
   }
 }

@@ -228,6 +228,13 @@ namespace LANVOLIA.DataModule.Services
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
+    [SoapDocumentMethod(Namespace + "CopyTradeFilter", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
+    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.V2.Datatypes.Response.TradeFilter.CopyTradeFilterResponse> CopyTradeFilter(LANVOLIA.V2.Datatypes.Request.TradeFilter.CopyTradeFilterRequest request)
+    {
+      return (LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.V2.Datatypes.Response.TradeFilter.CopyTradeFilterResponse>)Invoke("CopyTradeFilter", new object[] { request })[0];
+    }
+
+    [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetTradeFilterExport", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
     public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.V2.Datatypes.Response.TradeFilter.GetTradeFilterExportResponse> GetTradeFilterExport(LANVOLIA.V2.Datatypes.Request.TradeFilter.GetTradeFilterExportRequest request)
     {

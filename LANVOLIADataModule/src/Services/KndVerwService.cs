@@ -214,6 +214,13 @@ namespace LANVOLIA.DataModule.Services
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
+    [SoapDocumentMethod(Namespace + "GetCustomerUserFunctionEntries", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
+    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.GEOStatistic.CustomerUserLocationEntry>> GetCustomerUserFunctionEntries(LANVOLIA.KndVerw.V3.Datatypes.Request.GEOStatistic.GetCustomerUserFunctionEntries.GetCustomerUserFunctionEntriesRequest_V1 request)
+    {
+      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.GEOStatistic.CustomerUserLocationEntry>>)Invoke("GetCustomerUserFunctionEntries", new object[] { request })[0];
+    }
+
+    [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetTradersGEOStatistic", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
     public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<int>> GetTradersGEOStatistic(LANVOLIA.KndVerw.V3.Datatypes.Request.GEOStatistic.GetTraders.GetTradersGEOStatisticRequest_V1 request)
     {

@@ -66,6 +66,16 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
       };
       return Connection.Value(KundenverwaltungFunctions.Service(_DataModule).GetFunctionCallLocationCustomerUsers(request));
     }
+
+    /// <summary>Where the users of the trader (or of one customer) called functions of a module in the period: one entry per user and place.</summary>
+    public List<CustomerUserLocationEntry> GetCustomerUserFunctionEntries(int traderID, string guid, short moduleMain, int function, DateTime dateFrom, DateTime dateTo, string customerNo)
+    {
+      var request = new LANVOLIA.KndVerw.V3.Datatypes.Request.GEOStatistic.GetCustomerUserFunctionEntries.GetCustomerUserFunctionEntriesRequest_V1
+      {
+        Trader = traderID, Guid = guid, ModuleMain = moduleMain, Function = function, DateFrom = dateFrom, DateTo = dateTo, CustomerNo = customerNo
+      };
+      return Connection.Value(KundenverwaltungFunctions.Service(_DataModule).GetCustomerUserFunctionEntries(request));
+    }
   }
 
   /// <summary>Reseller codes of the DVD product.</summary>
