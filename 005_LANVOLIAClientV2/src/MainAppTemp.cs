@@ -16,7 +16,7 @@ namespace LANVOLIA.Client.V2
 		/// <summary>
 		/// The id of the program at the update server.
 		/// </summary>
-		public const string UpdaterGuid = "8c4f1b2e-6a0d-4f57-9e3a-2b7d5c1e9f40";
+		public static readonly Guid UpdaterGuid = new Guid("9c4e2a71-5b3d-4f86-a0e2-7d18c6b4f253");
 
 		public static MainAppTemp Me
 		{

@@ -14,6 +14,7 @@ using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.Response.Customer;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleMainAddress;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.KeyValue;
+using EAdrKey = LANVOLIA.KndVerw.V3.Datatypes.MasterData.AdrEnums.EAdrKey;
 
 #endregion
 

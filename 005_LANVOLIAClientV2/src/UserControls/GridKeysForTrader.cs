@@ -25,6 +25,8 @@ namespace LANVOLIA.Client.V2.UserControls {
     using MILATIA.Windows.Forms.InfragisticsControls;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+    using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
     using EKeyType = LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EKeyType;
     using EModules = LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules;

@@ -20,6 +20,9 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using Nullable = Infragistics.Win.UltraWinGrid.Nullable;
 
 
 namespace LANVOLIA.Client.V2.UserControls

@@ -69,7 +69,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
 		{
 			// Cancels the selection change whenever CheckSave returns anything but None, so the
 			// editor keeps its current entry.
-			e.Cancel = CtlAdminLID_LID.CheckSave() != DialogResult.None;
+			e.Cancel = CtlAdminLID_LID.CheckSave() != LANVOLIA.Client.V2.MyControls.MyUserControl.ESaveError.NONE;
 		}
 
 		private void Grid_LID_AfterSelectChange(object sender, AfterSelectChangeEventArgs e)
@@ -83,7 +83,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
 		
 		private void But_New_Click(object sender, EventArgs e)
 		{
-			if(CtlAdminLID_LID.CheckSave() == DialogResult.None)
+			if(CtlAdminLID_LID.CheckSave() == LANVOLIA.Client.V2.MyControls.MyUserControl.ESaveError.NONE)
 			{
 				Licensee newLID = new Licensee();
 				// ID -1 marks an unsaved entry; DataSaved appends any value whose ID matches no

@@ -131,7 +131,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
             // menu opened, whatever CheckSave then saves or discards.
             Trader copy = MILATIA.Cloner.XmlClone(this.selectedTraderForContextMenu);
 
-            if (this.Ctl_Detail.CheckSave() != DialogResult.None)
+            if (this.Ctl_Detail.CheckSave() != MyUserControl.ESaveError.NONE)
             {
                 return;
             }
@@ -200,7 +200,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
 
             Trader trader = this.selectedTraderForContextMenu;
 
-            if (this.Ctl_Detail.CheckSave() != DialogResult.None || 
+            if (this.Ctl_Detail.CheckSave() != MyUserControl.ESaveError.NONE || 
                 ManagedMessageBox.Show(this._lManager, this, 599, 582, 
                     MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
             {
@@ -234,7 +234,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
 
         private void But_New_Click(object sender, EventArgs e)
         {
-            if (this.Ctl_Detail.CheckSave() == DialogResult.None)
+            if (this.Ctl_Detail.CheckSave() == MyUserControl.ESaveError.NONE)
             {
                 this.Grid_Trader.Selected.Rows.Clear();
 
@@ -245,7 +245,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
 
         private void But_New_Subsystem_Click(object sender, EventArgs e)
         {
-            if (this.Ctl_Detail.CheckSave() != DialogResult.None)
+            if (this.Ctl_Detail.CheckSave() != MyUserControl.ESaveError.NONE)
             {
                 return;
             }
@@ -352,7 +352,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
         {
             // Unsaved edits that CheckSave does not resolve to None cancel the selection change,
             // so the editor never silently loses them.
-            e.Cancel = this.Ctl_Detail.CheckSave() != DialogResult.None;
+            e.Cancel = this.Ctl_Detail.CheckSave() != MyUserControl.ESaveError.NONE;
         }
 
         private void Grid_Trader_InitializeLayout(object sender, InitializeLayoutEventArgs e)

@@ -86,7 +86,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
         {
             // Switching is refused while a save is in progress, and otherwise whenever CheckSave
             // does not return Ok; the save check is skipped entirely while saving.
-            e.Cancel = this._SavingData || this.CheckSave() != CheckResult.Ok;
+            e.Cancel = this._SavingData || this.CheckSave() != MyUserControl.ESaveError.NONE;
         }
 
         private void TC_Main_SelectedTabChanged(object sender, SelectedTabChangedEventArgs e)

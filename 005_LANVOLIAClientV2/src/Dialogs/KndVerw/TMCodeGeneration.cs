@@ -141,7 +141,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
         short num1 = Convert.ToInt16(this.Drop_Version.Value);
         DateTime from = Convert.ToDateTime(this.DTP_LicenseFrom.Value);
         DateTime to = Convert.ToDateTime(this.DTP_LicenseTo.Value);
-        foreach (UltraGridRow row in (UltraGridBase) this.PriceGroupsGrid.Rows)
+        foreach (UltraGridRow row in this.PriceGroupsGrid.Rows)
         {
           object value = row.Cells["Amount"].Value;
           // A row whose Amount cell is null is skipped.

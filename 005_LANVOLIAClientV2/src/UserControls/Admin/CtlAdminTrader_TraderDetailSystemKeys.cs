@@ -13,6 +13,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
     using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
     using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
     using LANVOLIA.KndVerw.V3.Datatypes;
+    using EKey = LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EKey;
 
     /// <summary>
     /// This class represents a control for editing the keys of a trader.

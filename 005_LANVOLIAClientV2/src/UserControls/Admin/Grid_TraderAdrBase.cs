@@ -5,6 +5,8 @@ using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace LANVOLIA.Client.V2.UserControls.Admin
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 using Nullable = Infragistics.Win.UltraWinGrid.Nullable;
 
 namespace LANVOLIA.Client.V2.UserControls.Katalog

@@ -253,7 +253,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
                             // The container is sized to show every row plus the header, so the
                             // group does not scroll.
-                            ctlContainer.Height = addonGrid.GetAllRowsHeight(withHeader: true);
+                            ctlContainer.Height = addonGrid.GetAllRowsHeight(includeHeader: true);
 
                             // A group whose setting leaves no visible keys is hidden rather than
                             // shown empty.
@@ -750,7 +750,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             addonGrid.Data = values;
             addonGrid.Text = string.Empty;
 
-            ctlContainer.Height = addonGrid.GetAllRowsHeight(withHeader: true);
+            ctlContainer.Height = addonGrid.GetAllRowsHeight(includeHeader: true);
         }
 
 

@@ -12,7 +12,6 @@ using Infragistics.Win;
 using LANVOLIA.KndVerw.V3.Datatypes;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.Client.V2.MyControls;
-using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.Misc;
 using LANVOLIA.V2.Datatypes.Interfaces;
 using LANVOLIA.V2.Datatypes.Enums;

@@ -8,6 +8,7 @@ using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Client.V2.Properties;
 
 using System.Text.RegularExpressions;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace LANVOLIA.Client.V2.UserControls.KndVerw
 {

@@ -6,6 +6,7 @@ using LANVOLIA.V2.Datatypes.Interfaces;
 using LANVOLIA.KndVerw.V3.Datatypes.Customer;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using System;
+using EModule = LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModule;
 
 namespace LANVOLIA.Client.V2.UserControls.KndVerw
 {

@@ -12,6 +12,9 @@ using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.V2.Datatypes;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using Nullable = Infragistics.Win.UltraWinGrid.Nullable;
 
 namespace LANVOLIA.Client.V2.UserControls.KndVerw
 {

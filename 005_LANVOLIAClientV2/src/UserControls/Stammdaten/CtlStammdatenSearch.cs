@@ -9,6 +9,7 @@ using System.Linq;
 using MILATIA;
 using Infragistics.Win.UltraWinGrid;
 using LANVOLIA.Datatypes.Stammdaten.Interfaces;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
 
 namespace LANVOLIA.Client.V2.UserControls.Stammdaten
 {
@@ -170,7 +171,7 @@ namespace LANVOLIA.Client.V2.UserControls.Stammdaten
 				return;
 			// The search runs only if there is no details control or it reports nothing pending.
 			if ((_DetailsControl == null) ||
-				(_DetailsControl.CheckSave() == DialogResult.None))
+				(_DetailsControl.CheckSave() == MyUserControl.ESaveError.NONE))
 			{
 				Txt_Bez.Text = Txt_Bez.Text.Trim();
 				// A name search needs at least two characters besides the wildcards, so "a*" is
@@ -196,7 +197,7 @@ namespace LANVOLIA.Client.V2.UserControls.Stammdaten
 			if (_DetailsControl != null)
 			{
                 // Cancelling keeps the current row while its details have a save decision pending.
-                e.Cancel = _DetailsControl.CheckSave() != DialogResult.None;
+                e.Cancel = _DetailsControl.CheckSave() != MyUserControl.ESaveError.NONE;
 			}
 		}
 
@@ -218,7 +219,7 @@ namespace LANVOLIA.Client.V2.UserControls.Stammdaten
 			{
                 // Column filtering is blocked for the same reason, since it could hide the edited
                 // row.
-                e.Cancel = _DetailsControl.CheckSave() != DialogResult.None;
+                e.Cancel = _DetailsControl.CheckSave() != MyUserControl.ESaveError.NONE;
 			}
 		}
 
@@ -246,7 +247,7 @@ namespace LANVOLIA.Client.V2.UserControls.Stammdaten
 			{
                 // Checkbox changes are blocked while the details view holds a pending save
                 // decision.
-                e.Cancel = _DetailsControl.CheckSave() != DialogResult.None;
+                e.Cancel = _DetailsControl.CheckSave() != MyUserControl.ESaveError.NONE;
 			}
 		}
 
@@ -454,7 +455,7 @@ namespace LANVOLIA.Client.V2.UserControls.Stammdaten
 		public void ShowAllData(object sender, System.EventArgs e)
 		{
 			if ((_DetailsControl == null) ||
-				(_DetailsControl.CheckSave() == DialogResult.None))
+				(_DetailsControl.CheckSave() == MyUserControl.ESaveError.NONE))
 			{
 				// all search fields emptied, search for all values ('%')
 				Txt_Bez.Text = "";

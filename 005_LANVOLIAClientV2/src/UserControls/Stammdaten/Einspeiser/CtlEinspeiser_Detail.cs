@@ -94,7 +94,7 @@ namespace LANVOLIA.Client.V2.UserControls.Stammdaten.Einspeiser
                 {
                     // The wait cursor is reset before throwing, because the reset at the end of
                     // the method is skipped.
-                    this.MyCursor.SetDefaultCursor();
+                    MyCursor.SetDefaultCursor();
                     throw new ApplicationException(String.Format("Could not find datasupplier with LID {0} and ID {1}", ps.LID, ps.ID));
                 }
 
