@@ -13,7 +13,8 @@ namespace LANVOLIA.Tests.Client
     /// The shipped texts (002_LanvoliaClient/Texts) hold a text for every text id the code asks
     /// LanguageManager for: GetText(n), TextID = n (also BezTextID ...), ManagedMessageBox.Show's text
     /// and caption, ErrorMessages.ShowError's head text and MSG.Get(n), with ids given as literals,
-    /// enum members, constants or literals assigned to a local before the call.
+    /// enum members, constants or literals assigned to a local before the call; and the text ids of
+    /// the stand-in server's seed data.
     /// </summary>
     public class TextsTests
     {
@@ -84,6 +85,11 @@ namespace LANVOLIA.Tests.Client
             // The LANVOLIA* controls of 002 take their texts as members of these enums.
             foreach (KeyValuePair<string, int> symbol in symbols.Where(k => Regex.IsMatch(k.Key, @"^MSG_(BUT|DLG|ERR|LAB)\.") && k.Value != 99999))
                 ids[symbol.Value] = symbol.Key;
+
+            // Lookup rows of the stand-in server's seed carry their text id (LanguageManagerDescription.TextID).
+            foreach (string seed in Directory.GetFiles(Path.Combine(repo, "stubs", "LanvoliaServer", "App_Data"), "*.xml"))
+                foreach (Match m in Regex.Matches(File.ReadAllText(seed), @"<TextID>(\d+)</TextID>"))
+                    ids[int.Parse(m.Groups[1].Value)] = Path.GetFileName(seed);
 
             Assert.True(unresolved.Count == 0, "ids not told: " + string.Join("; ", unresolved));
             Assert.True(ids.Count > 700, "too few text ids found: " + ids.Count);
