@@ -69,7 +69,7 @@ namespace LANVOLIA.Tests.Client
                 {
                     List<string> args = Arguments(s, m.Index + m.Length - 1);
                     string call = Regex.Replace(m.Groups[1].Value, @"\s", "");
-                    if (call == "GetText" && args.Count == 1 && !Regex.IsMatch(args[0], @"^(\w+\s+)?(id|textId|captionId|headTextID|TextID|\(int\) bezNr|_textID)$"))
+                    if (call == "GetText" && args.Count == 1 && !Regex.IsMatch(args[0], @"^(\w+\s+)?(id|textId|captionId|headTextID|TextID|textID\.Value|\(int\) bezNr|_textID)$"))
                         use(args[0], m.Index);
                     else if (call == "ManagedMessageBox.Show" && args.Count == 6 && args[0] != "LanguageManager languageManager")
                     {
