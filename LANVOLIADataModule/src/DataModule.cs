@@ -29,9 +29,12 @@ namespace LANVOLIA.DataModule
 
       // Texts and rights are needed before the login: every form reads them in its constructor.
       LanguageManager = new LanguageManager();
+      // The language of the settings, if the program has texts for it; else the program's first.
       Language language = LanguageManager.GetLanguageBySprNr(Settings.SprNrApp);
       if (language != null)
         LanguageManager.Language = language;
+      else if (LanguageManager.Language != null)
+        Settings.SprNrApp = LanguageManager.Language.SprachNr;
       RightsManager = new RightsManager();
 
       _WebServicesBaseUrl = Settings.WebServices.BaseUrl;

@@ -49,6 +49,19 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
     }
 
     [Fact]
+    public void UnreachableBaseUrlLogsInRestrictedAtTheFallback()
+    {
+      LANVOLIA.DataModule.DataModule restricted = new LANVOLIA.DataModule.DataModule(new Arguments(), true);
+      restricted.Settings.WebServices.KndVerwFallbackUrl = dm.KndVerwWebServiceUrl;
+      restricted.WebServicesBaseUrl = "http://127.0.0.1:1/";
+      Assert.Equal(EError.None, restricted.Functions.User.LoginCustomerUser("editor", "editor", null).Code);
+      Assert.True(restricted.IsRestrictedMode);
+      Assert.Null(restricted.SessionID);
+      Assert.NotNull(restricted.CustomerManagementSID);
+      Assert.Equal(2000, restricted.Functions.Kundenverwaltung.Customer.GetCustomer(2).Value.Trader);
+    }
+
+    [Fact]
     public void KatalogChangesReachTheServer()
     {
       Assert.Equal("North Parts Group", dm.Settings.CurrentLID.Bez);
