@@ -63,6 +63,27 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
     }
 
     [Fact]
+    public void LoadingSlotsLieAheadOfTheServerTimeByTheLeadTimeOutsideDevMode()
+    {
+      var system = new LANVOLIA.V2.Datatypes.CatalogData.OnlineSystem
+      {
+        ID = 5,
+        TimeSpans = new List<LANVOLIA.V2.Datatypes.CatalogData.OnlineSystemTimeSpan>
+        {
+          new LANVOLIA.V2.Datatypes.CatalogData.OnlineSystemTimeSpan { ID = 2, StartMinute = 18 * 60 },
+          new LANVOLIA.V2.Datatypes.CatalogData.OnlineSystemTimeSpan { ID = 1, StartMinute = 12 * 60 + 30 },
+        }
+      };
+      DateTime now = new DateTime(2026, 12, 14, 12, 0, 0);
+      var jobs = new Dictionary<int, LANVOLIA.V2.Datatypes.CatalogData.ImportJob>();
+      Func<bool, int[]> slots = dev => System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(
+        LANVOLIA.DataModule.Functions.CatalogData.TradeData.GetLoadingTimes(system, now, now.Date, dev, true, jobs).ValueListItems,
+        i => ((LANVOLIA.V2.Datatypes.CatalogData.OnlineSystemTimeSpan)i.DataValue).ID));
+      Assert.Equal(new[] { 2 }, slots(false));
+      Assert.Equal(new[] { 1, 2 }, slots(true));
+    }
+
+    [Fact]
     public void FillHitsGivesOneEntryPerDay()
     {
       LANVOLIA.DataModule.DataModule dm = new LANVOLIA.DataModule.DataModule(new Arguments(), true);
