@@ -3,21 +3,29 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
+using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using Lanvolia.Client.Dialogs;
 using Lanvolia.Client.Globals;
 
 namespace Lanvolia.Client.Custom
 {
 	/// <summary>
-	/// The quick starts of one search tree (Prop_QS in DlgTreeParts): the quick starts on the
-	/// first level, the tree nodes each one leads to on the second. Nodes are put into a quick
-	/// start by dragging them from Tree_Parts onto it.
+	/// The quick starts of one search tree (Prop_QS in DlgTreeParts): the quick starts on the first
+	/// level, the tree nodes each of them leads to on the second. Nodes are put into a quick start
+	/// by dragging them from Tree_Parts onto it.
 	/// </summary>
 	public class Tree_QS : LANVOLIATree
 	{
-		readonly Menu.CM_Tree_QS CM = new Menu.CM_Tree_QS();
+		readonly Menu.CM_Tree_QS CM	= new Menu.CM_Tree_QS();
 
-		public decimal TreeID = -1;
+		/// <summary>
+		/// The search tree whose quick starts are shown; -1 for none.
+		/// </summary>
+		public decimal TreeID		= Decimal.MinusOne;
+
+		/// <summary>
+		/// True when the tree belongs to the user's LID. Only then can its quick starts be changed.
+		/// </summary>
 		public bool IsOwnTree;
 
 		public Tree_QS()
@@ -33,27 +41,32 @@ namespace Lanvolia.Client.Custom
 				return;
 			}
 
-			ContextMenu	= CM;
-			CM.Mode		= 1;
-			CM.Owner	= this;
+			ContextMenu		= CM;
+			CM.Mode			= 1;
+			CM.Owner		= this;
+
 			CM.Set_Functions();
 		}
 
-		private bool CanEdit
+		/// <summary>
+		/// Quick starts are changed under the same rights as the search tree itself.
+		/// </summary>
+		private bool Can_Edit
 		{
-			get { return EditMode && IsOwnTree && TreeID >= 0 && !MainApp.DataModule.IsAPOLLOWriteProtectionEnabled; }
+			get { return EditMode && IsOwnTree && TreeID >= 0 && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == 1; }
 		}
 
-		/// <summary>The quick start of a node on either level.</summary>
+		/// <summary>
+		/// The quick start a node belongs to: its own id on the first level, its parent's below.
+		/// </summary>
 		private static decimal QSID( UltraTreeNode node )
 		{
-			return node.Level == 0 ? ( decimal ) node.Tag : ( decimal ) node.Parent.Tag;
+			return ( decimal ) ( node.Level == 0 ? node.Tag : node.Parent.Tag );
 		}
 
 		public void Load_QS()
 		{
-			Nodes.Clear();
-			CM.HideAll();
+			this.Nodes.Clear();
 
 			if ( TreeID < 0 )
 			{
@@ -63,57 +76,74 @@ namespace Lanvolia.Client.Custom
 			foreach ( DataRow qs in Services.Tree_Parts.Get_QS_Tree( TreeID, User.LID, User.Sprache_Data ).Tables[ 0 ].Rows )
 			{
 				decimal qsid			= Convert.ToDecimal( qs[ "qsid" ] );
-				UltraTreeNode qsNode	= Nodes.Add( "QS" + qsid, Convert.ToString( qs[ "bez" ] ) );
-				qsNode.Tag				= qsid;
+				UltraTreeNode node		= new UltraTreeNode();
 
-				Image image = MainApp.ResGet.Image_QS( qsid );
+				node.Tag				= qsid;
+				node.Text				= Convert.ToString( qs[ "bez" ] );
+
+				// The icons are the ones loaded at start (Res_Get.Load_ImgQS); a quick start without
+				// one is shown by name only.
+				Image image				= MainApp.ResGet.Image_QS( qsid );
+
 				if ( image != null )
 				{
-					qsNode.LeftImages.Add( image );
+					node.LeftImages.Add( image );
 				}
 
-				foreach ( DataRow n in Services.Tree_Parts.Get_QS_Tree_Nodes( qsid, TreeID, User.LID, User.Sprache_Data ).Tables[ 0 ].Rows )
+				this.Nodes.Add( node );
+
+				foreach ( DataRow dr in Services.Tree_Parts.Get_QS_Tree_Nodes( qsid, TreeID, User.LID, User.Sprache_Data ).Tables[ 0 ].Rows )
 				{
-					UltraTreeNode child	= qsNode.Nodes.Add( "QS" + qsid + "_" + n[ "node" ], Convert.ToString( n[ "bez" ] ) );
-					child.Tag			= Convert.ToDecimal( n[ "node" ] );
+					UltraTreeNode child	= new UltraTreeNode();
+
+					child.Tag			= Convert.ToDecimal( dr[ "node" ] );
+					child.Text			= Convert.ToString( dr[ "bez" ] );
+
+					node.Nodes.Add( child );
+				}
+			}
+		}
+
+		protected override void OnMouseDown( MouseEventArgs e )
+		{
+			if ( e.Button == MouseButtons.Right && MainApp.Run )
+			{
+				// A right click selects the node under the pointer, so the menu works on it; on
+				// empty space only New and Sort are offered.
+				UltraTreeNode node		= this.GetNodeFromPoint( e.X, e.Y );
+
+				this.SelectedNodes.Clear();
+
+				if ( node != null )
+				{
+					node.Selected		= true;
+				}
+
+				CM.HideAll();
+
+				if ( Can_Edit )
+				{
+					CM.New.Visible		= true;
+					CM.Delete.Visible	= node != null;
+					CM.Sort.Visible		= ( node == null || node.Level == 0 ? this.Nodes : node.Parent.Nodes ).Count > 1;
+				}
+
+				if ( node != null && node.Level == 0 && EditMode && MainApp.DataModule.CurrentUser.HasModule( EModules.TRANSLATION ) == 1 )
+				{
+					CM.Trans.Visible	= true;
 				}
 			}
 
-			if ( CanEdit )
-			{
-				CM.New.Visible	= true;
-				CM.Sort.Visible	= Nodes.Count > 1;
-			}
+			base.OnMouseDown( e );
 		}
 
-		protected override void OnBeforeSelect( BeforeSelectEventArgs e )
-		{
-			base.OnBeforeSelect( e );
-
-			CM.HideAll();
-
-			if ( !CanEdit )
-			{
-				return;
-			}
-
-			CM.New.Visible		= true;
-			CM.Sort.Visible		= Nodes.Count > 1;
-
-			if ( e.NewSelections.Count > 0 )
-			{
-				UltraTreeNode node	= e.NewSelections[ 0 ];
-
-				CM.Delete.Visible	= true;
-				CM.Trans.Visible	= node.Level == 0;
-				CM.Sort.Visible		= node.Level == 0 ? Nodes.Count > 1 || node.Nodes.Count > 1 : node.Parent.Nodes.Count > 1;
-			}
-		}
+		#region CM Methods
 
 		public void New( object sender, EventArgs e )
 		{
-			DlgCreateQSTree dlg = new DlgCreateQSTree();
-			dlg.TreeID			= TreeID;
+			DlgCreateQSTree dlg		= new DlgCreateQSTree();
+
+			dlg.TreeID				= TreeID;
 
 			if ( dlg.ShowDialog( Owner ) == DialogResult.OK )
 			{
@@ -122,12 +152,12 @@ namespace Lanvolia.Client.Custom
 		}
 
 		/// <summary>
-		/// Takes the selected node out of its quick start, or deletes the selected quick start
-		/// from the tree.
+		/// Deletes the selected quick start from the tree, or takes the selected node out of its
+		/// quick start.
 		/// </summary>
 		public void Delete( object sender, EventArgs e )
 		{
-			if ( SelectedNodes.Count < 1 )
+			if ( this.SelectedNodes.Count < 1 )
 			{
 				return;
 			}
@@ -137,7 +167,7 @@ namespace Lanvolia.Client.Custom
 				return;
 			}
 
-			UltraTreeNode node = SelectedNodes[ 0 ];
+			UltraTreeNode node		= this.SelectedNodes[ 0 ];
 
 			if ( node.Level == 0 )
 			{
@@ -152,22 +182,22 @@ namespace Lanvolia.Client.Custom
 		}
 
 		/// <summary>
-		/// Sorts the nodes of the selected quick start (DlgSort mode 4) when one of its nodes is
-		/// selected, else the quick starts of the tree (mode 3).
+		/// Sorts the nodes of a quick start when one of them is selected (DlgSort mode 4, Data tree
+		/// and quick start), else the quick starts of the tree (mode 3).
 		/// </summary>
 		public void Sort( object sender, EventArgs e )
 		{
-			DlgSort dlg = new DlgSort();
+			DlgSort dlg				= new DlgSort();
 
-			if ( SelectedNodes.Count > 0 && ( SelectedNodes[ 0 ].Level > 0 || Nodes.Count < 2 ) )
+			if ( this.SelectedNodes.Count > 0 && this.SelectedNodes[ 0 ].Level > 0 )
 			{
-				dlg.Mode	= 4;
-				dlg.Data	= new object[] { TreeID, QSID( SelectedNodes[ 0 ] ) };
+				dlg.Mode			= 4;
+				dlg.Data			= new object[] { TreeID, QSID( this.SelectedNodes[ 0 ] ) };
 			}
 			else
 			{
-				dlg.Mode	= 3;
-				dlg.Data	= new object[] { TreeID };
+				dlg.Mode			= 3;
+				dlg.Data			= new object[] { TreeID };
 			}
 
 			dlg.Load_Data();
@@ -179,39 +209,53 @@ namespace Lanvolia.Client.Custom
 		}
 
 		/// <summary>
-		/// Translates the name the selected quick start has in this tree (DlgTrans mode 4).
+		/// Translates the name the selected quick start has in this tree (DlgTrans mode 4). The
+		/// master LID translates the quick start's standard name instead (mode 5), which every
+		/// tree shows that keeps it.
 		/// </summary>
 		public void Trans( object sender, EventArgs e )
 		{
-			if ( SelectedNodes.Count < 1 || SelectedNodes[ 0 ].Level != 0 )
+			if ( this.SelectedNodes.Count < 1 || this.SelectedNodes[ 0 ].Level != 0 )
 			{
 				return;
 			}
 
-			UltraTreeNode node	= SelectedNodes[ 0 ];
-			DlgTrans dlg		= new DlgTrans();
-			dlg.Mode			= 4;
-			dlg.Data			= new object[] { TreeID, ( decimal ) node.Tag };
+			UltraTreeNode node		= this.SelectedNodes[ 0 ];
+			DlgTrans dlg			= new DlgTrans();
+
+			if ( User.LID == MainApp.LID_TCD )
+			{
+				dlg.Mode			= 5;
+				dlg.Data			= new object[] { ( decimal ) node.Tag };
+			}
+			else
+			{
+				dlg.Mode			= 4;
+				dlg.Data			= new object[] { TreeID, ( decimal ) node.Tag };
+			}
+
 			dlg.Load_Data();
 
 			if ( dlg.ShowDialog( Owner ) == DialogResult.OK )
 			{
-				node.Text = dlg.Bez;
+				Load_QS();
 			}
 		}
+
+		#endregion
 
 		/// <summary>
 		/// Shows the new name of a tree node wherever it stands in a quick start.
 		/// </summary>
 		public void Set_Node_Bez( decimal node, string bez )
 		{
-			foreach ( UltraTreeNode qs in Nodes )
+			foreach ( UltraTreeNode qs in this.Nodes )
 			{
 				foreach ( UltraTreeNode child in qs.Nodes )
 				{
 					if ( ( decimal ) child.Tag == node )
 					{
-						child.Text = bez;
+						child.Text		= bez;
 					}
 				}
 			}
@@ -219,48 +263,53 @@ namespace Lanvolia.Client.Custom
 
 		#region Drag and drop from Tree_Parts
 
+		/// <summary>
+		/// The quick start under the pointer, when the dragged entries are nodes of Tree_Parts.
+		/// </summary>
+		private UltraTreeNode Drop_Target( DragEventArgs e )
+		{
+			if ( !Can_Edit || !e.Data.GetDataPresent( typeof( UltraTreeNode[] ) ) )
+			{
+				return null;
+			}
+
+			Point pt				= this.PointToClient( new Point( e.X, e.Y ) );
+
+			return this.GetNodeFromPoint( pt.X, pt.Y );
+		}
+
 		protected override void OnDragOver( DragEventArgs e )
 		{
+			// Tree_Parts offers its nodes for moving only, so Move is the effect that lets them
+			// drop; they stay in the search tree all the same.
+			e.Effect				= Drop_Target( e ) != null ? DragDropEffects.Move : DragDropEffects.None;
+
 			base.OnDragOver( e );
-
-			e.Effect = DragDropEffects.None;
-
-			if ( CanEdit && e.Data.GetDataPresent( typeof( UltraTreeNode[] ) ) && DropTarget( e ) != null )
-			{
-				e.Effect = DragDropEffects.Copy;
-			}
 		}
 
 		protected override void OnDragDrop( DragEventArgs e )
 		{
-			base.OnDragDrop( e );
+			UltraTreeNode target	= Drop_Target( e );
 
-			UltraTreeNode target = DropTarget( e );
-
-			if ( !CanEdit || target == null || !e.Data.GetDataPresent( typeof( UltraTreeNode[] ) ) )
+			if ( target != null )
 			{
-				return;
-			}
+				decimal qsid		= QSID( target );
 
-			decimal qsid = QSID( target );
-
-			foreach ( UltraTreeNode dragged in ( UltraTreeNode[] ) e.Data.GetData( typeof( UltraTreeNode[] ) ) )
-			{
-				LANVOLIA.Program.Service.Tree_Parts.Treenode tn = dragged.Tag as LANVOLIA.Program.Service.Tree_Parts.Treenode;
-
-				// Only nodes of this tree can be put into its quick starts.
-				if ( tn != null && tn.IsNode && tn.TreeID == TreeID )
+				foreach ( UltraTreeNode dragged in ( UltraTreeNode[] ) e.Data.GetData( typeof( UltraTreeNode[] ) ) )
 				{
-					Services.Tree_Parts.Add_QS_Tree_Node( TreeID, qsid, tn.Node );
+					LANVOLIA.Program.Service.Tree_Parts.Treenode tn	= dragged.Tag as LANVOLIA.Program.Service.Tree_Parts.Treenode;
+
+					// Only nodes of this tree can stand in its quick starts.
+					if ( tn != null && tn.IsNode && tn.TreeID == TreeID )
+					{
+						Services.Tree_Parts.Add_QS_Tree_Node( TreeID, qsid, tn.Node );
+					}
 				}
+
+				Load_QS();
 			}
 
-			Load_QS();
-		}
-
-		private UltraTreeNode DropTarget( DragEventArgs e )
-		{
-			return GetNodeFromPoint( PointToClient( new Point( e.X, e.Y ) ) );
+			base.OnDragDrop( e );
 		}
 
 		#endregion
