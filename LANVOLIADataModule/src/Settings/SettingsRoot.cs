@@ -268,7 +268,8 @@ namespace LANVOLIA.DataModule.Settings
       TradeFilterSettings = new Dictionary<short, TradeFilterSettings>();
     }
 
-    public int LastSelectedTradeReference { get; set; }
+    /// <summary>The trade reference chosen last (none before the first choice).</summary>
+    public int? LastSelectedTradeReference { get; set; }
 
     /// <summary>The trade-filter settings per licensee.</summary>
     [XmlIgnore]
