@@ -165,15 +165,16 @@ namespace LANVOLIA.DataModule
 
     partial void InitUpdater();
 
-    /// <summary>Fills the rights from the user's module subs (their IDs are the right numbers).</summary>
+    /// <summary>Fills the rights from the module subs the user holds (their IDs are the right numbers).</summary>
     internal void SetRights()
     {
       List<int> rights = new List<int>(RightsManager.Rights);
       foreach (int right in rights)
         RightsManager.Rights.Remove(right);
       if (CurrentUser != null && CurrentUser.ModuleSubs != null)
-        foreach (short moduleSub in CurrentUser.ModuleSubs.Keys)
-          RightsManager.Rights.Add(moduleSub);
+        foreach (var moduleSub in CurrentUser.ModuleSubs)
+          if (moduleSub.Value != null && moduleSub.Value.CustomerUserHasModuleSub)
+            RightsManager.Rights.Add(moduleSub.Key);
     }
   }
 }

@@ -34,6 +34,9 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
     public void UserSessionIsRenewedAndRightsFollowTheModules()
     {
       Assert.Equal(1, dm.CurrentUser.HasModule(EModules.Administration));
+      // The rights are the module subs the user holds, not those only his trader has.
+      foreach (var moduleSub in dm.CurrentUser.ModuleSubs.Values)
+        Assert.Equal(moduleSub.CustomerUserHasModuleSub, dm.RightsManager.Rights.Contains(moduleSub.ModuleSubID));
       Assert.Contains((int)EModules.Administration, dm.RightsManager.Rights);
       Assert.False(dm.IsRestrictedMode);
 
@@ -56,6 +59,9 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
       restricted.WebServicesBaseUrl = "http://127.0.0.1:1/";
       Assert.Equal(EError.None, restricted.Functions.User.LoginCustomerUser("editor", "editor", null).Code);
       Assert.True(restricted.IsRestrictedMode);
+      // Her trader has the customers module, she has not: no right for it.
+      Assert.Equal(0, restricted.CurrentUser.HasModule(EModules.Customers));
+      Assert.DoesNotContain((int)EModules.Customers, restricted.RightsManager.Rights);
       Assert.Null(restricted.SessionID);
       Assert.NotNull(restricted.CustomerManagementSID);
       Assert.Equal(2000, restricted.Functions.Kundenverwaltung.Customer.GetCustomer(2).Value.Trader);
