@@ -138,11 +138,20 @@ namespace LANVOLIA.DataModule
       set { _WebServiceExpect100Continue = value; Functions.Connection.Reset(); }
     }
 
-    /// <summary>URL of the customer-management service (all of Functions.Kundenverwaltung).</summary>
+    /// <summary>
+    /// URL of the customer-management service (all of Functions.Kundenverwaltung). Its session
+    /// belongs to the service: another URL gets a new login on its first call.
+    /// </summary>
     public string KndVerwWebServiceUrl
     {
       get { return _KndVerwWebServiceUrl; }
-      set { _KndVerwWebServiceUrl = value; Functions.Connection.Reset(); }
+      set
+      {
+        if (value != _KndVerwWebServiceUrl && !IsRestrictedMode)
+          CustomerManagementSID = null;
+        _KndVerwWebServiceUrl = value;
+        Functions.Connection.Reset();
+      }
     }
 
     /// <summary>
