@@ -42,7 +42,7 @@ namespace MILATIA.Windows.Forms
             FindManagers(owner, false, ref languageManager, ref rightsManager, startLanguageManager, startRightsManager);
         }
 
-        private static void FindManagers(Control control, bool skipFirst, ref LanguageManager languageManager, ref RightsManager rightsManager, LanguageManager startLanguageManager, RightsManager startRightsManager)
+        internal static void FindManagers(Control control, bool skipFirst, ref LanguageManager languageManager, ref RightsManager rightsManager, LanguageManager startLanguageManager, RightsManager startRightsManager)
         {
             LanguageManager lm = languageManager == startLanguageManager ? null : languageManager;
             RightsManager rm = rightsManager == startRightsManager ? null : rightsManager;
