@@ -1,5 +1,5 @@
 // Part of the MILATIA Windows framework: the language- and rights-aware control classes the client
-// builds its controls on. Shared logic is in ManagedSupport.
+// builds its controls on. Shared state and logic are in ManagedControlState and ManagedSupport.
 
 using System;
 using System.Collections.Generic;
@@ -14,12 +14,7 @@ namespace MILATIA.Windows.Forms
     {
         protected LanguageManager _lManager = ManagedSupport.DefaultLanguageManager;
         protected RightsManager _rManager = ManagedSupport.DefaultRightsManager;
-        private readonly LanguageManager _startLanguageManager = ManagedSupport.DefaultLanguageManager;
-        private readonly RightsManager _startRightsManager = ManagedSupport.DefaultRightsManager;
-        private readonly List<int> _neededRights = new List<int>();
-        private LanguageManager _hookedLanguageManager;
-        private RightsManager _hookedRightsManager;
-        private int _textID = -1;
+        private readonly ManagedControlState _state = new ManagedControlState();
 
         public LanguageManager LanguageManager
         {
@@ -33,17 +28,15 @@ namespace MILATIA.Windows.Forms
             set { _rManager = value; ManagedSupport.Publish(null, value); HookManagers(); }
         }
 
-        /// <summary>The id of the control's text in the LanguageManager; -1 keeps the text as it is.</summary>
         public int TextID
         {
-            get { return _textID; }
-            set { _textID = value; if (_hookedLanguageManager != null) LanguageChanged(_hookedLanguageManager.Language); }
+            get { return _state.TextID; }
+            set { _state.SetTextID(value, LanguageChanged); }
         }
 
-        /// <summary>The rights the user must all hold; an empty list leaves the control as it is.</summary>
         public List<int> NeededRights
         {
-            get { return _neededRights; }
+            get { return _state.NeededRights; }
         }
 
         public ERightsAction RightsFailedAction { get; set; }
@@ -52,17 +45,16 @@ namespace MILATIA.Windows.Forms
         /// <summary>Sets the text for TextID in the current language.</summary>
         public virtual void LanguageChanged(Language language)
         {
-            string text = ManagedSupport.GetText(_lManager, _textID);
+            string text = _state.TextFor(_lManager);
             if (text != null)
             {
                 Text = text;
             }
         }
 
-        /// <summary>Applies RightsOkayAction or RightsFailedAction, as the user holds NeededRights or not.</summary>
         public virtual void RightsChanged()
         {
-            ManagedSupport.ApplyRights(this, _rManager, _neededRights, RightsFailedAction, RightsOkayAction);
+            _state.ApplyRights(this, _rManager, RightsFailedAction, RightsOkayAction);
         }
 
         protected override void OnCreateControl()
@@ -75,28 +67,12 @@ namespace MILATIA.Windows.Forms
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);
-            ManagedSupport.FindManagers(this, ref _lManager, ref _rManager, _startLanguageManager, _startRightsManager);
+            _state.FindManagers(this, ref _lManager, ref _rManager);
         }
 
-        /// <summary>Takes missing managers from the parents, then follows their changes once and applies them now.</summary>
         private void HookManagers()
         {
-            if (!IsHandleCreated) return;
-            ManagedSupport.FindManagers(this, ref _lManager, ref _rManager, _startLanguageManager, _startRightsManager);
-            if (_lManager != null && _hookedLanguageManager != _lManager)
-            {
-                if (_hookedLanguageManager != null) _hookedLanguageManager.LanguageChanged -= LanguageChanged;
-                _hookedLanguageManager = _lManager;
-                _lManager.LanguageChanged += LanguageChanged;
-                LanguageChanged(_lManager.Language);
-            }
-            if (_rManager != null && _hookedRightsManager != _rManager)
-            {
-                if (_hookedRightsManager != null) _hookedRightsManager.RightsChanged -= RightsChanged;
-                _hookedRightsManager = _rManager;
-                _rManager.RightsChanged += RightsChanged;
-                RightsChanged();
-            }
+            _state.Hook(this, ref _lManager, ref _rManager, LanguageChanged, RightsChanged);
         }
     }
 }
