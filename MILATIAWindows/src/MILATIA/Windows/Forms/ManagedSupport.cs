@@ -10,8 +10,8 @@ using MILATIA.Security;
 namespace MILATIA.Windows.Forms
 {
     /// <summary>
-    /// The logic the Managed* classes share: where a control finds its managers, its text for a
-    /// TextID, and how a rights action is applied.
+    /// The logic the Managed* classes share beside ManagedControlState: the managers met last, where a
+    /// control finds its managers, and how a rights action is applied.
     /// </summary>
     internal static class ManagedSupport
     {
@@ -30,18 +30,8 @@ namespace MILATIA.Windows.Forms
         /// Fills missing managers from the nearest managed parent (through menus to their owner), else
         /// from the defaults. A manager that is still the default the control started with counts as
         /// missing, so the parent's managers win over those of an earlier form. A control looks from
-        /// its parent on; a menu item passes its owner strip, which counts itself.
+        /// its parent on (skipFirst); a menu item passes its owner strip, which counts itself.
         /// </summary>
-        internal static void FindManagers(Control control, ref LanguageManager languageManager, ref RightsManager rightsManager, LanguageManager startLanguageManager, RightsManager startRightsManager)
-        {
-            FindManagers(control, true, ref languageManager, ref rightsManager, startLanguageManager, startRightsManager);
-        }
-
-        internal static void FindManagersForItem(ToolStrip owner, ref LanguageManager languageManager, ref RightsManager rightsManager, LanguageManager startLanguageManager, RightsManager startRightsManager)
-        {
-            FindManagers(owner, false, ref languageManager, ref rightsManager, startLanguageManager, startRightsManager);
-        }
-
         internal static void FindManagers(Control control, bool skipFirst, ref LanguageManager languageManager, ref RightsManager rightsManager, LanguageManager startLanguageManager, RightsManager startRightsManager)
         {
             LanguageManager lm = languageManager == startLanguageManager ? null : languageManager;
@@ -65,13 +55,6 @@ namespace MILATIA.Windows.Forms
             ContextMenuStrip contextMenu = c as ContextMenuStrip;
             if (contextMenu != null && contextMenu.SourceControl != null) return contextMenu.SourceControl;
             return c.Parent;
-        }
-
-        /// <summary>The text for the id, or null for no id (-1) or no manager.</summary>
-        internal static string GetText(LanguageManager languageManager, int textId)
-        {
-            if (languageManager == null || textId < 0) return null;
-            return languageManager.GetText(textId);
         }
 
         /// <summary>
