@@ -3,29 +3,29 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
+using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
+using LANVOLIA.V2.Datatypes.MasterData;
 using Lanvolia.Client.Dialogs;
 using Lanvolia.Client.Globals;
 
 namespace Lanvolia.Client.Custom
 {
 	/// <summary>
-	/// The groups of one search tree (Prop_Group in DlgTreeParts): the groups on the first
-	/// level, the tree nodes of each group on the second. Nodes are put into a group by dragging
-	/// them from Tree_Parts onto it. The tree and its limits come from TreeMetaData.
+	/// The groups of one search tree (Prop_Group in DlgTreeParts): the groups on the first level,
+	/// the tree nodes in each group on the second. Nodes are put into a group by dragging them from
+	/// Tree_Parts onto it.
 	/// </summary>
 	public class Tree_Group : LANVOLIATree
 	{
-		readonly Menu.CM_Tree_Group CM = new Menu.CM_Tree_Group();
+		readonly Menu.CM_Tree_Group CM	= new Menu.CM_Tree_Group();
 
-		public LANVOLIA.V2.Datatypes.MasterData.SearchTreeMetaData TreeMetaData;
+		/// <summary>
+		/// The tree whose groups are shown (id, own tree, maximum number of groups); null for none.
+		/// </summary>
+		public SearchTreeMetaData TreeMetaData;
 
 		public Tree_Group()
 		{
-		}
-
-		private decimal TreeID
-		{
-			get { return TreeMetaData == null ? -1 : TreeMetaData.TreeID; }
 		}
 
 		protected override void OnCreateControl()
@@ -37,33 +37,37 @@ namespace Lanvolia.Client.Custom
 				return;
 			}
 
-			ContextMenu	= CM;
-			CM.Mode		= 1;
-			CM.Owner	= this;
+			ContextMenu		= CM;
+			CM.Mode			= 1;
+			CM.Owner		= this;
+
 			CM.Set_Functions();
 		}
 
-		private bool CanEdit
+		private decimal TreeID
 		{
-			get { return EditMode && TreeMetaData != null && TreeMetaData.IsOwnTree && !MainApp.DataModule.IsAPOLLOWriteProtectionEnabled; }
+			get { return TreeMetaData == null ? Decimal.MinusOne : TreeMetaData.TreeID; }
 		}
 
-		/// <summary>A tree takes no more groups than its MaxCountGroups (0 = no limit).</summary>
-		private bool CanAdd
+		/// <summary>
+		/// Groups are changed under the same rights as the search tree itself.
+		/// </summary>
+		private bool Can_Edit
 		{
-			get { return CanEdit && ( TreeMetaData.MaxCountGroups <= 0 || Nodes.Count < TreeMetaData.MaxCountGroups ); }
+			get { return EditMode && TreeMetaData != null && TreeMetaData.IsOwnTree && MainApp.DataModule.CurrentUser.HasModule( EModules.TREEPARTS_IMPORT_EXPORT ) == 1; }
 		}
 
-		/// <summary>The group of a node on either level.</summary>
+		/// <summary>
+		/// The group a node belongs to: its own id on the first level, its parent's below.
+		/// </summary>
 		private static decimal GrpID( UltraTreeNode node )
 		{
-			return node.Level == 0 ? ( decimal ) node.Tag : ( decimal ) node.Parent.Tag;
+			return ( decimal ) ( node.Level == 0 ? node.Tag : node.Parent.Tag );
 		}
 
 		public void Load_Groups()
 		{
-			Nodes.Clear();
-			CM.HideAll();
+			this.Nodes.Clear();
 
 			if ( TreeID < 0 )
 			{
@@ -72,52 +76,66 @@ namespace Lanvolia.Client.Custom
 
 			foreach ( DataRow grp in Services.Tree_Parts.Get_Tree_Groups( TreeID, User.LID, User.Sprache_Data ).Tables[ 0 ].Rows )
 			{
-				decimal grpid			= Convert.ToDecimal( grp[ "grpid" ] );
-				UltraTreeNode grpNode	= Nodes.Add( "GRP" + grpid, Convert.ToString( grp[ "bez" ] ) );
-				grpNode.Tag				= grpid;
+				UltraTreeNode node		= new UltraTreeNode();
 
-				foreach ( DataRow n in Services.Tree_Parts.Get_Tree_Group_Nodes( TreeID, grpid, User.LID, User.Sprache_Data ).Tables[ 0 ].Rows )
+				node.Tag				= Convert.ToDecimal( grp[ "grpid" ] );
+				node.Text				= Convert.ToString( grp[ "bez" ] );
+
+				this.Nodes.Add( node );
+
+				foreach ( DataRow dr in Services.Tree_Parts.Get_Tree_Group_Nodes( TreeID, ( decimal ) node.Tag, User.LID, User.Sprache_Data ).Tables[ 0 ].Rows )
 				{
-					UltraTreeNode child	= grpNode.Nodes.Add( "GRP" + grpid + "_" + n[ "node" ], Convert.ToString( n[ "bez" ] ) );
-					child.Tag			= Convert.ToDecimal( n[ "node" ] );
+					UltraTreeNode child	= new UltraTreeNode();
+
+					child.Tag			= Convert.ToDecimal( dr[ "node" ] );
+					child.Text			= Convert.ToString( dr[ "bez" ] );
+
+					node.Nodes.Add( child );
+				}
+			}
+		}
+
+		protected override void OnMouseDown( MouseEventArgs e )
+		{
+			if ( e.Button == MouseButtons.Right && MainApp.Run )
+			{
+				// A right click selects the node under the pointer, so the menu works on it; on
+				// empty space only New and Sort are offered.
+				UltraTreeNode node		= this.GetNodeFromPoint( e.X, e.Y );
+
+				this.SelectedNodes.Clear();
+
+				if ( node != null )
+				{
+					node.Selected		= true;
+				}
+
+				CM.HideAll();
+
+				if ( Can_Edit )
+				{
+					// The tree's metadata caps the number of groups.
+					CM.New.Visible		= this.Nodes.Count < TreeMetaData.MaxCountGroups;
+					CM.Delete.Visible	= node != null;
+					CM.Sort.Visible		= ( node == null || node.Level == 0 ? this.Nodes : node.Parent.Nodes ).Count > 1;
+				}
+
+				if ( node != null && node.Level == 0 && EditMode && MainApp.DataModule.CurrentUser.HasModule( EModules.TRANSLATION ) == 1 )
+				{
+					CM.Trans.Visible	= true;
 				}
 			}
 
-			if ( CanEdit )
-			{
-				CM.New.Visible	= CanAdd;
-				CM.Sort.Visible	= Nodes.Count > 1;
-			}
+			base.OnMouseDown( e );
 		}
 
-		protected override void OnBeforeSelect( BeforeSelectEventArgs e )
-		{
-			base.OnBeforeSelect( e );
-
-			CM.HideAll();
-
-			if ( !CanEdit )
-			{
-				return;
-			}
-
-			CM.New.Visible		= CanAdd;
-			CM.Sort.Visible		= Nodes.Count > 1;
-
-			if ( e.NewSelections.Count > 0 )
-			{
-				UltraTreeNode node	= e.NewSelections[ 0 ];
-
-				CM.Delete.Visible	= true;
-				CM.Trans.Visible	= node.Level == 0;
-				CM.Sort.Visible		= node.Level == 0 ? Nodes.Count > 1 || node.Nodes.Count > 1 : node.Parent.Nodes.Count > 1;
-			}
-		}
+		#region CM Methods
 
 		public void New( object sender, EventArgs e )
 		{
-			DlgCreateGroupTree dlg = new DlgCreateGroupTree();
-			dlg.TreeID			= TreeID;
+			DlgCreateGroupTree dlg	= new DlgCreateGroupTree();
+
+			dlg.TreeID				= TreeID;
 
 			if ( dlg.ShowDialog( Owner ) == DialogResult.OK )
 			{
@@ -126,11 +144,11 @@ namespace Lanvolia.Client.Custom
 		}
 
 		/// <summary>
-		/// Takes the selected node out of its group, or deletes the selected group from the tree.
+		/// Deletes the selected group, or takes the selected node out of its group.
 		/// </summary>
 		public void Delete( object sender, EventArgs e )
 		{
-			if ( SelectedNodes.Count < 1 )
+			if ( this.SelectedNodes.Count < 1 )
 			{
 				return;
 			}
@@ -140,7 +158,7 @@ namespace Lanvolia.Client.Custom
 				return;
 			}
 
-			UltraTreeNode node = SelectedNodes[ 0 ];
+			UltraTreeNode node		= this.SelectedNodes[ 0 ];
 
 			if ( node.Level == 0 )
 			{
@@ -155,22 +173,22 @@ namespace Lanvolia.Client.Custom
 		}
 
 		/// <summary>
-		/// Sorts the nodes of the selected group (DlgSort mode 6) when one of its nodes is
-		/// selected, else the groups of the tree (mode 5).
+		/// Sorts the nodes of a group when one of them is selected (DlgSort mode 6, Data tree and
+		/// group), else the groups of the tree (mode 5).
 		/// </summary>
 		public void Sort( object sender, EventArgs e )
 		{
-			DlgSort dlg = new DlgSort();
+			DlgSort dlg				= new DlgSort();
 
-			if ( SelectedNodes.Count > 0 && ( SelectedNodes[ 0 ].Level > 0 || Nodes.Count < 2 ) )
+			if ( this.SelectedNodes.Count > 0 && this.SelectedNodes[ 0 ].Level > 0 )
 			{
-				dlg.Mode	= 6;
-				dlg.Data	= new object[] { TreeID, GrpID( SelectedNodes[ 0 ] ) };
+				dlg.Mode			= 6;
+				dlg.Data			= new object[] { TreeID, GrpID( this.SelectedNodes[ 0 ] ) };
 			}
 			else
 			{
-				dlg.Mode	= 5;
-				dlg.Data	= new object[] { TreeID };
+				dlg.Mode			= 5;
+				dlg.Data			= new object[] { TreeID };
 			}
 
 			dlg.Load_Data();
@@ -186,35 +204,39 @@ namespace Lanvolia.Client.Custom
 		/// </summary>
 		public void Trans( object sender, EventArgs e )
 		{
-			if ( SelectedNodes.Count < 1 || SelectedNodes[ 0 ].Level != 0 )
+			if ( this.SelectedNodes.Count < 1 || this.SelectedNodes[ 0 ].Level != 0 )
 			{
 				return;
 			}
 
-			UltraTreeNode node	= SelectedNodes[ 0 ];
-			DlgTrans dlg		= new DlgTrans();
-			dlg.Mode			= 6;
-			dlg.Data			= new object[] { TreeID, ( decimal ) node.Tag };
+			UltraTreeNode node		= this.SelectedNodes[ 0 ];
+			DlgTrans dlg			= new DlgTrans();
+
+			dlg.Mode				= 6;
+			dlg.Data				= new object[] { TreeID, ( decimal ) node.Tag };
+
 			dlg.Load_Data();
 
 			if ( dlg.ShowDialog( Owner ) == DialogResult.OK )
 			{
-				node.Text = dlg.Bez;
+				node.Text			= dlg.Bez;
 			}
 		}
+
+		#endregion
 
 		/// <summary>
 		/// Shows the new name of a tree node wherever it stands in a group.
 		/// </summary>
 		public void Set_Node_Bez( decimal node, string bez )
 		{
-			foreach ( UltraTreeNode grp in Nodes )
+			foreach ( UltraTreeNode grp in this.Nodes )
 			{
 				foreach ( UltraTreeNode child in grp.Nodes )
 				{
 					if ( ( decimal ) child.Tag == node )
 					{
-						child.Text = bez;
+						child.Text		= bez;
 					}
 				}
 			}
@@ -222,48 +244,53 @@ namespace Lanvolia.Client.Custom
 
 		#region Drag and drop from Tree_Parts
 
+		/// <summary>
+		/// The group under the pointer, when the dragged entries are nodes of Tree_Parts.
+		/// </summary>
+		private UltraTreeNode Drop_Target( DragEventArgs e )
+		{
+			if ( !Can_Edit || !e.Data.GetDataPresent( typeof( UltraTreeNode[] ) ) )
+			{
+				return null;
+			}
+
+			Point pt				= this.PointToClient( new Point( e.X, e.Y ) );
+
+			return this.GetNodeFromPoint( pt.X, pt.Y );
+		}
+
 		protected override void OnDragOver( DragEventArgs e )
 		{
+			// Tree_Parts offers its nodes for moving only, so Move is the effect that lets them
+			// drop; they stay in the search tree all the same.
+			e.Effect				= Drop_Target( e ) != null ? DragDropEffects.Move : DragDropEffects.None;
+
 			base.OnDragOver( e );
-
-			e.Effect = DragDropEffects.None;
-
-			if ( CanEdit && e.Data.GetDataPresent( typeof( UltraTreeNode[] ) ) && DropTarget( e ) != null )
-			{
-				e.Effect = DragDropEffects.Copy;
-			}
 		}
 
 		protected override void OnDragDrop( DragEventArgs e )
 		{
-			base.OnDragDrop( e );
+			UltraTreeNode target	= Drop_Target( e );
 
-			UltraTreeNode target = DropTarget( e );
-
-			if ( !CanEdit || target == null || !e.Data.GetDataPresent( typeof( UltraTreeNode[] ) ) )
+			if ( target != null )
 			{
-				return;
-			}
+				decimal grpid		= GrpID( target );
 
-			decimal grpid = GrpID( target );
-
-			foreach ( UltraTreeNode dragged in ( UltraTreeNode[] ) e.Data.GetData( typeof( UltraTreeNode[] ) ) )
-			{
-				LANVOLIA.Program.Service.Tree_Parts.Treenode tn = dragged.Tag as LANVOLIA.Program.Service.Tree_Parts.Treenode;
-
-				// Only nodes of this tree can be put into its groups.
-				if ( tn != null && tn.IsNode && tn.TreeID == TreeID )
+				foreach ( UltraTreeNode dragged in ( UltraTreeNode[] ) e.Data.GetData( typeof( UltraTreeNode[] ) ) )
 				{
-					Services.Tree_Parts.Add_Tree_Group_Node( TreeID, grpid, tn.Node );
+					LANVOLIA.Program.Service.Tree_Parts.Treenode tn	= dragged.Tag as LANVOLIA.Program.Service.Tree_Parts.Treenode;
+
+					// Only nodes of this tree can stand in its groups.
+					if ( tn != null && tn.IsNode && tn.TreeID == TreeID )
+					{
+						Services.Tree_Parts.Add_Tree_Group_Node( TreeID, grpid, tn.Node );
+					}
 				}
+
+				Load_Groups();
 			}
 
-			Load_Groups();
-		}
-
-		private UltraTreeNode DropTarget( DragEventArgs e )
-		{
-			return GetNodeFromPoint( PointToClient( new Point( e.X, e.Y ) ) );
+			base.OnDragDrop( e );
 		}
 
 		#endregion
