@@ -198,6 +198,12 @@ namespace LanvoliaServer.Services
     }
 
     [WebMethod, SoapHeader("_Header")]
+    public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.V2.Datatypes.Response.TradeFilter.CopyTradeFilterResponse> CopyTradeFilter(LANVOLIA.V2.Datatypes.Request.TradeFilter.CopyTradeFilterRequest request)
+    {
+      return Run(() => DoCopyTradeFilter(request));
+    }
+
+    [WebMethod, SoapHeader("_Header")]
     public LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.V2.Datatypes.Response.TradeFilter.GetTradeFilterExportResponse> GetTradeFilterExport(LANVOLIA.V2.Datatypes.Request.TradeFilter.GetTradeFilterExportRequest request)
     {
       return Run(() => DoGetTradeFilterExport(request));

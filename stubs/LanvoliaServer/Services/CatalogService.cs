@@ -459,7 +459,7 @@ namespace LanvoliaServer.Services
                 tree["HasGraphicalChildNodes"] = request.HasGraphicalChildNodes;
             else
                 Find("TreeNode", request.TreeID, request.NodeID.Value)["HasGraphicalChildNodes"] = request.HasGraphicalChildNodes;
-            return new ToggleHasGraphicalChildrenResponse();
+            return new ToggleHasGraphicalChildrenResponse { Success = true };
         }
 
         // --- trade filters ---
@@ -500,6 +500,42 @@ namespace LanvoliaServer.Services
                 data.Add(entry);
             }
             return new GetTradeFilterExportResponse { TradeFilterExportData = data.OrderBy(d => d.DataSupplierLID).ThenBy(d => d.DataSupplierID).ThenBy(d => d.GenericArticleNumber).ToList() };
+        }
+
+        /// <summary>
+        /// Copies the data suppliers and generic articles of one trade filter version into another
+        /// (the target version's entries are replaced; it becomes a version of the target filter).
+        /// With RestoreDefaultValues the copies are plainly included (mode 1) at priority 1
+        /// instead of keeping the source's mode and priority.
+        /// </summary>
+        private static CopyTradeFilterResponse DoCopyTradeFilter(CopyTradeFilterRequest request)
+        {
+            Find("TradeFilterVersion", request.SourceTradeFilterID, request.SourceVersionID);
+            Find("TradeFilter", request.TargetTradeFilterID);
+            Find("DataVersion", request.TargetVersionID);
+            if (request.SourceTradeFilterID == request.TargetTradeFilterID && request.SourceVersionID == request.TargetVersionID)
+                throw new ServiceError(EError.Inconsistent_Input, "a trade filter version cannot be copied onto itself");
+            if (Store.Table("TradeFilterVersion").Rows.Find(new object[] { request.TargetTradeFilterID, request.TargetVersionID }) == null)
+                Store.Table("TradeFilterVersion").Rows.Add(request.TargetTradeFilterID, request.TargetVersionID);
+            foreach (string table in new[] { "TradeFilterDataSupplier", "TradeFilterGenArt" })
+            {
+                DataTable t = Store.Table(table);
+                int mode = t.Columns.IndexOf("Mode"), prio = t.Columns.IndexOf("Prio");
+                List<object[]> copies = Rows(table, "FID", request.SourceTradeFilterID, "VersionID", request.SourceVersionID).Select(r =>
+                {
+                    object[] values = r.ItemArray;
+                    values[t.Columns.IndexOf("FID")] = request.TargetTradeFilterID;
+                    values[t.Columns.IndexOf("VersionID")] = request.TargetVersionID;
+                    if (request.RestoreDefaultValues)
+                    {
+                        values[mode] = (short)1;
+                        values[prio] = (short)1;
+                    }
+                    return values;
+                }).ToList();
+                Replace(table, Rows(table, "FID", request.TargetTradeFilterID, "VersionID", request.TargetVersionID), copies);
+            }
+            return new CopyTradeFilterResponse { Success = true };
         }
 
         // --- helpers ---

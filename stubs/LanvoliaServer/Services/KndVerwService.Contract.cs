@@ -186,6 +186,12 @@ namespace LanvoliaServer.Services
     }
 
     [WebMethod, SoapHeader("_Header")]
+    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.GEOStatistic.CustomerUserLocationEntry>> GetCustomerUserFunctionEntries(LANVOLIA.KndVerw.V3.Datatypes.Request.GEOStatistic.GetCustomerUserFunctionEntries.GetCustomerUserFunctionEntriesRequest_V1 request)
+    {
+      return Run(() => DoGetCustomerUserFunctionEntries(request));
+    }
+
+    [WebMethod, SoapHeader("_Header")]
     public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<int>> GetTradersGEOStatistic(LANVOLIA.KndVerw.V3.Datatypes.Request.GEOStatistic.GetTraders.GetTradersGEOStatisticRequest_V1 request)
     {
       return Run(() => DoGetTradersGEOStatistic(request));

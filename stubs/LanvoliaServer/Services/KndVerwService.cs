@@ -29,6 +29,7 @@ using LANVOLIA.KndVerw.V3.Datatypes.Request.Customer.SetCustomer;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.Customer.SetCustomerUser;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.Customer.SetCustomerUserLANVOLIA;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.GEOStatistic;
+using LANVOLIA.KndVerw.V3.Datatypes.Request.GEOStatistic.GetCustomerUserFunctionEntries;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.GEOStatistic.GetTraders;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.MainClient.IsCustomerMainClient;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.MasterData;
@@ -627,6 +628,32 @@ namespace LanvoliaServer.Services
                     CustomerNo = g.Key.IKndNr.HasValue ? (string)Find("Customer", g.Key.IKndNr.Value)["KndNr"] : null,
                     Latitude = (float)g.Average(r => (decimal)r["Latitude"]),
                     Longitude = (float)g.Average(r => (decimal)r["Longitude"]),
+                    Count = g.Sum(r => (int)r["Count"]),
+                }).OrderByDescending(e => e.Count).ToList();
+        }
+
+        /// <summary>
+        /// Where a trader's customer users called functions of a module from..to: per user and
+        /// place, the number of calls. Function 0, no customer number or no user GUID: all of them.
+        /// </summary>
+        private static List<CustomerUserLocationEntry> DoGetCustomerUserFunctionEntries(GetCustomerUserFunctionEntriesRequest_V1 request)
+        {
+            Find("Trader", request.Trader);
+            return Store.Table("FunctionCallLocation").Rows.Cast<DataRow>()
+                .Where(r => (int)r["TraderID"] == request.Trader && (short)r["ModuleMainID"] == request.ModuleMain
+                    && (request.Function == 0 || (int)r["FunctionID"] == request.Function)
+                    && (DateTime)r["Date"] >= request.DateFrom.Date && (DateTime)r["Date"] <= request.DateTo
+                    && (string.IsNullOrEmpty(request.Guid) || Text(r, "Guid") == request.Guid))
+                .Where(r => string.IsNullOrEmpty(request.CustomerNo) || (r["IKndNr"] != DBNull.Value && (string)Find("Customer", r["IKndNr"])["KndNr"] == request.CustomerNo))
+                .GroupBy(r => new { IKndNr = Nullable<int>(r, "IKndNr"), LfdNr = Nullable<short>(r, "LfdNr"), Latitude = (decimal)r["Latitude"], Longitude = (decimal)r["Longitude"] })
+                .Select(g => new CustomerUserLocationEntry
+                {
+                    IKndNr = g.Key.IKndNr,
+                    LfdNr = g.Key.LfdNr,
+                    Trader = request.Trader,
+                    CustomerNo = g.Key.IKndNr.HasValue ? (string)Find("Customer", g.Key.IKndNr.Value)["KndNr"] : null,
+                    Latitude = (float)g.Key.Latitude,
+                    Longitude = (float)g.Key.Longitude,
                     Count = g.Sum(r => (int)r["Count"]),
                 }).OrderByDescending(e => e.Count).ToList();
         }

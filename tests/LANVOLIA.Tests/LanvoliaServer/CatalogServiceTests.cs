@@ -70,8 +70,24 @@ namespace LANVOLIA.Tests.LanvoliaServer
         {
             var rows = Service().GetTradeFilterExport(new GetTradeFilterExportRequest { TradeFilterID = 2, VersionID = 2, FilterType = (int)EFilterType.DataSupplierGenericArticle }).Value.TradeFilterExportData;
             Assert.Equal(new[] { "101/7" }, rows.Select(r => r.DataSupplierID + "/" + r.GenericArticleNumber).ToArray());
-            // Version 1 is not one of the filter's.
-            Assert.NotEqual(EError.None, Service().GetTradeFilterExport(new GetTradeFilterExportRequest { TradeFilterID = 2, VersionID = 1, FilterType = (int)EFilterType.DataSupplier }).Code);
+            // Filter 1 has no version 3.
+            Assert.NotEqual(EError.None, Service().GetTradeFilterExport(new GetTradeFilterExportRequest { TradeFilterID = 1, VersionID = 3, FilterType = (int)EFilterType.DataSupplier }).Code);
+        }
+
+        [Fact]
+        public void CopyingATradeFilterVersionReplacesTheTarget()
+        {
+            CatalogService service = Service();
+            GetTradeFilterExportRequest target = new GetTradeFilterExportRequest { TradeFilterID = 2, VersionID = 1, FilterType = (int)EFilterType.DataSupplierGenericArticle };
+            Assert.True(service.CopyTradeFilter(new CopyTradeFilterRequest { SourceTradeFilterID = 1, SourceVersionID = 2, TargetTradeFilterID = 2, TargetVersionID = 1, RestoreDefaultValues = true }).Value.Success);
+            Assert.Contains((short)1, service.GetTradeFilterVersions(new GetTradeFilterVersionsRequest { FilterID = 2 }).Value.FilterVersions.Select(v => v.ID));
+            var rows = service.GetTradeFilterExport(target).Value.TradeFilterExportData;
+            Assert.Equal(new[] { "101/7", "101/8", "102/9" }, rows.Select(r => r.DataSupplierID + "/" + r.GenericArticleNumber).ToArray());
+            Assert.All(rows, r => Assert.Equal(1, r.Prioritization));
+            // Without the defaults the source's priorities come along; a version onto itself is refused.
+            Assert.True(service.CopyTradeFilter(new CopyTradeFilterRequest { SourceTradeFilterID = 1, SourceVersionID = 2, TargetTradeFilterID = 2, TargetVersionID = 1 }).Value.Success);
+            Assert.Equal(2, service.GetTradeFilterExport(target).Value.TradeFilterExportData.Single(r => r.GenericArticleNumber == 9).Prioritization);
+            Assert.NotEqual(EError.None, service.CopyTradeFilter(new CopyTradeFilterRequest { SourceTradeFilterID = 2, SourceVersionID = 2, TargetTradeFilterID = 2, TargetVersionID = 2 }).Code);
         }
     }
 }

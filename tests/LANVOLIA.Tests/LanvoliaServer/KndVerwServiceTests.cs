@@ -13,6 +13,7 @@ using LANVOLIA.KndVerw.V3.Datatypes.Request.Customer.ResetCustomerDemo;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.Customer.SetCustomer;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.Customer.SetCustomerUser;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.Customer.SetCustomerUserLANVOLIA;
+using LANVOLIA.KndVerw.V3.Datatypes.Request.GEOStatistic.GetCustomerUserFunctionEntries;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.TMDvd;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.Trader.CreateSubsystemTrader;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.Trader.GetTraderDetail;
@@ -100,6 +101,18 @@ namespace LANVOLIA.Tests.LanvoliaServer
             Assert.Equal(3, service.GetResellerCodesV1(list).Value.Select(c => c.Code).Distinct().Count());
             generate.LicenseTo = new DateTime(2026, 1, 1);
             Assert.NotEqual(EError.None, service.GenerateResellerCodesV1(generate).Code);
+        }
+
+        [Fact]
+        public void FunctionEntriesAreThoseOfThePeriodAndCustomer()
+        {
+            GetCustomerUserFunctionEntriesRequest_V1 request = new GetCustomerUserFunctionEntriesRequest_V1 { Trader = 2000, ModuleMain = 1, DateFrom = new DateTime(2026, 12, 1), DateTo = new DateTime(2026, 12, 1, 23, 59, 59) };
+            Assert.Equal(new int?[] { 2 }, service.GetCustomerUserFunctionEntries(request).Value.Select(e => e.IKndNr).ToArray());
+            request.DateTo = new DateTime(2026, 12, 31);
+            request.CustomerNo = "S-0200";
+            var entries = service.GetCustomerUserFunctionEntries(request).Value;
+            Assert.Equal(new int?[] { 3 }, entries.Select(e => e.IKndNr).ToArray());
+            Assert.Equal(4, entries[0].Count);
         }
     }
 }
