@@ -73,6 +73,11 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
       Assert.Equal("North Parts Group", dm.Settings.CurrentLID.Bez);
       Assert.Equal("310", dm.Functions.Katalog.GetTecDocClientID(10));
       Assert.Equal(string.Empty, dm.Functions.Katalog.GetTecDocClientID(0));
+      // Only a catalogue that hands its master data to an APOLLO project write-protects it.
+      Assert.False(dm.IsAPOLLOWriteProtectionEnabled);
+      dm.Settings.KID = 201;
+      Assert.True(dm.IsAPOLLOWriteProtectionEnabled);
+      dm.Settings.KID = 101;
 
       Assert.True(dm.Functions.Katalog.SetSprs(new List<short> { 4, 6 }));
       Assert.Equal(new List<short> { 4, 6 }, dm.Functions.Katalog.GetSprs());
