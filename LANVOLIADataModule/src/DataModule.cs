@@ -163,11 +163,15 @@ namespace LANVOLIA.DataModule
       Functions.Katalog.LoadLIDs(reload);
       Functions.Katalog.LoadKIDs(reload);
 
-      // A licensee or catalogue that is gone falls back to the first one there is.
+      // A catalogue that is not (or no longer) there falls back to the first one, with its
+      // licensee; a licensee that is gone to the first one.
+      if (Functions.Katalog.KIDs.Count > 0 && !Functions.Katalog.KIDs.ContainsKey(Settings.KID))
+      {
+        Settings.KID = new List<short>(Functions.Katalog.KIDs.Keys)[0];
+        Settings.LID = Functions.Katalog.KIDs[Settings.KID].LID;
+      }
       if (Functions.Katalog.LIDs.Count > 0 && !Functions.Katalog.LIDs.ContainsKey(Settings.LID))
         Settings.LID = new List<short>(Functions.Katalog.LIDs.Keys)[0];
-      if (Functions.Katalog.KIDs.Count > 0 && !Functions.Katalog.KIDs.ContainsKey(Settings.KID))
-        Settings.KID = new List<short>(Functions.Katalog.KIDs.Keys)[0];
     }
 
     #endregion

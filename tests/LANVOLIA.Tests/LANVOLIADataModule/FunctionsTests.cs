@@ -68,6 +68,17 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
     }
 
     [Fact]
+    public void FirstStartTakesTheFirstCatalogueWithItsLicensee()
+    {
+      LANVOLIA.DataModule.DataModule first = new LANVOLIA.DataModule.DataModule(new Arguments(), true);
+      first.WebServicesBaseUrl = dm.WebServicesBaseUrl;
+      Assert.Equal(EError.None, first.Functions.User.LoginCustomerUser("admin", "admin", null).Code);
+      first.InitWebServices(false);
+      Assert.Equal((short)101, first.Settings.KID);
+      Assert.Equal((short)10, first.Settings.LID);
+    }
+
+    [Fact]
     public void KatalogChangesReachTheServer()
     {
       Assert.Equal("North Parts Group", dm.Settings.CurrentLID.Bez);
