@@ -172,6 +172,11 @@ namespace LANVOLIA.DataModule
       }
       if (Functions.Katalog.LIDs.Count > 0 && !Functions.Katalog.LIDs.ContainsKey(Settings.LID))
         Settings.LID = new List<short>(Functions.Katalog.LIDs.Keys)[0];
+
+      // Likewise the data language among those of the licensee's data version.
+      Dictionary<short, Language> languages = Functions.DataCache.CurrentTecDocDataLanguages;
+      if (languages.Count > 0 && !languages.ContainsKey(Settings.SprNrData))
+        Settings.SprNrData = new List<short>(languages.Keys)[0];
     }
 
     #endregion
