@@ -168,7 +168,7 @@ namespace LANVOLIA.Client.V2.Dialogs
                 else if (Txt_PasswordNew1.Text != Txt_PasswordNew2.Text)
                 {
                     sErr.Code = EError.CheckDataFailed;
-                    sErr.AlternativeMessage = _lManager.GetText(771);
+                    sErr.AlternativeMessage = _lManager.GetText(11150);  //Die beiden neuen Passwörter stimmen nicht überein.
                 }
             }
 

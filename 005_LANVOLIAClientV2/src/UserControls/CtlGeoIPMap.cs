@@ -323,20 +323,20 @@ namespace LANVOLIA.Client.V2.UserControls
       // so latitude is at 3, longitude at 4 and customer/user entries from 5 on.
       string[] urlSegments = url.AbsoluteUri.Split('/');
 
-      // Get x and y
-      float lat = Convert.ToSingle(urlSegments[3]);
-      float lng = Convert.ToSingle(urlSegments[4]);
-
-      // Create text      
-      StringBuilder content = new StringBuilder();
-
-      List<CustomerUserLocationEntry> details = new List<CustomerUserLocationEntry>();
-
       // Are there details?
       if (urlSegments.Length < 5)
       {
         return;
       }
+
+      // Get x and y (the page writes them with a decimal point, whatever the culture)
+      float lat = Convert.ToSingle(urlSegments[3], System.Globalization.CultureInfo.InvariantCulture);
+      float lng = Convert.ToSingle(urlSegments[4], System.Globalization.CultureInfo.InvariantCulture);
+
+      // Create text      
+      StringBuilder content = new StringBuilder();
+
+      List<CustomerUserLocationEntry> details = new List<CustomerUserLocationEntry>();
 
       // Progress protocol: one call with a count, then one null call per entry step, then 0 when
       // finished.

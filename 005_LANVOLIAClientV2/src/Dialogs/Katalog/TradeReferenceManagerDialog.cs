@@ -122,7 +122,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
       this.TraderComboBox.DisplayMember = "Description";
       this.TraderComboBox.ValueMember = "ID";
       this.TraderComboBox.DataSource = this.catalogData.TradeData.TraderInformations.Values.ToList();
-      this.TraderComboBox.Value = this.TraderComboBox.Rows.GetRowAtVisibleIndex(0);
+      this.TraderComboBox.Rows.GetRowAtVisibleIndex(0).Selected = true;
 
       this.SetEnabledState(false);
 
@@ -339,7 +339,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
     {
       this.AvailableTradeReferencesGrid.ActiveRow = null;
 
-      this.TraderComboBox.Value = this.TraderComboBox.Rows.GetRowAtVisibleIndex(0);
+      this.TraderComboBox.Rows.GetRowAtVisibleIndex(0).Selected = true;
 
       TradeReference data = new TradeReference
       {
@@ -384,7 +384,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
       // Refresh display
       this.DescriptionTextBox.Text = string.Empty;
 
-      this.TraderComboBox.Value = this.TraderComboBox.Rows.GetRowAtVisibleIndex(0);
+      this.TraderComboBox.Rows.GetRowAtVisibleIndex(0).Selected = true;
 
       this.OnlineIDTextBox.Text = string.Empty;
 

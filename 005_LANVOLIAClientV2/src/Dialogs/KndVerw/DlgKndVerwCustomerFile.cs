@@ -123,7 +123,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
 			}
 			catch (Exception e_)
 			{
-				Result = new Result<object>() { Code = EError.None, ErrorMessage = String.Format("Function:\n{0}\n\nException-Message:\n{1}\n\nException-StrackTrace:\n{2}", System.Reflection.MethodBase.GetCurrentMethod().Name, e_.Message, e_.StackTrace) };
+				Result = new Result<object>() { Code = EError.Unknown_Error, ErrorMessage = String.Format("Function:\n{0}\n\nException-Message:\n{1}\n\nException-StrackTrace:\n{2}", System.Reflection.MethodBase.GetCurrentMethod().Name, e_.Message, e_.StackTrace) };
 
 				if(e_.InnerException != null) Result.ErrorMessage += String.Format("\n\nInner-Exception-Message:\n{0}\n\nInner-Exception-StrackTrace:\n{1}", e_.InnerException.Message, e_.InnerException.StackTrace);
 

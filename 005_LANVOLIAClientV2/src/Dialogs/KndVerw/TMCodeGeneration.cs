@@ -102,7 +102,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
         StreamWriter streamWriter = new StreamWriter(string.Format("{0}\\{1}_{2}{3}.csv", (object) path, (object) traderId, (object) codeVersion.Quarter, (object) codeVersion.Year), false, Encoding.UTF8);
         // The header has five quoted captions separated by semicolons. Each data row below writes
         // its five values in the same order, separated by semicolons and without quotes.
-        streamWriter.WriteLine("\"{0}\";\"{1}\";\"{2}\";\"{3}\";\"{4}\"", (object) this.DataModule.LanguageManager.GetText(639), (object) this.DataModule.LanguageManager.GetText(848), (object) this.DataModule.LanguageManager.GetText(848), (object) this.DataModule.LanguageManager.GetText(801), (object) this.DataModule.LanguageManager.GetText(645));
+        streamWriter.WriteLine("\"{0}\";\"{1}\";\"{2}\";\"{3}\";\"{4}\"", (object) this.DataModule.LanguageManager.GetText(639), (object) this.DataModule.LanguageManager.GetText(848), (object) this.DataModule.LanguageManager.GetText(631), (object) this.DataModule.LanguageManager.GetText(801), (object) this.DataModule.LanguageManager.GetText(645));
         // The codes are read with module 22 and the selected version, matching the arguments used
         // by But_Calculate_Click.
         foreach (ResellerCode resellerCode in this.DataModule.Functions.Kundenverwaltung.TMDvd.GetResellerCodesV1(traderId, (short) 22, versionid))

@@ -169,7 +169,7 @@ namespace LANVOLIA.Client.V2.Dialogs.SearchTree
                                 exception.Message,
                                 base.LanguageManager.GetText(596), // Fehler
                                 MessageBoxButtons.OK,
-                                MessageBoxIcon.Information);
+                                MessageBoxIcon.Error);
             }
             finally
             {
@@ -236,8 +236,8 @@ namespace LANVOLIA.Client.V2.Dialogs.SearchTree
             foreach (var searchTreeNode in searchTreeNodes)
             {
                 // A fresh array per node clears deeper node levels left over from a sibling.
-                // Inside the loops below it is reused, so an article row still holds the previous
-                // article's criterion and value cells until they are overwritten.
+                // Inside the loops below each article clears the criterion and value cells and
+                // each criterion the value cells, so no row carries cells of a previous one.
                 var values = new object[exportCellCount];
                 values[index1] = searchTree.LicenseeID;
                 values[index2] = TreeID;
@@ -270,6 +270,7 @@ namespace LANVOLIA.Client.V2.Dialogs.SearchTree
                         values[index4] = searchTreeGenericArticle.LicenseeID;
                         values[index5] = searchTreeGenericArticle.ID;
                         values[index12] = $"\"{searchTreeGenericArticle.Description}\"";
+                        values[index6] = values[index7] = values[index8] = values[index9] = values[index13] = values[index14] = null;
 
                         stringBuilder.AppendFormat(exportFormatTemplate, values);
 
@@ -280,6 +281,7 @@ namespace LANVOLIA.Client.V2.Dialogs.SearchTree
                                 values[index6] = searchTreeCriteria.LicenseeID;
                                 values[index7] = searchTreeCriteria.ID;
                                 values[index13] = $"\"{searchTreeCriteria.Description}\"";
+                                values[index8] = values[index9] = values[index14] = null;
 
                                 stringBuilder.AppendFormat(exportFormatTemplate, values);
 

@@ -71,7 +71,6 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter
                         MessageBox.Show(this, message, LanguageManager.GetText(596), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                         return false;
                     }
-                    notificationEmails += String.Format(",{0}", emailAddress);
                 }
             }
             return true;
@@ -85,7 +84,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter
             bool checkedChanged = EMailNotificationCheckBox.Checked;
             if (checkedChanged)
             {
-                var eMailAddress = DataModule.CurrentUser.GetAddressKeyValue(EAddressType.Email, EAddressKey.Address);
+                var eMailAddress = DataModule.CurrentUser.GetAddressKeyValue(EAddressType.General, EAddressKey.EMail);
                 // Repeats until the user profile has an e-mail address or the user cancels. Each
                 // round opens the user data dialog and then reads the address again. Cancel
                 // returns before the recipients box is enabled.
@@ -98,7 +97,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter
                     DlgUserData dlg = new DlgUserData();
                     dlg.Initialize();
                     dlg.ShowDialog(this);
-                    eMailAddress = DataModule.CurrentUser.GetAddressKeyValue(EAddressType.Email, EAddressKey.Address);
+                    eMailAddress = DataModule.CurrentUser.GetAddressKeyValue(EAddressType.General, EAddressKey.EMail);
                 }
                 // This replaces any earlier list, so additional recipients are appended only
                 // later, during validation.
@@ -185,7 +184,9 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter
                         MessageBox.Show(this, message, LanguageManager.GetText(596), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                         return null;
                     }
-                    notificationEmails += String.Format(",{0}", emailAddress);
+                    // An address already in the list (e.g. from an earlier click) is not added again.
+                    if (!("," + notificationEmails + ",").Contains("," + emailAddress + ","))
+                        notificationEmails += String.Format(",{0}", emailAddress);
                 }
             }
 

@@ -113,9 +113,8 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog.TradeFilter.Grids
 
             UltraGridColumn c_planned = e.Layout.Bands[0].Columns["PlannedTime"];
             c_planned.CellDisplayStyle = Infragistics.Win.UltraWinGrid.CellDisplayStyle.FormattedText;
-            // "hh" is the 12-hour clock with no AM/PM marker, so 14:30 shows as 02:30; the other
-            // date columns use the same format.
-            c_planned.Format = "dd.MM.yyyy hh:mm";
+            // 24-hour clock; the other date columns use the same format.
+            c_planned.Format = "dd.MM.yyyy HH:mm";
             c_planned.Header.Caption = LanguageManager.GetText((int)ETextIDs.Planned);
             c_planned.Header.VisiblePosition = pos++;
             c_planned.Hidden = false;
@@ -123,7 +122,7 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog.TradeFilter.Grids
 
             UltraGridColumn c_start = e.Layout.Bands[0].Columns["StartTime"];
             c_start.CellDisplayStyle = Infragistics.Win.UltraWinGrid.CellDisplayStyle.FormattedText;
-            c_start.Format = "dd.MM.yyyy hh:mm";
+            c_start.Format = "dd.MM.yyyy HH:mm";
             c_start.Header.Caption = LanguageManager.GetText((int)ETextIDs.Start);
             c_start.Header.VisiblePosition = pos++;
             c_start.Hidden = false;
@@ -131,7 +130,7 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog.TradeFilter.Grids
 
             UltraGridColumn c_end = e.Layout.Bands[0].Columns["EndTime"];
             c_end.CellDisplayStyle = Infragistics.Win.UltraWinGrid.CellDisplayStyle.FormattedText;
-            c_end.Format = "dd.MM.yyyy hh:mm";
+            c_end.Format = "dd.MM.yyyy HH:mm";
             c_end.Header.Caption = LanguageManager.GetText((int)ETextIDs.End);
             c_end.Header.VisiblePosition = pos++;
             c_end.Hidden = false;
@@ -154,7 +153,7 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog.TradeFilter.Grids
 
             UltraGridColumn c_created = e.Layout.Bands[0].Columns["CreateDate"];
             c_created.CellDisplayStyle = Infragistics.Win.UltraWinGrid.CellDisplayStyle.FormattedText;
-            c_created.Format = "dd.MM.yyyy hh:mm";
+            c_created.Format = "dd.MM.yyyy HH:mm";
             c_created.Header.Caption = LanguageManager.GetText((int)ETextIDs.Create);
             c_created.Header.VisiblePosition = pos++;
             c_created.Hidden = false;
@@ -162,7 +161,7 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog.TradeFilter.Grids
 
             UltraGridColumn c_lastchanged = e.Layout.Bands[0].Columns["UpdateDate"];
             c_lastchanged.CellDisplayStyle = Infragistics.Win.UltraWinGrid.CellDisplayStyle.FormattedText;
-            c_lastchanged.Format = "dd.MM.yyyy hh:mm";
+            c_lastchanged.Format = "dd.MM.yyyy HH:mm";
             c_lastchanged.Header.Caption = LanguageManager.GetText((int)ETextIDs.UserChange);
             c_lastchanged.Header.VisiblePosition = pos++;
             c_lastchanged.Hidden = false;
