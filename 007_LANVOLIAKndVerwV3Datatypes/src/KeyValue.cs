@@ -12,5 +12,11 @@ namespace LANVOLIA.KndVerw.V3.Datatypes
         public short Key { get; set; }
         public string Value { get; set; }
         public byte[] ValueBinary { get; set; }
+
+        /// <summary>Key numbers of a module setting as 005 names them (1 = the user name).</summary>
+        public enum KeyDefinitions : short
+        {
+            BenutzerName = 1,
+        }
     }
 }

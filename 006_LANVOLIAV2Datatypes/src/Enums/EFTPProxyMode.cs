@@ -22,5 +22,9 @@ namespace LANVOLIA.V2.Datatypes.Enums
     /// Modus FTP
     /// </summary>
     FTP = 2,
+    // Names 005 uses for the members above.
+    NoProxy = None,
+    UseHTTPProxy = HTTP,
+    UseCustomProxy = FTP,
   }
 }

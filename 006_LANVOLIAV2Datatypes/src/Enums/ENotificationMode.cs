@@ -45,5 +45,8 @@ namespace LANVOLIA.V2.Datatypes.Enums
     Reset = 18,
     Saving = 19,
     StartUp = 20,
+    // Names 005 uses for the members above.
+    Load = Loaded,
+    Save = Saved,
   }
 }

@@ -14,5 +14,8 @@ namespace LANVOLIA.V2.Datatypes.Enums
     /// Download-/Importtabelle
     /// </summary>
     TraderManagement = 2,
+    // Names 005 uses for the members above.
+    Customer = CustomerManagement,
+    Trader = TraderManagement,
   }
 }

@@ -20,5 +20,9 @@ namespace LANVOLIA.V2.Datatypes.Enums
         // Used by the clients; not in the first list.
         Catalogue = 3,
         ByCustomerUser = 4,
+        // Names 005 uses for the members above.
+        Trader = TraderStatistic,
+        Customer = CustomerStatistic,
+        CustomerUser = CustomerUserStatistic,
     }
 }

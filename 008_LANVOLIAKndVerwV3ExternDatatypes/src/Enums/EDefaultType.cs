@@ -32,6 +32,10 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
 		Removed = 16,
 		ACTIV = 17,
 		Dafault = 18,
+		// Names 005 uses for the members above.
+		NotSet = None,
+		Undefined = None,
+		Multiple = Multi,
 	}
 
 	#endregion

@@ -28,5 +28,17 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
     // Used by the clients; not in the first list.
     Number = 9,
     TraderModuleSet = 10,
+    // Names 005 uses for the members above.
+    String = TextBox,
+    Checkbox = CheckBox,
+    Bool = CheckBox,
+    Boolean = CheckBox,
+    DateTime = Date,
+    Undefined = Unkown,
+    DynamicList = DynamicValues,
+    Multi_DynamicValues = DynamicValuesCatalogSelection,
+    DynamicMultiChoice = DynamicValuesCatalogSelection,
+    List = 11,
+    MultiChoice = 12,
   }
 }

@@ -392,5 +392,10 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
     Web_Sprache = 363,
     Web_Suchbaum = 364,
     _9751_Erstversorgung = 365,
+    // Names 005 uses for the members above.
+    CustomerEdit = CustomerManagementEdit,
+    Kundenverwaltung = CustomerManagement,
+    GEOStatistic = CustomerManagementGEOAnalyses,
+    StatisticCustomer = CustomerManagementStatisticCustomerUser,
   }
 }

@@ -11,6 +11,8 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
     public enum ERoleType
     {
         Role = 1, 
-        Package = 2
+        Package = 2,
+        // Names 005 uses for the members above.
+        Regular = Role,
     }
 }

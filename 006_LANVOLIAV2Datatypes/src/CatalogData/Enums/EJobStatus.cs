@@ -37,5 +37,7 @@ namespace LANVOLIA.V2.Datatypes.CatalogData.Enums
     Error = 6,
     Terminated = 7,
     Success = 8,
+   // Names 005 uses for the members above.
+   Running = Working,
   }
 }

@@ -17,5 +17,8 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Customer.Enums
         // Used by the clients; not in the first list.
         UnlockFromServer = 3,
         ActivateFromServer = 4,
+        // Names 005 uses for the members above.
+        ReleaseCode = Release,
+        ActivationCode = Activate,
     }
 }

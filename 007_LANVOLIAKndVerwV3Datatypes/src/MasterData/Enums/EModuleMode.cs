@@ -13,5 +13,8 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums
       None = 4,
       Global = 5,
       ManageRoles = 6,
+      // Names 005 uses for the members above.
+      Masters = ModuleMainMode,
+      Subs = ModuleSubMode,
    }
 }

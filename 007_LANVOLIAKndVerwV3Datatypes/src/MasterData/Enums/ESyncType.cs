@@ -27,5 +27,7 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums
         AadOnlySynchron = 15,
         PartialSynchron = 16,
         FullSynchron = 17,
+        // Names 005 uses for the members above.
+        NONE = None,
     }
 }

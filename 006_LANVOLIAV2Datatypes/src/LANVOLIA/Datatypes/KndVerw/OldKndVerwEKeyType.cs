@@ -18,5 +18,8 @@ namespace LANVOLIA.Datatypes.KndVerw
         Int = 7,
         Float = 8,
         Table = 9,
+        // Names 005 uses for the members above.
+        Text = TextBox,
+        Checkbox = CheckBox,
     }
 }
