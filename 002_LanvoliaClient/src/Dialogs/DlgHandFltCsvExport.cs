@@ -94,7 +94,7 @@ namespace Lanvolia.Client.Dialogs
 			OS_Mode.CheckedIndex = 1;
 			OS_Mode.CheckedIndex = 0;
 
-			int languageId = MainApp.DataModule.Settings.CurrentLID.ID;
+			short languageId = MainApp.DataModule.Settings.CurrentLID.ID;
 			var settingDetails = MainApp.DataModule.Settings.CatalogData.TradeFilterSettings[languageId];
 			if (settingDetails.TradeFilterSettingDetails.TryGetValue((int)FltID, out tradeFilterSettingsDetails))
 			{
