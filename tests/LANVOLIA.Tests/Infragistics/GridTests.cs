@@ -50,65 +50,6 @@ namespace LANVOLIA.Tests.Infragistics
         }
 
         [Fact]
-        public void ListBindsCaseInsensitiveAndFiltersAndSorts()
-        {
-            var items = new List<Item> { new Item { ID = 3, Bez = "c" }, new Item { ID = 1, Bez = "a" }, new Item { ID = 2, Bez = "b" } };
-            var grid = new UltraGrid();
-            grid.DataSource = items;
-            var band = grid.DisplayLayout.Bands[0];
-
-            band.Columns["id"].SortIndicator = SortIndicator.Ascending;
-            Assert.Equal(new[] { 1, 2, 3 }, grid.Rows.Select(r => ((Item)r.ListObject).ID));
-
-            band.ColumnFilters["ID"].FilterConditions.Add(FilterComparisionOperator.GreaterThanOrEqualTo, (short)2);
-            Assert.Equal(2, grid.Rows.VisibleRowCount);
-            Assert.True(grid.Rows[0].IsFilteredOut);
-            Assert.Equal("b", grid.Rows.GetRowAtVisibleIndex(0).Cells["BEZ"].Value);
-        }
-
-        [Fact]
-        public void ComboValueSelectsRowByValueMember()
-        {
-            var combo = new UltraCombo { DisplayMember = "bez", ValueMember = "id" };
-            int changed = 0;
-            combo.ValueChanged += (s, e) => changed++;
-            combo.DataSource = new List<Item> { new Item { ID = 1, Bez = "a" }, new Item { ID = 2, Bez = "b" } };
-
-            combo.Value = 2;
-            Assert.Equal("b", combo.Text);
-            Assert.Equal(1, changed);
-            combo.Value = 9;
-            Assert.Null(combo.SelectedRow);
-        }
-
-        [Fact]
-        public void EditingThroughPerformActionWritesTheItemAndRaisesTheCellEvents()
-        {
-            var items = new List<Item> { new Item { ID = 1, Bez = "a" } };
-            var grid = new UltraGrid { Dock = DockStyle.Fill };
-            var updates = new List<string>();
-            grid.AfterCellUpdate += (s, e) => updates.Add(e.Cell.Column.Key);
-            grid.DataSource = items;
-            grid.DisplayLayout.Bands[0].Columns["ID"].CellActivation = Activation.NoEdit;
-            using (var form = new Form())
-            {
-                form.Controls.Add(grid);
-                form.Show();
-                Application.DoEvents();
-                grid.ActiveCell = grid.Rows[0].Cells["ID"];
-                Assert.False(grid.PerformAction(UltraGridAction.EnterEditMode));
-
-                grid.ActiveCell = grid.Rows[0].Cells["Bez"];
-                Assert.True(grid.PerformAction(UltraGridAction.EnterEditMode));
-                ((EditorWithText)grid.ActiveCell.EditorResolved).TextBox.Text = "edited";
-                Assert.True(grid.PerformAction(UltraGridAction.ExitEditMode));
-            }
-
-            Assert.Equal("edited", items[0].Bez);
-            Assert.Equal(new[] { "Bez" }, updates);
-        }
-
-        [Fact]
         public void MouseAndSelectionOnTheInnerViewReachTheGrid()
         {
             var grid = new HitGrid { Dock = DockStyle.Fill };

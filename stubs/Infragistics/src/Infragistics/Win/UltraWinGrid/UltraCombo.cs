@@ -266,6 +266,12 @@ namespace Infragistics.Win.UltraWinGrid
                 }
             }
 
+            // A selected row that is hidden or filtered out still shows its text, as the real combo does.
+            if (index == -1 && selectedRow != null)
+            {
+                index = box.Items.Add(new Item(selectedRow, DisplayText(selectedRow)));
+            }
+
             if (box.SelectedIndex != index)
             {
                 box.SelectedIndex = index;
