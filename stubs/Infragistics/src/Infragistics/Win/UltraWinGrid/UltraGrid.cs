@@ -15,6 +15,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// </summary>
     public class UltraGrid : UltraGridBase
     {
+        private static readonly Image NoImage = new Bitmap(1, 1);
         private readonly GridView view;
         private readonly Label caption;
         private List<UltraGridColumn> shown = new List<UltraGridColumn>();
@@ -971,7 +972,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
             else if (vc is DataGridViewImageCell)
             {
-                e.Value = value as Image ?? cell.Appearance.Image as Image;
+                // No image shows an empty cell (Mono's image cell would draw its error glyph for null).
+                e.Value = value as Image ?? cell.Appearance.Image as Image ?? NoImage;
             }
             else
             {

@@ -226,7 +226,9 @@ namespace Infragistics.Win.UltraWinGrid
 
                 var cell = row.Cells[this];
                 Font f = cell.HasAppearance && cell.Appearance.FontData.Bold == DefaultableBoolean.True ? new Font(font, FontStyle.Bold) : font;
-                int image = cell.HasAppearance && cell.Appearance.Image is Image ? ((Image)cell.Appearance.Image).Width + 4 : 0;
+                // An image value (an icon column) or an appearance image takes its width.
+                Image picture = cell.Value as Image ?? (cell.HasAppearance ? cell.Appearance.Image as Image : null);
+                int image = picture != null ? picture.Width + 4 : 0;
                 w = Math.Max(w, TextRenderer.MeasureText(cell.Text ?? string.Empty, f).Width + 8 + image);
             }
 
