@@ -2,6 +2,7 @@ namespace LANVOLIA.Tests.Infragistics
 {
     using System;
     using System.Collections.Generic;
+    using System.Drawing;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -10,6 +11,7 @@ namespace LANVOLIA.Tests.Infragistics
     using LANVOLIA.Client.V2.Dialogs;
     using LANVOLIA.Client.V2.MyControls;
     using LANVOLIA.Client.V2.UserControls.Admin;
+    using LANVOLIA.Client.V2.UserControls.Katalog;
     using LANVOLIA.KndVerw.V3.Datatypes;
     using LANVOLIA.Tests.LANVOLIADataModule;
     using LANVOLIA.V2.Datatypes.Intern;
@@ -95,6 +97,40 @@ namespace LANVOLIA.Tests.Infragistics
                 Assert.Equal("new", grid.Translations[4].Text);
                 Assert.Equal(3, changes); // CellChange, AfterCellUpdate, AfterRowUpdate: MyGrid raises ValueChanged on each
             }
+        }
+
+        [Fact]
+        public void AssignListSelectsAClickedRowAndMovesADoubleClickedOneAcross()
+        {
+            using (var form = new MyForm { ClientSize = new Size(600, 300) })
+            {
+                var assign = new CtlKatalogManage_AssignLanguage { Dock = DockStyle.Fill };
+                form.Controls.Add(assign);
+                form.Show();
+                Application.DoEvents();
+                assign.Value = new List<short> { 1 };
+                var unassigned = Field<MyGrid>(assign, "Grid_UAssigned");
+                var view = unassigned.Controls.OfType<DataGridView>().Single();
+                Application.DoEvents();
+
+                // English and Français are left, sorted by bez; the user double-clicks the first one.
+                var rect = view.GetCellDisplayRectangle(view.Columns.Cast<DataGridViewColumn>().Last(c => c.Visible).Index, 0, false);
+                var point = new Point(rect.X + 3, rect.Y + 3);
+                Cursor.Position = view.PointToScreen(point);
+                Invoke(view, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+                Invoke(view, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+                Assert.Equal("English", ((Language)unassigned.Selected.Rows.Single().ListObject).Bez);
+                Invoke(view, "OnDoubleClick", EventArgs.Empty);
+                Application.DoEvents();
+
+                Assert.Equal(new short[] { 1, 4 }, assign.Value.OrderBy(v => v));
+                Assert.Equal(1, unassigned.Rows.VisibleRowCount);
+            }
+        }
+
+        private static void Invoke(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
     }
 }
