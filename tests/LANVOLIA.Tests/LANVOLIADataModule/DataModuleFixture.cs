@@ -19,17 +19,26 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
     public DataModuleFixture()
     {
       Server = new ServerFixture();
-      SettingsRoot.FileName = Path.Combine(Path.Combine(Path.GetTempPath(), "dm-tests-" + Guid.NewGuid().ToString("N")), "Settings.xml");
-      DataModule = new LANVOLIA.DataModule.DataModule(Arguments.GetArguments(new[] { "/NoUpdate" }), true);
-      DataModule.Settings.WebServices.BaseUrl = Server.BaseUrl;
-      DataModule.Settings.WebServices.KndVerwFallbackUrl = Server.BaseUrl;
-      DataModule.Settings.LID = 10;
-      DataModule.Settings.KID = 101;
-      DataModule.WebServicesBaseUrl = Server.BaseUrl;
-      var login = DataModule.Functions.User.LoginCustomerUser("admin", "admin", null);
-      if (login.Code != MILATIA.Enums.EError.None)
-        throw new InvalidOperationException("login failed: " + login.Code + " " + login.ErrorMessage);
-      DataModule.InitWebServices(false);
+      try
+      {
+        SettingsRoot.FileName = Path.Combine(Path.Combine(Path.GetTempPath(), "dm-tests-" + Guid.NewGuid().ToString("N")), "Settings.xml");
+        DataModule = new LANVOLIA.DataModule.DataModule(Arguments.GetArguments(new[] { "/NoUpdate" }), true);
+        DataModule.Settings.WebServices.BaseUrl = Server.BaseUrl;
+        DataModule.Settings.WebServices.KndVerwFallbackUrl = Server.BaseUrl;
+        DataModule.Settings.LID = 10;
+        DataModule.Settings.KID = 101;
+        DataModule.WebServicesBaseUrl = Server.BaseUrl;
+        var login = DataModule.Functions.User.LoginCustomerUser("admin", "admin", null);
+        if (login.Code != MILATIA.Enums.EError.None)
+          throw new InvalidOperationException("login failed: " + login.Code + " " + login.ErrorMessage);
+        DataModule.InitWebServices(false);
+      }
+      catch
+      {
+        // xunit does not dispose a fixture whose constructor failed: the server is ended here.
+        Server.Dispose();
+        throw;
+      }
     }
 
     public void Dispose()
