@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LANVOLIA.Client.V2;
+using LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter;
+using LANVOLIA.Client.V2.Dialogs.KndVerw;
+using LANVOLIA.Client.V2.UserControls;
+using LANVOLIA.Client.V2.UserControls.Admin;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
+using LANVOLIA.KndVerw.V3.Datatypes.Trader;
+using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
+using LANVOLIA.Tests.LANVOLIADataModule;
+using LANVOLIA.V2.Datatypes;
+using LANVOLIA.V2.Datatypes.MasterData;
+using MILATIA.Enums;
+using Xunit;
+
+namespace LANVOLIA.Tests.ClientV2
+{
+  /// <summary>005's dialogs and controls on a DataModule logged in at the stand-in server.</summary>
+  [Collection("DataModule settings file")]
+  public class ClientV2Tests : IClassFixture<DataModuleFixture>
+  {
+    private readonly LANVOLIA.DataModule.DataModule dm;
+
+    public ClientV2Tests(DataModuleFixture fixture)
+    {
+      dm = fixture.DataModule;
+      MainAppTemp.Me.DataModule = dm;
+      if (dm.Functions.Kundenverwaltung.MasterData.CheckMissingMasterData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer))
+        dm.Functions.Kundenverwaltung.MasterData.LoadAllData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer, null);
+    }
+
+    private static T Field<T>(object owner, string name)
+    {
+      return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    private static object Call(object owner, string name, params object[] args)
+    {
+      return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+    }
+
+    // Job 10d: the customer export writes one line per hit of the search, under the search's columns.
+    [Fact]
+    public void CustomerExportWritesTheHitsOfATraderUnderTheSearchColumns()
+    {
+      Trader trader = dm.Functions.Kundenverwaltung.Trader.Traders.Values.First();
+      Search search = dm.Functions.Kundenverwaltung.MasterData.Searchs.Values.First();
+      var hits = dm.Functions.Kundenverwaltung.Customer.GetCustomerSearchResults(search.ID, "%", trader.ID);
+      Assert.Equal(EError.None, hits.Code);
+      Assert.NotEmpty(hits.Value);
+
+      string[] lines = DlgKndVerwExport.BuildCsv(search, trader, hits.Value).TrimEnd().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+
+      Assert.Equal(hits.Value.Count + 1, lines.Length);
+      Assert.Equal(search.Columns.Count + 1, lines[0].Split(';').Length);
+      Assert.All(lines.Skip(1), line => Assert.StartsWith(trader.Bez, line));
+    }
+
+    // Job 15 (trader admin): the pick list keeps the second flag only on chosen values, and the
+    // value lists follow the rows shown.
+    [Fact]
+    public void PickListKeepsTheSecondFlagOnlyOnChosenValues()
+    {
+      using (var form = new Form())
+      {
+        var grid = new Grid_SimpleSelect { Dock = DockStyle.Fill, SelectedTextID = 775, Selected2TextID = 686, DefaultType = EDefaultType.EXTERN };
+        form.Controls.Add(grid);
+        form.Show();
+        grid.Data = new[] { 1, 2, 3 }.Select(v => new Grid_SimpleSelect.SimpleSelectValue { Value = v, Bez = "v" + v }).ToList();
+
+        grid.SelectedValues = new List<int> { 1, 2 };
+        grid.Selected2Values = new List<int> { 2, 3 };
+        Assert.Equal(new short[] { 2 }, grid.Selected2Values_Short);
+
+        grid.SelectedValues = new List<int> { 1 };
+        Assert.Empty(grid.Selected2Values);
+
+        grid.SelectedValues = new List<int> { 1, 3 };
+        grid.VisibleValues = new List<int> { 1, 2 };
+        grid.GetOnlyVisibleValues = true;
+        Assert.Equal(new[] { 1 }, grid.SelectedValues);
+        grid.GetOnlyVisibleValues = false;
+        Assert.Equal(new[] { 1, 3 }, grid.SelectedValues);
+      }
+    }
+
+    // Job 15 (trader admin, IP filter tab): the addresses round-trip, and a wrong entry stops the save.
+    [Fact]
+    public void IPFilterTakesAddressesAndRangesAndRejectsOthers()
+    {
+      using (var ctl = new CtlAdminTrader_TraderDetailIPFilter())
+      {
+        ctl.IPFilterInfo = new CtlAdminTrader_TraderDetailIPFilter.IPFilterInfoItem { DisableExternAdminAddressFilter = true, ExternAdminAddresses = new List<string> { "10.0.0.1", "192.168.0.0/16", "::1" } };
+        Assert.True(ctl.IPFilterInfo.DisableExternAdminAddressFilter);
+        Assert.Equal(3, ctl.IPFilterInfo.ExternAdminAddresses.Count);
+        Assert.Equal(EError.None, ((SaveError)Call(ctl, "SaveInternalV2")).Code);
+
+        ctl.IPFilterInfo = new CtlAdminTrader_TraderDetailIPFilter.IPFilterInfoItem { ExternAdminAddresses = new List<string> { "10.0.0.1", "10.0.0.0/33", "host" } };
+        SaveError error = (SaveError)Call(ctl, "SaveInternalV2");
+        Assert.Equal(EError.CheckDataFailed, error.Code);
+        Assert.Contains("10.0.0.0/33", error.AlternativeMessage);
+      }
+    }
+
+    // Trade filter administration (002's new filter): the version dialog offers the data versions
+    // and hands back the chosen one.
+    [Fact]
+    public void NewTradeFilterVersionIsChosenFromTheDataVersions()
+    {
+      using (var dialog = new SelectTradeFilterVersion())
+      {
+        short current = dm.Functions.DataCache.MasterDataVersions.Keys.Min();
+        dialog.VersionID = current;
+        dialog.Show();
+        Application.DoEvents();
+        ComboBox versions = Field<ComboBox>(dialog, "Drop_Version");
+        Assert.Equal(dm.Functions.DataCache.MasterDataVersions.Count, versions.Items.Count);
+        Assert.Equal(current, ((MasterDataVersion)versions.SelectedItem).ID);
+
+        versions.SelectedIndex = 0;
+        Call(dialog, "But_OK_Click", dialog, EventArgs.Empty);
+        Assert.Equal(DialogResult.OK, dialog.DialogResult);
+        Assert.Equal(((MasterDataVersion)versions.Items[0]).ID, dialog.VersionID);
+      }
+    }
+  }
+}
