@@ -138,11 +138,20 @@ namespace LANVOLIA.DataModule
       set { _WebServiceExpect100Continue = value; Functions.Connection.Reset(); }
     }
 
-    /// <summary>URL of the customer-management service (all of Functions.Kundenverwaltung).</summary>
+    /// <summary>
+    /// URL of the customer-management service (all of Functions.Kundenverwaltung). Its session
+    /// belongs to the service: another URL gets a new login on its first call.
+    /// </summary>
     public string KndVerwWebServiceUrl
     {
       get { return _KndVerwWebServiceUrl; }
-      set { _KndVerwWebServiceUrl = value; Functions.Connection.Reset(); }
+      set
+      {
+        if (value != _KndVerwWebServiceUrl && !IsRestrictedMode)
+          CustomerManagementSID = null;
+        _KndVerwWebServiceUrl = value;
+        Functions.Connection.Reset();
+      }
     }
 
     /// <summary>
@@ -154,26 +163,36 @@ namespace LANVOLIA.DataModule
       Functions.Katalog.LoadLIDs(reload);
       Functions.Katalog.LoadKIDs(reload);
 
-      // A licensee or catalogue that is gone falls back to the first one there is.
+      // A catalogue that is not (or no longer) there falls back to the first one, with its
+      // licensee; a licensee that is gone to the first one.
+      if (Functions.Katalog.KIDs.Count > 0 && !Functions.Katalog.KIDs.ContainsKey(Settings.KID))
+      {
+        Settings.KID = new List<short>(Functions.Katalog.KIDs.Keys)[0];
+        Settings.LID = Functions.Katalog.KIDs[Settings.KID].LID;
+      }
       if (Functions.Katalog.LIDs.Count > 0 && !Functions.Katalog.LIDs.ContainsKey(Settings.LID))
         Settings.LID = new List<short>(Functions.Katalog.LIDs.Keys)[0];
-      if (Functions.Katalog.KIDs.Count > 0 && !Functions.Katalog.KIDs.ContainsKey(Settings.KID))
-        Settings.KID = new List<short>(Functions.Katalog.KIDs.Keys)[0];
+
+      // Likewise the data language among those of the licensee's data version.
+      Dictionary<short, Language> languages = Functions.DataCache.CurrentTecDocDataLanguages;
+      if (languages.Count > 0 && !languages.ContainsKey(Settings.SprNrData))
+        Settings.SprNrData = new List<short>(languages.Keys)[0];
     }
 
     #endregion
 
     partial void InitUpdater();
 
-    /// <summary>Fills the rights from the user's module subs (their IDs are the right numbers).</summary>
+    /// <summary>Fills the rights from the module subs the user holds (their IDs are the right numbers).</summary>
     internal void SetRights()
     {
       List<int> rights = new List<int>(RightsManager.Rights);
       foreach (int right in rights)
         RightsManager.Rights.Remove(right);
       if (CurrentUser != null && CurrentUser.ModuleSubs != null)
-        foreach (short moduleSub in CurrentUser.ModuleSubs.Keys)
-          RightsManager.Rights.Add(moduleSub);
+        foreach (var moduleSub in CurrentUser.ModuleSubs)
+          if (moduleSub.Value != null && moduleSub.Value.CustomerUserHasModuleSub)
+            RightsManager.Rights.Add(moduleSub.Key);
     }
   }
 }

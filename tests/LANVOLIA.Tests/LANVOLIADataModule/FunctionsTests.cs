@@ -34,6 +34,9 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
     public void UserSessionIsRenewedAndRightsFollowTheModules()
     {
       Assert.Equal(1, dm.CurrentUser.HasModule(EModules.Administration));
+      // The rights are the module subs the user holds, not those only his trader has.
+      foreach (var moduleSub in dm.CurrentUser.ModuleSubs.Values)
+        Assert.Equal(moduleSub.CustomerUserHasModuleSub, dm.RightsManager.Rights.Contains(moduleSub.ModuleSubID));
       Assert.Contains((int)EModules.Administration, dm.RightsManager.Rights);
       Assert.False(dm.IsRestrictedMode);
 
@@ -56,9 +59,23 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
       restricted.WebServicesBaseUrl = "http://127.0.0.1:1/";
       Assert.Equal(EError.None, restricted.Functions.User.LoginCustomerUser("editor", "editor", null).Code);
       Assert.True(restricted.IsRestrictedMode);
+      // Her trader has the customers module, she has not: no right for it.
+      Assert.Equal(0, restricted.CurrentUser.HasModule(EModules.Customers));
+      Assert.DoesNotContain((int)EModules.Customers, restricted.RightsManager.Rights);
       Assert.Null(restricted.SessionID);
       Assert.NotNull(restricted.CustomerManagementSID);
       Assert.Equal(2000, restricted.Functions.Kundenverwaltung.Customer.GetCustomer(2).Value.Trader);
+    }
+
+    [Fact]
+    public void FirstStartTakesTheFirstCatalogueWithItsLicensee()
+    {
+      LANVOLIA.DataModule.DataModule first = new LANVOLIA.DataModule.DataModule(new Arguments(), true);
+      first.WebServicesBaseUrl = dm.WebServicesBaseUrl;
+      Assert.Equal(EError.None, first.Functions.User.LoginCustomerUser("admin", "admin", null).Code);
+      first.InitWebServices(false);
+      Assert.Equal((short)101, first.Settings.KID);
+      Assert.Equal((short)10, first.Settings.LID);
     }
 
     [Fact]
@@ -67,6 +84,11 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
       Assert.Equal("North Parts Group", dm.Settings.CurrentLID.Bez);
       Assert.Equal("310", dm.Functions.Katalog.GetTecDocClientID(10));
       Assert.Equal(string.Empty, dm.Functions.Katalog.GetTecDocClientID(0));
+      // Only a catalogue that hands its master data to an APOLLO project write-protects it.
+      Assert.False(dm.IsAPOLLOWriteProtectionEnabled);
+      dm.Settings.KID = 201;
+      Assert.True(dm.IsAPOLLOWriteProtectionEnabled);
+      dm.Settings.KID = 101;
 
       Assert.True(dm.Functions.Katalog.SetSprs(new List<short> { 4, 6 }));
       Assert.Equal(new List<short> { 4, 6 }, dm.Functions.Katalog.GetSprs());
