@@ -18,6 +18,17 @@ namespace LANVOLIA.V2.Datatypes.CatalogData
         public int OnlineSystemID { get; set; }
         public DateTime PlannedTime { get; set; }
         public int PlannedTimeID { get; set; }
+        // The columns of 005's TradeFilterImportJobGrid: texts, run times, counts and changes.
+        public string OnlineSystemDescription { get; set; }
+        public string JobTypeDescription { get; set; }
+        public string Message { get; set; }
+        public DateTime? StartTime { get; set; }
+        public DateTime? EndTime { get; set; }
+        public int RowCount { get; set; }
+        public int ErrorCount { get; set; }
+        public DateTime CreateDate { get; set; }
+        public DateTime? UpdateDate { get; set; }
+        public string UpdateUser { get; set; }
     }
 
     /// <summary>
