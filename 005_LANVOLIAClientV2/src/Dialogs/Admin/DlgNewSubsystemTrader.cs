@@ -25,7 +25,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
     public class DlgNewSubsystemTrader : MyForm
     {        
         public int TraderID { get; private set; } = -1;
-        private string _changeSet;
+        private long? _changeSet;
         private System.ComponentModel.IContainer components;
         private MyButton But_Save;
         private UserControls.Grid_SimpleSelect Grid_WebSvcs;

@@ -102,7 +102,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
         return _TraderID;
       }
     }
-    private string Changeset
+    private long? Changeset
     {
       get; set;
     }
