@@ -8,6 +8,9 @@ using LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter;
 using LANVOLIA.Client.V2.Dialogs.KndVerw;
 using LANVOLIA.Client.V2.UserControls;
 using LANVOLIA.Client.V2.UserControls.Admin;
+using LANVOLIA.Client.V2.UserControls.Katalog.TradeFilter.Grids;
+using LANVOLIA.V2.Datatypes.CatalogData;
+using LANVOLIA.V2.Datatypes.CatalogData.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
@@ -125,6 +128,30 @@ namespace LANVOLIA.Tests.ClientV2
         Call(dialog, "But_OK_Click", dialog, EventArgs.Empty);
         Assert.Equal(DialogResult.OK, dialog.DialogResult);
         Assert.Equal(((MasterDataVersion)versions.Items[0]).ID, dialog.VersionID);
+      }
+    }
+      // Job 21 (import jobs of a trade filter): the job grid shows the server's jobs with a 24-hour
+    // clock (14:30 stays 14:30).
+    [Fact]
+    public void ImportJobGridShowsTheJobsWithA24HourClock()
+    {
+      dm.Functions.CatalogData.LoadAllData(null);
+      Dictionary<int, ImportJob> jobs = dm.Functions.CatalogData.TradeData.GetImportJobs(1);
+      Assert.NotEmpty(jobs);
+      List<ImportJob> shown = jobs.Values.ToList();
+      shown[0].PlannedTime = new DateTime(2026, 12, 1, 14, 30, 0);
+
+      using (var form = new Form())
+      {
+        var grid = new TradeFilterImportJobGrid { Dock = DockStyle.Fill, TradeFilterID = 1 };
+        form.Controls.Add(grid);
+        form.Show();
+        grid.DataSource = shown;
+        Application.DoEvents();
+
+        Assert.Equal(shown.Count, grid.Rows.Count);
+        Assert.Equal("01.12.2026 14:30", grid.Rows[0].Cells["PlannedTime"].Text);
+        Assert.Equal(dm.Functions.CatalogData.JobStatus[shown[0].JobStatus], grid.Rows[0].Cells["JobStatusText"].Value);
       }
     }
   }
