@@ -65,5 +65,10 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
         public int TraderID { get; set; }
         public string Bez { get; set; }
         public short? CatalogID { get; set; }
+        // The columns of 005's TraderLookupResultsGrid: the trader's name under the grid's key,
+        // and the extern system the catalogue number belongs to.
+        [System.Xml.Serialization.XmlIgnore]
+        public string TraderDescription { get { return Bez; } set { Bez = value; } }
+        public string ExternalSystemDescription { get; set; }
     }
 }
