@@ -625,7 +625,7 @@ namespace Lanvolia.Client.Dialogs
             LANVOLIA.Client.V2.MyCursor.SetWaitCursor();
             this.IsDataRefreshing = true;
             this.VersionComboBox.DataSource = MainApp.DataModule.Functions.TradeFilter.GetTradeFilterVersions(Convert.ToInt32(this.CB_Filter.Value));
-            this.VersionComboBox.Value = this.VersionComboBox.Rows.GetRowAtVisibleIndex(0);
+            this.VersionComboBox.SelectedRow = this.VersionComboBox.Rows.GetRowAtVisibleIndex(0);
             // The version list can only be changed when there is a choice. With one version it is
             // shown but disabled; with three it is enabled.
             this.VersionComboBox.Enabled = this.VersionComboBox.Rows.Count > 1;

@@ -315,7 +315,7 @@ namespace Lanvolia.Client.Dialogs
 			VersionComboBox.DataSource = MainApp.DataModule.Functions.TradeFilter.GetTradeFilterVersions(Convert.ToInt32(this.CB_Flt.Value));
 			// The versions are sorted by descending ID in VersionComboBox_InitializeLayout, so the
 			// first visible row is the highest ID.
-			VersionComboBox.Value = this.VersionComboBox.Rows.GetRowAtVisibleIndex(0);
+			VersionComboBox.SelectedRow = this.VersionComboBox.Rows.GetRowAtVisibleIndex(0);
 			// A single version leaves nothing to choose, so the box is disabled.
 			VersionComboBox.Enabled = this.VersionComboBox.Rows.Count > 1;
 			SelectedTradeFilterVersion = Convert.ToInt16(VersionComboBox.Value);
