@@ -50,12 +50,9 @@ namespace LANVOLIA.Tests.Infragistics
         }
 
         [Fact]
-        public void MouseAndSelectionOnTheInnerViewReachTheGrid()
+        public void MouseDownOnTheInnerViewHitTestsTheRowOnTheGrid()
         {
             var grid = new HitGrid { Dock = DockStyle.Fill };
-            grid.DisplayLayout.Override.SelectTypeRow = SelectType.Extended;
-            int afterSelect = 0;
-            grid.AfterSelectChange += (s, e) => afterSelect++;
             grid.DataSource = new List<Item> { new Item { ID = 1, Bez = "a" }, new Item { ID = 2, Bez = "b" } };
             using (var form = new Form())
             {
@@ -69,8 +66,6 @@ namespace LANVOLIA.Tests.Infragistics
                 Application.DoEvents();
 
                 Assert.Same(grid.Rows[1], grid.Clicked);
-                Assert.Same(grid.Rows[1], grid.Selected.Rows.Single());
-                Assert.Equal(1, afterSelect);
             }
         }
     }

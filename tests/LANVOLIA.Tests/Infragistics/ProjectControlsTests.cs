@@ -128,6 +128,36 @@ namespace LANVOLIA.Tests.Infragistics
             }
         }
 
+        [Fact]
+        public void ClickingARoleRowRaisesTheSelectEventsThatLoadTheRole()
+        {
+            if (_DataModule.Functions.Kundenverwaltung.MasterData.CheckMissingMasterData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer))
+                _DataModule.Functions.Kundenverwaltung.MasterData.LoadAllData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer, null);
+            var detail = _DataModule.Functions.Kundenverwaltung.Trader.GetTraderDetail(1000).Value;
+            using (var form = new MyForm { ClientSize = new Size(800, 500) })
+            {
+                var roles = new CtlAdminTrader_TraderDetailSystemRoles { Dock = DockStyle.Fill };
+                form.Controls.Add(roles);
+                form.Show();
+                Application.DoEvents();
+                roles.AvailableSystems = detail.ModuleMains.Select(m => m.Module).ToList();
+                roles.AvailableModules = detail.ModuleSubs.Select(m => m.Module).ToList();
+                roles.Roles = detail.Roles;
+                var name = Field<MyTextBox>(roles, "Txt_RoleName");
+                Assert.Equal(string.Empty, name.Text);
+                Application.DoEvents();
+
+                var view = Field<MyGrid>(roles, "Grid_Roles").Controls.OfType<DataGridView>().Single();
+                var rect = view.GetCellDisplayRectangle(view.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 0, false);
+                Invoke(view, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, rect.X + 3, rect.Y + 3, 0));
+                Invoke(view, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, rect.X + 3, rect.Y + 3, 0));
+                Application.DoEvents();
+
+                Assert.Equal(detail.Roles[0].Bez, name.Text);
+                Assert.True(name.Enabled);
+            }
+        }
+
         private static void Invoke(Control control, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
