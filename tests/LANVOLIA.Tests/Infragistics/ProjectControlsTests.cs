@@ -143,6 +143,8 @@ namespace LANVOLIA.Tests.Infragistics
                 roles.AvailableSystems = detail.ModuleMains.Select(m => m.Module).ToList();
                 roles.AvailableModules = detail.ModuleSubs.Select(m => m.Module).ToList();
                 roles.Roles = detail.Roles;
+                // The caption of the tab not opened yet comes from its page's TextID.
+                Assert.Equal("Key", Field<MyTabPageControl>(roles, "TPC_Parameters").Tab.Text);
                 var name = Field<MyTextBox>(roles, "Txt_RoleName");
                 Assert.Equal(string.Empty, name.Text);
                 Application.DoEvents();

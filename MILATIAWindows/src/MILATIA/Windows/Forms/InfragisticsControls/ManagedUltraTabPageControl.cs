@@ -66,11 +66,25 @@ namespace MILATIA.Windows.Forms.InfragisticsControls
             HookManagers();
         }
 
-        /// <summary>Takes the managers of the new parent at once, so they serve before the control is shown.</summary>
+        /// <summary>
+        /// Takes the managers of the new parent at once, so they serve before the control is shown. The
+        /// tab's caption shows before its page is first opened, so the page follows its managers as soon
+        /// as the tab control is created.
+        /// </summary>
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);
             _state.FindManagers(this, ref _lManager, ref _rManager);
+            if (Parent == null) return;
+            Parent.HandleCreated += OnTabControlCreated;
+            if (Parent.IsHandleCreated) OnTabControlCreated(Parent, EventArgs.Empty);
+        }
+
+        private void OnTabControlCreated(object sender, EventArgs e)
+        {
+            if (sender != Parent) return;
+            if (!IsHandleCreated) CreateHandle();
+            HookManagers();
         }
 
         private void HookManagers()
