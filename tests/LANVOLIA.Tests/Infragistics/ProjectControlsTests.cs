@@ -13,6 +13,9 @@ namespace LANVOLIA.Tests.Infragistics
     using LANVOLIA.Client.V2.UserControls.Admin;
     using LANVOLIA.Client.V2.UserControls.Katalog;
     using LANVOLIA.KndVerw.V3.Datatypes;
+    using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
+    using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
+    using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
     using LANVOLIA.Tests.LANVOLIADataModule;
     using LANVOLIA.V2.Datatypes.Intern;
     using MILATIA.Globalization;
@@ -158,6 +161,50 @@ namespace LANVOLIA.Tests.Infragistics
                 Assert.Equal(detail.Roles[0].Bez, name.Text);
                 Assert.True(name.Enabled);
             }
+        }
+
+        [Fact]
+        public void KeyGridShowsEachKeyTypeInItsCellStyleAndWritesAClickedCheckBoxBack()
+        {
+            if (_DataModule.Functions.Kundenverwaltung.MasterData.CheckMissingMasterData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer))
+                _DataModule.Functions.Kundenverwaltung.MasterData.LoadAllData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer, null);
+            var active = Key(1, EKeyType.Bool);
+            var name = Key(2, EKeyType.String);
+            name.EditMode = EEditMode.Invisible;
+            using (var form = new MyForm { ClientSize = new Size(900, 400) })
+            {
+                var keys = new CtlAdminTrader_TraderDetailSystemKeys { Dock = DockStyle.Fill, TraderID = 1000 };
+                form.Controls.Add(keys);
+                form.Show();
+                Application.DoEvents();
+                keys.KeyDefinitions = new List<KeyDefinition> { active, name };
+                keys.KeySettings = new List<KeyValue> { new KeyValue { Key = 1, Value = "1" }, new KeyValue { Key = 2, Value = "Main street" } };
+                Application.DoEvents();
+                var grid = Field<UltraGrid>(keys, "Grid_Trader");
+                var view = grid.Controls.OfType<DataGridView>().Single();
+                int value = view.Columns["value"].Index;
+
+                Assert.IsType<DataGridViewCheckBoxCell>(view.Rows[0].Cells[value]);
+                Assert.Equal("Main street", view.Rows[1].Cells[value].FormattedValue);
+                // The edit mode column is a drop-down list showing the master data name of the value.
+                Assert.Equal(_DataModule.Functions.Kundenverwaltung.MasterData.EditModes[EEditMode.Invisible].Bez, view.Rows[1].Cells["EditMode"].FormattedValue);
+
+                var rect = view.GetCellDisplayRectangle(value, 0, false);
+                var point = new Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
+                Invoke(view, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+                Invoke(view, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+                Invoke(view, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+                Application.DoEvents();
+                grid.PerformAction(UltraGridAction.ExitEditMode);
+                Assert.Equal("0", keys.KeySettings.Single(k => k.Key == 1).Value);
+            }
+        }
+
+        private static KeyDefinition Key(short id, EKeyType type)
+        {
+            var key = new KeyDefinition { KeyMode = EKeyMode.Trader, KeyType = type, LengthMax = 20, SortNr = id, EditMode = EEditMode.Standard };
+            key.ID = id;
+            return key;
         }
 
         private static void Invoke(Control control, string method, EventArgs e)
