@@ -14,7 +14,7 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
         public List<TraderModuleSub> ModuleSubs { get; set; }
         public List<TraderRole> Roles { get; set; }
         public List<TraderWebSvc> WebServices { get; set; }
-        public List<int> Customers { get; set; }
+        public List<LANVOLIA.KndVerw.V3.Datatypes.Customer.CustomerUserID> Customers { get; set; }
         public List<TraderAdrKey> AdrKeys { get; set; }
         public List<TraderAdrType> AdrTypes { get; set; }
         public List<string> ExternAdminAddresses { get; set; }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Xml.Serialization;
 
 namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
 {
@@ -11,7 +13,30 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
     {
         public short AddOn { get; set; }
         public string Bez { get; set; }
-        public List<TraderModuleAddOnKey> KeyDefinitions { get; set; }
+        [XmlIgnore]
+        public Dictionary<int, TraderModuleAddOnKey> KeyDefinitions { get; set; }
+
+        // Array bridge of KeyDefinitions (item[Key]); empty travels as null.
+        [Browsable(false)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public TraderModuleAddOnKey[] KeyDefinitionsArray
+        {
+            get
+            {
+                if (this.KeyDefinitions == null || this.KeyDefinitions.Count == 0)
+                    return null;
+                TraderModuleAddOnKey[] result = new TraderModuleAddOnKey[this.KeyDefinitions.Count];
+                this.KeyDefinitions.Values.CopyTo(result, 0);
+                return result;
+            }
+            set
+            {
+                this.KeyDefinitions = new Dictionary<int, TraderModuleAddOnKey>();
+                if (value != null)
+                    foreach (TraderModuleAddOnKey key in value)
+                        this.KeyDefinitions.Add(key.Key, key);
+            }
+        }
 
         public override string ToString()
         {

@@ -20,7 +20,17 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
 
         public int System { get; set; }
         public string Bez { get; set; }
-        public List<TraderModuleAddOn> AddOns { get; set; }
+        [XmlIgnore]
+        public Dictionary<short, TraderModuleAddOn> AddOns { get; set; }
+
+        [Browsable(false)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public TraderModuleAddOn[] AddOnsArray
+        {
+            get { return TraderModuleAddOn.ToArray(this.AddOns); }
+            set { this.AddOns = TraderModuleAddOn.ToDictionary(value); }
+        }
+
         public List<KeyDefinition> KeyDefinitions { get; set; }
 
         [XmlIgnore]
