@@ -85,6 +85,7 @@ namespace LanvoliaServer.Services
             StoreSchema.Table(ds, "DynamicFunction", "ID*", "Bez");
             StoreSchema.Table(ds, "DynamicFunctionValue", "FunctionID*", "ID*", "Bez", "TraderID:int?");
             StoreSchema.Table(ds, "DbParameter", "Name*", "Value?");
+            StoreSchema.Table(ds, "TraderUser", "TraderID:int*", "IKndNr:int*", "LfdNr:short*");
             StoreSchema.Table(ds, "ExternSystem", "TraderID:int*", "ModuleMainID:short*", "System:int*", "Bez");
             StoreSchema.Table(ds, "Activation", "ID:int*", "IKndNr:int", "LfdNr:short?", "ModuleMainID:short", "VersionID:short", "Date:DateTime", "PCCode?", "CreateUser?", "Code");
             StoreSchema.Table(ds, "PriceGroup", "PriceGroupID:short*", "Bez");
@@ -186,7 +187,7 @@ namespace LanvoliaServer.Services
                     KeyDefinitions = new List<KeyDefinition>(), KeySettings = new List<KeyValue>(),
                 }).ToList(),
                 WebServices = new List<TraderWebSvc>(),
-                Customers = Rows("Customer", "TraderID", id).Select(r => (int)r["IKndNr"]).OrderBy(c => c).ToList(),
+                Customers = Rows("TraderUser", "TraderID", id).Select(r => new CustomerUserID { IKndNr = (int)r["IKndNr"], LfdNr = (short)r["LfdNr"] }).ToList(),
                 AdrKeys = Enum.GetNames(typeof(EAddressKey)).Select(n => new TraderAdrKey { Key = EnumId(typeof(EAddressKey), n).Value, Required = n == "Company", EditMode = EEditMode.Rw }).ToList(),
                 AdrTypes = Enum.GetNames(typeof(EAddressType)).Select(n => new TraderAdrType { Type = EnumId(typeof(EAddressType), n).Value, Required = n == "General", EditMode = EEditMode.Rw }).ToList(),
                 ExternAdminAddresses = new List<string>(),
@@ -217,7 +218,7 @@ namespace LanvoliaServer.Services
             {
                 if (Rows("Customer", "TraderID", trader.ID).Length > 0)
                     throw new ServiceError(EError.CheckDataFailed, "trader " + trader.ID + " still has customers");
-                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem" })
+                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderUser", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem" })
                     foreach (DataRow r in Rows(child, "TraderID", trader.ID))
                         Store.Table(child).Rows.Remove(r);
                 table.Rows.Remove(row);
@@ -291,6 +292,13 @@ namespace LanvoliaServer.Services
                 foreach (short moduleMain in moduleMains)
                     foreach (string module in modules)
                         Store.Table("TraderModule").Rows.Add(id, moduleMain, module);
+            }
+            if (detail.Customers != null)
+            {
+                foreach (DataRow r in Rows("TraderUser", "TraderID", id))
+                    Store.Table("TraderUser").Rows.Remove(r);
+                foreach (CustomerUserID user in detail.Customers)
+                    Store.Table("TraderUser").Rows.Add(id, user.IKndNr, user.LfdNr);
             }
             if (detail.Roles != null)
             {
@@ -814,7 +822,7 @@ namespace LanvoliaServer.Services
                 AddOnSettings = new List<TraderModuleAddOnSetting>(),
                 ExternSystems = Rows("ExternSystem", "TraderID", trader, "ModuleMainID", moduleMain).Select(r => new TraderModuleMainExternSystem
                 {
-                    System = (int)r["System"], Bez = (string)r["Bez"], AddOns = new List<TraderModuleAddOn>(), KeyDefinitions = new List<KeyDefinition>(),
+                    System = (int)r["System"], Bez = (string)r["Bez"], AddOns = new Dictionary<short, TraderModuleAddOn>(), KeyDefinitions = new List<KeyDefinition>(),
                 }).ToList(),
                 ExternSystemSettings = new List<TraderModuleMainExternSystemSetting>(),
                 AddOns = new Dictionary<short, TraderModuleAddOn>(),
