@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
+using MILATIA.Globalization;
 
 namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
 {
@@ -32,6 +34,35 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
 
         public bool CustomerUserUnique { get; set; }
         public bool DisableExternAdminAddressFilter { get; set; }
+
+        /// <summary>
+        /// Deep copy as it travels (the wire form); the key definitions in it get the language manager
+        /// again (it is not copied).
+        /// </summary>
+        public TraderDetail Clone(LanguageManager languageManager)
+        {
+            TraderDetail clone = MILATIA.Cloner.XmlClone(this);
+            List<List<KeyDefinition>> lists = new List<List<KeyDefinition>>();
+            if (clone.ModuleMains != null)
+                foreach (TraderModuleMain moduleMain in clone.ModuleMains)
+                {
+                    lists.Add(moduleMain.KeyDefinitions);
+                    if (moduleMain.ExternSystems != null)
+                        foreach (TraderModuleMainExternSystem system in moduleMain.ExternSystems)
+                            lists.Add(system.KeyDefinitions);
+                }
+            if (clone.ModuleSubs != null)
+                foreach (TraderModuleSub moduleSub in clone.ModuleSubs)
+                    lists.Add(moduleSub.KeyDefinitions);
+            if (clone.Roles != null)
+                foreach (TraderRole role in clone.Roles)
+                    lists.Add(role.KeyDefinitions);
+            foreach (List<KeyDefinition> list in lists)
+                if (list != null)
+                    foreach (KeyDefinition keyDefinition in list)
+                        keyDefinition.LanguageManager = languageManager;
+            return clone;
+        }
 
         public TraderModuleMain GetTraderModuleMain(short module)
         {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Xml.Serialization;
 
 namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
 {
@@ -11,30 +9,38 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
     [Serializable]
     public class TraderModuleAddOn
     {
+        [NonSerialized]
+        private Dictionary<int, TraderModuleAddOnKey> keyDefinitions;
+
         public short AddOn { get; set; }
         public string Bez { get; set; }
-        [XmlIgnore]
-        public Dictionary<int, TraderModuleAddOnKey> KeyDefinitions { get; set; }
 
-        // Array bridge of KeyDefinitions (item[Key]); empty travels as null.
-        [Browsable(false)]
-        [EditorBrowsable(EditorBrowsableState.Never)]
+        // The add-on's keys by key number (item[Key]), as 005's add-on controls use them.
+        [System.Xml.Serialization.XmlIgnore]
+        public Dictionary<int, TraderModuleAddOnKey> KeyDefinitions
+        {
+            get { return this.keyDefinitions; }
+            set { this.keyDefinitions = value; }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public TraderModuleAddOnKey[] KeyDefinitionsArray
         {
             get
             {
-                if (this.KeyDefinitions == null || this.KeyDefinitions.Count == 0)
+                if (this.keyDefinitions == null || this.keyDefinitions.Count == 0)
                     return null;
-                TraderModuleAddOnKey[] result = new TraderModuleAddOnKey[this.KeyDefinitions.Count];
-                this.KeyDefinitions.Values.CopyTo(result, 0);
+                TraderModuleAddOnKey[] result = new TraderModuleAddOnKey[this.keyDefinitions.Count];
+                this.keyDefinitions.Values.CopyTo(result, 0);
                 return result;
             }
             set
             {
-                this.KeyDefinitions = new Dictionary<int, TraderModuleAddOnKey>();
+                this.keyDefinitions = new Dictionary<int, TraderModuleAddOnKey>();
                 if (value != null)
                     foreach (TraderModuleAddOnKey key in value)
-                        this.KeyDefinitions.Add(key.Key, key);
+                        this.keyDefinitions[key.Key] = key;
             }
         }
 

@@ -37,7 +37,7 @@ namespace LANVOLIA.Datatypes.Stammdaten
 
     public short AvailableVersion { get; set; }
 
-    public List<MasterDataKeyValue> KeyValues { get; set; }
+    public List<LANVOLIA.KndVerw.V3.Datatypes.KeyValue> KeyValues { get; set; }
   }
 
   /// <summary>
