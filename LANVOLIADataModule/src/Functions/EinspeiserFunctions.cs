@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using LANVOLIA.Datatypes;
+using LANVOLIA.Datatypes.KndVerw;
 using LANVOLIA.Datatypes.Stammdaten;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
 using LANVOLIA.V2.Datatypes.MasterData;
@@ -14,7 +15,7 @@ namespace LANVOLIA.DataModule.Functions
   public class EinspeiserFunctions
   {
     private readonly DataModule _DataModule;
-    private List<KeyDefinition> _ExtraDataKeys;
+    private List<OldKndVerwKeyDefinition> _ExtraDataKeys;
 
     internal EinspeiserFunctions(DataModule dataModule)
     {
@@ -88,7 +89,7 @@ namespace LANVOLIA.DataModule.Functions
     }
 
     /// <summary>The key definitions of the data suppliers' extra data, loaded on first use.</summary>
-    public List<KeyDefinition> ExtraDataKeys
+    public List<OldKndVerwKeyDefinition> ExtraDataKeys
     {
       get { return _ExtraDataKeys ?? (_ExtraDataKeys = Connection.Value(Service.GetExtraDataKeys())); }
     }

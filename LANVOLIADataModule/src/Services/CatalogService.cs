@@ -159,9 +159,9 @@ namespace LANVOLIA.DataModule.Services
 
     [SoapHeader("ManagedSoapHeaderValue")]
     [SoapDocumentMethod(Namespace + "GetExtraDataKeys", RequestNamespace = Namespace, ResponseNamespace = Namespace)]
-    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition>> GetExtraDataKeys()
+    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.KndVerw.OldKndVerwKeyDefinition>> GetExtraDataKeys()
     {
-      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition>>)Invoke("GetExtraDataKeys", new object[] {  })[0];
+      return (LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.KndVerw.OldKndVerwKeyDefinition>>)Invoke("GetExtraDataKeys", new object[] {  })[0];
     }
 
     [SoapHeader("ManagedSoapHeaderValue")]
