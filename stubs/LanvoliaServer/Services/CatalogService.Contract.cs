@@ -138,7 +138,7 @@ namespace LanvoliaServer.Services
     }
 
     [WebMethod, SoapHeader("_Header")]
-    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition>> GetExtraDataKeys()
+    public LANVOLIA.V2.Datatypes.Response.Result<System.Collections.Generic.List<LANVOLIA.Datatypes.KndVerw.OldKndVerwKeyDefinition>> GetExtraDataKeys()
     {
       return Run(() => DoGetExtraDataKeys());
     }

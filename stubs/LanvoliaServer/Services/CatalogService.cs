@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using LANVOLIA.Datatypes;
+using LANVOLIA.Datatypes.KndVerw;
 using LANVOLIA.Datatypes.Stammdaten;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
@@ -205,7 +206,7 @@ namespace LanvoliaServer.Services
                 AvailableVersion = row != null ? (short)row["AvailableVersion"]
                     : Rows("DataSupplierGenArt", "LID", lid, "DLNr", (short)id).Select(r => (short)r["VersionID"]).DefaultIfEmpty((short)0).Max(),
                 KeyValues = Rows("DataSupplierExtraDataValue", "LID", lid, "DLNr", (short)id)
-                    .Select(r => new MasterDataKeyValue { Key = (short)r["Key"], Value = Text(r, "Value") }).ToList(),
+                    .Select(r => new LANVOLIA.KndVerw.V3.Datatypes.KeyValue { Key = (short)r["Key"], Value = Text(r, "Value") }).ToList(),
             };
             return extraData;
         }
@@ -231,7 +232,7 @@ namespace LanvoliaServer.Services
             row["HerNr"] = extraData.HerNr;
             row["AvailableVersion"] = extraData.AvailableVersion;
             Replace("DataSupplierExtraDataValue", Rows("DataSupplierExtraDataValue", "LID", lid, "DLNr", (short)id),
-                (extraData.KeyValues ?? new List<MasterDataKeyValue>()).Select(v => new object[] { lid, (short)id, v.Key, Db(v.Value) }));
+                (extraData.KeyValues ?? new List<LANVOLIA.KndVerw.V3.Datatypes.KeyValue>()).Select(v => new object[] { lid, (short)id, v.Key, Db(v.Value) }));
             return 0;
         }
 
@@ -269,13 +270,14 @@ namespace LanvoliaServer.Services
             return true;
         }
 
-        private static List<KeyDefinition> DoGetExtraDataKeys()
+        private static List<OldKndVerwKeyDefinition> DoGetExtraDataKeys()
         {
-            return Store.Table("ExtraDataKey").Rows.Cast<DataRow>().OrderBy(r => (short)r["SortNr"]).Select(r => new KeyDefinition
+            return Store.Table("ExtraDataKey").Rows.Cast<DataRow>().OrderBy(r => (short)r["SortNr"]).Select(r => new OldKndVerwKeyDefinition
             {
-                ID = (short)r["KeyID"],
-                SprBez = SprBez("EXTRAKEY", Store.Key(r["KeyID"]), (string)r["Bez"]),
-                KeyType = (EKeyType)(short)r["KeyType"],
+                KeyNr = (short)r["KeyID"],
+                Bez = (string)r["Bez"],
+                KeyMode = OldKndVerwEKeyMode.Einspeiser,
+                KeyType = (OldKndVerwEKeyType)(short)r["KeyType"],
                 LengthMin = (short)r["LengthMin"],
                 LengthMax = (short)r["LengthMax"],
                 SortNr = (short)r["SortNr"],
