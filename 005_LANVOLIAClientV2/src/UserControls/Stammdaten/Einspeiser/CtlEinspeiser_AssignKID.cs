@@ -98,7 +98,7 @@ namespace LANVOLIA.Client.V2.UserControls.Stammdaten.Einspeiser
 			{            }
 		}
 
-		public ESaveError Save(bool fromCheckSave, short lid, short einspNr)
+		public ESaveError Save(bool fromCheckSave, short lid, int einspNr)
 		{
 			if (!_MustSave)
 			{

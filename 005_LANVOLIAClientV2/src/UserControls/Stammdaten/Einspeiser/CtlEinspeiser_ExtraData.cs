@@ -154,7 +154,7 @@ namespace LANVOLIA.Client.V2.UserControls.Stammdaten.Einspeiser
             return (this.Grid_ExtraData.CheckForSave() == null);
         }
 
-        public ESaveError Save(bool fromCheckSave, short lid, short einspNr)
+        public ESaveError Save(bool fromCheckSave, short lid, int einspNr)
         {
             // Nothing is written unless a user edit has set _MustSave since the last load or save.
             if (!_MustSave)
