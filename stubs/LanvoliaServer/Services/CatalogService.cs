@@ -127,7 +127,17 @@ namespace LanvoliaServer.Services
         {
             Find("Licensee", catalog.LID);
             DataTable table = Store.Table("Catalog");
-            DataRow row = table.Rows.Find(catalog.ID) ?? table.Rows.Add(catalog.ID, catalog.LID, catalog.Bez ?? "", catalog.Deadline);
+            DataRow row = table.Rows.Find(catalog.ID);
+            if (row == null)
+            {
+                // A new catalogue (the client sends ID -1) gets the next number; a user whose
+                // catalogues are listed may open the one he made.
+                short kid = catalog.ID > 0 ? catalog.ID : (short)Store.NextId(table, "KID");
+                row = table.Rows.Add(kid, catalog.LID, catalog.Bez ?? "", catalog.Deadline);
+                DataRow[] allowed = Rows("CustomerUserAddOnKey", "IKndNr", Session.IKndNr, "LfdNr", Session.LfdNr, "AddOn", "Catalogues");
+                if (allowed.Length > 0)
+                    Store.Table("CustomerUserAddOnKey").Rows.Add(Session.IKndNr, Session.LfdNr, "Catalogues", allowed.Max(r => (int)r["KeyID"]) + 1, "Catalogue " + kid, kid.ToString());
+            }
             row["LID"] = catalog.LID;
             row["Bez"] = catalog.Bez ?? "";
             row["Deadline"] = catalog.Deadline;
@@ -152,7 +162,8 @@ namespace LanvoliaServer.Services
         private static bool DoSaveLID(Licensee licensee)
         {
             DataTable table = Store.Table("Licensee");
-            DataRow row = table.Rows.Find(licensee.ID) ?? table.Rows.Add(licensee.ID, licensee.Bez ?? "", licensee.VersionData, licensee.VersionFilter);
+            // A new licensee (the client sends ID -1) gets the next number.
+            DataRow row = table.Rows.Find(licensee.ID) ?? table.Rows.Add(licensee.ID > 0 ? licensee.ID : Store.NextId(table, "LID"), licensee.Bez ?? "", licensee.VersionData, licensee.VersionFilter);
             foreach (short version in new[] { licensee.VersionData, licensee.VersionFilter })
                 Find("DataVersion", version);
             row["Bez"] = licensee.Bez ?? "";
