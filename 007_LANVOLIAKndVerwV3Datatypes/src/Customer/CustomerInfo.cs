@@ -62,6 +62,8 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Customer
     {
         public int IKndNr { get; set; }
         public short LfdNr { get; set; }
+        // The login name, which 005's user assignment lists (CtlAssign_User.DisplayMember).
+        public string Username { get; set; }
         public List<short> Catalogs { get; set; }
     }
 }
