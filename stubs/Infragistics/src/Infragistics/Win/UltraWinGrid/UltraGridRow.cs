@@ -181,7 +181,19 @@ namespace Infragistics.Win.UltraWinGrid
             if (!column.IsBound)
             {
                 object v;
-                return unboundValues.TryGetValue(column.Key, out v) ? v : column.DefaultCellValue;
+                if (unboundValues.TryGetValue(column.Key, out v))
+                {
+                    return v;
+                }
+
+                // A cell never set holds the column's default: DefaultCellValue, else the empty
+                // value of a value-typed DataType (an unbound bool column reads false).
+                if (column.DefaultCellValue == null && column.DataType.IsValueType && System.Nullable.GetUnderlyingType(column.DataType) == null)
+                {
+                    return Activator.CreateInstance(column.DataType);
+                }
+
+                return column.DefaultCellValue;
             }
 
             var view = ListObject as DataRowView;
