@@ -610,6 +610,7 @@ namespace LanvoliaServer.Services
             {
                 IKndNr = (int)u["IKndNr"],
                 LfdNr = (short)u["LfdNr"],
+                Username = (string)u["Username"],
                 Catalogs = Rows("CustomerUserAddOnKey", "IKndNr", u["IKndNr"], "LfdNr", u["LfdNr"], "AddOn", "Catalogues")
                     .Select(k => { short kid; return short.TryParse(Text(k, "ShortCode"), out kid) ? (short?)kid : null; }).Where(k => k.HasValue).Select(k => k.Value).ToList(),
             }).OrderBy(u => u.IKndNr).ThenBy(u => u.LfdNr).ToList();
@@ -760,7 +761,8 @@ namespace LanvoliaServer.Services
             return new ModuleMain
             {
                 ID = id,
-                Code = id,
+                // Only the programs (positive numbers) have release codes.
+                Code = id > 0 ? id : (short)0,
                 SprBez = SprBez("MODULEMAIN", Store.Key(id), (string)row["Bez"]),
                 Statistic = true,
                 ExternSystem = Rows("ExternSystem", "ModuleMainID", id).Length > 0,
