@@ -19,8 +19,7 @@ namespace LANVOLIA.Tests.ClientV2
 
     public AdminLIDTests(DataModuleFixture fixture)
     {
-      dm = fixture.DataModule;
-      MainAppTemp.Me.DataModule = dm;
+      dm = Ui.Prepare(fixture.DataModule, false);
     }
 
     // A licensee renamed in the editor and a catalogue added under it are stored on the server.
@@ -58,6 +57,27 @@ namespace LANVOLIA.Tests.ClientV2
 
   internal static class Ui
   {
+    /// <summary>
+    /// The DataModule as the program hands it to 005: texts read from the test folder (the
+    /// program's folder under the runner), set as MainAppTemp's, with the customer-management
+    /// master data loaded when asked.
+    /// </summary>
+    public static LANVOLIA.DataModule.DataModule Prepare(LANVOLIA.DataModule.DataModule dm, bool masterData)
+    {
+      if (dm.LanguageManager.Language == null)
+        typeof(LANVOLIA.DataModule.DataModule).GetProperty("LanguageManager").SetValue(dm, new MILATIA.Globalization.LanguageManager(System.IO.Path.GetDirectoryName(typeof(Ui).Assembly.Location)));
+      MainAppTemp.Me.DataModule = dm;
+      // The program's main window hands its managers on as those of every control made later.
+      using (var main = new MyUserControl())
+      {
+        main.LanguageManager = dm.LanguageManager;
+        main.RightsManager = dm.RightsManager;
+      }
+      if (masterData && dm.Functions.Kundenverwaltung.MasterData.CheckMissingMasterData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer))
+        dm.Functions.Kundenverwaltung.MasterData.LoadAllData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer, null);
+      return dm;
+    }
+
     /// <summary>A left click on the first visible cell of the row, as the user makes it.</summary>
     public static void Click(global::Infragistics.Win.UltraWinGrid.UltraGrid grid, global::Infragistics.Win.UltraWinGrid.UltraGridRow row)
     {

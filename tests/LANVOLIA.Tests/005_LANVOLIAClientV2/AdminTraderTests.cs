@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using LANVOLIA.Client.V2;
+using LANVOLIA.Client.V2.Dialogs.Admin;
+using LANVOLIA.Client.V2.MyControls;
+using LANVOLIA.Client.V2.UserControls.Admin;
+using LANVOLIA.KndVerw.V3.Datatypes.Trader;
+using LANVOLIA.Tests.LANVOLIADataModule;
+using Xunit;
+
+namespace LANVOLIA.Tests.ClientV2
+{
+  /// <summary>Job 15: trader administration (DlgAdminTrader and its sub-dialogs) against the stand-in server.</summary>
+  [Collection("DataModule settings file")]
+  public class AdminTraderTests : IClassFixture<DataModuleFixture>
+  {
+    private readonly LANVOLIA.DataModule.DataModule dm;
+
+    public AdminTraderTests(DataModuleFixture fixture)
+    {
+      dm = Ui.Prepare(fixture.DataModule, true);
+    }
+
+    // The trader picked in the list is edited (name, limit, users, IP filter) and saved.
+    [Fact]
+    public void TraderPickedInTheListIsEditedAndSaved()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        var detail = Ui.Field<CtlAdminTrader_TraderDetail>(dialog, "Ctl_Detail");
+        // The user list is filled once its tab has been opened.
+        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(detail, "TPC_User").Tab;
+        Application.DoEvents();
+        MyGrid traders = Ui.Field<MyGrid>(dialog, "Grid_Trader");
+        Ui.Click(traders, traders.Rows.First(r => ((Trader)r.ListObject).ID == 2000));
+        Assert.Equal(2000, detail.TraderID);
+        var name = Ui.Field<MyTextBox>(detail, "Txt_Bez");
+        Assert.Equal("South Parts Dealer", name.Text);
+
+        name.Text = "South Parts Dealer Ltd.";
+        Ui.Field<MyTextBox>(detail, "Txt_MaxHitsDay").Text = "12000";
+        var users = Ui.Field<CtlAssign_User>(detail, "Ctl_Users");
+        Assert.Equal(new[] { 1, 2 }, users.Value.Select(u => u.IKndNr).OrderBy(i => i));
+        Assert.True(detail.MustSave);
+        Assert.Equal(MyUserControl.ESaveError.NONE, detail.Save(false));
+
+        Assert.Equal("South Parts Dealer Ltd.", dm.Functions.Kundenverwaltung.Trader.AllTraders.Single(t => t.ID == 2000).Bez);
+        TraderDetail saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value;
+        Assert.Equal(12000, saved.MaxHitsDay);
+      }
+    }
+  }
+}
