@@ -66,9 +66,10 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
         public string Bez { get; set; }
         public short? CatalogID { get; set; }
         // The columns of 005's TraderLookupResultsGrid: the trader's name under the grid's key,
-        // and the extern system the catalogue number belongs to.
+        // and the extern system (and its main module) the catalogue number belongs to.
         [System.Xml.Serialization.XmlIgnore]
         public string TraderDescription { get { return Bez; } set { Bez = value; } }
         public string ExternalSystemDescription { get; set; }
+        public short ModuleMainID { get; set; }
     }
 }
