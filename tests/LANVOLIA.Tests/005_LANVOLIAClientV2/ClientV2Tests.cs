@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LANVOLIA.Client.V2;
+using LANVOLIA.Client.V2.Dialogs.Admin;
 using LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter;
 using LANVOLIA.Client.V2.Dialogs.KndVerw;
 using LANVOLIA.Client.V2.UserControls;
@@ -152,6 +153,29 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal(shown.Count, grid.Rows.Count);
         Assert.Equal("01.12.2026 14:30", grid.Rows[0].Cells["PlannedTime"].Text);
         Assert.Equal(dm.Functions.CatalogData.JobStatus[shown[0].JobStatus], grid.Rows[0].Cells["JobStatusText"].Value);
+      }
+    }
+      // Job 16: a catalogue number finds its traders; the chosen one is handed on for customer
+    // management.
+    [Fact]
+    public void CatalogNumberFindsTheTraderToOpen()
+    {
+      using (var dialog = new TraderLookupDialog())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        Field<Control>(dialog, "CatalogNumberTextBox").Text = "101";
+        Call(dialog, "SearchCatalogNumber");
+        var grid = Field<LANVOLIA.Client.V2.MyControls.MyGrid>(dialog, "CatalogNumberSearchResultsGrid");
+        Assert.Contains(grid.Rows.Cast<global::Infragistics.Win.UltraWinGrid.UltraGridRow>(), r => ((TraderSearchResult)r.ListObject).TraderID == 1000);
+
+        LANVOLIA.V2.Datatypes.Enums.EOpenTraderByCatalogNumberMode? mode = null;
+        int chosen = 0;
+        dialog.SelectTraderEvent += (m, id) => { mode = m; chosen = id; };
+        grid.Rows[0].Selected = true;
+        Call(dialog, "SelectInCustomerManagementToolStripMenuItem_Click", dialog, EventArgs.Empty);
+        Assert.Equal(LANVOLIA.V2.Datatypes.Enums.EOpenTraderByCatalogNumberMode.CustomerManagement, mode);
+        Assert.Equal(((TraderSearchResult)grid.Rows[0].ListObject).TraderID, chosen);
       }
     }
   }
