@@ -34,5 +34,11 @@ namespace LANVOLIA.V2.Datatypes.Intern
 		public string SchemaTrees { get; set; }
 
 		#endregion
+
+		// A copy to edit in 005's catalogue panel without changing the listed one.
+		public Catalog Clone()
+		{
+			return (Catalog)MemberwiseClone();
+		}
 	}
 }

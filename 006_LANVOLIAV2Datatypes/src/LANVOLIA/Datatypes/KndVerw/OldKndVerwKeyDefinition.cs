@@ -15,5 +15,9 @@ namespace LANVOLIA.Datatypes.KndVerw
         public short SortNr { get; set; }
         public OldKndVerwEKeyMode KeyMode { get; set; }
         public OldKndVerwEKeyType KeyType { get; set; }
+        // How 005's old key grids check an entry: its least and greatest length and a pattern.
+        public int LengthMin { get; set; }
+        public int LengthMax { get; set; }
+        public string RegExp { get; set; }
     }
 }
