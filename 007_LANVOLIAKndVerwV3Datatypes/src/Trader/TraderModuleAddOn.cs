@@ -9,9 +9,40 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
     [Serializable]
     public class TraderModuleAddOn
     {
+        [NonSerialized]
+        private Dictionary<int, TraderModuleAddOnKey> keyDefinitions;
+
         public short AddOn { get; set; }
         public string Bez { get; set; }
-        public List<TraderModuleAddOnKey> KeyDefinitions { get; set; }
+
+        // The add-on's keys by key number (item[Key]), as 005's add-on controls use them.
+        [System.Xml.Serialization.XmlIgnore]
+        public Dictionary<int, TraderModuleAddOnKey> KeyDefinitions
+        {
+            get { return this.keyDefinitions; }
+            set { this.keyDefinitions = value; }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public TraderModuleAddOnKey[] KeyDefinitionsArray
+        {
+            get
+            {
+                if (this.keyDefinitions == null || this.keyDefinitions.Count == 0)
+                    return null;
+                TraderModuleAddOnKey[] result = new TraderModuleAddOnKey[this.keyDefinitions.Count];
+                this.keyDefinitions.Values.CopyTo(result, 0);
+                return result;
+            }
+            set
+            {
+                this.keyDefinitions = new Dictionary<int, TraderModuleAddOnKey>();
+                if (value != null)
+                    foreach (TraderModuleAddOnKey key in value)
+                        this.keyDefinitions[key.Key] = key;
+            }
+        }
 
         public override string ToString()
         {

@@ -13,7 +13,7 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
     {
         public short AddOn { get; set; }
         public EDefaultType DefaultType { get; set; }
-        public string Parameter { get; set; }
+        public bool Parameter { get; set; }
         public List<TraderModuleAddOnSettingKey> KeySettings { get; set; }
     }
 

@@ -18,9 +18,27 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
         [NonSerialized]
         private Dictionary<short, Translation> externSystemTranslation;
 
+        [NonSerialized]
+        private Dictionary<short, TraderModuleAddOn> addOns;
+
         public int System { get; set; }
         public string Bez { get; set; }
-        public List<TraderModuleAddOn> AddOns { get; set; }
+
+        // The add-ons by number (item[AddOn]), as 005's extern-system controls use them.
+        [XmlIgnore]
+        public Dictionary<short, TraderModuleAddOn> AddOns
+        {
+            get { return this.addOns; }
+            set { this.addOns = value; }
+        }
+
+        [Browsable(false)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public TraderModuleAddOn[] AddOnsArray
+        {
+            get { return TraderModuleAddOn.ToArray(this.addOns); }
+            set { this.addOns = TraderModuleAddOn.ToDictionary(value); }
+        }
         public List<KeyDefinition> KeyDefinitions { get; set; }
 
         [XmlIgnore]

@@ -814,7 +814,7 @@ namespace LanvoliaServer.Services
                 AddOnSettings = new List<TraderModuleAddOnSetting>(),
                 ExternSystems = Rows("ExternSystem", "TraderID", trader, "ModuleMainID", moduleMain).Select(r => new TraderModuleMainExternSystem
                 {
-                    System = (int)r["System"], Bez = (string)r["Bez"], AddOns = new List<TraderModuleAddOn>(), KeyDefinitions = new List<KeyDefinition>(),
+                    System = (int)r["System"], Bez = (string)r["Bez"], AddOns = new Dictionary<short, TraderModuleAddOn>(), KeyDefinitions = new List<KeyDefinition>(),
                 }).ToList(),
                 ExternSystemSettings = new List<TraderModuleMainExternSystemSetting>(),
                 AddOns = new Dictionary<short, TraderModuleAddOn>(),
