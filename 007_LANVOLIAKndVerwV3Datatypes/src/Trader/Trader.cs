@@ -17,7 +17,7 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
 
         public int ID { get; set; }
         public string Bez { get; set; }
-        public short? CatalogID { get; set; }
+        public short CatalogID { get; set; }
         public string CatalogBez { get; set; }
         public long? Changeset { get; set; }
         public bool Deleted { get; set; }

@@ -224,7 +224,7 @@ namespace LanvoliaServer.Services
                 return new SetTraderResponse_V1 { TraderID = trader.ID, Changeset = trader.Changeset };
             }
             if (row == null)
-                row = table.Rows.Add(Store.NextId(table, "TraderID"), trader.Bez ?? "", trader.CatalogID ?? 0);
+                row = table.Rows.Add(Store.NextId(table, "TraderID"), trader.Bez ?? "", trader.CatalogID);
             SetTraderRow(row, trader);
             return new SetTraderResponse_V1 { TraderID = (int)row["TraderID"], Changeset = (int)row["Changeset"] };
         }
@@ -235,7 +235,7 @@ namespace LanvoliaServer.Services
             TraderDto trader = request.Trader;
             DataTable table = Store.Table("Trader");
             DataRow parent = Find("Trader", Session.TraderID);
-            DataRow row = table.Rows.Add(Store.NextId(table, "TraderID"), trader.Bez ?? "", trader.CatalogID ?? (short)parent["CatalogID"]);
+            DataRow row = table.Rows.Add(Store.NextId(table, "TraderID"), trader.Bez ?? "", trader.CatalogID != 0 ? trader.CatalogID : (short)parent["CatalogID"]);
             row["ParentTraderID"] = Session.TraderID;
             foreach (string column in new[] { "MaxHitsMinute", "MaxHitsHour", "MaxHitsDay", "MaxTimeSession", "MaxTimeIdle" })
                 row[column] = parent[column];
@@ -254,10 +254,10 @@ namespace LanvoliaServer.Services
         private static void SetTraderRow(DataRow row, TraderDto trader)
         {
             int id = (int)row["TraderID"];
-            if (trader.CatalogID.HasValue)
-                Find("Catalog", trader.CatalogID.Value);
+            if (trader.CatalogID != 0)
+                Find("Catalog", trader.CatalogID);
             row["Bez"] = trader.Bez ?? "";
-            row["CatalogID"] = trader.CatalogID ?? (short)row["CatalogID"];
+            row["CatalogID"] = trader.CatalogID != 0 ? trader.CatalogID : (short)row["CatalogID"];
             row["IsAdminTrader"] = trader.IsAdminTrader;
             row["MainClientMode"] = (short)(trader.MainClientMode ? 1 : 0);
             row["Changeset"] = (int)row["Changeset"] + 1;

@@ -87,7 +87,7 @@ namespace LANVOLIA.Tests.LanvoliaServer
         public void SubsystemTradersInheritTheModulesOfTheirParent()
         {
             int id = service.CreateSubsystemTrader(new CreateSubsystemTraderRequest_V1 { Trader = new Trader { Bez = "North branch" } }).Value.TraderID;
-            Assert.Equal(new short?[] { 101 }, service.GetTraders(new GetTraders_V1 { CatalogID = 101 }).Value.Where(t => t.ID == id).Select(t => t.CatalogID).ToArray());
+            Assert.Equal(new short[] { 101 }, service.GetTraders(new GetTraders_V1 { CatalogID = 101 }).Value.Where(t => t.ID == id).Select(t => t.CatalogID).ToArray());
             int parentModules = service.GetTraderDetail(new GetTraderDetailRequest_V1 { Trader = 1000, Language = 4 }).Value.ModuleSubs.Count;
             Assert.Equal(parentModules, service.GetTraderDetail(new GetTraderDetailRequest_V1 { Trader = id, Language = 4 }).Value.ModuleSubs.Count);
         }
