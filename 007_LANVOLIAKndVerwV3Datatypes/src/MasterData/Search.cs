@@ -10,7 +10,38 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData
     [System.Serializable]
     public class Search : MasterDataBaseWithBez<short>
     {
-        public List<SearchColumn> Columns { get; set; }
+        [System.NonSerialized]
+        private Dictionary<string, SearchColumn> columns;
+
+        // The columns by their ID (COLUMN0 ... COLUMN9), as 005's customer search reads them.
+        [System.Xml.Serialization.XmlIgnore]
+        public Dictionary<string, SearchColumn> Columns
+        {
+            get { return this.columns; }
+            set { this.columns = value; }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public SearchColumn[] ColumnsArray
+        {
+            get
+            {
+                if (this.columns == null || this.columns.Count == 0)
+                    return null;
+                SearchColumn[] result = new SearchColumn[this.columns.Count];
+                this.columns.Values.CopyTo(result, 0);
+                return result;
+            }
+            set
+            {
+                this.columns = new Dictionary<string, SearchColumn>();
+                if (value != null)
+                    foreach (SearchColumn column in value)
+                        this.columns[column.ID] = column;
+            }
+        }
+
         public bool MultiTrader { get; set; }
         public string SortColumn { get; set; }
         public bool AdditionalSearch { get; set; }

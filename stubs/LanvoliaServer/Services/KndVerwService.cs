@@ -778,7 +778,7 @@ namespace LanvoliaServer.Services
                 {
                     ID = (string)c["ColumnKey"], ColumnKey = (string)c["ColumnKey"], Filter = (bool)c["Filter"], ResultColumn = (short)c["ResultColumn"], SortNr = (short)c["SortNr"],
                     SprBez = SprBez("SEARCHCOLUMN", Store.Key(id, c["ColumnKey"]), (string)c["Bez"]),
-                }).ToList(),
+                }).ToDictionary(c => c.ID),
             };
         }
 
