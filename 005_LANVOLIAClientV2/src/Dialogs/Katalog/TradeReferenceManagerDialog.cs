@@ -196,7 +196,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
         if (this.SelectedTradeReference != null)
         {
           formTradeReference.ID = this.selectedTradeReference.ID;
-          formTradeReference.DataReferenceType = 1;
+          formTradeReference.DataReferenceType = LANVOLIA.V2.Datatypes.CatalogData.Enums.EDataReferenceType.TradeReference;
         }
 
         formTradeReference.Description = this.DescriptionTextBox.Text;

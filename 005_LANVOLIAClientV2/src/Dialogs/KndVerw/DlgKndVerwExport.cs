@@ -64,7 +64,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
         /// </summary>
         public static string BuildCsv(Search search, Trader trader, IEnumerable<CustomerSearchResult> results)
         {
-            List<SearchColumn> columns = (search.Columns ?? new List<SearchColumn>()).OrderBy(c => c.SortNr).ToList();
+            List<SearchColumn> columns = (search.Columns ?? new Dictionary<string, SearchColumn>()).Values.OrderBy(c => c.SortNr).ToList();
             var text = new StringBuilder();
             text.Append("Trader");
             foreach (SearchColumn column in columns)
