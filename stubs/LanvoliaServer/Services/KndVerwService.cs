@@ -614,7 +614,7 @@ namespace LanvoliaServer.Services
         {
             const decimal near = 0.1m;
             return Store.Table("FunctionCallLocation").Rows.Cast<DataRow>()
-                .Where(r => (int)r["TraderID"] == request.TraderID && (short)r["ModuleMainID"] == request.ModuleMainID && (int)r["FunctionID"] == request.FunctionID
+                .Where(r => (int)r["TraderID"] == request.TraderID && (short)r["ModuleMainID"] == request.ModuleMainID && (request.FunctionID == 0 || (int)r["FunctionID"] == request.FunctionID)
                     && (DateTime)r["Date"] >= request.DateFrom.Date && (DateTime)r["Date"] < request.DateTo.Date.AddDays(1)
                     && (string.IsNullOrEmpty(request.Guid) || Text(r, "Guid") == request.Guid)
                     && Math.Abs((decimal)r["Latitude"] - (decimal)request.Latitude) <= near && Math.Abs((decimal)r["Longitude"] - (decimal)request.Longitude) <= near)
