@@ -178,5 +178,34 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal(((TraderSearchResult)grid.Rows[0].ListObject).TraderID, chosen);
       }
     }
+      // Job 11: the GEO statistic opens (the web map itself cannot load here), lists the places a
+    // trader's users called from, and lists the customer users of a place.
+    [Fact]
+    public void GeoStatisticListsThePlacesAndTheirUsers()
+    {
+      using (var dialog = new DlgKndVerwGEOStatistic(true))
+      {
+        dialog.Show();
+        Application.DoEvents();
+        ComboBox modules = Field<ComboBox>(dialog, "Drop_Module");
+        ModuleMain module = dm.Functions.Kundenverwaltung.MasterData.ModuleMains[1];
+        if (!modules.Items.Contains(module))
+          modules.Items.Add(module);
+        modules.SelectedItem = module;
+        Field<DateTimePicker>(dialog, "Dt_From").Value = new DateTime(2026, 11, 1);
+        Field<DateTimePicker>(dialog, "Dt_To").Value = new DateTime(2026, 12, 31);
+
+        dialog.SetCustomerSelection(2000, string.Empty);
+
+        List<DlgKndVerwGEOStatistic.LocationRow> places = dialog.Locations;
+        Assert.Equal(2, places.Count);
+        Assert.Equal(16, places.Sum(p => p.Calls));
+        Assert.Contains("http://mdmlatnlng/48.14/11.58/2000,", places[0].GetInfoText("x", 1));
+
+        dialog.LoadDetails(places[0]);
+        var details = Field<LANVOLIA.Client.V2.UserControls.KndVerw.GEOStatisticCustomerUserDetailsGrid>(dialog, "Grid_Details");
+        Assert.Contains(details.CustomerUserLocationEntries, e => e.IKndNr == 2);
+      }
+    }
   }
 }

@@ -25,6 +25,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
         private readonly bool _CustomerSelection;
         private List<CustomerUserLocationEntry> _Entries = new List<CustomerUserLocationEntry>();
         private readonly List<CtlGeoIPMap.MapIcon> _Icons = new List<CtlGeoIPMap.MapIcon>();
+        private short _LoadedModule;
 
         /// <param name="customerSelection">Opened for one customer of customer management: the
         /// trader and customer number are then given by SetCustomerSelection.</param>
@@ -118,6 +119,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
                 Ctl_Map.DateTo = Dt_To.Value.Date.AddDays(1).AddSeconds(-1);
                 Ctl_Map.FunctionID = 0;
 
+                _LoadedModule = module.ID;
                 _Entries = DataModule.Functions.Kundenverwaltung.GEOStatistic.GetCustomerUserFunctionEntries(trader.ID, null, module.ID, Ctl_Map.FunctionID, Ctl_Map.DateFrom, Ctl_Map.DateTo, Txt_CustomerNo.Text)
                     ?? new List<CustomerUserLocationEntry>();
                 Grid_Locations.DataSource = Locations;
@@ -143,7 +145,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
             foreach (CustomerUserLocationEntry entry in location.Entries)
             {
                 details.AddRange(DataModule.Functions.Kundenverwaltung.GEOStatistic.GetFunctionCallLocationCustomerUsers(
-                    entry.Trader, entry.Guid, entry.ModuleMain, Ctl_Map.FunctionID, Ctl_Map.DateFrom, Ctl_Map.DateTo, Ctl_Map.CustomerNumber, location.Latitude, location.Longitude));
+                    entry.Trader, entry.Guid, entry.ModuleMain != 0 ? entry.ModuleMain : _LoadedModule, Ctl_Map.FunctionID, Ctl_Map.DateFrom, Ctl_Map.DateTo, Ctl_Map.CustomerNumber, location.Latitude, location.Longitude));
                 PB_Status.Value++;
             }
 
@@ -176,7 +178,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
                 CtlGeoIPMap.MapIcon icon = Ctl_Map.CreateIcon(location.Users > 1 ? EIcons.eBlue : EIcons.eGreen, System.Drawing.Color.Green);
                 _Icons.Add(icon);
                 object marker = Ctl_Map.AddMarker(location.Latitude, location.Longitude, icon);
-                Ctl_Map.SetMarkerInfoText(marker, location.GetInfoText(_lManager.GetText(11072)));
+                Ctl_Map.SetMarkerInfoText(marker, location.GetInfoText(_lManager.GetText(11072), _LoadedModule));
             }
         }
 
@@ -283,14 +285,14 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
             /// The marker text: a link the map control catches to load the users of this place,
             /// http://mdmlatnlng/lat/lng/trader,guid,module/...
             /// </summary>
-            public string GetInfoText(string linkText)
+            public string GetInfoText(string linkText, short module)
             {
                 var url = new StringBuilder("http://mdmlatnlng/");
                 url.Append(Latitude.ToString(CultureInfo.InvariantCulture)).Append('/');
                 url.Append(Longitude.ToString(CultureInfo.InvariantCulture)).Append('/');
                 foreach (CustomerUserLocationEntry entry in Entries)
                 {
-                    url.AppendFormat("{0},{1},{2}/", entry.Trader, entry.Guid, entry.ModuleMain);
+                    url.AppendFormat("{0},{1},{2}/", entry.Trader, entry.Guid, entry.ModuleMain != 0 ? entry.ModuleMain : module);
                 }
 
                 return string.Format("<table><tr><td>{0}: {1}</td></tr><tr><td><a href=\"{2}\">{3}</a></td></tr></table>", Users, Calls, url, linkText);
