@@ -772,11 +772,12 @@ namespace LanvoliaServer.Services
                 ID = id,
                 SprBez = SprBez("SEARCH", Store.Key(id), (string)row["Bez"]),
                 MultiTrader = (bool)row["MultiTrader"],
-                SortColumn = Text(row, "SortColumn"),
+                // The grid columns of a hit are COLUMN<SortNr> (see DoGetCustomerSearchResults).
+                SortColumn = Rows("SearchColumn", "SearchID", id).Where(c => (string)c["ColumnKey"] == Text(row, "SortColumn")).Select(c => "COLUMN" + (short)c["SortNr"]).FirstOrDefault(),
                 AdditionalSearch = (bool)row["AdditionalSearch"],
                 Columns = Rows("SearchColumn", "SearchID", id).OrderBy(c => (short)c["SortNr"]).Select(c => new SearchColumn
                 {
-                    ID = (string)c["ColumnKey"], ColumnKey = (string)c["ColumnKey"], Filter = (bool)c["Filter"], ResultColumn = (short)c["ResultColumn"], SortNr = (short)c["SortNr"],
+                    ID = "COLUMN" + (short)c["SortNr"], ColumnKey = (string)c["ColumnKey"], Filter = (bool)c["Filter"], ResultColumn = (short)c["ResultColumn"], SortNr = (short)c["SortNr"],
                     SprBez = SprBez("SEARCHCOLUMN", Store.Key(id, c["ColumnKey"]), (string)c["Bez"]),
                 }).ToDictionary(c => c.ID),
             };
