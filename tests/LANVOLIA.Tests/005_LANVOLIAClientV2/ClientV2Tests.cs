@@ -33,6 +33,9 @@ namespace LANVOLIA.Tests.ClientV2
     {
       dm = fixture.DataModule;
       MainAppTemp.Me.DataModule = dm;
+      // The test folder has no text files, so the user-interface language is set as a login sets it.
+      if (dm.LanguageManager.Language == null)
+        dm.LanguageManager.Language = new MILATIA.Globalization.Language { SprachNr = 1, Bez = "Deutsch", WindowsCodePage = 1252 };
       if (dm.Functions.Kundenverwaltung.MasterData.CheckMissingMasterData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer))
         dm.Functions.Kundenverwaltung.MasterData.LoadAllData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer, null);
     }
