@@ -7,6 +7,7 @@ using LANVOLIA.Client.V2;
 using LANVOLIA.Client.V2.Dialogs.Admin;
 using LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter;
 using LANVOLIA.Client.V2.Dialogs.KndVerw;
+using LANVOLIA.Client.V2.Dialogs.SearchTree;
 using LANVOLIA.Client.V2.UserControls;
 using LANVOLIA.Client.V2.UserControls.Admin;
 using LANVOLIA.Client.V2.UserControls.Katalog.TradeFilter.Grids;
@@ -208,6 +209,33 @@ namespace LANVOLIA.Tests.ClientV2
         dialog.LoadDetails(places[0]);
         var details = Field<LANVOLIA.Client.V2.UserControls.KndVerw.GEOStatisticCustomerUserDetailsGrid>(dialog, "Grid_Details");
         Assert.Contains(details.CustomerUserLocationEntries, e => e.IKndNr == 2);
+      }
+    }
+      // Job 22: the search-tree export writes the tree from the server as CSV: a header and one line
+    // per node, article, criterion and value, all with the header's cells.
+    [Fact]
+    public void SearchTreeExportWritesTheTreeAsCsv()
+    {
+      string file = System.IO.Path.GetTempFileName();
+      try
+      {
+        using (var dialog = new SearchTreeExportDialog(dm) { TreeID = 1, NodeID = 0, TreeDescription = "Car parts" })
+        {
+          dialog.Show();
+          Application.DoEvents();
+          Field<Control>(dialog, "ExportFilePathTextBox").Text = file;
+          Call(dialog, "ExportSearchTree");
+        }
+
+        string[] lines = System.IO.File.ReadAllLines(file);
+        Assert.True(lines.Length > 2);
+        int cells = lines[0].Split(';').Length;
+        Assert.All(lines, line => Assert.Equal(cells, line.Split(';').Length));
+        Assert.Contains(lines, line => line.Contains("Car parts"));
+      }
+      finally
+      {
+        System.IO.File.Delete(file);
       }
     }
   }
