@@ -225,7 +225,7 @@ namespace LanvoliaServer.Services
                 return new SetTraderResponse_V1 { TraderID = trader.ID, Changeset = trader.Changeset };
             }
             if (row == null)
-                row = table.Rows.Add(Store.NextId(table, "TraderID"), trader.Bez ?? "", trader.CatalogID ?? 0);
+                row = table.Rows.Add(Store.NextId(table, "TraderID"), trader.Bez ?? "", trader.CatalogID);
             SetTraderRow(row, trader);
             return new SetTraderResponse_V1 { TraderID = (int)row["TraderID"], Changeset = (int)row["Changeset"] };
         }
@@ -236,7 +236,7 @@ namespace LanvoliaServer.Services
             TraderDto trader = request.Trader;
             DataTable table = Store.Table("Trader");
             DataRow parent = Find("Trader", Session.TraderID);
-            DataRow row = table.Rows.Add(Store.NextId(table, "TraderID"), trader.Bez ?? "", trader.CatalogID ?? (short)parent["CatalogID"]);
+            DataRow row = table.Rows.Add(Store.NextId(table, "TraderID"), trader.Bez ?? "", trader.CatalogID != 0 ? trader.CatalogID : (short)parent["CatalogID"]);
             row["ParentTraderID"] = Session.TraderID;
             foreach (string column in new[] { "MaxHitsMinute", "MaxHitsHour", "MaxHitsDay", "MaxTimeSession", "MaxTimeIdle" })
                 row[column] = parent[column];
@@ -255,10 +255,10 @@ namespace LanvoliaServer.Services
         private static void SetTraderRow(DataRow row, TraderDto trader)
         {
             int id = (int)row["TraderID"];
-            if (trader.CatalogID.HasValue)
-                Find("Catalog", trader.CatalogID.Value);
+            if (trader.CatalogID != 0)
+                Find("Catalog", trader.CatalogID);
             row["Bez"] = trader.Bez ?? "";
-            row["CatalogID"] = trader.CatalogID ?? (short)row["CatalogID"];
+            row["CatalogID"] = trader.CatalogID != 0 ? trader.CatalogID : (short)row["CatalogID"];
             row["IsAdminTrader"] = trader.IsAdminTrader;
             row["MainClientMode"] = (short)(trader.MainClientMode ? 1 : 0);
             row["Changeset"] = (int)row["Changeset"] + 1;
@@ -623,7 +623,7 @@ namespace LanvoliaServer.Services
         {
             const decimal near = 0.1m;
             return Store.Table("FunctionCallLocation").Rows.Cast<DataRow>()
-                .Where(r => (int)r["TraderID"] == request.TraderID && (short)r["ModuleMainID"] == request.ModuleMainID && (int)r["FunctionID"] == request.FunctionID
+                .Where(r => (int)r["TraderID"] == request.TraderID && (short)r["ModuleMainID"] == request.ModuleMainID && (request.FunctionID == 0 || (int)r["FunctionID"] == request.FunctionID)
                     && (DateTime)r["Date"] >= request.DateFrom.Date && (DateTime)r["Date"] < request.DateTo.Date.AddDays(1)
                     && (string.IsNullOrEmpty(request.Guid) || Text(r, "Guid") == request.Guid)
                     && Math.Abs((decimal)r["Latitude"] - (decimal)request.Latitude) <= near && Math.Abs((decimal)r["Longitude"] - (decimal)request.Longitude) <= near)
@@ -782,13 +782,14 @@ namespace LanvoliaServer.Services
                 ID = id,
                 SprBez = SprBez("SEARCH", Store.Key(id), (string)row["Bez"]),
                 MultiTrader = (bool)row["MultiTrader"],
-                SortColumn = Text(row, "SortColumn"),
+                // The grid columns of a hit are COLUMN<SortNr> (see DoGetCustomerSearchResults).
+                SortColumn = Rows("SearchColumn", "SearchID", id).Where(c => (string)c["ColumnKey"] == Text(row, "SortColumn")).Select(c => "COLUMN" + (short)c["SortNr"]).FirstOrDefault(),
                 AdditionalSearch = (bool)row["AdditionalSearch"],
                 Columns = Rows("SearchColumn", "SearchID", id).OrderBy(c => (short)c["SortNr"]).Select(c => new SearchColumn
                 {
-                    ID = (string)c["ColumnKey"], ColumnKey = (string)c["ColumnKey"], Filter = (bool)c["Filter"], ResultColumn = (short)c["ResultColumn"], SortNr = (short)c["SortNr"],
+                    ID = "COLUMN" + (short)c["SortNr"], ColumnKey = (string)c["ColumnKey"], Filter = (bool)c["Filter"], ResultColumn = (short)c["ResultColumn"], SortNr = (short)c["SortNr"],
                     SprBez = SprBez("SEARCHCOLUMN", Store.Key(id, c["ColumnKey"]), (string)c["Bez"]),
-                }).ToList(),
+                }).ToDictionary(c => c.ID),
             };
         }
 

@@ -4,8 +4,10 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LANVOLIA.Client.V2;
+using LANVOLIA.Client.V2.Dialogs.Admin;
 using LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter;
 using LANVOLIA.Client.V2.Dialogs.KndVerw;
+using LANVOLIA.Client.V2.Dialogs.SearchTree;
 using LANVOLIA.Client.V2.UserControls;
 using LANVOLIA.Client.V2.UserControls.Admin;
 using LANVOLIA.Client.V2.UserControls.Katalog.TradeFilter.Grids;
@@ -32,6 +34,9 @@ namespace LANVOLIA.Tests.ClientV2
     {
       dm = fixture.DataModule;
       MainAppTemp.Me.DataModule = dm;
+      // The test folder has no text files, so the user-interface language is set as a login sets it.
+      if (dm.LanguageManager.Language == null)
+        dm.LanguageManager.Language = new MILATIA.Globalization.Language { SprachNr = 1, Bez = "Deutsch", WindowsCodePage = 1252 };
       if (dm.Functions.Kundenverwaltung.MasterData.CheckMissingMasterData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer))
         dm.Functions.Kundenverwaltung.MasterData.LoadAllData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer, null);
     }
@@ -152,6 +157,85 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal(shown.Count, grid.Rows.Count);
         Assert.Equal("01.12.2026 14:30", grid.Rows[0].Cells["PlannedTime"].Text);
         Assert.Equal(dm.Functions.CatalogData.JobStatus[shown[0].JobStatus], grid.Rows[0].Cells["JobStatusText"].Value);
+      }
+    }
+      // Job 16: a catalogue number finds its traders; the chosen one is handed on for customer
+    // management.
+    [Fact]
+    public void CatalogNumberFindsTheTraderToOpen()
+    {
+      using (var dialog = new TraderLookupDialog())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        Field<Control>(dialog, "CatalogNumberTextBox").Text = "101";
+        Call(dialog, "SearchCatalogNumber");
+        var grid = Field<LANVOLIA.Client.V2.MyControls.MyGrid>(dialog, "CatalogNumberSearchResultsGrid");
+        Assert.Contains(grid.Rows.Cast<global::Infragistics.Win.UltraWinGrid.UltraGridRow>(), r => ((TraderSearchResult)r.ListObject).TraderID == 1000);
+
+        LANVOLIA.V2.Datatypes.Enums.EOpenTraderByCatalogNumberMode? mode = null;
+        int chosen = 0;
+        dialog.SelectTraderEvent += (m, id) => { mode = m; chosen = id; };
+        grid.Rows[0].Selected = true;
+        Call(dialog, "SelectInCustomerManagementToolStripMenuItem_Click", dialog, EventArgs.Empty);
+        Assert.Equal(LANVOLIA.V2.Datatypes.Enums.EOpenTraderByCatalogNumberMode.CustomerManagement, mode);
+        Assert.Equal(((TraderSearchResult)grid.Rows[0].ListObject).TraderID, chosen);
+      }
+    }
+      // Job 11: the GEO statistic opens (the web map itself cannot load here), lists the places a
+    // trader's users called from, and lists the customer users of a place.
+    [Fact]
+    public void GeoStatisticListsThePlacesAndTheirUsers()
+    {
+      using (var dialog = new DlgKndVerwGEOStatistic(true))
+      {
+        dialog.Show();
+        Application.DoEvents();
+        ComboBox modules = Field<ComboBox>(dialog, "Drop_Module");
+        ModuleMain module = dm.Functions.Kundenverwaltung.MasterData.ModuleMains[1];
+        if (!modules.Items.Contains(module))
+          modules.Items.Add(module);
+        modules.SelectedItem = module;
+        Field<DateTimePicker>(dialog, "Dt_From").Value = new DateTime(2026, 11, 1);
+        Field<DateTimePicker>(dialog, "Dt_To").Value = new DateTime(2026, 12, 31);
+
+        dialog.SetCustomerSelection(2000, string.Empty);
+
+        List<DlgKndVerwGEOStatistic.LocationRow> places = dialog.Locations;
+        Assert.Equal(2, places.Count);
+        Assert.Equal(16, places.Sum(p => p.Calls));
+        Assert.Contains("http://mdmlatnlng/48.14/11.58/2000,", places[0].GetInfoText("x", 1));
+
+        dialog.LoadDetails(places[0]);
+        var details = Field<LANVOLIA.Client.V2.UserControls.KndVerw.GEOStatisticCustomerUserDetailsGrid>(dialog, "Grid_Details");
+        Assert.Contains(details.CustomerUserLocationEntries, e => e.IKndNr == 2);
+      }
+    }
+      // Job 22: the search-tree export writes the tree from the server as CSV: a header and one line
+    // per node, article, criterion and value, all with the header's cells.
+    [Fact]
+    public void SearchTreeExportWritesTheTreeAsCsv()
+    {
+      string file = System.IO.Path.GetTempFileName();
+      try
+      {
+        using (var dialog = new SearchTreeExportDialog(dm) { TreeID = 1, NodeID = 0, TreeDescription = "Car parts" })
+        {
+          dialog.Show();
+          Application.DoEvents();
+          Field<Control>(dialog, "ExportFilePathTextBox").Text = file;
+          Call(dialog, "ExportSearchTree");
+        }
+
+        string[] lines = System.IO.File.ReadAllLines(file);
+        Assert.True(lines.Length > 2);
+        int cells = lines[0].Split(';').Length;
+        Assert.All(lines, line => Assert.Equal(cells, line.Split(';').Length));
+        Assert.Contains(lines, line => line.Contains("Car parts"));
+      }
+      finally
+      {
+        System.IO.File.Delete(file);
       }
     }
   }
