@@ -12,6 +12,8 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
 		General = 0,
 
 		Invoice = 1,
+
+		Private = 3,
 	}
 
 	#endregion
