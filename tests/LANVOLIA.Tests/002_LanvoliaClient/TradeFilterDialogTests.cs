@@ -1,0 +1,53 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Lanvolia.Client.Custom;
+using Lanvolia.Client.Dialogs;
+using Lanvolia.Client.Globals;
+using Xunit;
+
+namespace LANVOLIA.Tests.LanvoliaClient
+{
+    /// <summary>The trade filter dialog (DlgHandFlt): it opens on a filter and its newest version; a data supplier's mode is set.</summary>
+    [Collection("DataModule settings file")]
+    public class TradeFilterDialogTests : IClassFixture<ProgramFixture>
+    {
+        private static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true).First();
+        }
+
+        [Fact]
+        public void OpensOnTheNewestVersionWithTheFiltersDataSuppliers()
+        {
+            using (DlgHandFlt dialog = new DlgHandFlt())
+            {
+                ((Form)dialog).Show();
+                Application.DoEvents();
+
+                Assert.Equal(2, Convert.ToInt32(((UltraCombo)Find(dialog, "VersionComboBox")).Value));
+                Assert.Equal(2, ((UltraGrid)Find(dialog, "Grid_Einsps")).Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void ModeZExcludesTheSelectedDataSupplierAtTheServer()
+        {
+            using (DlgHandFlt dialog = new DlgHandFlt())
+            {
+                ((Form)dialog).Show();
+                Application.DoEvents();
+                Grid_HandFltEinsp grid = (Grid_HandFltEinsp)Find(dialog, "Grid_Einsps");
+                UltraGridRow supplier = grid.Rows.Single(r => Convert.ToInt32(r.Cells["DLNR"].Value) == 101);
+                grid.ActiveRow = supplier;
+                supplier.Selected = true;
+
+                grid.Set_Mode_Z(null, EventArgs.Empty);
+
+                System.Data.DataRow saved = Services.HandFlt.Get_Flt_Einsp(2, 1).Tables[0].Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToInt32(r["dlnr"]) == 101);
+                Assert.Equal((int)Prop_HandFlt.Prio.Z, Convert.ToInt32(saved["mode_gen"]));
+            }
+        }
+    }
+}
