@@ -609,7 +609,7 @@ namespace LanvoliaServer.Services
         private static AssignEinspeiser ToAssignEinspeiser(DataRow link)
         {
             DataRow supplier = Find("DataSupplier", link["LID"], link["DLNr"]);
-            return new AssignEinspeiser { LID = (short)link["LID"], ID = (short)link["DLNr"], Alias = Text(supplier, "Matchcode") ?? (string)supplier["Bez"] };
+            return new AssignEinspeiser { LID = (short)link["LID"], ID = (short)link["DLNr"], Alias = (string)supplier["Bez"] };
         }
 
         private static MasterDataVersion ToVersion(DataRow row)
