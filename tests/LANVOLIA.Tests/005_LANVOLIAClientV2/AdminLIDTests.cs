@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using LANVOLIA.Client.V2;
@@ -76,6 +77,29 @@ namespace LANVOLIA.Tests.ClientV2
       if (masterData && dm.Functions.Kundenverwaltung.MasterData.CheckMissingMasterData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer))
         dm.Functions.Kundenverwaltung.MasterData.LoadAllData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer, null);
       return dm;
+    }
+
+    /// <summary>
+    /// Runs the action and closes every message box it shows (as a user pressing its default
+    /// button would); gives the captions of the boxes in order.
+    /// </summary>
+    public static List<string> AnsweringMessageBoxes(Action action)
+    {
+      var captions = new List<string>();
+      using (var timer = new Timer { Interval = 50 })
+      {
+        timer.Tick += (s, e) =>
+        {
+          foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+          {
+            captions.Add(box.Text);
+            box.Close();
+          }
+        };
+        timer.Start();
+        action();
+      }
+      return captions;
     }
 
     /// <summary>A left click on the first visible cell of the row, as the user makes it.</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using LANVOLIA.Client.V2.Dialogs.Stammdaten;
@@ -46,6 +47,42 @@ namespace LANVOLIA.Tests.ClientV2
         Ui.Call(detail, "But_Save_Click", detail, EventArgs.Empty);
 
         Assert.Equal("North own supplier", dm.Functions.Einspeiser.GetEinspInfo(10, 501).Alias);
+      }
+    }
+
+    // Job 19: the suppliers read from the folders of a TAF delivery (001.txt) are imported for
+    // the chosen licensee, with their manufacturer number, and a log is written.
+    [Fact]
+    public void SuppliersOfATafDeliveryAreReadAndImported()
+    {
+      string folder = Path.Combine(Path.GetTempPath(), "taf-" + Guid.NewGuid().ToString("N"));
+      Directory.CreateDirectory(Path.Combine(folder, "0777"));
+      File.WriteAllText(Path.Combine(Path.Combine(folder, "0777"), "001.txt"), "0777;001;LAKEPARTS;5150\r\n");
+      try
+      {
+        using (var dialog = new DlgStammdatenEinspeiserImport())
+        {
+          dialog.Show();
+          Application.DoEvents();
+          Ui.Field<MyComboBox>(dialog, "Drop_LID").Value = (short)20;
+          Ui.Field<MyTextBox>(dialog, "Txt_PathData").Text = folder;
+          Ui.Call(dialog, "But_Read_Click", dialog, EventArgs.Empty);
+          MyGrid suppliers = Ui.Field<MyGrid>(dialog, "Grid_Einsp");
+          Assert.Equal(new[] { "LAKEPARTS" }, suppliers.Rows.Select(r => ((EinspeiserInfo)r.ListObject).Match));
+
+          Ui.Click(suppliers, suppliers.Rows[0]);
+          var boxes = Ui.AnsweringMessageBoxes(() => Ui.Call(dialog, "But_Import_Click", dialog, EventArgs.Empty));
+
+          Assert.Equal(new[] { dm.LanguageManager.GetText(597) }, boxes);
+          EinspeiserInfo imported = dm.Functions.Einspeiser.GetEinspInfo(20, 777);
+          Assert.Equal("LAKEPARTS", imported.Match);
+          Assert.Equal(5150, dm.Functions.Einspeiser.GetEinspExtraData(20, 777).HerNr);
+          Assert.Contains(dm.LanguageManager.GetText(683), File.ReadAllText(Path.Combine(folder, "import.log")));
+        }
+      }
+      finally
+      {
+        Directory.Delete(folder, true);
       }
     }
   }
