@@ -5,7 +5,9 @@ using System.Windows.Forms;
 using LANVOLIA.Client.V2;
 using LANVOLIA.Client.V2.Dialogs.Admin;
 using LANVOLIA.Client.V2.MyControls;
+using LANVOLIA.Client.V2.UserControls;
 using LANVOLIA.Client.V2.UserControls.Admin;
+using LANVOLIA.KndVerw.V3.Datatypes.Customer;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.Tests.LANVOLIADataModule;
 using Xunit;
@@ -51,6 +53,29 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal("South Parts Dealer Ltd.", dm.Functions.Kundenverwaltung.Trader.AllTraders.Single(t => t.ID == 2000).Bez);
         TraderDetail saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value;
         Assert.Equal(12000, saved.MaxHitsDay);
+      }
+    }
+
+    // A subsystem trader is made under the logged-in trader with its name, web service and users.
+    [Fact]
+    public void NewSubsystemTraderIsCreatedWithItsUsers()
+    {
+      using (var dialog = new DlgNewSubsystemTrader())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        Ui.Field<MyTextBox>(dialog, "Txt_Bez").Text = "North branch office";
+        Ui.Field<Grid_SimpleSelect>(dialog, "Grid_WebSvcs").SelectedValues = new List<int> { 2 };
+        Ui.Field<CtlAssign_User>(dialog, "Ctl_Users").Value = new List<CustomerUserID> { new CustomerUserID { IKndNr = 1, LfdNr = 1 } };
+        bool saved = false;
+        dialog.DataSaved += (s, e) => saved = true;
+
+        Ui.Call(dialog, "But_Save_Click", dialog, EventArgs.Empty);
+
+        Assert.True(saved);
+        Assert.True(dialog.TraderID > 0);
+        Assert.Equal("North branch office", dm.Functions.Kundenverwaltung.Trader.AllTraders.Single(t => t.ID == dialog.TraderID).Bez);
+        Assert.Equal(new[] { 1 }, dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(dialog.TraderID).Value.Customers.Select(c => c.IKndNr));
       }
     }
   }
