@@ -832,8 +832,17 @@ namespace LanvoliaServer.Services
                 Memo = Text(row, "Memo"),
                 IsMainClient = Nullable<bool>(row, "IsMainClient") ?? false,
                 MainClientIKndNr = Nullable<int>(row, "MainClientIKndNr"),
-                Users = Rows("CustomerUser", "IKndNr", row["IKndNr"]).OrderBy(u => (short)u["LfdNr"]).Select(ToCustomerUser).ToList(),
+                // The pseudo-user -1 carries the customer's own settings in the central main module (-2).
+                Users = new[] { new CustomerUser { LfdNr = -1, Roles = new List<int>(), ModuleMains = new List<CustomerUserModuleMain> { EmptyMain(-2) }, ModuleSubs = new List<CustomerUserModuleSub>(),
+                    ModuleMainsDemo = new Dictionary<short, CustomerUserModuleMain>(), ModuleSubsDemo = new Dictionary<short, CustomerUserModuleSub>() } }
+                    .Concat(Rows("CustomerUser", "IKndNr", row["IKndNr"]).OrderBy(u => (short)u["LfdNr"]).Select(ToCustomerUser)).ToList(),
             };
+        }
+
+        private static CustomerUserModuleMain EmptyMain(short module)
+        {
+            return new CustomerUserModuleMain { Module = module, KeySettings = new List<KeyValue>(), AddOnSettings = new List<CustomerUserModuleAddOnSetting>(),
+                AddressSettings = new List<CustomerUserModuleMainAddressSetting>(), ExternSystemSettings = new List<CustomerUserModuleMainExternSystemSetting>() };
         }
 
         private static CustomerUser ToCustomerUser(DataRow row)
@@ -850,12 +859,15 @@ namespace LanvoliaServer.Services
                 AddressSettings = new List<CustomerUserModuleMainAddressSetting>(),
                 ExternSystemSettings = new List<CustomerUserModuleMainExternSystemSetting>(),
             };
+            // The general keys (user name first) stand in the framework main module (-1).
+            CustomerUserModuleMain general = EmptyMain(-1);
+            general.KeySettings.Add(new KeyValue { Key = (short)EKey.Username, Value = (string)row["Username"] });
             return new CustomerUser
             {
                 LfdNr = (short)row["LfdNr"],
                 UUser = (string)row["Username"],
                 Roles = row["RoleID"] == DBNull.Value ? new List<int>() : new List<int> { (int)row["RoleID"] },
-                ModuleMains = demo ? new List<CustomerUserModuleMain>() : new List<CustomerUserModuleMain> { main },
+                ModuleMains = demo ? new List<CustomerUserModuleMain> { general } : new List<CustomerUserModuleMain> { general, main },
                 ModuleSubs = demo ? new List<CustomerUserModuleSub>() : subs,
                 ModuleMainsDemo = demo ? new Dictionary<short, CustomerUserModuleMain> { { main.Module, main } } : new Dictionary<short, CustomerUserModuleMain>(),
                 ModuleSubsDemo = demo ? subs.ToDictionary(s => s.Module) : new Dictionary<short, CustomerUserModuleSub>(),
