@@ -42,6 +42,13 @@ namespace Infragistics.Win.UltraWinExplorerBar
             Controls.Add(_scrollBar);
         }
 
+        // Not empty, as with the real control: a window is never 0x0 under Mono's X11 driver, so an
+        // empty bar got a Resize (to 1x1) when its handle was created.
+        protected override Size DefaultSize
+        {
+            get { return new Size(150, 150); }
+        }
+
         public event GroupExpandingEventHandler GroupExpanding;
         public event GroupExpandedEventHandler GroupExpanded;
         public event GroupCollapsingEventHandler GroupCollapsing;
