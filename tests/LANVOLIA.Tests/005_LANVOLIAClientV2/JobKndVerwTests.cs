@@ -1,0 +1,70 @@
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LANVOLIA.Client.V2;
+using LANVOLIA.Client.V2.Dialogs.KndVerw;
+using LANVOLIA.Client.V2.MyControls;
+using LANVOLIA.Client.V2.UserControls.KndVerw;
+using LANVOLIA.KndVerw.V3.Datatypes.Customer;
+using LANVOLIA.Tests.LANVOLIADataModule;
+using MILATIA.Enums;
+using Xunit;
+
+namespace LANVOLIA.Tests.ClientV2
+{
+  /// <summary>Job 10, customer management, against the stand-in server.</summary>
+  [Collection("DataModule settings file")]
+  public class JobKndVerwTests : IClassFixture<DataModuleFixture>
+  {
+    private readonly LANVOLIA.DataModule.DataModule dm;
+
+    public JobKndVerwTests(DataModuleFixture fixture)
+    {
+      dm = fixture.DataModule;
+      MainAppTemp.Me.DataModule = dm;
+      if (dm.LanguageManager.Language == null)
+        dm.LanguageManager.Language = new MILATIA.Globalization.Language { SprachNr = 1, Bez = "Deutsch", WindowsCodePage = 1252 };
+      if (dm.Functions.Kundenverwaltung.MasterData.CheckMissingMasterData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer))
+        dm.Functions.Kundenverwaltung.MasterData.LoadAllData(LANVOLIA.V2.Datatypes.Enums.ELoadMode.Customer, null);
+    }
+
+    private static T Field<T>(object owner, string name)
+    {
+      return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    // Job 10: a search lists the trader's customers; one opens in its own tab with its modules
+    // (under Mono too), its memo is saved to the server, and a user of it opens.
+    [Fact]
+    public void SearchOpensACustomerWhoseMemoIsSavedAndWhoseUserOpens()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        dialog.SelectedTraderID = 2000; // no admin trader: its customers are editable here
+        dialog.SelectTrader();
+        dialog.ExecuteSearch("%", false);
+        var hits = Field<MyGrid>(dialog, "Grid_SearchResults").Rows.Select(r => (CustomerSearchResult)r.ListObject).ToList();
+        Assert.Equal(new[] { 2, 3 }, hits.Select(h => h.IKndNr).Distinct().OrderBy(i => i));
+
+        dialog.OpenDetailTab(hits.First(h => h.IKndNr == 2), null);
+        Application.DoEvents();
+        var edit = Field<IDictionary>(dialog, "detailTabs").Values.Cast<CtlCustomerEdit>().Single();
+        var baseInfo = Field<CtlBaseInfo>(edit, "CtlBaseInfo");
+        Assert.Equal("Opens at 7", baseInfo.Memo);
+
+        baseInfo.Memo = "Opens at 8";
+        // The save without the message box that follows it.
+        var saved = (LANVOLIA.V2.Datatypes.SaveError)typeof(CtlBaseInfo).GetMethod("SaveInternalV2", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(baseInfo, null);
+        Assert.Equal(EError.None, saved.Code);
+        Assert.Equal("Opens at 8", dm.Functions.Kundenverwaltung.Customer.GetCustomer(2).Value.Memo);
+
+        edit.SelectedUser = 1;
+        Application.DoEvents();
+        Assert.Equal(1, Field<IDictionary>(edit, "userItemsDict").Count);
+      }
+    }
+  }
+}
