@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using LANVOLIA.Datatypes;
+using LANVOLIA.Datatypes.KndVerw;
 using LANVOLIA.Datatypes.Stammdaten;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
@@ -126,7 +127,17 @@ namespace LanvoliaServer.Services
         {
             Find("Licensee", catalog.LID);
             DataTable table = Store.Table("Catalog");
-            DataRow row = table.Rows.Find(catalog.ID) ?? table.Rows.Add(catalog.ID, catalog.LID, catalog.Bez ?? "", catalog.Deadline);
+            DataRow row = table.Rows.Find(catalog.ID);
+            if (row == null)
+            {
+                // A new catalogue (the client sends ID -1) gets the next number; a user whose
+                // catalogues are listed may open the one he made.
+                short kid = catalog.ID > 0 ? catalog.ID : (short)Store.NextId(table, "KID");
+                row = table.Rows.Add(kid, catalog.LID, catalog.Bez ?? "", catalog.Deadline);
+                DataRow[] allowed = Rows("CustomerUserAddOnKey", "IKndNr", Session.IKndNr, "LfdNr", Session.LfdNr, "AddOn", "Catalogues");
+                if (allowed.Length > 0)
+                    Store.Table("CustomerUserAddOnKey").Rows.Add(Session.IKndNr, Session.LfdNr, "Catalogues", allowed.Max(r => (int)r["KeyID"]) + 1, "Catalogue " + kid, kid.ToString());
+            }
             row["LID"] = catalog.LID;
             row["Bez"] = catalog.Bez ?? "";
             row["Deadline"] = catalog.Deadline;
@@ -151,7 +162,8 @@ namespace LanvoliaServer.Services
         private static bool DoSaveLID(Licensee licensee)
         {
             DataTable table = Store.Table("Licensee");
-            DataRow row = table.Rows.Find(licensee.ID) ?? table.Rows.Add(licensee.ID, licensee.Bez ?? "", licensee.VersionData, licensee.VersionFilter);
+            // A new licensee (the client sends ID -1) gets the next number.
+            DataRow row = table.Rows.Find(licensee.ID) ?? table.Rows.Add(licensee.ID > 0 ? licensee.ID : Store.NextId(table, "LID"), licensee.Bez ?? "", licensee.VersionData, licensee.VersionFilter);
             foreach (short version in new[] { licensee.VersionData, licensee.VersionFilter })
                 Find("DataVersion", version);
             row["Bez"] = licensee.Bez ?? "";
@@ -205,7 +217,7 @@ namespace LanvoliaServer.Services
                 AvailableVersion = row != null ? (short)row["AvailableVersion"]
                     : Rows("DataSupplierGenArt", "LID", lid, "DLNr", (short)id).Select(r => (short)r["VersionID"]).DefaultIfEmpty((short)0).Max(),
                 KeyValues = Rows("DataSupplierExtraDataValue", "LID", lid, "DLNr", (short)id)
-                    .Select(r => new MasterDataKeyValue { Key = (short)r["Key"], Value = Text(r, "Value") }).ToList(),
+                    .Select(r => new LANVOLIA.KndVerw.V3.Datatypes.KeyValue { Key = (short)r["Key"], Value = Text(r, "Value") }).ToList(),
             };
             return extraData;
         }
@@ -231,7 +243,7 @@ namespace LanvoliaServer.Services
             row["HerNr"] = extraData.HerNr;
             row["AvailableVersion"] = extraData.AvailableVersion;
             Replace("DataSupplierExtraDataValue", Rows("DataSupplierExtraDataValue", "LID", lid, "DLNr", (short)id),
-                (extraData.KeyValues ?? new List<MasterDataKeyValue>()).Select(v => new object[] { lid, (short)id, v.Key, Db(v.Value) }));
+                (extraData.KeyValues ?? new List<LANVOLIA.KndVerw.V3.Datatypes.KeyValue>()).Select(v => new object[] { lid, (short)id, v.Key, Db(v.Value) }));
             return 0;
         }
 
@@ -269,13 +281,14 @@ namespace LanvoliaServer.Services
             return true;
         }
 
-        private static List<KeyDefinition> DoGetExtraDataKeys()
+        private static List<OldKndVerwKeyDefinition> DoGetExtraDataKeys()
         {
-            return Store.Table("ExtraDataKey").Rows.Cast<DataRow>().OrderBy(r => (short)r["SortNr"]).Select(r => new KeyDefinition
+            return Store.Table("ExtraDataKey").Rows.Cast<DataRow>().OrderBy(r => (short)r["SortNr"]).Select(r => new OldKndVerwKeyDefinition
             {
-                ID = (short)r["KeyID"],
-                SprBez = SprBez("EXTRAKEY", Store.Key(r["KeyID"]), (string)r["Bez"]),
-                KeyType = (EKeyType)(short)r["KeyType"],
+                KeyNr = (short)r["KeyID"],
+                Bez = (string)r["Bez"],
+                KeyMode = OldKndVerwEKeyMode.Einspeiser,
+                KeyType = (OldKndVerwEKeyType)(short)r["KeyType"],
                 LengthMin = (short)r["LengthMin"],
                 LengthMax = (short)r["LengthMax"],
                 SortNr = (short)r["SortNr"],

@@ -85,6 +85,7 @@ namespace LanvoliaServer.Services
             StoreSchema.Table(ds, "DynamicFunction", "ID*", "Bez");
             StoreSchema.Table(ds, "DynamicFunctionValue", "FunctionID*", "ID*", "Bez", "TraderID:int?");
             StoreSchema.Table(ds, "DbParameter", "Name*", "Value?");
+            StoreSchema.Table(ds, "TraderUser", "TraderID:int*", "IKndNr:int*", "LfdNr:short*");
             StoreSchema.Table(ds, "ExternSystem", "TraderID:int*", "ModuleMainID:short*", "System:int*", "Bez");
             StoreSchema.Table(ds, "Activation", "ID:int*", "IKndNr:int", "LfdNr:short?", "ModuleMainID:short", "VersionID:short", "Date:DateTime", "PCCode?", "CreateUser?", "Code");
             StoreSchema.Table(ds, "PriceGroup", "PriceGroupID:short*", "Bez");
@@ -186,7 +187,7 @@ namespace LanvoliaServer.Services
                     KeyDefinitions = new List<KeyDefinition>(), KeySettings = new List<KeyValue>(),
                 }).ToList(),
                 WebServices = new List<TraderWebSvc>(),
-                Customers = Rows("Customer", "TraderID", id).Select(r => (int)r["IKndNr"]).OrderBy(c => c).ToList(),
+                Customers = Rows("TraderUser", "TraderID", id).Select(r => new CustomerUserID { IKndNr = (int)r["IKndNr"], LfdNr = (short)r["LfdNr"] }).ToList(),
                 AdrKeys = Enum.GetNames(typeof(EAddressKey)).Select(n => new TraderAdrKey { Key = EnumId(typeof(EAddressKey), n).Value, Required = n == "Company", EditMode = EEditMode.Rw }).ToList(),
                 AdrTypes = Enum.GetNames(typeof(EAddressType)).Select(n => new TraderAdrType { Type = EnumId(typeof(EAddressType), n).Value, Required = n == "General", EditMode = EEditMode.Rw }).ToList(),
                 ExternAdminAddresses = new List<string>(),
@@ -217,7 +218,7 @@ namespace LanvoliaServer.Services
             {
                 if (Rows("Customer", "TraderID", trader.ID).Length > 0)
                     throw new ServiceError(EError.CheckDataFailed, "trader " + trader.ID + " still has customers");
-                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem" })
+                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderUser", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem" })
                     foreach (DataRow r in Rows(child, "TraderID", trader.ID))
                         Store.Table(child).Rows.Remove(r);
                 table.Rows.Remove(row);
@@ -291,6 +292,13 @@ namespace LanvoliaServer.Services
                 foreach (short moduleMain in moduleMains)
                     foreach (string module in modules)
                         Store.Table("TraderModule").Rows.Add(id, moduleMain, module);
+            }
+            if (detail.Customers != null)
+            {
+                foreach (DataRow r in Rows("TraderUser", "TraderID", id))
+                    Store.Table("TraderUser").Rows.Remove(r);
+                foreach (CustomerUserID user in detail.Customers)
+                    Store.Table("TraderUser").Rows.Add(id, user.IKndNr, user.LfdNr);
             }
             if (detail.Roles != null)
             {
@@ -602,6 +610,7 @@ namespace LanvoliaServer.Services
             {
                 IKndNr = (int)u["IKndNr"],
                 LfdNr = (short)u["LfdNr"],
+                Username = (string)u["Username"],
                 Catalogs = Rows("CustomerUserAddOnKey", "IKndNr", u["IKndNr"], "LfdNr", u["LfdNr"], "AddOn", "Catalogues")
                     .Select(k => { short kid; return short.TryParse(Text(k, "ShortCode"), out kid) ? (short?)kid : null; }).Where(k => k.HasValue).Select(k => k.Value).ToList(),
             }).OrderBy(u => u.IKndNr).ThenBy(u => u.LfdNr).ToList();
@@ -752,7 +761,8 @@ namespace LanvoliaServer.Services
             return new ModuleMain
             {
                 ID = id,
-                Code = id,
+                // Only the programs (positive numbers) have release codes.
+                Code = id > 0 ? id : (short)0,
                 SprBez = SprBez("MODULEMAIN", Store.Key(id), (string)row["Bez"]),
                 Statistic = true,
                 ExternSystem = Rows("ExternSystem", "ModuleMainID", id).Length > 0,
