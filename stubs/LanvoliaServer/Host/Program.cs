@@ -23,6 +23,9 @@ namespace LanvoliaServer.Host
                 Console.Error.WriteLine("usage: LanvoliaServer.Host.exe <port> [application folder]");
                 return 2;
             }
+            // ASP.NET watches the application's files to restart it on a change; the stand-in needs
+            // no restart, and each watcher takes one of the user's few inotify instances.
+            Environment.SetEnvironmentVariable("MONO_MANAGED_WATCHER", "disabled");
             string dir = Path.GetFullPath(args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "www"));
             AppHost host = (AppHost)ApplicationHost.CreateApplicationHost(typeof(AppHost), "/", dir);
             host.Start(port);
