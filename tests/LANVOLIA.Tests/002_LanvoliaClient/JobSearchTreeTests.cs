@@ -1,0 +1,103 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinTree;
+using Lanvolia.Client.Dialogs;
+using Lanvolia.Client.Globals;
+using Xunit;
+
+namespace LANVOLIA.Tests.LanvoliaClient
+{
+    /// <summary>Answers the next modal window of a type (a dialog or a message box) from the UI thread's loop.</summary>
+    internal static class Modal
+    {
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            Answer(answer, f => true);
+        }
+
+        /// <summary>Answers the next message box with the given button.</summary>
+        public static void AnswerMessageBox(DialogResult result)
+        {
+            Answer<Form>(box => box.DialogResult = result, f => f.GetType().Name == "MessageBoxForm");
+        }
+
+        private static void Answer<T>(Action<T> answer, Func<T, bool> match) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                answer(form);
+            };
+            timer.Start();
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+    }
+
+    /// <summary>Search trees (DlgTreeParts with Tree_Parts): browse, a new node, delete a node.</summary>
+    [Collection("DataModule settings file")]
+    public class JobSearchTreeTests : IClassFixture<ProgramFixture>
+    {
+        private static UltraTreeNode Expanded(UltraTreeNode node)
+        {
+            node.Expanded = true;
+            return node;
+        }
+
+        private static UltraTreeNode CarParts(DlgTreeParts dialog)
+        {
+            return Expanded(dialog.TreeParts.Nodes.Cast<UltraTreeNode>().Single(n => n.Text.Contains("Car parts")));
+        }
+
+        [Fact]
+        public void ANewNodeIsCreatedUnderTheSelectedTree()
+        {
+            using (DlgTreeParts dialog = new DlgTreeParts())
+            {
+                JobCriteriaTests.Open(dialog);
+                // As OnCreateControl does when the program runs (MainApp.Run).
+                dialog.TreeParts.Load_Trees();
+                UltraTreeNode tree = CarParts(dialog);
+                tree.Selected = true;
+                Modal.Answer<DlgCreateTreePartsNode>(d =>
+                {
+                    Modal.Field<Control>(d, "Txt_Bez").Text = "Clutch";
+                    Modal.Field<Button>(d, "But_Create").PerformClick();
+                });
+
+                dialog.TreeParts.New_Node(null, EventArgs.Empty);
+
+                Assert.Contains(tree.Nodes.Cast<UltraTreeNode>(), n => n.Text.Contains("Clutch"));
+            }
+        }
+
+        [Fact]
+        public void ADeletedNodeLeavesTheTree()
+        {
+            using (DlgTreeParts dialog = new DlgTreeParts())
+            {
+                JobCriteriaTests.Open(dialog);
+                // As OnCreateControl does when the program runs (MainApp.Run).
+                dialog.TreeParts.Load_Trees();
+                UltraTreeNode tree = CarParts(dialog);
+                tree.Nodes.Cast<UltraTreeNode>().Single(n => n.Text.Contains("Filters")).Selected = true;
+                Modal.AnswerMessageBox(DialogResult.Yes);
+
+                dialog.TreeParts.Delete(null, EventArgs.Empty);
+
+                Assert.DoesNotContain(CarParts(dialog).Nodes.Cast<UltraTreeNode>(), n => n.Text.Contains("Filters"));
+                Assert.DoesNotContain(Services.Tree_Parts.Get_Nodes(1, 0, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<System.Data.DataRow>(), r => r["bez"].ToString() == "Filters");
+            }
+        }
+    }
+}
