@@ -120,7 +120,7 @@ namespace LanvoliaServer.Services.Old
             }
         }
 
-        /// <summary>Tables "uassigned" and "assigned": the user names (wert) without and with the filter.</summary>
+        /// <summary>Tables "uassigned" and "assigned": the user names (wert, shown as bez) without and with the filter.</summary>
         [WebMethod, SoapHeader("_Header")]
         public DataSet Get_Flt_User(decimal dummy, decimal fid)
         {
@@ -128,11 +128,11 @@ namespace LanvoliaServer.Services.Old
             {
                 Filter(fid);
                 HashSet<string> assigned = new HashSet<string>(Store.Table("TradeFilterUser").Select("FID = " + fid).Select(r => (string)r["Username"]), StringComparer.OrdinalIgnoreCase);
-                DataSet ds = Set("uassigned", "wert$");
-                DataTable a = Add(ds, "assigned", "wert$");
+                DataSet ds = Set("uassigned", "wert$", "bez$");
+                DataTable a = Add(ds, "assigned", "wert$", "bez$");
                 foreach (string user in Store.Table("CustomerUser").Select("", "Username").Select(r => (string)r["Username"]))
                 {
-                    Row(assigned.Contains(user) ? a : ds.Tables[0], user);
+                    Row(assigned.Contains(user) ? a : ds.Tables[0], user, user);
                 }
                 return ds;
             }
