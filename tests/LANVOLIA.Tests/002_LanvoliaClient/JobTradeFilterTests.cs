@@ -3,8 +3,11 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Lanvolia.Client;
+using Lanvolia.Client.Custom;
 using Lanvolia.Client.Dialogs;
+using Lanvolia.Client.Globals;
 using LANVOLIA.DataModule.Settings.TradeFilter;
 using Xunit;
 
@@ -48,6 +51,64 @@ namespace LANVOLIA.Tests.LanvoliaClient
             Assert.Equal("\"DlNr\";\"Datenlieferant\";\"GenArtNr\";\"Produktgruppe\";\"Mode\";\"Prio\"", lines[1]);
             Assert.True(lines.Length > 2);
             Assert.Equal(Path.Combine(folder, "Workshop.csv"), settings.TradeFilterSettingDetails[1].ExportPath);
+        }
+    
+        /// <summary>Opens the filter administration (DlgHandFltAdmin) as the program runs it and selects a filter.</summary>
+        private static void ManageFilters(decimal fid, Action<DlgHandFltAdmin> act)
+        {
+            bool run = MainApp.Run;
+            MainApp.Run = true;
+            try
+            {
+                using (DlgHandFltAdmin dialog = new DlgHandFltAdmin())
+                {
+                    ((Form)dialog).Show();
+                    Application.DoEvents();
+                    UltraGrid filters = Modal.Field<UltraGrid>(dialog, "Grid_Flts");
+                    UltraGridRow row = filters.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells["FID"].Value == fid);
+                    filters.ActiveRow = row;
+                    row.Selected = true;
+                    // The grid raises AfterSelectChange when the user clicks a row.
+                    typeof(DlgHandFltAdmin).GetMethod("Grid_Flts_AfterSelectChange", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(dialog, new object[] { filters, new AfterSelectChangeEventArgs(typeof(UltraGridRow)) });
+                    act(dialog);
+                }
+            }
+            finally
+            {
+                MainApp.Run = run;
+            }
+        }
+
+        private static string[] FilterNames()
+        {
+            return Services.HandFlt.Get_All_Flt(0).Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => (string)r["BEZ"]).ToArray();
+        }
+
+        [Fact]
+        public void AFilterIsRenamed()
+        {
+            ManageFilters(1, dialog =>
+            {
+                Prop_HandFltAdmin_Flt page = Modal.Field<Prop_HandFltAdmin_Flt>(dialog, "Prop_Info");
+                Modal.Field<Control>(page, "Txt_Bez").Text = "North passenger cars";
+                dialog.But_Save.Enabled = true;
+                dialog.But_Save.PerformClick();
+            });
+
+            Assert.Contains("North passenger cars", FilterNames());
+        }
+
+        [Fact]
+        public void AFilterIsDeleted()
+        {
+            ManageFilters(2, dialog =>
+            {
+                Modal.AnswerMessageBox(DialogResult.Yes);
+                Modal.Field<Button>(dialog, "But_Delete").PerformClick();
+            });
+
+            Assert.DoesNotContain("North trucks", FilterNames());
         }
     }
 }
