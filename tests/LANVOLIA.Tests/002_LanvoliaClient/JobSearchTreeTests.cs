@@ -99,5 +99,29 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Assert.DoesNotContain(Services.Tree_Parts.Get_Nodes(1, 0, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<System.Data.DataRow>(), r => r["bez"].ToString() == "Filters");
             }
         }
+    
+        [Fact]
+        public void ATranslatedNodeShowsItsNewName()
+        {
+            using (DlgTreeParts dialog = new DlgTreeParts())
+            {
+                JobCriteriaTests.Open(dialog);
+                dialog.TreeParts.Load_Trees();
+                UltraTreeNode brakes = Expanded(CarParts(dialog).Nodes.Cast<UltraTreeNode>().Single(n => n.Text.Contains("Brake system")));
+                UltraTreeNode pads = brakes.Nodes.Cast<UltraTreeNode>().Single(n => n.Text.Contains("Brake pads"));
+                pads.Selected = true;
+                Modal.Answer<DlgTrans>(d =>
+                {
+                    System.Data.DataTable names = (System.Data.DataTable)Modal.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(d, "Grid_Trans").DataSource;
+                    names.Rows.Cast<System.Data.DataRow>().Single(r => (decimal)r["sprnr"] == User.Sprache_Data)["bez"] = "Brake linings";
+                    Modal.Field<Button>(d, "But_Save").PerformClick();
+                });
+
+                dialog.TreeParts.Trans(null, EventArgs.Empty);
+
+                Assert.Equal("Brake linings", pads.Text);
+                Assert.Contains(Services.Tree_Parts.Get_Nodes(1, 1, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<System.Data.DataRow>(), r => r["bez"].ToString() == "Brake linings");
+            }
+        }
     }
 }
