@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using Lanvolia.Client.Dialogs;
 using Lanvolia.Client.Globals;
@@ -112,7 +113,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 pads.Selected = true;
                 Modal.Answer<DlgTrans>(d =>
                 {
-                    System.Data.DataTable names = (System.Data.DataTable)Modal.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(d, "Grid_Trans").DataSource;
+                    System.Data.DataTable names = (System.Data.DataTable)Modal.Field<UltraGrid>(d, "Grid_Trans").DataSource;
                     names.Rows.Cast<System.Data.DataRow>().Single(r => (decimal)r["sprnr"] == User.Sprache_Data)["bez"] = "Brake linings";
                     Modal.Field<Button>(d, "But_Save").PerformClick();
                 });
