@@ -124,5 +124,27 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Assert.Contains(Services.Tree_Parts.Get_Nodes(1, 1, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<System.Data.DataRow>(), r => r["bez"].ToString() == "Brake linings");
             }
         }
+    
+        [Fact]
+        public void ACopiedNodeIsPastedUnderTheTree()
+        {
+            using (DlgTreeParts dialog = new DlgTreeParts())
+            {
+                JobCriteriaTests.Open(dialog);
+                dialog.TreeParts.Load_Trees();
+                UltraTreeNode tree = CarParts(dialog);
+                UltraTreeNode brakes = Expanded(tree.Nodes.Cast<UltraTreeNode>().Single(n => n.Text.Contains("Brake system")));
+                UltraTreeNode discs = brakes.Nodes.Cast<UltraTreeNode>().Single(n => n.Text.Contains("Brake discs"));
+                discs.Selected = true;
+                dialog.TreeParts.Copy(null, EventArgs.Empty);
+
+                discs.Selected = false;
+                tree.Selected = true;
+                Assert.True(dialog.TreeParts.CheckForPaste(dialog.TreeParts.SelectedNodes));
+                dialog.TreeParts.Paste(null, EventArgs.Empty);
+
+                Assert.Contains(Services.Tree_Parts.Get_Nodes(1, 0, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<System.Data.DataRow>(), r => r["bez"].ToString() == "Brake discs");
+            }
+        }
     }
 }
