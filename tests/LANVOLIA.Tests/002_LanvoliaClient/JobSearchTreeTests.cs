@@ -146,5 +146,26 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Assert.Contains(Services.Tree_Parts.Get_Nodes(1, 0, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<System.Data.DataRow>(), r => r["bez"].ToString() == "Brake discs");
             }
         }
+    
+        [Fact]
+        public void ANodesChildrenAreSortedByHand()
+        {
+            using (DlgTreeParts dialog = new DlgTreeParts())
+            {
+                JobCriteriaTests.Open(dialog);
+                dialog.TreeParts.Load_Trees();
+                Expanded(CarParts(dialog).Nodes.Cast<UltraTreeNode>().Single(n => n.Text.Contains("Brake system"))).Selected = true;
+                // DlgSort opens with the first child (node 2) selected; it moves down.
+                Modal.Answer<DlgSort>(d =>
+                {
+                    Modal.Field<Button>(d, "But_Down").PerformClick();
+                    Modal.Field<Button>(d, "But_Save").PerformClick();
+                });
+
+                dialog.TreeParts.Sort(null, EventArgs.Empty);
+
+                Assert.Equal(new[] { 3m, 2m }, Services.Tree_Parts.Get_Nodes(1, 1, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r["node"])).ToArray());
+            }
+        }
     }
 }
