@@ -156,10 +156,10 @@ namespace LanvoliaServer.Services.Old
 
         private static DataSet Tabs(Func<DataRow, bool> match)
         {
-            DataSet ds = Set("tabs", "lid", "tabnr", "bez$", "typ$");
+            DataSet ds = Set("tabs", "lid", "tabnr", "bez$", "typ$", "ass_lid");
             foreach (DataRow t in Store.Table("KeyTable").Select("", "TabNr, LID").Where(match))
             {
-                Row(ds.Tables[0], t["LID"], t["TabNr"], t["Name"], t["Typ"]);
+                Row(ds.Tables[0], t["LID"], t["TabNr"], t["Name"], t["Typ"], t["LID"]);
             }
             return ds;
         }
