@@ -1,6 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTabControl;
+using Lanvolia.Client.Custom;
 using Lanvolia.Client;
 using Lanvolia.Client.Dialogs;
 using Lanvolia.Client.Globals;
@@ -33,6 +36,31 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Modal.Field<Button>(dialog.Prop_KeyVal, "But_Save").PerformClick();
 
                 Assert.Contains(Services.Krit.Get_Keys(created.LID, created.TabNr, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<System.Data.DataRow>(), r => r["bez"].ToString() == "Rear axle left");
+            }
+        }
+    
+        [Fact]
+        public void KeyTablesAreFoundByNumberAndOpened()
+        {
+            using (DlgKrit dialog = new DlgKrit())
+            {
+                JobCriteriaTests.Open(dialog);
+                // The user turns to the key table search.
+                Modal.Field<LANVOLIATabControl>(dialog, "TC_Search").SelectedTab = Modal.Field<UltraTabPageControl>(dialog, "TCP_Search_KeyTab").Tab;
+                Application.DoEvents();
+                Search_KeyTab search = Modal.Field<Search_KeyTab>(dialog, "Search_KeyTab");
+                // As DlgKrit.Show does before the base Show that Open stands in for.
+                search.Grid_Owner = dialog;
+                ((UltraNumericEditor)search.Controls["Txt_No_From"]).Value = 10m;
+                ((UltraNumericEditor)search.Controls["Txt_No_To"]).Value = 11m;
+                ((Button)search.Controls["But_Search"]).PerformClick();
+                Grid_Search_KeyTab tables = Modal.Field<Grid_Search_KeyTab>(search, "Grid_Tabs");
+                Assert.Equal(2, tables.Rows.Count);
+
+                tables.ActiveRow = tables.Rows[0];
+                tables.LoadDataOnAction();
+
+                Assert.Equal("10 Fitting positions", Modal.Field<Control>(dialog.Prop_KeyVal, "Txt_Tab").Text);
             }
         }
     }
