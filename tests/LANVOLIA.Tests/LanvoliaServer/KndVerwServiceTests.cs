@@ -17,6 +17,7 @@ using LANVOLIA.KndVerw.V3.Datatypes.Request.GEOStatistic.GetCustomerUserFunction
 using LANVOLIA.KndVerw.V3.Datatypes.Request.TMDvd;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.Trader.CreateSubsystemTrader;
 using LANVOLIA.KndVerw.V3.Datatypes.Request.Trader.GetTraderDetail;
+using LANVOLIA.KndVerw.V3.Datatypes.Request.Trader.GetTraderSearchResults;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Trader.GetTraders;
 using MILATIA.Enums;
@@ -44,7 +45,7 @@ namespace LANVOLIA.Tests.LanvoliaServer
             List<KeyValue> address = new List<KeyValue> { new KeyValue { Key = (short)EAddressKey.Company, Value = "Garage Lake Ltd." } };
             Assert.True(own.SetCustomerUserLANVOLIA(new SetCustomerUserLANVOLIARequest_V1 { Address = address, Password = "newlake" }).Value);
             Assert.Equal("Garage Lake Ltd.", own.GetCustomerUserModuleMainAddressLANVOLIA(new GetCustomerUserModuleMainAddressLANVOLIARequest_V1()).Value.Single(k => k.Key == (short)EAddressKey.Company).Value);
-            SessionService session = new SessionService { Url = server.BaseUrl + SessionService.Asmx };
+            SessionService session = new SessionService { Url = server.BaseUrl + SessionService.Asmx, Timeout = ServerFixture.CallTimeout };
             Assert.Equal(EError.LOGIN_PASSWORT_WRONG_1, session.LoginCustomerUser("lake", "lake", null).Code);
             Assert.Equal(EError.None, session.LoginCustomerUser("lake", "newlake", null).Code);
         }
@@ -90,6 +91,13 @@ namespace LANVOLIA.Tests.LanvoliaServer
             Assert.Equal(new short[] { 101 }, service.GetTraders(new GetTraders_V1 { CatalogID = 101 }).Value.Where(t => t.ID == id).Select(t => t.CatalogID).ToArray());
             int parentModules = service.GetTraderDetail(new GetTraderDetailRequest_V1 { Trader = 1000, Language = 4 }).Value.ModuleSubs.Count;
             Assert.Equal(parentModules, service.GetTraderDetail(new GetTraderDetailRequest_V1 { Trader = id, Language = 4 }).Value.ModuleSubs.Count);
+        }
+
+        [Fact]
+        public void TraderLookupGivesEachMainModuleOfTheCatalogueNumberWithItsExternSystems()
+        {
+            var hits = service.GetTraderSearchResults(new GetTraderSearchResultsRequest_V1 { CatalogID = 201 }).Value;
+            Assert.Equal(new[] { "2000 1 Dealer system South", "2000 2 " }, hits.Select(h => h.TraderID + " " + h.ModuleMainID + " " + h.ExternalSystemDescription).ToArray());
         }
 
         [Fact]
