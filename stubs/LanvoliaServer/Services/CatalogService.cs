@@ -83,10 +83,11 @@ namespace LanvoliaServer.Services
             return Rows("CatalogDataSupplier", "KID", kid, "Excluded", true).Select(ToAssignEinspeiser).ToList();
         }
 
+        /// <summary>Every data supplier, of which the catalogue's lists show the assigned, free and excluded ones.</summary>
         private static List<AssignEinspeiser> DoGetKIDEinsps(short kid)
         {
             Find("Catalog", kid);
-            return Rows("CatalogDataSupplier", "KID", kid, "Excluded", false).Select(ToAssignEinspeiser).ToList();
+            return Store.Table("DataSupplier").Rows.Cast<DataRow>().Select(ToAssignEinspeiser).OrderBy(e => e.LID).ThenBy(e => e.ID).ToList();
         }
 
         private static bool DoSetTrees(short kid, List<short> trees)
@@ -596,7 +597,7 @@ namespace LanvoliaServer.Services
         private static AssignEinspeiser ToAssignEinspeiser(DataRow link)
         {
             DataRow supplier = Find("DataSupplier", link["LID"], link["DLNr"]);
-            return new AssignEinspeiser { LID = (short)link["LID"], ID = (short)link["DLNr"], Alias = Text(supplier, "Matchcode") ?? (string)supplier["Bez"] };
+            return new AssignEinspeiser { LID = (short)link["LID"], ID = (short)link["DLNr"], Alias = Text(supplier, "Matchcode") ?? (string)supplier["Bez"], Licensee = ToLicensee(Find("Licensee", link["LID"])) };
         }
 
         private static MasterDataVersion ToVersion(DataRow row)

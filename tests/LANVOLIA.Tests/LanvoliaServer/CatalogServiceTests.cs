@@ -39,11 +39,13 @@ namespace LANVOLIA.Tests.LanvoliaServer
             CatalogService service = Service();
             AssignEinspeiser filters = new AssignEinspeiser { LID = 0, ID = 102 }, own = new AssignEinspeiser { LID = 10, ID = 501 };
             Assert.True(service.SetEinsps(102, new List<AssignEinspeiser> { filters }, new List<AssignEinspeiser> { own }).Value);
-            Assert.Equal(new[] { 102 }, service.GetKIDEinsps(102).Value.Select(a => a.ID).ToArray());
+            Assert.Equal(new[] { 102 }, service.GetEinspsAssigned(2, 102).Value.Select(a => a.ID).ToArray());
             Assert.Equal(new[] { 501 }, service.GetEinspsExclude(102).Value.Select(a => a.ID).ToArray());
+            // The catalogue's lists pick their rows (with the licensee) out of every supplier.
+            Assert.Contains(service.GetKIDEinsps(102).Value, a => a.ID == 501 && a.Licensee.ID == 10 && a.Licensee.Bez != null);
             // An unknown supplier refuses the whole change.
             Assert.NotEqual(EError.None, service.SetEinsps(102, new List<AssignEinspeiser> { new AssignEinspeiser { LID = 0, ID = 999 } }, null).Code);
-            Assert.Equal(new[] { 102 }, service.GetKIDEinsps(102).Value.Select(a => a.ID).ToArray());
+            Assert.Equal(new[] { 102 }, service.GetEinspsAssigned(2, 102).Value.Select(a => a.ID).ToArray());
         }
 
         [Fact]
