@@ -14,6 +14,7 @@ namespace LANVOLIA.Tests.LanvoliaServer
     public sealed class ServerFixture : IDisposable
     {
         private readonly Process process;
+        private bool disposed;
 
         public string BaseUrl { get; private set; }
 
@@ -38,13 +39,31 @@ namespace LANVOLIA.Tests.LanvoliaServer
             // The host prints its address once it listens.
             Thread reader = new Thread(() => process.StandardOutput.ReadLine()) { IsBackground = true };
             reader.Start();
-            if (!reader.Join(TimeSpan.FromSeconds(60)) || process.HasExited)
+            if (!reader.Join(CallTimeout) || process.HasExited)
             {
                 Dispose();
                 throw new InvalidOperationException("the stand-in server did not start");
             }
             BaseUrl = "http://127.0.0.1:" + port + "/";
+            // A fixture whose constructor throws is not disposed: the host ends with the tests.
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Dispose();
+            // The first request starts the application (seed, services), which under load takes
+            // long: the tests' first call waits until the server answers.
+            try
+            {
+                HttpWebRequest request = WebRequest.CreateHttp(BaseUrl + "Services/Session.asmx?wsdl");
+                request.Timeout = CallTimeout;
+                request.GetResponse().Close();
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
+
+        /// <summary>The time a test waits for the server's start and for each call (ms).</summary>
+        public const int CallTimeout = 300000;
 
         private static string FindHost()
         {
@@ -65,6 +84,11 @@ namespace LANVOLIA.Tests.LanvoliaServer
 
         public void Dispose()
         {
+            if (disposed)
+            {
+                return;
+            }
+            disposed = true;
             try
             {
                 if (!process.HasExited)

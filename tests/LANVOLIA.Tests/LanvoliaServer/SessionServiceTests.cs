@@ -27,7 +27,7 @@ namespace LANVOLIA.Tests.LanvoliaServer
 
         private SessionProxy Proxy()
         {
-            return new SessionProxy { Url = server.BaseUrl + "Services/Session.asmx", ManagedSoapHeaderValue = new ManagedSoapHeader() };
+            return new SessionProxy { Url = server.BaseUrl + "Services/Session.asmx", ManagedSoapHeaderValue = new ManagedSoapHeader(), Timeout = ServerFixture.CallTimeout };
         }
 
         [Fact]

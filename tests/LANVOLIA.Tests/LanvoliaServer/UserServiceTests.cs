@@ -20,10 +20,10 @@ namespace LANVOLIA.Tests.LanvoliaServer
         /// <summary>A proxy of the service at the stand-in, in a session of the user (none without).</summary>
         internal static T Proxy<T>(ServerFixture server, string asmx, string user) where T : ServiceProxy, new()
         {
-            T proxy = new T { Url = server.BaseUrl + asmx };
+            T proxy = new T { Url = server.BaseUrl + asmx, Timeout = ServerFixture.CallTimeout };
             if (user != null)
             {
-                proxy.ManagedSoapHeaderValue._SID = new SessionService { Url = server.BaseUrl + SessionService.Asmx }.LoginCustomerUser(user, user, null).Value.SessionID;
+                proxy.ManagedSoapHeaderValue._SID = new SessionService { Url = server.BaseUrl + SessionService.Asmx, Timeout = ServerFixture.CallTimeout }.LoginCustomerUser(user, user, null).Value.SessionID;
             }
             return proxy;
         }
