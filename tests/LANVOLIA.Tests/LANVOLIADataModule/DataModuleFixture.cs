@@ -23,6 +23,8 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
       {
         SettingsRoot.FileName = Path.Combine(Path.Combine(Path.GetTempPath(), "dm-tests-" + Guid.NewGuid().ToString("N")), "Settings.xml");
         DataModule = new LANVOLIA.DataModule.DataModule(Arguments.GetArguments(new[] { "/NoUpdate" }), true);
+        // The program reads its texts next to itself; under the test runner that is the test folder.
+        typeof(LANVOLIA.DataModule.DataModule).GetProperty("LanguageManager").SetValue(DataModule, new MILATIA.Globalization.LanguageManager(Path.GetDirectoryName(typeof(DataModuleFixture).Assembly.Location)));
         DataModule.Settings.WebServices.BaseUrl = Server.BaseUrl;
         DataModule.Settings.WebServices.KndVerwFallbackUrl = Server.BaseUrl;
         DataModule.Settings.LID = 10;
