@@ -85,6 +85,7 @@ namespace LanvoliaServer.Services
             StoreSchema.Table(ds, "DynamicFunction", "ID*", "Bez");
             StoreSchema.Table(ds, "DynamicFunctionValue", "FunctionID*", "ID*", "Bez", "TraderID:int?");
             StoreSchema.Table(ds, "DbParameter", "Name*", "Value?");
+            StoreSchema.Table(ds, "TraderUser", "TraderID:int*", "IKndNr:int*", "LfdNr:short*");
             StoreSchema.Table(ds, "ExternSystem", "TraderID:int*", "ModuleMainID:short*", "System:int*", "Bez");
             StoreSchema.Table(ds, "Activation", "ID:int*", "IKndNr:int", "LfdNr:short?", "ModuleMainID:short", "VersionID:short", "Date:DateTime", "PCCode?", "CreateUser?", "Code");
             StoreSchema.Table(ds, "PriceGroup", "PriceGroupID:short*", "Bez");
@@ -186,7 +187,7 @@ namespace LanvoliaServer.Services
                     KeyDefinitions = new List<KeyDefinition>(), KeySettings = new List<KeyValue>(),
                 }).ToList(),
                 WebServices = new List<TraderWebSvc>(),
-                Customers = Rows("Customer", "TraderID", id).Select(r => (int)r["IKndNr"]).OrderBy(c => c).ToList(),
+                Customers = Rows("TraderUser", "TraderID", id).Select(r => new CustomerUserID { IKndNr = (int)r["IKndNr"], LfdNr = (short)r["LfdNr"] }).ToList(),
                 AdrKeys = Enum.GetNames(typeof(EAddressKey)).Select(n => new TraderAdrKey { Key = EnumId(typeof(EAddressKey), n).Value, Required = n == "Company", EditMode = EEditMode.Rw }).ToList(),
                 AdrTypes = Enum.GetNames(typeof(EAddressType)).Select(n => new TraderAdrType { Type = EnumId(typeof(EAddressType), n).Value, Required = n == "General", EditMode = EEditMode.Rw }).ToList(),
                 ExternAdminAddresses = new List<string>(),
@@ -217,7 +218,7 @@ namespace LanvoliaServer.Services
             {
                 if (Rows("Customer", "TraderID", trader.ID).Length > 0)
                     throw new ServiceError(EError.CheckDataFailed, "trader " + trader.ID + " still has customers");
-                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem" })
+                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderUser", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem" })
                     foreach (DataRow r in Rows(child, "TraderID", trader.ID))
                         Store.Table(child).Rows.Remove(r);
                 table.Rows.Remove(row);
@@ -291,6 +292,13 @@ namespace LanvoliaServer.Services
                 foreach (short moduleMain in moduleMains)
                     foreach (string module in modules)
                         Store.Table("TraderModule").Rows.Add(id, moduleMain, module);
+            }
+            if (detail.Customers != null)
+            {
+                foreach (DataRow r in Rows("TraderUser", "TraderID", id))
+                    Store.Table("TraderUser").Rows.Remove(r);
+                foreach (CustomerUserID user in detail.Customers)
+                    Store.Table("TraderUser").Rows.Add(id, user.IKndNr, user.LfdNr);
             }
             if (detail.Roles != null)
             {
@@ -606,6 +614,7 @@ namespace LanvoliaServer.Services
             {
                 IKndNr = (int)u["IKndNr"],
                 LfdNr = (short)u["LfdNr"],
+                Username = (string)u["Username"],
                 Catalogs = Rows("CustomerUserAddOnKey", "IKndNr", u["IKndNr"], "LfdNr", u["LfdNr"], "AddOn", "Catalogues")
                     .Select(k => { short kid; return short.TryParse(Text(k, "ShortCode"), out kid) ? (short?)kid : null; }).Where(k => k.HasValue).Select(k => k.Value).ToList(),
             }).OrderBy(u => u.IKndNr).ThenBy(u => u.LfdNr).ToList();
@@ -756,7 +765,8 @@ namespace LanvoliaServer.Services
             return new ModuleMain
             {
                 ID = id,
-                Code = id,
+                // Only the programs (positive numbers) have release codes.
+                Code = id > 0 ? id : (short)0,
                 SprBez = SprBez("MODULEMAIN", Store.Key(id), (string)row["Bez"]),
                 Statistic = true,
                 ExternSystem = Rows("ExternSystem", "ModuleMainID", id).Length > 0,
@@ -776,11 +786,12 @@ namespace LanvoliaServer.Services
                 ID = id,
                 SprBez = SprBez("SEARCH", Store.Key(id), (string)row["Bez"]),
                 MultiTrader = (bool)row["MultiTrader"],
-                SortColumn = Text(row, "SortColumn"),
+                // The grid columns of a hit are COLUMN<SortNr> (see DoGetCustomerSearchResults).
+                SortColumn = Rows("SearchColumn", "SearchID", id).Where(c => (string)c["ColumnKey"] == Text(row, "SortColumn")).Select(c => "COLUMN" + (short)c["SortNr"]).FirstOrDefault(),
                 AdditionalSearch = (bool)row["AdditionalSearch"],
                 Columns = Rows("SearchColumn", "SearchID", id).OrderBy(c => (short)c["SortNr"]).Select(c => new SearchColumn
                 {
-                    ID = (string)c["ColumnKey"], ColumnKey = (string)c["ColumnKey"], Filter = (bool)c["Filter"], ResultColumn = (short)c["ResultColumn"], SortNr = (short)c["SortNr"],
+                    ID = "COLUMN" + (short)c["SortNr"], ColumnKey = (string)c["ColumnKey"], Filter = (bool)c["Filter"], ResultColumn = (short)c["ResultColumn"], SortNr = (short)c["SortNr"],
                     SprBez = SprBez("SEARCHCOLUMN", Store.Key(id, c["ColumnKey"]), (string)c["Bez"]),
                 }).ToDictionary(c => c.ID),
             };
@@ -835,8 +846,17 @@ namespace LanvoliaServer.Services
                 Memo = Text(row, "Memo"),
                 IsMainClient = Nullable<bool>(row, "IsMainClient") ?? false,
                 MainClientIKndNr = Nullable<int>(row, "MainClientIKndNr"),
-                Users = Rows("CustomerUser", "IKndNr", row["IKndNr"]).OrderBy(u => (short)u["LfdNr"]).Select(ToCustomerUser).ToList(),
+                // The pseudo-user -1 carries the customer's own settings in the central main module (-2).
+                Users = new[] { new CustomerUser { LfdNr = -1, Roles = new List<int>(), ModuleMains = new List<CustomerUserModuleMain> { EmptyMain(-2) }, ModuleSubs = new List<CustomerUserModuleSub>(),
+                    ModuleMainsDemo = new Dictionary<short, CustomerUserModuleMain>(), ModuleSubsDemo = new Dictionary<short, CustomerUserModuleSub>() } }
+                    .Concat(Rows("CustomerUser", "IKndNr", row["IKndNr"]).OrderBy(u => (short)u["LfdNr"]).Select(ToCustomerUser)).ToList(),
             };
+        }
+
+        private static CustomerUserModuleMain EmptyMain(short module)
+        {
+            return new CustomerUserModuleMain { Module = module, KeySettings = new List<KeyValue>(), AddOnSettings = new List<CustomerUserModuleAddOnSetting>(),
+                AddressSettings = new List<CustomerUserModuleMainAddressSetting>(), ExternSystemSettings = new List<CustomerUserModuleMainExternSystemSetting>() };
         }
 
         private static CustomerUser ToCustomerUser(DataRow row)
@@ -853,12 +873,15 @@ namespace LanvoliaServer.Services
                 AddressSettings = new List<CustomerUserModuleMainAddressSetting>(),
                 ExternSystemSettings = new List<CustomerUserModuleMainExternSystemSetting>(),
             };
+            // The general keys (user name first) stand in the framework main module (-1).
+            CustomerUserModuleMain general = EmptyMain(-1);
+            general.KeySettings.Add(new KeyValue { Key = (short)EKey.Username, Value = (string)row["Username"] });
             return new CustomerUser
             {
                 LfdNr = (short)row["LfdNr"],
                 UUser = (string)row["Username"],
                 Roles = row["RoleID"] == DBNull.Value ? new List<int>() : new List<int> { (int)row["RoleID"] },
-                ModuleMains = demo ? new List<CustomerUserModuleMain>() : new List<CustomerUserModuleMain> { main },
+                ModuleMains = demo ? new List<CustomerUserModuleMain> { general } : new List<CustomerUserModuleMain> { general, main },
                 ModuleSubs = demo ? new List<CustomerUserModuleSub>() : subs,
                 ModuleMainsDemo = demo ? new Dictionary<short, CustomerUserModuleMain> { { main.Module, main } } : new Dictionary<short, CustomerUserModuleMain>(),
                 ModuleSubsDemo = demo ? subs.ToDictionary(s => s.Module) : new Dictionary<short, CustomerUserModuleSub>(),
