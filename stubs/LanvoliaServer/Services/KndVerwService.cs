@@ -317,10 +317,13 @@ namespace LanvoliaServer.Services
             return HitsPerDay(Hits(request.ModuleMain, request.DateFom, request.DateTo).Where(r => (int)r["TraderID"] == request.Trader));
         }
 
-        /// <summary>The traders with the catalogue number, one hit per main module with its extern systems.</summary>
+        /// <summary>
+        /// The traders with the catalogue number, one hit per main module with its extern systems
+        /// (not the framework and central entries, numbered below 0).
+        /// </summary>
         private static List<TraderSearchResult> DoGetTraderSearchResults(GetTraderSearchResultsRequest_V1 request)
         {
-            return Rows("Trader", "CatalogID", request.CatalogID).SelectMany(r => Rows("TraderModuleMain", "TraderID", r["TraderID"]).Select(m => new TraderSearchResult
+            return Rows("Trader", "CatalogID", request.CatalogID).SelectMany(r => Rows("TraderModuleMain", "TraderID", r["TraderID"]).Where(m => (short)m["ModuleMainID"] > 0).Select(m => new TraderSearchResult
             {
                 TraderID = (int)r["TraderID"], Bez = (string)r["Bez"], CatalogID = (short)r["CatalogID"], ModuleMainID = (short)m["ModuleMainID"],
                 ExternalSystemDescription = string.Join(", ", Rows("ExternSystem", "TraderID", r["TraderID"], "ModuleMainID", m["ModuleMainID"]).Select(s => (string)s["Bez"]))
