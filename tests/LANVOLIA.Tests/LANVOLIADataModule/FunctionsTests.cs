@@ -111,7 +111,7 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
     [Fact]
     public void DataCacheHoldsVersionsAndLanguages()
     {
-      Assert.Equal("2026/2", dm.Functions.DataCache.MasterDataVersions[2].Bez);
+      Assert.Equal("26.2 07", dm.Functions.DataCache.MasterDataVersions[2].Bez);
       Assert.Equal(new short[] { 1, 4, 6 }, dm.Functions.DataCache.CurrentTecDocDataLanguages.Keys.OrderBy(k => k).ToArray());
       Assert.Equal(1252, dm.CurrentDataLanguage.WindowsCodePage);
     }
