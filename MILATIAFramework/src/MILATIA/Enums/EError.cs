@@ -15,6 +15,9 @@ namespace MILATIA.Enums
         OKAY = 0,
         SP_OK = 0,
         Code0 = 0,
+        // A save that succeeded has nothing to report: ShowSaveError shows no box for it, and
+        // MyForm's close and SaveV2 callers go on (DialogResult.None).
+        NoChanges = 0,
 
         Unknown_Error = -999001,
         ERR_GEN_ARGUMENT_FORMAT = -999010,
@@ -24,7 +27,6 @@ namespace MILATIA.Enums
         APP_INVALID_CUSTOMVALUE = -999014,
         SP_CANCEL_TO_MUCH_SIGNS = -999015,
         ModuleParamSetInvalid = -999016,
-        NoChanges = -999017,
 
         DBConcurrency = -998010,
         DBDuplicateKey = -998011,
