@@ -8,6 +8,9 @@ using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Client.V2.UserControls;
 using LANVOLIA.Client.V2.UserControls.Admin;
 using LANVOLIA.KndVerw.V3.Datatypes.Customer;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
+using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.Tests.LANVOLIADataModule;
 using Xunit;
@@ -76,6 +79,37 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.True(dialog.TraderID > 0);
         Assert.Equal("North branch office", dm.Functions.Kundenverwaltung.Trader.AllTraders.Single(t => t.ID == dialog.TraderID).Bez);
         Assert.Equal(new[] { 1 }, dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(dialog.TraderID).Value.Customers.Select(c => c.IKndNr));
+      }
+    }
+
+    // A new key is defined for a trader: the first key not yet defined is offered, and its
+    // length limits and default come back in the definition.
+    [Fact]
+    public void NewKeyDefinitionTakesItsLimitsAndDefault()
+    {
+      short keyID = dm.Functions.Kundenverwaltung.MasterData.Keys.Keys.Min();
+      var offered = new KeyDefinition { KeyType = EKeyType.TextBox, KeyMode = EKeyMode.Trader, EditMode = EEditMode.Rw, LengthMin = 0, LengthMax = 20, SortNr = 1 };
+      offered.ID = keyID;
+      using (var dialog = new DlgAdminTraderKeyDefinition
+      {
+        IsNewKey = true, KeyMode = EKeyMode.Trader, ModuleID = 1, TraderID = 1000,
+        AvailableKeys = new Dictionary<short, KeyDefinition> { { keyID, offered } }, DefinedKeys = new List<short>(),
+      })
+      {
+        dialog.Show();
+        Application.DoEvents();
+        Ui.Field<MyTextBox>(dialog, "Txt_TextBox_LengthMin").Text = "2";
+        Ui.Field<MyTextBox>(dialog, "Txt_TextBox_LengthMax").Text = "12";
+        Ui.Field<MyTextBox>(dialog, "Txt_TextBox_DefaultValue").Text = "North";
+
+        Assert.Empty(Ui.AnsweringMessageBoxes(() => Ui.Call(dialog, "But_Save_Click", dialog, EventArgs.Empty)));
+
+        Assert.Equal(DialogResult.OK, dialog.DialogResult);
+        Assert.Equal(keyID, dialog.KeyDefinition.ID);
+        Assert.Equal(EKeyType.TextBox, dialog.KeyDefinition.KeyType);
+        Assert.Equal(2, dialog.KeyDefinition.LengthMin);
+        Assert.Equal(12, dialog.KeyDefinition.LengthMax);
+        Assert.Equal("North", dialog.KeyDefinition.Default);
       }
     }
   }
