@@ -86,6 +86,8 @@ namespace LanvoliaServer.Services
             StoreSchema.Table(ds, "DynamicFunctionValue", "FunctionID*", "ID*", "Bez", "TraderID:int?");
             StoreSchema.Table(ds, "DbParameter", "Name*", "Value?");
             StoreSchema.Table(ds, "TraderUser", "TraderID:int*", "IKndNr:int*", "LfdNr:short*");
+            StoreSchema.Table(ds, "TraderWebSvc", "TraderID:int*", "WebSvc:short*", "ExternEdit:bool");
+            StoreSchema.Table(ds, "Trader", "DisableExternAdminAddressFilter:bool?", "ExternAdminAddresses?");
             StoreSchema.Table(ds, "ExternSystem", "TraderID:int*", "ModuleMainID:short*", "System:int*", "Bez");
             StoreSchema.Table(ds, "Activation", "ID:int*", "IKndNr:int", "LfdNr:short?", "ModuleMainID:short", "VersionID:short", "Date:DateTime", "PCCode?", "CreateUser?", "Code");
             StoreSchema.Table(ds, "PriceGroup", "PriceGroupID:short*", "Bez");
@@ -186,11 +188,12 @@ namespace LanvoliaServer.Services
                     ModuleSubs = (Text(r, "Modules") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(m => EnumId(typeof(EModules), m.Trim())).Where(m => m.HasValue).Select(m => m.Value).ToList(),
                     KeyDefinitions = new List<KeyDefinition>(), KeySettings = new List<KeyValue>(),
                 }).ToList(),
-                WebServices = new List<TraderWebSvc>(),
+                WebServices = Rows("TraderWebSvc", "TraderID", id).Select(r => new TraderWebSvc { WebSvc = (short)r["WebSvc"], ExternEdit = (bool)r["ExternEdit"] }).ToList(),
                 Customers = Rows("TraderUser", "TraderID", id).Select(r => new CustomerUserID { IKndNr = (int)r["IKndNr"], LfdNr = (short)r["LfdNr"] }).ToList(),
                 AdrKeys = Enum.GetNames(typeof(EAddressKey)).Select(n => new TraderAdrKey { Key = EnumId(typeof(EAddressKey), n).Value, Required = n == "Company", EditMode = EEditMode.Rw }).ToList(),
                 AdrTypes = Enum.GetNames(typeof(EAddressType)).Select(n => new TraderAdrType { Type = EnumId(typeof(EAddressType), n).Value, Required = n == "General", EditMode = EEditMode.Rw }).ToList(),
-                ExternAdminAddresses = new List<string>(),
+                DisableExternAdminAddressFilter = Nullable<bool>(trader, "DisableExternAdminAddressFilter") ?? false,
+                ExternAdminAddresses = (Text(trader, "ExternAdminAddresses") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList(),
                 MaxHitsMinute = (int)trader["MaxHitsMinute"],
                 MaxHitsHour = (int)trader["MaxHitsHour"],
                 MaxHitsDay = (int)trader["MaxHitsDay"],
@@ -218,7 +221,7 @@ namespace LanvoliaServer.Services
             {
                 if (Rows("Customer", "TraderID", trader.ID).Length > 0)
                     throw new ServiceError(EError.CheckDataFailed, "trader " + trader.ID + " still has customers");
-                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderUser", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem" })
+                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderUser", "TraderWebSvc", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem" })
                     foreach (DataRow r in Rows(child, "TraderID", trader.ID))
                         Store.Table(child).Rows.Remove(r);
                 table.Rows.Remove(row);
@@ -292,6 +295,18 @@ namespace LanvoliaServer.Services
                 foreach (short moduleMain in moduleMains)
                     foreach (string module in modules)
                         Store.Table("TraderModule").Rows.Add(id, moduleMain, module);
+            }
+            row["DisableExternAdminAddressFilter"] = detail.DisableExternAdminAddressFilter;
+            row["ExternAdminAddresses"] = Db(string.Join(",", detail.ExternAdminAddresses ?? new List<string>()));
+            if (detail.WebServices != null)
+            {
+                foreach (DataRow r in Rows("TraderWebSvc", "TraderID", id))
+                    Store.Table("TraderWebSvc").Rows.Remove(r);
+                foreach (TraderWebSvc webSvc in detail.WebServices)
+                {
+                    Find("WebServiceUrl", webSvc.WebSvc);
+                    Store.Table("TraderWebSvc").Rows.Add(id, webSvc.WebSvc, webSvc.ExternEdit);
+                }
             }
             if (detail.Customers != null)
             {
