@@ -28,7 +28,8 @@ namespace LANVOLIA.Tests.ClientV2
       dm = Ui.Prepare(fixture.DataModule, true);
     }
 
-    // The trader picked in the list is edited (name, limit, users, IP filter) and saved.
+    // The trader picked in the list is edited (name, limit, web services, IP filter; its users
+    // stay) and saved.
     [Fact]
     public void TraderPickedInTheListIsEditedAndSaved()
     {
@@ -50,12 +51,19 @@ namespace LANVOLIA.Tests.ClientV2
         Ui.Field<MyTextBox>(detail, "Txt_MaxHitsDay").Text = "12000";
         var users = Ui.Field<CtlAssign_User>(detail, "Ctl_Users");
         Assert.Equal(new[] { 1, 2 }, users.Value.Select(u => u.IKndNr).OrderBy(i => i));
+        // The web service offered and an IP range for the extern administration.
+        Ui.Field<Grid_SimpleSelect>(detail, "Grid_WebSvcs").SelectedValues = new List<int> { 3 };
+        var ipFilter = Ui.Field<CtlAdminTrader_TraderDetailIPFilter>(detail, "Ctl_IPFilter");
+        Ui.Field<TextBox>(ipFilter, "Txt_Addresses").Text = "10.1.0.0/16";
         Assert.True(detail.MustSave);
-        Assert.Equal(MyUserControl.ESaveError.NONE, detail.Save(false));
+        Assert.Empty(Ui.AnsweringMessageBoxes(() => Assert.Equal(MyUserControl.ESaveError.NONE, detail.Save(false))));
 
         Assert.Equal("South Parts Dealer Ltd.", dm.Functions.Kundenverwaltung.Trader.AllTraders.Single(t => t.ID == 2000).Bez);
         TraderDetail saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value;
         Assert.Equal(12000, saved.MaxHitsDay);
+        Assert.Equal(new short[] { 3 }, saved.WebServices.Select(w => w.WebSvc));
+        Assert.Equal(new[] { "10.1.0.0/16" }, saved.ExternAdminAddresses);
+        Assert.Equal(new[] { 1, 2 }, saved.Customers.Select(c => c.IKndNr).OrderBy(i => i));
       }
     }
 
