@@ -120,5 +120,31 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal("North", dialog.KeyDefinition.Default);
       }
     }
+
+    // A program (system) ticked in the systems grid is given to the trader and shows its tab.
+    [Fact]
+    public void SystemTickedForATraderIsStored()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        var detail = Ui.Field<CtlAdminTrader_TraderDetail>(dialog, "Ctl_Detail");
+        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(detail, "TPC_User").Tab;
+        Application.DoEvents();
+        MyGrid traders = Ui.Field<MyGrid>(dialog, "Grid_Trader");
+        Ui.Click(traders, traders.Rows.First(r => ((Trader)r.ListObject).ID == 1000));
+        Assert.Equal(new short[] { 1 }, dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(1000).Value.ModuleMains.Select(m => m.Module).Where(m => m > 0));
+
+        var systems = Ui.Field<CtlAdminTrader_TraderDetailSystems>(detail, "Ctl_Systems");
+        MyGrid grid = Ui.Field<MyGrid>(systems, "Grid_ModuleMain");
+        grid.Rows.First(r => ((ModuleMain)r.ListObject).ID == 2).Cells["selected"].Value = true;
+        Assert.True(Ui.Field<System.Collections.Generic.Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[2].Visible);
+        Assert.Empty(Ui.AnsweringMessageBoxes(() => Assert.Equal(MyUserControl.ESaveError.NONE, detail.Save(false))));
+
+        Assert.Equal(new short[] { 1, 2 }, dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(1000).Value.ModuleMains.Select(m => m.Module).Where(m => m > 0).OrderBy(m => m));
+        Assert.Contains((short)2, dm.Functions.Kundenverwaltung.Trader.AllTraders.Single(t => t.ID == 1000).ModuleMains);
+      }
+    }
   }
 }
