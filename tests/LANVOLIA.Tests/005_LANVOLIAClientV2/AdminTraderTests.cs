@@ -8,6 +8,9 @@ using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Client.V2.UserControls;
 using LANVOLIA.Client.V2.UserControls.Admin;
 using LANVOLIA.KndVerw.V3.Datatypes.Customer;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
+using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.Tests.LANVOLIADataModule;
 using Xunit;
@@ -25,7 +28,8 @@ namespace LANVOLIA.Tests.ClientV2
       dm = Ui.Prepare(fixture.DataModule, true);
     }
 
-    // The trader picked in the list is edited (name, limit, users, IP filter) and saved.
+    // The trader picked in the list is edited (name, limit, web services, IP filter; its users
+    // stay) and saved.
     [Fact]
     public void TraderPickedInTheListIsEditedAndSaved()
     {
@@ -47,12 +51,19 @@ namespace LANVOLIA.Tests.ClientV2
         Ui.Field<MyTextBox>(detail, "Txt_MaxHitsDay").Text = "12000";
         var users = Ui.Field<CtlAssign_User>(detail, "Ctl_Users");
         Assert.Equal(new[] { 1, 2 }, users.Value.Select(u => u.IKndNr).OrderBy(i => i));
+        // The web service offered and an IP range for the extern administration.
+        Ui.Field<Grid_SimpleSelect>(detail, "Grid_WebSvcs").SelectedValues = new List<int> { 3 };
+        var ipFilter = Ui.Field<CtlAdminTrader_TraderDetailIPFilter>(detail, "Ctl_IPFilter");
+        Ui.Field<TextBox>(ipFilter, "Txt_Addresses").Text = "10.1.0.0/16";
         Assert.True(detail.MustSave);
-        Assert.Equal(MyUserControl.ESaveError.NONE, detail.Save(false));
+        Assert.Empty(Ui.AnsweringMessageBoxes(() => Assert.Equal(MyUserControl.ESaveError.NONE, detail.Save(false))));
 
         Assert.Equal("South Parts Dealer Ltd.", dm.Functions.Kundenverwaltung.Trader.AllTraders.Single(t => t.ID == 2000).Bez);
         TraderDetail saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value;
         Assert.Equal(12000, saved.MaxHitsDay);
+        Assert.Equal(new short[] { 3 }, saved.WebServices.Select(w => w.WebSvc));
+        Assert.Equal(new[] { "10.1.0.0/16" }, saved.ExternAdminAddresses);
+        Assert.Equal(new[] { 1, 2 }, saved.Customers.Select(c => c.IKndNr).OrderBy(i => i));
       }
     }
 
@@ -76,6 +87,63 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.True(dialog.TraderID > 0);
         Assert.Equal("North branch office", dm.Functions.Kundenverwaltung.Trader.AllTraders.Single(t => t.ID == dialog.TraderID).Bez);
         Assert.Equal(new[] { 1 }, dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(dialog.TraderID).Value.Customers.Select(c => c.IKndNr));
+      }
+    }
+
+    // A new key is defined for a trader: the first key not yet defined is offered, and its
+    // length limits and default come back in the definition.
+    [Fact]
+    public void NewKeyDefinitionTakesItsLimitsAndDefault()
+    {
+      short keyID = dm.Functions.Kundenverwaltung.MasterData.Keys.Keys.Min();
+      var offered = new KeyDefinition { KeyType = EKeyType.TextBox, KeyMode = EKeyMode.Trader, EditMode = EEditMode.Rw, LengthMin = 0, LengthMax = 20, SortNr = 1 };
+      offered.ID = keyID;
+      using (var dialog = new DlgAdminTraderKeyDefinition
+      {
+        IsNewKey = true, KeyMode = EKeyMode.Trader, ModuleID = 1, TraderID = 1000,
+        AvailableKeys = new Dictionary<short, KeyDefinition> { { keyID, offered } }, DefinedKeys = new List<short>(),
+      })
+      {
+        dialog.Show();
+        Application.DoEvents();
+        Ui.Field<MyTextBox>(dialog, "Txt_TextBox_LengthMin").Text = "2";
+        Ui.Field<MyTextBox>(dialog, "Txt_TextBox_LengthMax").Text = "12";
+        Ui.Field<MyTextBox>(dialog, "Txt_TextBox_DefaultValue").Text = "North";
+
+        Assert.Empty(Ui.AnsweringMessageBoxes(() => Ui.Call(dialog, "But_Save_Click", dialog, EventArgs.Empty)));
+
+        Assert.Equal(DialogResult.OK, dialog.DialogResult);
+        Assert.Equal(keyID, dialog.KeyDefinition.ID);
+        Assert.Equal(EKeyType.TextBox, dialog.KeyDefinition.KeyType);
+        Assert.Equal(2, dialog.KeyDefinition.LengthMin);
+        Assert.Equal(12, dialog.KeyDefinition.LengthMax);
+        Assert.Equal("North", dialog.KeyDefinition.Default);
+      }
+    }
+
+    // A program (system) ticked in the systems grid is given to the trader and shows its tab.
+    [Fact]
+    public void SystemTickedForATraderIsStored()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        var detail = Ui.Field<CtlAdminTrader_TraderDetail>(dialog, "Ctl_Detail");
+        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(detail, "TPC_User").Tab;
+        Application.DoEvents();
+        MyGrid traders = Ui.Field<MyGrid>(dialog, "Grid_Trader");
+        Ui.Click(traders, traders.Rows.First(r => ((Trader)r.ListObject).ID == 1000));
+        Assert.Equal(new short[] { 1 }, dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(1000).Value.ModuleMains.Select(m => m.Module).Where(m => m > 0));
+
+        var systems = Ui.Field<CtlAdminTrader_TraderDetailSystems>(detail, "Ctl_Systems");
+        MyGrid grid = Ui.Field<MyGrid>(systems, "Grid_ModuleMain");
+        grid.Rows.First(r => ((ModuleMain)r.ListObject).ID == 2).Cells["selected"].Value = true;
+        Assert.True(Ui.Field<System.Collections.Generic.Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[2].Visible);
+        Assert.Empty(Ui.AnsweringMessageBoxes(() => Assert.Equal(MyUserControl.ESaveError.NONE, detail.Save(false))));
+
+        Assert.Equal(new short[] { 1, 2 }, dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(1000).Value.ModuleMains.Select(m => m.Module).Where(m => m > 0).OrderBy(m => m));
+        Assert.Contains((short)2, dm.Functions.Kundenverwaltung.Trader.AllTraders.Single(t => t.ID == 1000).ModuleMains);
       }
     }
   }
