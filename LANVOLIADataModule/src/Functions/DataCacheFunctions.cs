@@ -63,7 +63,11 @@ namespace LANVOLIA.DataModule.Functions
       {
         languages = new Dictionary<short, Language>();
         foreach (Language language in Connection.Value(Service.GetTecDocDataLanguages(versionID)))
+        {
+          // The flag does not travel: a blank icon stands in, as for the licensees.
+          language.Icon = language.Icon ?? new System.Drawing.Bitmap(16, 16);
           languages[language.SprachNr] = language;
+        }
         _Languages[versionID] = languages;
       }
       return languages;

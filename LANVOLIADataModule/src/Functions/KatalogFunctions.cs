@@ -41,7 +41,11 @@ namespace LANVOLIA.DataModule.Functions
         return;
       Dictionary<short, Licensee> lids = new Dictionary<short, Licensee>();
       foreach (Licensee licensee in Connection.Value(Service.GetLIDs()))
+      {
+        // The icon does not travel (no image of a licensee is known): a blank one stands in.
+        licensee.Icon = licensee.Icon ?? new System.Drawing.Bitmap(16, 16);
         lids[licensee.ID] = licensee;
+      }
       LIDs = lids;
     }
 

@@ -82,6 +82,7 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
     public void KatalogChangesReachTheServer()
     {
       Assert.Equal("North Parts Group", dm.Settings.CurrentLID.Bez);
+      Assert.NotNull(dm.Settings.CurrentLID.Icon);
       Assert.Equal("310", dm.Functions.Katalog.GetTecDocClientID(10));
       Assert.Equal(string.Empty, dm.Functions.Katalog.GetTecDocClientID(0));
       // Only a catalogue that hands its master data to an APOLLO project write-protects it.
@@ -142,6 +143,10 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
     [Fact]
     public void CatalogDataPlansImportJobsIntoFreeSlots()
     {
+      // A dialog may read the job states before the catalogue data is loaded.
+      dm.Functions.CatalogData.ClearData();
+      Assert.Equal(EJobStatus.Planned, dm.Functions.CatalogData.JobStatus[EJobStatus.Planned].ID);
+      Assert.True(dm.Functions.CatalogData.CheckMissingData());
       dm.Functions.CatalogData.LoadAllData(null);
       Assert.False(dm.Functions.CatalogData.CheckMissingData());
       DateTime now = dm.Functions.CatalogData.SystemTime.Value;

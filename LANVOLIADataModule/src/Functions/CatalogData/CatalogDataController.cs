@@ -30,13 +30,40 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
 
     public TradeData TradeData { get; private set; }
 
-    public List<MasterDataVersion> DataVersions { get; private set; }
+    private List<MasterDataVersion> _DataVersions;
+    private Dictionary<EJobStatus, JobStatus> _JobStatus;
+    private Dictionary<EJobType, JobType> _JobTypes;
+    private Dictionary<byte, DateFormat> _DateFormats;
 
-    public Dictionary<EJobStatus, JobStatus> JobStatus { get; private set; }
+    // The lookup tables are loaded by LoadAllData, or on first use by a dialog opened before it.
 
-    public Dictionary<EJobType, JobType> JobTypes { get; private set; }
+    public List<MasterDataVersion> DataVersions
+    {
+      get { return _DataVersions ?? (_DataVersions = Connection.Value(Service.GetDataVersions(new GetDataVersionsRequest())).DataVersions); }
+    }
 
-    public Dictionary<byte, DateFormat> DateFormats { get; private set; }
+    public Dictionary<EJobStatus, JobStatus> JobStatus
+    {
+      get { return _JobStatus ?? (_JobStatus = WithTexts(Connection.Value(Service.GetJobStatus(new GetJobStatusRequest())).JobStatus)); }
+    }
+
+    public Dictionary<EJobType, JobType> JobTypes
+    {
+      get { return _JobTypes ?? (_JobTypes = WithTexts(Connection.Value(Service.GetJobTypes(new GetJobTypesRequest())).JobTypes)); }
+    }
+
+    public Dictionary<byte, DateFormat> DateFormats
+    {
+      get { return _DateFormats ?? (_DateFormats = WithTexts(Connection.Value(Service.GetDateFormats(new GetDateFormatsRequest())).DateFormats)); }
+    }
+
+    /// <summary>The descriptions of the entries are texts of the program.</summary>
+    private Dictionary<TKey, TValue> WithTexts<TKey, TValue>(Dictionary<TKey, TValue> entries) where TValue : V2.Datatypes.LanguageManagerDescription
+    {
+      foreach (TValue entry in entries.Values)
+        entry.LanguageManager = _DataModule.LanguageManager;
+      return entries;
+    }
 
     /// <summary>The server's time, in the time zone of this client.</summary>
     public DateTime? SystemTime
@@ -47,16 +74,16 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
     /// <summary>True when LoadAllData has to run before the catalogue data can be shown.</summary>
     public bool CheckMissingData()
     {
-      return DataVersions == null || JobStatus == null || JobTypes == null || DateFormats == null
+      return _DataVersions == null || _JobStatus == null || _JobTypes == null || _DateFormats == null
         || TradeData.TradeReferences == null || TradeData.TraderInformations == null;
     }
 
     public void ClearData()
     {
-      DataVersions = null;
-      JobStatus = null;
-      JobTypes = null;
-      DateFormats = null;
+      _DataVersions = null;
+      _JobStatus = null;
+      _JobTypes = null;
+      _DateFormats = null;
       TradeData.Clear();
     }
 
@@ -65,10 +92,10 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
     {
       List<Action> steps = new List<Action>
       {
-        () => DataVersions = Connection.Value(Service.GetDataVersions(new GetDataVersionsRequest())).DataVersions,
-        () => JobStatus = Connection.Value(Service.GetJobStatus(new GetJobStatusRequest())).JobStatus,
-        () => JobTypes = Connection.Value(Service.GetJobTypes(new GetJobTypesRequest())).JobTypes,
-        () => DateFormats = Connection.Value(Service.GetDateFormats(new GetDateFormatsRequest())).DateFormats,
+        () => { _DataVersions = null; var load = DataVersions; },
+        () => { _JobStatus = null; var load = JobStatus; },
+        () => { _JobTypes = null; var load = JobTypes; },
+        () => { _DateFormats = null; var load = DateFormats; },
         () => TradeData.TradeReferences = Connection.Value(Service.GetTradeReferences(new GetTradeReferencesRequest())).TradeReferences,
         () => TradeData.TraderInformations = Connection.Value(Service.GetTraderInformations(new GetTraderInformationsRequest())).TraderInformations,
       };
