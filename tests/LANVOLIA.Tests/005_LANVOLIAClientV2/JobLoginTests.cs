@@ -45,7 +45,7 @@ namespace LANVOLIA.Tests.ClientV2
     /// and answered with answer (No where it asks), each other new window is handed to handle.
     /// Returns the texts of the message boxes.
     /// </summary>
-    private static List<string> Modal(Action action, Action<Form> handle = null, DialogResult answer = DialogResult.No)
+    internal static List<string> Modal(Action action, Action<Form> handle = null, DialogResult answer = DialogResult.No)
     {
       var texts = new List<string>();
       var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
