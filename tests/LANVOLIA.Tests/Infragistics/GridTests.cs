@@ -53,7 +53,8 @@ namespace LANVOLIA.Tests.Infragistics
         public void MouseDownOnTheInnerViewHitTestsTheRowOnTheGrid()
         {
             var grid = new HitGrid { Dock = DockStyle.Fill };
-            grid.DataSource = new List<Item> { new Item { ID = 1, Bez = "a" }, new Item { ID = 2, Bez = "b" } };
+            var items = new List<Item> { new Item { ID = 1, Bez = "a" }, new Item { ID = 2, Bez = "b" } };
+            grid.DataSource = items;
             using (var form = new Form())
             {
                 form.Controls.Add(grid);
@@ -66,6 +67,22 @@ namespace LANVOLIA.Tests.Infragistics
                 Application.DoEvents();
 
                 Assert.Same(grid.Rows[1], grid.Clicked);
+
+                // As DlgAdminLID after saving a new entry: the plain list is read again on refresh,
+                // and selecting the new row in code raises the selection events once.
+                grid.Selected.Rows.Clear();
+                var initialized = new List<object>();
+                var events = new List<string>();
+                grid.InitializeRow += (s, e) => initialized.Add(e.Row.ListObject);
+                grid.BeforeSelectChange += (s, e) => events.Add("before" + e.NewSelections.Rows.Count);
+                grid.AfterSelectChange += (s, e) => events.Add("after" + grid.Selected.Rows.Count);
+                items.Add(new Item { ID = 3, Bez = "c" });
+                grid.Rows.Refresh(RefreshRow.FireInitializeRow);
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Contains(items[2], initialized);
+                grid.Rows[2].Selected = true;
+                grid.Rows[2].Selected = true;
+                Assert.Equal(new[] { "before1", "after1" }, events);
             }
         }
     }

@@ -447,6 +447,36 @@ namespace Infragistics.Win.UltraWinGrid
             OnAfterCellActivate();
         }
 
+        /// <summary>A row selected or unselected in code raises BeforeSelectChange (cancelable) and AfterSelectChange, as a click does.</summary>
+        internal override void SetRowSelected(UltraGridRow row, bool value)
+        {
+            if (row.Selected == value)
+            {
+                return;
+            }
+
+            var type = DisplayLayout.Override.SelectTypeRow;
+            var next = new Selected(null);
+            if (value && (type == SelectType.Single || type == SelectType.SingleAutoDrag))
+            {
+                next.Rows.Set(new[] { row });
+            }
+            else
+            {
+                next.Rows.Set(value ? Selected.Rows.Concat(new[] { row }) : Selected.Rows.Where(r => r != row));
+            }
+
+            var before = new BeforeSelectChangeEventArgs(typeof(UltraGridRow), next);
+            OnBeforeSelectChange(before);
+            if (before.Cancel)
+            {
+                return;
+            }
+
+            base.SetRowSelected(row, value);
+            OnAfterSelectChange(new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
+        }
+
         internal override void OnSelectedRowsChanged()
         {
             if (!syncing && IsHandleCreated)

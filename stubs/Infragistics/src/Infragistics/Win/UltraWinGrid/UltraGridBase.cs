@@ -380,6 +380,14 @@ namespace Infragistics.Win.UltraWinGrid
                     ReloadRows(true);
                     break;
                 case RefreshRow.FireInitializeRow:
+                    if (bindingList == null || !bindingList.SupportsChangeNotification)
+                    {
+                        // A source that reports no changes (a plain List<T>) is read again here.
+                        ReloadRows(true);
+                        OnRowsChanged();
+                        break;
+                    }
+
                     FireInitializeRows(rows.AllRows().ToArray(), true);
                     OnRowsChanged();
                     break;
