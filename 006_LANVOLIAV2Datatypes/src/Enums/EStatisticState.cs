@@ -17,9 +17,10 @@ namespace LANVOLIA.V2.Datatypes.Enums
         /// CustomerUserStatistic
         /// </summary>
         CustomerUserStatistic = 2,
-        // Used by the clients; not in the first list.
-        Catalogue = 3,
-        ByCustomerUser = 4,
+        // Used by the clients; not in the first list: the catalogue statistic lists the
+        // traders (DlgKndVerwStatistics knows only the three states above).
+        Catalogue = TraderStatistic,
+        ByCustomerUser = CustomerUserStatistic,
         // Names 005 uses for the members above.
         Trader = TraderStatistic,
         Customer = CustomerStatistic,
