@@ -923,9 +923,10 @@ namespace LanvoliaServer.Services
             return user == null ? null : (string)user["Username"];
         }
 
+        /// <summary>The hits in a main module (-99: in every one) from..to.</summary>
         private static IEnumerable<DataRow> Hits(short moduleMain, DateTime from, DateTime to)
         {
-            return Store.Table("Hit").Rows.Cast<DataRow>().Where(r => (short)r["ModuleMainID"] == moduleMain
+            return Store.Table("Hit").Rows.Cast<DataRow>().Where(r => (moduleMain == -99 || (short)r["ModuleMainID"] == moduleMain)
                 && (DateTime)r["Date"] >= from.Date && (DateTime)r["Date"] < to.Date.AddDays(1));
         }
 
