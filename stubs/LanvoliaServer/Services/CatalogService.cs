@@ -141,19 +141,11 @@ namespace LanvoliaServer.Services
             }
             row["LID"] = catalog.LID;
             row["Bez"] = catalog.Bez ?? "";
-            row["Deadline"] = catalog.Deadline;
-            row["DateData"] = Date(catalog.DateData);
-            row["DateDVD"] = Date(catalog.DateDVD);
-            row["DatePrice"] = Date(catalog.DatePrice);
             SetParams(row, catalog);
-            row["SchemaStamm"] = Db(catalog.SchemaStamm);
-            row["SchemaTrees"] = Db(catalog.SchemaTrees);
-            row["SchemaScripts"] = Db(catalog.SchemaScripts);
-            row["SchemaMakeCD"] = Db(catalog.SchemaMakeCD);
             return true;
         }
 
-        /// <summary>Changes the name and the APOLLO parameters of a catalogue.</summary>
+        /// <summary>Changes the parameters of a catalogue: deadline, expiry dates, schemas (and name, APOLLO parameters).</summary>
         private static bool DoSaveKIDParams(Catalog catalog)
         {
             SetParams(Find("Catalog", catalog.ID), catalog);
@@ -575,6 +567,14 @@ namespace LanvoliaServer.Services
             row["Bez"] = catalog.Bez ?? "";
             row["APOLLOProjectID"] = Db(catalog.APOLLOProjectID);
             row["APOLLOTransferMasterData"] = catalog.APOLLOTransferMasterData;
+            row["Deadline"] = catalog.Deadline;
+            row["DateData"] = Date(catalog.DateData);
+            row["DateDVD"] = Date(catalog.DateDVD);
+            row["DatePrice"] = Date(catalog.DatePrice);
+            row["SchemaStamm"] = Db(catalog.SchemaStamm);
+            row["SchemaTrees"] = Db(catalog.SchemaTrees);
+            row["SchemaScripts"] = Db(catalog.SchemaScripts);
+            row["SchemaMakeCD"] = Db(catalog.SchemaMakeCD);
         }
 
         private static object Date(DateTime date)
