@@ -4,6 +4,11 @@ using System.Linq;
 using System.Windows.Forms;
 using LANVOLIA.Client.V2;
 using LANVOLIA.Client.V2.Dialogs;
+using LANVOLIA.Client.V2.Dialogs.Katalog;
+using LANVOLIA.Client.V2.UserControls.Katalog;
+using LANVOLIA.Datatypes;
+using LANVOLIA.V2.Datatypes.MasterData;
+using MILATIA.Globalization;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Client.V2.UserControls;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
@@ -55,6 +60,52 @@ namespace LANVOLIA.Tests.ClientV2
       var address = dm.Functions.Kundenverwaltung.Customer.GetCustomerUserModuleMainAddressLANVOLIA().Value;
       Assert.Equal("head@north.example", address.Single(k => k.Key == (short)EAddressKey.EMail).Value);
       Assert.Equal(MILATIA.Enums.EError.None, dm.Functions.User.LoginCustomerUser("admin", "secret1", null).Code);
+    }
+
+    // Job 8: the catalogue gets a language and loses a search tree and a data supplier (each
+    // double-clicked across), and its parameters are changed; all is stored on the server.
+    [Fact]
+    public void CatalogueManagementStoresAssignmentsAndParameters()
+    {
+      dm.Functions.Katalog.LoadKIDs(true);
+      using (var dialog = new DlgKatalogManage(dm.Settings.CurrentKID.Deadline))
+      {
+        dialog.Show();
+        Application.DoEvents();
+        var manage = Ui.Field<CtlKatalogManage_Manage>(dialog, "Ctl_Manage");
+        DoubleClick(Ui.Field<MyGrid>(Ui.Field<CtlKatalogManage_AssignLanguage>(manage, "Assign_Language"), "Grid_UAssigned"), r => ((Language)r.ListObject).SprachNr == 6);
+        DoubleClick(Ui.Field<MyGrid>(Ui.Field<CtlKatalogManage_AssignTree>(manage, "Assign_Tree"), "Grid_Assigned"), r => ((SearchTree)r.ListObject).ID == 2);
+        DoubleClick(Ui.Field<MyGrid>(Ui.Field<CtlKatalogManage_AssignEinspeiser>(manage, "Assign_Einspeiser"), "Grid_Assigned"), r => ((AssignEinspeiser)r.ListObject).ID == 102);
+        Assert.True(manage.MustSave);
+        Assert.Empty(JobLoginTests.Modal(() => Ui.Call(manage, "But_Save_Click", manage, EventArgs.Empty)));
+
+        Assert.Equal(new short[] { 1, 4, 6 }, dm.Functions.Katalog.GetSprs().OrderBy(s => s));
+        Assert.Equal(new short[] { 1 }, dm.Functions.Katalog.GetTrees());
+        Assert.Equal(new[] { 101 }, dm.Functions.Katalog.GetEinspsAssigned().Select(e => e.ID));
+        Assert.Equal(new[] { 501 }, dm.Functions.Katalog.GetEinspsExclude().Select(e => e.ID));
+
+        var tabs = Ui.Field<MyTabControl>(dialog, "TC_Main");
+        tabs.SelectedTab = Ui.Field<MyTabPageControl>(dialog, "TPC_Parameter").Tab;
+        Application.DoEvents();
+        var parameter = Ui.Field<CtlKatalogManage_Parameter>(dialog, "Ctl_Parameter");
+        Ui.Field<MyTextBox>(parameter, "Txt_SchemaTree").Text = "TREES_101";
+        Ui.Field<MyDateTimeEditor>(parameter, "DTP_Deadline").DateTime = new DateTime(2027, 9, 30);
+        Assert.Empty(JobLoginTests.Modal(() => Ui.Call(parameter, "But_Save_Click", parameter, EventArgs.Empty)));
+      }
+      dm.Functions.Katalog.LoadKIDs(true);
+      Assert.Equal("TREES_101", dm.Settings.CurrentKID.SchemaTrees);
+      Assert.Equal(new DateTime(2027, 9, 30), dm.Settings.CurrentKID.Deadline);
+    }
+
+    /// <summary>A double click on the row, as the user makes it.</summary>
+    private static void DoubleClick(MyGrid grid, Func<global::Infragistics.Win.UltraWinGrid.UltraGridRow, bool> which)
+    {
+      var row = grid.Rows.Single(r => !r.Hidden && which(r));
+      Ui.Click(grid, row);
+      DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+      typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+        .Invoke(view, new object[] { new DataGridViewCellEventArgs(view.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row.VisibleIndex) });
+      Application.DoEvents();
     }
   }
 }
