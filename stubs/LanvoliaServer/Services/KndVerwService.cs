@@ -87,7 +87,9 @@ namespace LanvoliaServer.Services
             StoreSchema.Table(ds, "DbParameter", "Name*", "Value?");
             StoreSchema.Table(ds, "TraderUser", "TraderID:int*", "IKndNr:int*", "LfdNr:short*");
             StoreSchema.Table(ds, "TraderWebSvc", "TraderID:int*", "WebSvc:short*", "ExternEdit:bool");
-            StoreSchema.Table(ds, "Trader", "DisableExternAdminAddressFilter:bool?", "ExternAdminAddresses?");
+            StoreSchema.Table(ds, "Trader", "DisableExternAdminAddressFilter:bool?", "ExternAdminAddresses?", "ExpressCode:bool?");
+            StoreSchema.Table(ds, "TraderModuleMain", "CodeVersion:short?", "ShowVersion:bool?", "PcCode:bool?", "Activation:bool?");
+            StoreSchema.Table(ds, "ModuleMain", "Code:short?");
             StoreSchema.Table(ds, "ExternSystem", "TraderID:int*", "ModuleMainID:short*", "System:int*", "Bez");
             StoreSchema.Table(ds, "Activation", "ID:int*", "IKndNr:int", "LfdNr:short?", "ModuleMainID:short", "VersionID:short", "Date:DateTime", "PCCode?", "CreateUser?", "Code");
             StoreSchema.Table(ds, "PriceGroup", "PriceGroupID:short*", "Bez");
@@ -783,8 +785,8 @@ namespace LanvoliaServer.Services
             return new ModuleMain
             {
                 ID = id,
-                // Only the programs (positive numbers) have release codes.
-                Code = id > 0 ? id : (short)0,
+                // Only the programs (positive numbers) have release codes, unless the row says otherwise.
+                Code = Nullable<short>(row, "Code") ?? (id > 0 ? id : (short)0),
                 SprBez = SprBez("MODULEMAIN", Store.Key(id), (string)row["Bez"]),
                 Statistic = true,
                 ExternSystem = Rows("ExternSystem", "ModuleMainID", id).Length > 0,
@@ -829,14 +831,20 @@ namespace LanvoliaServer.Services
                 MainClientMode = (short)row["MainClientMode"] != 0,
                 IsDeactivatedForEditOnThisDb = (bool)row["Deactivated"],
                 ModuleMains = Rows("TraderModuleMain", "TraderID", row["TraderID"]).Select(r => (short)r["ModuleMainID"]).OrderBy(m => m).ToList(),
+                ExpressCode = Nullable<bool>(row, "ExpressCode") ?? false,
             };
         }
 
         private static TraderModuleMain ToTraderModuleMain(int trader, short moduleMain, short language)
         {
             DataRow master = Find("ModuleMain", moduleMain);
+            DataRow codes = Find("TraderModuleMain", trader, moduleMain);
             return new TraderModuleMain
             {
+                CodeVersion = Nullable<short>(codes, "CodeVersion"),
+                ShowVersion = Nullable<bool>(codes, "ShowVersion") ?? false,
+                PcCode = Nullable<bool>(codes, "PcCode") ?? false,
+                Activation = Nullable<bool>(codes, "Activation") ?? false,
                 Module = moduleMain,
                 Bez = Store.Text("MODULEMAIN", Store.Key(moduleMain), language, (string)master["Bez"]),
                 Active = true,
