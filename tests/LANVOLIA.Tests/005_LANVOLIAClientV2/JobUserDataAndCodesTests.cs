@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using LANVOLIA.Client.V2;
 using LANVOLIA.Client.V2.Dialogs;
 using LANVOLIA.Client.V2.Dialogs.Katalog;
+using LANVOLIA.Client.V2.Dialogs.KndVerw;
+using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.Client.V2.UserControls.Katalog;
 using LANVOLIA.Datatypes;
 using LANVOLIA.V2.Datatypes.MasterData;
@@ -95,6 +97,86 @@ namespace LANVOLIA.Tests.ClientV2
       dm.Functions.Katalog.LoadKIDs(true);
       Assert.Equal("TREES_101", dm.Settings.CurrentKID.SchemaTrees);
       Assert.Equal(new DateTime(2027, 9, 30), dm.Settings.CurrentKID.Deadline);
+    }
+
+    // Job 12: the express release offers the traders with express codes; the activation code of
+    // a module with PC codes is recorded for the customer, the test release's is not.
+    [Fact]
+    public void ExpressReleaseRecordsActivationsOnlyOutsideTheTestRelease()
+    {
+      using (var owner = new MainWindow())
+      {
+        foreach (bool test in new[] { false, true })
+        {
+          var dialog = new DlgKndVerwExpressRelease { Testmode = test };
+          dialog.Show(owner);
+          Application.DoEvents();
+          MyComboBox traders = Ui.Field<MyComboBox>(dialog, "Drop_Trader");
+          Assert.Equal(test ? new[] { 1000, 2000 } : new[] { 2000 }, traders.Rows.Select(r => ((Trader)r.ListObject).ID).OrderBy(i => i));
+          traders.Value = 2000;
+          Ui.Field<MyComboBox>(dialog, "Drop_ModuleMain").Value = (short)2;
+          Assert.Equal((short)2, Ui.Field<MyComboBox>(dialog, "Drop_Version").Value);
+          Assert.True(Ui.Field<MyTextBox>(dialog, "Txt_PCCode").Visible);
+          Ui.Field<MyTextBox>(dialog, "Txt_CustomerNo").Text = "S-0100";
+          Ui.Field<MyTextBox>(dialog, "Txt_PCCode").Text = "PC-HILL-02";
+          Assert.Empty(JobLoginTests.Modal(() => Ui.Call(dialog, "But_CalcReleaseCode_Click", dialog, EventArgs.Empty)));
+          Assert.Empty(JobLoginTests.Modal(() => Ui.Call(dialog, "But_CalcActivationCode_Click", dialog, EventArgs.Empty)));
+          Assert.NotEmpty(Ui.Field<MyTextBox>(dialog, "Txt_ReleaseCode").Text);
+          Assert.NotEmpty(Ui.Field<MyTextBox>(dialog, "Txt_ActivationCode").Text);
+          dialog.Close();
+          Assert.False(owner._KndNrOpened);
+          Assert.Equal(new[] { "PC-HILL-02" }, dm.Functions.Kundenverwaltung.Customer.GetCustomerActivations(2000, 2, 2, 2).Value.Activations.Select(a => a.PCCode));
+        }
+      }
+    }
+
+    // Job 13: reseller codes are made per price group for the trader with the TM-DVD module and
+    // written to a CSV file under five captions.
+    [Fact]
+    public void ResellerCodesAreGeneratedAndExported()
+    {
+      string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "tm-codes-" + Guid.NewGuid().ToString("N"));
+      System.IO.Directory.CreateDirectory(folder);
+      try
+      {
+        using (var dialog = new TMCodeGeneration())
+        {
+          dialog.Show();
+          Application.DoEvents();
+          Assert.Equal(3000, Ui.Field<MyComboBox>(dialog, "Drop_Trader").Value);
+          Assert.Equal((short)1, Ui.Field<MyComboBox>(dialog, "Drop_Version").Value);
+          Ui.Field<MyDateTimeEditor>(dialog, "DTP_LicenseFrom").Value = new DateTime(2027, 1, 1);
+          Ui.Field<MyDateTimeEditor>(dialog, "DTP_LicenseTo").Value = new DateTime(2027, 12, 31);
+          MyGrid groups = Ui.Field<MyGrid>(dialog, "PriceGroupsGrid");
+          Assert.Equal(2, groups.Rows.Count);
+          groups.Rows[0].Cells["Amount"].Value = (short)2;
+          groups.Rows[1].Cells["Amount"].Value = (short)1;
+          Assert.Equal(new[] { dm.LanguageManager.GetText(1325) }, JobLoginTests.Modal(() => Ui.Call(dialog, "But_Calculate_Click", dialog, EventArgs.Empty)));
+
+          List<string> texts = JobLoginTests.Modal(() => Ui.Call(dialog, "Btn_Download_Click", dialog, EventArgs.Empty), form =>
+          {
+            // The folder dialog: the user picks the folder and presses OK.
+            var browser = form.GetType().GetField("owner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+            browser.GetType().GetField("selectedPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(browser, folder);
+            form.DialogResult = DialogResult.OK;
+          });
+          Assert.Equal(new[] { dm.LanguageManager.GetText(683) }, texts);
+        }
+        string[] lines = System.IO.File.ReadAllLines(System.IO.Path.Combine(folder, "3000_42026.csv"));
+        Assert.Equal(4, lines.Length);
+        Assert.Equal(5, lines[0].Split(';').Distinct().Count());
+        Assert.All(lines.Skip(1), line => Assert.Contains(";" + new DateTime(2027, 12, 31).ToString() + ";", line));
+      }
+      finally
+      {
+        System.IO.Directory.Delete(folder, true);
+      }
+    }
+
+    /// <summary>The owner the express release reports its closing to, as the program's main window.</summary>
+    private class MainWindow : Form
+    {
+      public bool _KndNrOpened = true;
     }
 
     /// <summary>A double click on the row, as the user makes it.</summary>
