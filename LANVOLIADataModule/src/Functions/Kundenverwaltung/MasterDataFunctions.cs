@@ -33,28 +33,48 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
       get { return KundenverwaltungFunctions.Service(_DataModule); }
     }
 
-    public Dictionary<short, ModuleMain> ModuleMains { get; private set; }
-    public Dictionary<short, ModuleMain> SortedModuleMains { get; private set; }
-    public Dictionary<short, ModuleSub> ModuleSubs { get; private set; }
-    public Dictionary<short, AddOn> AddOns { get; private set; }
-    public Dictionary<short, KeyDefinition> AddressKeys { get; private set; }
-    public Dictionary<short, AdrType> AddressTypes { get; private set; }
-    public Dictionary<short, CodeVersion> CodeVersions { get; private set; }
-    public Dictionary<short, Code> Codes { get; private set; }
-    public Dictionary<EDefaultType, DefaultType> DefaultTypes { get; private set; }
-    public Dictionary<string, DynamicFunction> DynamicFunctions { get; private set; }
-    public Dictionary<EEditMode, EditMode> EditModes { get; private set; }
-    public Dictionary<short, ExternSystemType> ExternSystemTypes { get; private set; }
-    public Dictionary<EKeyType, KeyType> KeyTypes { get; private set; }
-    public Dictionary<short, Key> Keys { get; private set; }
-    public Dictionary<short, ResultColumn> ResultColumns { get; private set; }
-    public Dictionary<ERoleType, RoleType> RoleTypes { get; private set; }
-    public Dictionary<short, Search> Searchs { get; private set; }
-    public Dictionary<short, WebServiceUrl> WebServiceUrls { get; private set; }
-    public SessionDefaults SessionDefaultValues { get; private set; }
+    private Dictionary<short, ModuleMain> _ModuleMains;
+    public Dictionary<short, ModuleMain> ModuleMains { get { LoadIfMissing(); return _ModuleMains; } private set { _ModuleMains = value; } }
+    private Dictionary<short, ModuleMain> _SortedModuleMains;
+    public Dictionary<short, ModuleMain> SortedModuleMains { get { LoadIfMissing(); return _SortedModuleMains; } private set { _SortedModuleMains = value; } }
+    private Dictionary<short, ModuleSub> _ModuleSubs;
+    public Dictionary<short, ModuleSub> ModuleSubs { get { LoadIfMissing(); return _ModuleSubs; } private set { _ModuleSubs = value; } }
+    private Dictionary<short, AddOn> _AddOns;
+    public Dictionary<short, AddOn> AddOns { get { LoadIfMissing(); return _AddOns; } private set { _AddOns = value; } }
+    private Dictionary<short, KeyDefinition> _AddressKeys;
+    public Dictionary<short, KeyDefinition> AddressKeys { get { LoadIfMissing(); return _AddressKeys; } private set { _AddressKeys = value; } }
+    private Dictionary<short, AdrType> _AddressTypes;
+    public Dictionary<short, AdrType> AddressTypes { get { LoadIfMissing(); return _AddressTypes; } private set { _AddressTypes = value; } }
+    private Dictionary<short, CodeVersion> _CodeVersions;
+    public Dictionary<short, CodeVersion> CodeVersions { get { LoadIfMissing(); return _CodeVersions; } private set { _CodeVersions = value; } }
+    private Dictionary<short, Code> _Codes;
+    public Dictionary<short, Code> Codes { get { LoadIfMissing(); return _Codes; } private set { _Codes = value; } }
+    private Dictionary<EDefaultType, DefaultType> _DefaultTypes;
+    public Dictionary<EDefaultType, DefaultType> DefaultTypes { get { LoadIfMissing(); return _DefaultTypes; } private set { _DefaultTypes = value; } }
+    private Dictionary<string, DynamicFunction> _DynamicFunctions;
+    public Dictionary<string, DynamicFunction> DynamicFunctions { get { LoadIfMissing(); return _DynamicFunctions; } private set { _DynamicFunctions = value; } }
+    private Dictionary<EEditMode, EditMode> _EditModes;
+    public Dictionary<EEditMode, EditMode> EditModes { get { LoadIfMissing(); return _EditModes; } private set { _EditModes = value; } }
+    private Dictionary<short, ExternSystemType> _ExternSystemTypes;
+    public Dictionary<short, ExternSystemType> ExternSystemTypes { get { LoadIfMissing(); return _ExternSystemTypes; } private set { _ExternSystemTypes = value; } }
+    private Dictionary<EKeyType, KeyType> _KeyTypes;
+    public Dictionary<EKeyType, KeyType> KeyTypes { get { LoadIfMissing(); return _KeyTypes; } private set { _KeyTypes = value; } }
+    private Dictionary<short, Key> _Keys;
+    public Dictionary<short, Key> Keys { get { LoadIfMissing(); return _Keys; } private set { _Keys = value; } }
+    private Dictionary<short, ResultColumn> _ResultColumns;
+    public Dictionary<short, ResultColumn> ResultColumns { get { LoadIfMissing(); return _ResultColumns; } private set { _ResultColumns = value; } }
+    private Dictionary<ERoleType, RoleType> _RoleTypes;
+    public Dictionary<ERoleType, RoleType> RoleTypes { get { LoadIfMissing(); return _RoleTypes; } private set { _RoleTypes = value; } }
+    private Dictionary<short, Search> _Searchs;
+    public Dictionary<short, Search> Searchs { get { LoadIfMissing(); return _Searchs; } private set { _Searchs = value; } }
+    private Dictionary<short, WebServiceUrl> _WebServiceUrls;
+    public Dictionary<short, WebServiceUrl> WebServiceUrls { get { LoadIfMissing(); return _WebServiceUrls; } private set { _WebServiceUrls = value; } }
+    private SessionDefaults _SessionDefaultValues;
+    public SessionDefaults SessionDefaultValues { get { LoadIfMissing(); return _SessionDefaultValues; } private set { _SessionDefaultValues = value; } }
 
+    private DateTime _SystemTime;
     /// <summary>The server time when the master data was loaded.</summary>
-    public DateTime SystemTime { get; private set; }
+    public DateTime SystemTime { get { LoadIfMissing(); return _SystemTime; } private set { _SystemTime = value; } }
 
     /// <summary>The traders that have GEO statistic data, by ID.</summary>
     public Dictionary<int, int> TraderGEOStatistic { get; private set; }
@@ -76,7 +96,7 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
     /// </summary>
     public bool CheckMissingMasterData(ELoadMode loadMode)
     {
-      if (_DataModule.Functions.Kundenverwaltung.Trader.Traders == null)
+      if (!_DataModule.Functions.Kundenverwaltung.Trader.Loaded)
         return true;
       return loadMode != ELoadMode.LoadTraderVerw && _MasterData == null;
     }
@@ -101,6 +121,7 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
     private void LoadMasterData()
     {
       GetMasterDataData masterData = Connection.Value(Service.GetMasterData(new GetMasterDataRequest { LanguageID = _DataModule.LanguageManager.Language != null ? _DataModule.LanguageManager.Language.SprachNr : _DataModule.Settings.SprNrApp }));
+      _MasterData = masterData;
 
       ModuleMains = ToDictionary<short, ModuleMain>(masterData.ModuleMains);
       List<ModuleMain> sorted = new List<ModuleMain>(masterData.ModuleMains);
@@ -135,7 +156,16 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
       SetLanguageManager(Keys.Values);
       SetLanguageManager(ResultColumns.Values);
       SetLanguageManager(RoleTypes.Values);
-      _MasterData = masterData;
+    }
+
+    /// <summary>
+    /// The tables are loaded on first use when LoadAllData has not run: the program opens some
+    /// dialogs (user data, express release, TM-DVD codes) without loading them first.
+    /// </summary>
+    private void LoadIfMissing()
+    {
+      if (_MasterData == null)
+        LoadMasterData();
     }
 
     private static Dictionary<TKey, TValue> ToDictionary<TKey, TValue>(IEnumerable<TValue> values) where TValue : MasterDataBase<TKey>

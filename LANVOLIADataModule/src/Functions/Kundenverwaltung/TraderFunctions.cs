@@ -21,6 +21,7 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
   {
     private readonly DataModule _DataModule;
     private List<Trader> _AllTraders;
+    private Dictionary<int, Trader> _Traders;
     private List<TraderModuleMainExternSystemInfo> _TraderModuleMainExternSystemInfos;
 
     internal TraderFunctions(DataModule dataModule)
@@ -33,8 +34,22 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
       get { return KundenverwaltungFunctions.Service(_DataModule); }
     }
 
-    /// <summary>The traders by ID (only those of the current catalogue when the settings say so); null until loaded.</summary>
-    public Dictionary<int, Trader> Traders { get; private set; }
+    /// <summary>The traders by ID (only those of the current catalogue when the settings say so); loaded on first use.</summary>
+    public Dictionary<int, Trader> Traders
+    {
+      get
+      {
+        if (_Traders == null)
+          Load();
+        return _Traders;
+      }
+      private set { _Traders = value; }
+    }
+
+    internal bool Loaded
+    {
+      get { return _Traders != null; }
+    }
 
     /// <summary>Every trader, whatever catalogue.</summary>
     public List<Trader> AllTraders
@@ -125,7 +140,7 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
     private void Update(Trader trader)
     {
       trader.LoadDetail = LoadDetail;
-      if (Traders != null)
+      if (_Traders != null)
       {
         if (trader.Deleted)
           Traders.Remove(trader.ID);
