@@ -28,7 +28,9 @@ namespace LANVOLIA.Tests.ClientV2
 
     public JobUserDataAndCodesTests(DataModuleFixture fixture)
     {
-      dm = Ui.Prepare(fixture.DataModule, true);
+      // As the program opens these dialogs: the customer-management tables not loaded.
+      dm = Ui.Prepare(fixture.DataModule, false);
+      dm.Functions.Kundenverwaltung.Clear();
     }
 
     // Job 4: new passwords that differ are refused with their own message; the changed address
