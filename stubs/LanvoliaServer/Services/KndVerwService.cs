@@ -113,7 +113,7 @@ namespace LanvoliaServer.Services
                 AddressKeys = Enum.GetNames(typeof(EAddressKey)).Select(n => new KeyDefinition
                 {
                     ID = EnumId(typeof(EAddressKey), n).Value, SprBez = SprBez("ADDRESSKEY", n, n), KeyMode = EKeyMode.Address, KeyType = EKeyType.TextBox,
-                    EditMode = EEditMode.Rw, LengthMin = 0, LengthMax = 100, SortNr = EnumId(typeof(EAddressKey), n).Value,
+                    EditMode = EEditMode.Input, LengthMin = 0, LengthMax = 100, SortNr = EnumId(typeof(EAddressKey), n).Value,
                 }).ToList(),
                 AddressTypes = Enum.GetNames(typeof(EAddressType)).Select(n => new AdrType { ID = EnumId(typeof(EAddressType), n).Value, SprBez = SprBez("ADDRESSTYPE", n, n) }).ToList(),
                 CodeVersions = Store.Table("CodeVersion").Rows.Cast<DataRow>().Select(r => new CodeVersion { ID = (short)r["ID"], Year = (short)r["Year"], Quarter = (byte)(short)r["Quarter"] }).ToList(),
