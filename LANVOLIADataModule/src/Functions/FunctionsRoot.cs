@@ -77,10 +77,17 @@ namespace LANVOLIA.DataModule.Functions
       _DataModule.SetRights();
     }
 
-    /// <summary>A deep copy (through the binary formatter; every type cloned is serializable).</summary>
+    /// <summary>
+    /// A deep copy (through the binary formatter; every type cloned is serializable). The language
+    /// manager of a labelled value is not serialized: the copy takes the program's.
+    /// </summary>
     public T Clone<T>(T value)
     {
-      return MILATIA.Cloner.Clone(value);
+      T clone = MILATIA.Cloner.Clone(value);
+      MILATIA.Globalization.ILanguageManager labelled = clone as MILATIA.Globalization.ILanguageManager;
+      if (labelled != null)
+        labelled.LanguageManager = _DataModule.LanguageManager;
+      return clone;
     }
 
     /// <summary>
