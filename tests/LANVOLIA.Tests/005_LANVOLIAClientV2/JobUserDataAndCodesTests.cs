@@ -47,6 +47,7 @@ namespace LANVOLIA.Tests.ClientV2
         var grid = Ui.Field<MyGrid>(dialog, "Grid_Address");
         var email = grid.Rows.Single(r => ((KeyDefinition)r.ListObject).ID == (short)EAddressKey.EMail);
         Assert.False(email.IsFilteredOut || email.Hidden);
+        Assert.False(string.IsNullOrEmpty((string)email.Cells["bez"].Value));
         Assert.Equal("admin@north.example", email.Cells["value"].Value);
         email.Cells["value"].Value = "head@north.example";
         Ui.Field<MyTextBox>(dialog, "Txt_PasswordOld").Text = "admin";
