@@ -212,11 +212,13 @@ namespace LanvoliaServer.Services.Old
                 foreach (string table in new[] { "TradeFilterDataSupplier", "TradeFilterGenArt" })
                 {
                     DataTable t = Store.Table(table);
+                    // Read before the new version's rows go, so a transfer into the same version keeps them.
+                    object[][] old = t.Select("FID = " + fid + " AND VersionID = " + oldVersion).Select(r => r.ItemArray).ToArray();
                     Delete(t.Select("FID = " + fid + " AND VersionID = " + newVersion));
-                    foreach (DataRow r in t.Select("FID = " + fid + " AND VersionID = " + oldVersion))
+                    foreach (object[] r in old)
                     {
                         DataRow copy = t.NewRow();
-                        copy.ItemArray = r.ItemArray;
+                        copy.ItemArray = r;
                         copy["VersionID"] = (short)newVersion;
                         t.Rows.Add(copy);
                     }
