@@ -506,7 +506,9 @@ namespace LanvoliaServer.Services.Old
         /// <summary>
         /// The filter as the CD export reads it: rows {lid_genart, genartnr, genart_cdate,
         /// tm_main_pool_id, tm_product_id, lid_einsp, einspnr, einsp_cdate, tm_dspool_id,
-        /// tm_datasupplier_id, kkz, modeid} as a BinaryFormatter stream; processed articles only.
+        /// tm_datasupplier_id, kkz, modeid} as a BinaryFormatter stream; processed articles only,
+        /// kkz the mode's letter, by article, mode and priority (the export numbers the suppliers
+        /// of an article and mode in this order).
         /// </summary>
         [WebMethod, SoapHeader("_Header")]
         public byte[] Get_Export(short version, decimal fltId)
@@ -516,11 +518,11 @@ namespace LanvoliaServer.Services.Old
                 DataRow f = Filter(fltId);
                 DataRow catalog = Store.Table("Catalog").Rows.Find(f["KID"]);
                 DateTime date = catalog == null ? DateTime.Today : (DateTime)(IsNull(catalog["DateData"]) ? catalog["Deadline"] : catalog["DateData"]);
-                string kkz = Convert.ToString(f["KID"]);
-                return Binary(Settings(version, fltId).Where(t => t.Item3 != NotProcessed).Select(t => new object[]
+                return Binary(Settings(version, fltId).Where(t => t.Item3 != NotProcessed)
+                    .OrderBy(t => (int)t.Item2["GenArtNr"]).ThenBy(t => t.Item3).ThenBy(t => t.Item4 == null ? 0 : Convert.ToInt32(t.Item4)).Select(t => new object[]
                 {
                     (short)t.Item2["GenArtLID"], (int)t.Item2["GenArtNr"], date, (uint)(short)t.Item2["GenArtLID"], (uint)(int)t.Item2["GenArtNr"],
-                    (short)t.Item1["LID"], (short)t.Item1["DLNr"], date, (uint)(short)t.Item1["LID"], (uint)(short)t.Item1["DLNr"], kkz, t.Item3,
+                    (short)t.Item1["LID"], (short)t.Item1["DLNr"], date, (uint)(short)t.Item1["LID"], (uint)(short)t.Item1["DLNr"], ModeNames[t.Item3], t.Item3,
                 }));
             }
         }
