@@ -1,0 +1,140 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Lanvolia.Client;
+using Lanvolia.Client.Dialogs;
+using Lanvolia.Client.Globals;
+using Xunit;
+
+namespace LANVOLIA.Tests.LanvoliaClient
+{
+    /// <summary>The jobs of DlgHandFlt's context menu, each answered in the dialog the menu item opens.</summary>
+    internal static class TradeFilterMenu
+    {
+        /// <summary>Opens DlgHandFlt (filter 1 "North cars", version 2), answers the dialog the item opens and clicks the item.</summary>
+        public static void Run<T>(string item, Action<T> answer, Action<DlgHandFlt> after = null) where T : Form
+        {
+            bool run = MainApp.Run;
+            MainApp.Run = true;
+            try
+            {
+                using (DlgHandFlt dialog = new DlgHandFlt())
+                {
+                    ((Form)dialog).Show();
+                    Application.DoEvents();
+                    T opened = null;
+                    Answer<T>(d =>
+                    {
+                        opened = d;
+                        try { answer(d); }
+                        finally { d.Close(); }
+                    });
+                    Modal.Field<MenuItem>(dialog, item).PerformClick();
+                    // The program leaves the dialog to the finalizer, which under Mono lays out its disposed owner.
+                    opened?.Dispose();
+                    after?.Invoke(dialog);
+                }
+            }
+            finally
+            {
+                MainApp.Run = run;
+            }
+        }
+
+        /// <summary>
+        /// Answers the dialog of type T once it is loaded: the timer also fires in the messages
+        /// that the dialog's creation pumps (LANVOLIAForm.OnMove), before OnCreateControl is done.
+        /// </summary>
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Created);
+                if (form == null || new System.Diagnostics.StackTrace().GetFrames().Any(f => f.GetMethod().Name == "CreateControl"))
+                    return;
+                timer.Dispose();
+                answer(form);
+            };
+            timer.Start();
+        }
+
+        public static DataRow Supplier(decimal version, decimal fid, int dlnr)
+        {
+            return Services.HandFlt.Get_Flt_Einsp(version, fid).Tables[0].Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["dlnr"]) == dlnr);
+        }
+    }
+
+    [Collection("DataModule settings file")]
+    public class JobTradeFilterTransferTests : IClassFixture<ProgramFixture>
+    {
+        [Fact]
+        public void TheOldVersionsSettingsReplaceThoseOfTheNewVersion()
+        {
+            TradeFilterMenu.Run<DlgHandFltTransfer>("But_Transfer_Flt", d =>
+            {
+                // Version 1 of "North cars" sets only Brake Works (B, prio 1); version 2 also Filter Factory.
+                Modal.Field<UltraCombo>(d, "CB_VID").Value = (short)1;
+                UltraGrid filters = Modal.Field<UltraGrid>(d, "Grid_Flts");
+                Assert.Equal(new[] { 1m }, filters.Rows.Cast<UltraGridRow>().Select(r => (decimal)r.Cells["FID"].Value));
+                Assert.Equal(2, Convert.ToInt32(Modal.Field<UltraCombo>(d, "NewVersionComboBox").Value));
+                Modal.AnswerMessageBox(DialogResult.OK);
+                Modal.Field<Button>(d, "But_Start").PerformClick();
+            });
+
+            Assert.Equal(1, Convert.ToInt32(TradeFilterMenu.Supplier(2, 1, 101)["mode_gen"]));
+            Assert.Equal(5, Convert.ToInt32(TradeFilterMenu.Supplier(2, 1, 102)["mode_gen"]));
+        }
+    }
+
+    [Collection("DataModule settings file")]
+    public class JobTradeFilterExportTests : IClassFixture<ProgramFixture>
+    {
+        [Fact]
+        public void TheCdFileHasARecordPerProcessedArticleAndSupplier()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lanvolia-fltexp-" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                TradeFilterMenu.Run<DlgHandFltExp>("But_Exp_Flt", d =>
+                {
+                    Modal.Field<UltraOptionSet>(d, "OS_Mode").Value = "CD";
+                    Modal.Field<Control>(d, "Txt_File").Text = file;
+                    Modal.AnswerMessageBox(DialogResult.OK);
+                    Modal.Field<Button>(d, "But_Export").PerformClick();
+                });
+
+                Assert.Equal(new[] { "000070101B0001000000000000000000", "000090102B0001000000000000000000", "000100102B0001000000000000000000" }, System.IO.File.ReadAllLines(file));
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+    }
+
+    [Collection("DataModule settings file")]
+    public class JobTradeFilterCopyTests : IClassFixture<ProgramFixture>
+    {
+        [Fact]
+        public void AnotherFiltersVersionReplacesTheCurrentFiltersVersion()
+        {
+            TradeFilterMenu.Run<LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter.CopyTradeFilterDialog>("CopyTradeFilterButton", d =>
+            {
+                Assert.Equal("North trucks", Modal.Field<ComboBox>(d, "Drop_Source").Text);
+                ComboBox target = Modal.Field<ComboBox>(d, "Drop_TargetVersion");
+                target.SelectedItem = target.Items.Cast<LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion>().Single(v => v.ID == 2);
+                Modal.AnswerMessageBox(DialogResult.Yes);
+                Modal.Field<Button>(d, "But_Copy").PerformClick();
+            }, dialog =>
+            {
+                // "North trucks" sets Brake Works to C but its brake pad sets (7) to B, and not Filter Factory.
+                UltraGrid suppliers = (UltraGrid)dialog.Controls.Find("Grid_Einsps", true).First();
+                Assert.Equal(new[] { 4, 5 }, suppliers.Rows.Cast<UltraGridRow>().OrderBy(r => Convert.ToInt32(r.Cells["DLNR"].Value)).Select(r => Convert.ToInt32(r.Cells["MODE_GEN"].Value)));
+            });
+        }
+    }
+}
