@@ -137,4 +137,29 @@ namespace LANVOLIA.Tests.LanvoliaClient
             });
         }
     }
+
+    [Collection("DataModule settings file")]
+    public class JobTradeFilterRemoveSupplierTests : IClassFixture<ProgramFixture>
+    {
+        [Fact]
+        public void TheSupplierLeavesTheSelectedFiltersAndTheList()
+        {
+            TradeFilterMenu.Run<DlgHandFltDelEinspFlt>("But_Del_Einsp_Flt", d =>
+            {
+                UltraCombo suppliers = Modal.Field<UltraCombo>(d, "Drop_Einsp");
+                Assert.Equal(new[] { "BRAKEW", "FILTF" }, suppliers.Rows.Cast<UltraGridRow>().Where(r => !r.Hidden).Select(r => (string)r.Cells["ALIAS"].Value).OrderBy(a => a));
+                suppliers.Value = 102m;
+                UltraGrid filters = Modal.Field<UltraGrid>(d, "Grid_Flts");
+                Assert.Equal(new[] { "North cars" }, filters.Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["BEZ"].Value));
+                filters.Rows[0].Selected = true;
+                Modal.AnswerMessageBox(DialogResult.Yes);
+                Modal.Field<Button>(d, "But_Delete").PerformClick();
+
+                // Filter Factory is in no filter now, so only Brake Works is left to choose.
+                Assert.Equal(new[] { 101m }, suppliers.Rows.Cast<UltraGridRow>().Select(r => (decimal)r.Cells["EINSPNR"].Value));
+            });
+
+            Assert.Equal(5, Convert.ToInt32(TradeFilterMenu.Supplier(2, 1, 102)["mode_gen"]));
+        }
+    }
 }
