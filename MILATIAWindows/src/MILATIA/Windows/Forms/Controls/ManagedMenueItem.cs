@@ -71,6 +71,12 @@ namespace MILATIA.Windows.Forms.Controls
         public virtual void RightsChanged()
         {
             _state.ApplyRights(this, _rManager, RightsFailedAction, RightsOkayAction);
+            // An item that needs no rights and shows when they are okay shows again on every change
+            // (a menu hidden while nobody was logged in comes back at the next login).
+            if (_rManager != null && NeededRights.Count == 0 && RightsActions.Resolve(RightsOkayAction, true) == ERightsAction.Show)
+            {
+                Visible = true;
+            }
         }
 
         private void HookManagers()
