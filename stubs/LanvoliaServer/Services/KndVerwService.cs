@@ -87,7 +87,9 @@ namespace LanvoliaServer.Services
             StoreSchema.Table(ds, "DbParameter", "Name*", "Value?");
             StoreSchema.Table(ds, "TraderUser", "TraderID:int*", "IKndNr:int*", "LfdNr:short*");
             StoreSchema.Table(ds, "TraderWebSvc", "TraderID:int*", "WebSvc:short*", "ExternEdit:bool");
-            StoreSchema.Table(ds, "Trader", "DisableExternAdminAddressFilter:bool?", "ExternAdminAddresses?");
+            StoreSchema.Table(ds, "Trader", "DisableExternAdminAddressFilter:bool?", "ExternAdminAddresses?", "ExpressCode:bool?");
+            StoreSchema.Table(ds, "TraderModuleMain", "CodeVersion:short?", "ShowVersion:bool?", "PcCode:bool?", "Activation:bool?");
+            StoreSchema.Table(ds, "ModuleMain", "Code:short?");
             StoreSchema.Table(ds, "ExternSystem", "TraderID:int*", "ModuleMainID:short*", "System:int*", "Bez");
             StoreSchema.Table(ds, "Activation", "ID:int*", "IKndNr:int", "LfdNr:short?", "ModuleMainID:short", "VersionID:short", "Date:DateTime", "PCCode?", "CreateUser?", "Code");
             StoreSchema.Table(ds, "PriceGroup", "PriceGroupID:short*", "Bez");
@@ -111,7 +113,7 @@ namespace LanvoliaServer.Services
                 AddressKeys = Enum.GetNames(typeof(EAddressKey)).Select(n => new KeyDefinition
                 {
                     ID = EnumId(typeof(EAddressKey), n).Value, SprBez = SprBez("ADDRESSKEY", n, n), KeyMode = EKeyMode.Address, KeyType = EKeyType.TextBox,
-                    EditMode = EEditMode.Rw, LengthMin = 0, LengthMax = 100, SortNr = EnumId(typeof(EAddressKey), n).Value,
+                    EditMode = EEditMode.Input, LengthMin = 0, LengthMax = 100, SortNr = EnumId(typeof(EAddressKey), n).Value,
                 }).ToList(),
                 AddressTypes = Enum.GetNames(typeof(EAddressType)).Select(n => new AdrType { ID = EnumId(typeof(EAddressType), n).Value, SprBez = SprBez("ADDRESSTYPE", n, n) }).ToList(),
                 CodeVersions = Store.Table("CodeVersion").Rows.Cast<DataRow>().Select(r => new CodeVersion { ID = (short)r["ID"], Year = (short)r["Year"], Quarter = (byte)(short)r["Quarter"] }).ToList(),
@@ -783,8 +785,8 @@ namespace LanvoliaServer.Services
             return new ModuleMain
             {
                 ID = id,
-                // Only the programs (positive numbers) have release codes.
-                Code = id > 0 ? id : (short)0,
+                // Only the programs (positive numbers) have release codes, unless the row says otherwise.
+                Code = Nullable<short>(row, "Code") ?? (id > 0 ? id : (short)0),
                 SprBez = SprBez("MODULEMAIN", Store.Key(id), (string)row["Bez"]),
                 Statistic = true,
                 ExternSystem = Rows("ExternSystem", "ModuleMainID", id).Length > 0,
@@ -829,14 +831,20 @@ namespace LanvoliaServer.Services
                 MainClientMode = (short)row["MainClientMode"] != 0,
                 IsDeactivatedForEditOnThisDb = (bool)row["Deactivated"],
                 ModuleMains = Rows("TraderModuleMain", "TraderID", row["TraderID"]).Select(r => (short)r["ModuleMainID"]).OrderBy(m => m).ToList(),
+                ExpressCode = Nullable<bool>(row, "ExpressCode") ?? false,
             };
         }
 
         private static TraderModuleMain ToTraderModuleMain(int trader, short moduleMain, short language)
         {
             DataRow master = Find("ModuleMain", moduleMain);
+            DataRow codes = Find("TraderModuleMain", trader, moduleMain);
             return new TraderModuleMain
             {
+                CodeVersion = Nullable<short>(codes, "CodeVersion"),
+                ShowVersion = Nullable<bool>(codes, "ShowVersion") ?? false,
+                PcCode = Nullable<bool>(codes, "PcCode") ?? false,
+                Activation = Nullable<bool>(codes, "Activation") ?? false,
                 Module = moduleMain,
                 Bez = Store.Text("MODULEMAIN", Store.Key(moduleMain), language, (string)master["Bez"]),
                 Active = true,
