@@ -449,7 +449,7 @@ namespace Lanvolia.Client.Custom
 					#endregion
 				}
 				/// <summary>
-				/// Each call adds one more condition; nothing here removes earlier ones.
+				/// Hides a deleted key: each call adds one more condition; nothing here removes earlier ones.
 				/// </summary>
 				public void Add_KeyToFilter(string key)
 				{
@@ -460,7 +460,7 @@ namespace Lanvolia.Client.Custom
 					#endregion
 
 					#region   Run
-						ctxColFilter.FilterConditions.Add(FilterComparisionOperator.Equals,key);
+						ctxColFilter.FilterConditions.Add(FilterComparisionOperator.NotEquals,key);
 					#endregion
 				}
 			#endregion
