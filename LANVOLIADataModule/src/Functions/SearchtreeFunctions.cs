@@ -30,7 +30,8 @@ namespace LANVOLIA.DataModule.Functions
 
     /// <summary>
     /// The generic articles of the data version that the tree lacks, as the table "genarts" in the
-    /// columns of the old generic-article search.
+    /// columns of the old generic-article search (master-data articles: licensee 0). The grid that
+    /// shows them adds FILTER and IN_TREE itself.
     /// </summary>
     public DataSet GetMissingGenericArticlesOld(short lid, short language, short version, short kid, short subVersion, short tree, short masterDataVersion)
     {
@@ -42,7 +43,9 @@ namespace LANVOLIA.DataModule.Functions
       List<GenericArticle> articles = Connection.Value(Service.GetMissingGenericArticles(request)).MissingGenericArticles;
 
       DataTable table = new DataTable("genarts");
-      table.Columns.Add("GENARTNR", typeof(int));
+      table.Columns.Add("LID", typeof(decimal));
+      table.Columns.Add("GENARTNR", typeof(decimal));
+      table.Columns.Add("ASS_LID", typeof(decimal));
       table.Columns.Add("BEZ", typeof(string));
       table.Columns.Add("PKW", typeof(bool));
       table.Columns.Add("NKW", typeof(bool));
@@ -51,12 +54,10 @@ namespace LANVOLIA.DataModule.Functions
       table.Columns.Add("ACHSE", typeof(bool));
       table.Columns.Add("MOTORRAD", typeof(bool));
       table.Columns.Add("BAUGRU", typeof(string));
-      table.Columns.Add("FILTER", typeof(string));
       table.Columns.Add("MUST_EXP", typeof(bool));
-      table.Columns.Add("IN_TREE", typeof(bool));
       if (articles != null)
         foreach (GenericArticle article in articles)
-          table.Rows.Add(article.ID, article.Description, article.IsPC, article.IsCV, article.IsEngine, article.IsUniversal, article.IsAxle, false, article.AssemblyGroupDescription, string.Empty, false, false);
+          table.Rows.Add(0m, (decimal)article.ID, 0m, article.Description, article.IsPC, article.IsCV, article.IsEngine, article.IsUniversal, article.IsAxle, false, article.AssemblyGroupDescription, false);
       DataSet dataSet = new DataSet();
       dataSet.Tables.Add(table);
       return dataSet;
