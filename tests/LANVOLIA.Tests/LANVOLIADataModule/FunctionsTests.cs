@@ -126,7 +126,7 @@ namespace LANVOLIA.Tests.LANVOLIADataModule
       Assert.Equal(2, export.SearchTree.ChildNodes[1].ChildNodes[2].GenericArticles[7].Criteria[200].KeyValues.Count);
 
       DataSet missing = dm.Functions.Searchtree.GetMissingGenericArticlesOld(10, 4, 2, 101, 0, 2, 2);
-      List<int> numbers = missing.Tables["genarts"].Rows.Cast<DataRow>().Select(r => (int)r["GENARTNR"]).ToList();
+      List<int> numbers = missing.Tables["genarts"].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["GENARTNR"])).ToList();
       Assert.DoesNotContain(9, numbers);
       Assert.Contains(7, numbers);
     }
