@@ -89,6 +89,7 @@ namespace LanvoliaServer.Services
             StoreSchema.Table(ds, "TraderWebSvc", "TraderID:int*", "WebSvc:short*", "ExternEdit:bool");
             StoreSchema.Table(ds, "Trader", "DisableExternAdminAddressFilter:bool?", "ExternAdminAddresses?");
             StoreSchema.Table(ds, "ExternSystem", "TraderID:int*", "ModuleMainID:short*", "System:int*", "Bez");
+            StoreSchema.Table(ds, "TraderRole", "Systems?");
             StoreSchema.Table(ds, "Activation", "ID:int*", "IKndNr:int", "LfdNr:short?", "ModuleMainID:short", "VersionID:short", "Date:DateTime", "PCCode?", "CreateUser?", "Code");
             StoreSchema.Table(ds, "PriceGroup", "PriceGroupID:short*", "Bez");
             StoreSchema.Table(ds, "ResellerCode", "Code*", "TraderID:int", "ModuleMainID:short", "Version:short", "PriceGroupID:short", "CustomerNo?",
@@ -184,7 +185,7 @@ namespace LanvoliaServer.Services
                 Roles = Rows("TraderRole", "TraderID", id).Select(r => new TraderRole
                 {
                     Role = (int)r["RoleID"], Bez = (string)r["Bez"], RoleType = (ERoleType)(short)r["RoleType"], Available = true, EditMode = EEditMode.Rw,
-                    ModuleMains = new List<short>(),
+                    ModuleMains = (Text(r, "Systems") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(short.Parse).ToList(),
                     ModuleSubs = (Text(r, "Modules") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(m => EnumId(typeof(EModules), m.Trim())).Where(m => m.HasValue).Select(m => m.Value).ToList(),
                     KeyDefinitions = new List<KeyDefinition>(), KeySettings = new List<KeyValue>(),
                 }).ToList(),
@@ -321,7 +322,8 @@ namespace LanvoliaServer.Services
                     Store.Table("TraderRole").Rows.Remove(r);
                 foreach (TraderRole role in detail.Roles)
                     Store.Table("TraderRole").Rows.Add(id, role.Role, (short)role.RoleType, role.Bez ?? "",
-                        string.Join(",", (role.ModuleSubs ?? new List<short>()).Select(m => Enum.GetName(typeof(EModules), (int)m)).Where(n => n != null)));
+                        string.Join(",", (role.ModuleSubs ?? new List<short>()).Select(m => Enum.GetName(typeof(EModules), (int)m)).Where(n => n != null)),
+                        string.Join(",", role.ModuleMains ?? new List<short>()));
             }
         }
 
