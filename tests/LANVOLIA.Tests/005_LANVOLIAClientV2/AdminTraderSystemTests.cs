@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using LANVOLIA.Client.V2.Dialogs.Admin;
+using LANVOLIA.Client.V2.MyControls;
+using LANVOLIA.Client.V2.UserControls;
+using LANVOLIA.Client.V2.UserControls.Admin;
+using LANVOLIA.KndVerw.V3.Datatypes.Trader;
+using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
+using LANVOLIA.Tests.LANVOLIADataModule;
+using Xunit;
+
+namespace LANVOLIA.Tests.ClientV2
+{
+  /// <summary>
+  /// Job 15, the parts of a trader beyond its general data: roles, users, module keys, extern
+  /// systems and add-ons, each edited in the trader detail of DlgAdminTrader and saved with the trader.
+  /// </summary>
+  [Collection("DataModule settings file")]
+  public class AdminTraderSystemTests : IClassFixture<DataModuleFixture>
+  {
+    private readonly LANVOLIA.DataModule.DataModule dm;
+
+    public AdminTraderSystemTests(DataModuleFixture fixture)
+    {
+      dm = Ui.Prepare(fixture.DataModule, true);
+    }
+
+    /// <summary>Opens the trader administration with the trader picked in its list and the given tab shown.</summary>
+    private static CtlAdminTrader_TraderDetail Open(DlgAdminTrader dialog, int trader, string tab)
+    {
+      dialog.Show();
+      Application.DoEvents();
+      var detail = Ui.Field<CtlAdminTrader_TraderDetail>(dialog, "Ctl_Detail");
+      Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(detail, "TPC_User").Tab;
+      Application.DoEvents();
+      MyGrid traders = Ui.Field<MyGrid>(dialog, "Grid_Trader");
+      Ui.Click(traders, traders.Rows.First(r => ((Trader)r.ListObject).ID == trader));
+      Assert.Equal(trader, detail.TraderID);
+      Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(detail, tab).Tab;
+      Application.DoEvents();
+      return detail;
+    }
+
+    private static void Save(CtlAdminTrader_TraderDetail detail)
+    {
+      Assert.Empty(Ui.AnsweringMessageBoxes(() => Assert.Equal(MyUserControl.ESaveError.NONE, detail.Save(false))));
+    }
+
+    /// <summary>A double click on a row, as the user makes it.</summary>
+    private static void DoubleClick(global::Infragistics.Win.UltraWinGrid.UltraGrid grid, global::Infragistics.Win.UltraWinGrid.UltraGridRow row)
+    {
+      DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+      int column = view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).First().Index;
+      typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+        .Invoke(view, new object[] { new DataGridViewCellEventArgs(column, row.VisibleIndex) });
+      Application.DoEvents();
+    }
+
+    // A new role (its number from the server) with a system and a module of the trader is
+    // applied and saved with the trader.
+    [Fact]
+    public void NewRoleIsSavedWithTheTrader()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 1000, "TPC_Roles");
+        var roles = Ui.Field<CtlAdminTrader_TraderDetailSystemRoles>(detail, "Ctl_Roles");
+        Ui.Call(roles, "MI_New_Click", roles, EventArgs.Empty);
+        Ui.Field<MyTextBox>(roles, "Txt_RoleName").Text = "Buyer";
+        Ui.Field<Grid_SimpleSelect>(roles, "Grid_Systems").Rows.First(r => ((Grid_SimpleSelect.SimpleSelectValue)r.ListObject).Value == 1).Cells["selected"].Value = true;
+        short module = (short)EModules.Stammdaten;
+        Ui.Field<Grid_SimpleSelect>(roles, "Grid_Modules").Rows.First(r => ((Grid_SimpleSelect.SimpleSelectValue)r.ListObject).Value == module).Cells["selected"].Value = true;
+        Ui.Call(roles, "But_Apply_Click", roles, EventArgs.Empty);
+        Assert.True(detail.MustSave);
+        Save(detail);
+
+        TraderRole role = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(1000).Value.Roles.Single(r => r.Bez == "Buyer");
+        Assert.NotEqual(1, role.Role);
+        Assert.Equal(new short[] { 1 }, role.ModuleMains);
+        Assert.Equal(new[] { module }, role.ModuleSubs);
+        Assert.Contains(dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(1000).Value.Roles, r => r.Bez == "Administrator");
+      }
+    }
+
+    // A user is taken from the trader and another given to it by double clicks in the two lists.
+    [Fact]
+    public void UsersAssignedAndRemovedAreSaved()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 2000, "TPC_User");
+        var users = Ui.Field<CtlAssign_User>(detail, "Ctl_Users");
+        MyGrid assigned = Ui.Field<MyGrid>(users, "Grid_Assigned"), unassigned = Ui.Field<MyGrid>(users, "Grid_UAssigned");
+        DoubleClick(assigned, assigned.Rows.First(r => !r.Hidden && ((LANVOLIA.KndVerw.V3.Datatypes.Customer.LANVOLIAUser)r.ListObject).IKndNr == 1));
+        DoubleClick(unassigned, unassigned.Rows.First(r => !r.Hidden && ((LANVOLIA.KndVerw.V3.Datatypes.Customer.LANVOLIAUser)r.ListObject).IKndNr == 3));
+        Assert.Equal(new[] { 2, 3 }, users.Value.Select(u => u.IKndNr).OrderBy(i => i));
+        Save(detail);
+
+        Assert.Equal(new[] { 2, 3 }, dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value.Customers.Select(c => c.IKndNr).OrderBy(i => i));
+      }
+    }
+  }
+}
