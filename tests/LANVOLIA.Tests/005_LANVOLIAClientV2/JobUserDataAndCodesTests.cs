@@ -122,6 +122,9 @@ namespace LANVOLIA.Tests.ClientV2
           Assert.Equal((short)2, Ui.Field<MyComboBox>(dialog, "Drop_Version").Value);
           Assert.True(Ui.Field<MyTextBox>(dialog, "Txt_PCCode").Visible);
           Ui.Field<MyTextBox>(dialog, "Txt_CustomerNo").Text = "S-0100";
+          // The PC code this system asks for is missing: no code, the mandatory-field message.
+          Assert.Equal(new[] { dm.LanguageManager.GetText(594) }, JobLoginTests.Modal(() => Ui.Call(dialog, "But_CalcActivationCode_Click", dialog, EventArgs.Empty)));
+          Assert.Empty(Ui.Field<MyTextBox>(dialog, "Txt_ActivationCode").Text);
           Ui.Field<MyTextBox>(dialog, "Txt_PCCode").Text = "PC-HILL-02";
           Assert.Empty(JobLoginTests.Modal(() => Ui.Call(dialog, "But_CalcReleaseCode_Click", dialog, EventArgs.Empty)));
           Assert.Empty(JobLoginTests.Modal(() => Ui.Call(dialog, "But_CalcActivationCode_Click", dialog, EventArgs.Empty)));
