@@ -87,8 +87,11 @@ namespace LanvoliaServer.Services
             StoreSchema.Table(ds, "DbParameter", "Name*", "Value?");
             StoreSchema.Table(ds, "TraderUser", "TraderID:int*", "IKndNr:int*", "LfdNr:short*");
             StoreSchema.Table(ds, "TraderWebSvc", "TraderID:int*", "WebSvc:short*", "ExternEdit:bool");
-            StoreSchema.Table(ds, "Trader", "DisableExternAdminAddressFilter:bool?", "ExternAdminAddresses?");
+            StoreSchema.Table(ds, "Trader", "DisableExternAdminAddressFilter:bool?", "ExternAdminAddresses?", "ExpressCode:bool?");
+            StoreSchema.Table(ds, "TraderModuleMain", "CodeVersion:short?", "ShowVersion:bool?", "PcCode:bool?", "Activation:bool?");
+            StoreSchema.Table(ds, "ModuleMain", "Code:short?");
             StoreSchema.Table(ds, "ExternSystem", "TraderID:int*", "ModuleMainID:short*", "System:int*", "Bez");
+            StoreSchema.Table(ds, "TraderRole", "Systems?");
             StoreSchema.Table(ds, "Activation", "ID:int*", "IKndNr:int", "LfdNr:short?", "ModuleMainID:short", "VersionID:short", "Date:DateTime", "PCCode?", "CreateUser?", "Code");
             StoreSchema.Table(ds, "PriceGroup", "PriceGroupID:short*", "Bez");
             StoreSchema.Table(ds, "ResellerCode", "Code*", "TraderID:int", "ModuleMainID:short", "Version:short", "PriceGroupID:short", "CustomerNo?",
@@ -111,7 +114,7 @@ namespace LanvoliaServer.Services
                 AddressKeys = Enum.GetNames(typeof(EAddressKey)).Select(n => new KeyDefinition
                 {
                     ID = EnumId(typeof(EAddressKey), n).Value, SprBez = SprBez("ADDRESSKEY", n, n), KeyMode = EKeyMode.Address, KeyType = EKeyType.TextBox,
-                    EditMode = EEditMode.Rw, LengthMin = 0, LengthMax = 100, SortNr = EnumId(typeof(EAddressKey), n).Value,
+                    EditMode = EEditMode.Input, LengthMin = 0, LengthMax = 100, SortNr = EnumId(typeof(EAddressKey), n).Value,
                 }).ToList(),
                 AddressTypes = Enum.GetNames(typeof(EAddressType)).Select(n => new AdrType { ID = EnumId(typeof(EAddressType), n).Value, SprBez = SprBez("ADDRESSTYPE", n, n) }).ToList(),
                 CodeVersions = Store.Table("CodeVersion").Rows.Cast<DataRow>().Select(r => new CodeVersion { ID = (short)r["ID"], Year = (short)r["Year"], Quarter = (byte)(short)r["Quarter"] }).ToList(),
@@ -184,7 +187,7 @@ namespace LanvoliaServer.Services
                 Roles = Rows("TraderRole", "TraderID", id).Select(r => new TraderRole
                 {
                     Role = (int)r["RoleID"], Bez = (string)r["Bez"], RoleType = (ERoleType)(short)r["RoleType"], Available = true, EditMode = EEditMode.Rw,
-                    ModuleMains = new List<short>(),
+                    ModuleMains = (Text(r, "Systems") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(short.Parse).ToList(),
                     ModuleSubs = (Text(r, "Modules") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(m => EnumId(typeof(EModules), m.Trim())).Where(m => m.HasValue).Select(m => m.Value).ToList(),
                     KeyDefinitions = new List<KeyDefinition>(), KeySettings = new List<KeyValue>(),
                 }).ToList(),
@@ -321,7 +324,8 @@ namespace LanvoliaServer.Services
                     Store.Table("TraderRole").Rows.Remove(r);
                 foreach (TraderRole role in detail.Roles)
                     Store.Table("TraderRole").Rows.Add(id, role.Role, (short)role.RoleType, role.Bez ?? "",
-                        string.Join(",", (role.ModuleSubs ?? new List<short>()).Select(m => Enum.GetName(typeof(EModules), (int)m)).Where(n => n != null)));
+                        string.Join(",", (role.ModuleSubs ?? new List<short>()).Select(m => Enum.GetName(typeof(EModules), (int)m)).Where(n => n != null)),
+                        string.Join(",", role.ModuleMains ?? new List<short>()));
             }
         }
 
@@ -783,8 +787,8 @@ namespace LanvoliaServer.Services
             return new ModuleMain
             {
                 ID = id,
-                // Only the programs (positive numbers) have release codes.
-                Code = id > 0 ? id : (short)0,
+                // Only the programs (positive numbers) have release codes, unless the row says otherwise.
+                Code = Nullable<short>(row, "Code") ?? (id > 0 ? id : (short)0),
                 SprBez = SprBez("MODULEMAIN", Store.Key(id), (string)row["Bez"]),
                 Statistic = true,
                 ExternSystem = Rows("ExternSystem", "ModuleMainID", id).Length > 0,
@@ -829,14 +833,20 @@ namespace LanvoliaServer.Services
                 MainClientMode = (short)row["MainClientMode"] != 0,
                 IsDeactivatedForEditOnThisDb = (bool)row["Deactivated"],
                 ModuleMains = Rows("TraderModuleMain", "TraderID", row["TraderID"]).Select(r => (short)r["ModuleMainID"]).OrderBy(m => m).ToList(),
+                ExpressCode = Nullable<bool>(row, "ExpressCode") ?? false,
             };
         }
 
         private static TraderModuleMain ToTraderModuleMain(int trader, short moduleMain, short language)
         {
             DataRow master = Find("ModuleMain", moduleMain);
+            DataRow codes = Find("TraderModuleMain", trader, moduleMain);
             return new TraderModuleMain
             {
+                CodeVersion = Nullable<short>(codes, "CodeVersion"),
+                ShowVersion = Nullable<bool>(codes, "ShowVersion") ?? false,
+                PcCode = Nullable<bool>(codes, "PcCode") ?? false,
+                Activation = Nullable<bool>(codes, "Activation") ?? false,
                 Module = moduleMain,
                 Bez = Store.Text("MODULEMAIN", Store.Key(moduleMain), language, (string)master["Bez"]),
                 Active = true,
