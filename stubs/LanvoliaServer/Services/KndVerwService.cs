@@ -193,7 +193,7 @@ namespace LanvoliaServer.Services
                 }).ToList(),
                 WebServices = Rows("TraderWebSvc", "TraderID", id).Select(r => new TraderWebSvc { WebSvc = (short)r["WebSvc"], ExternEdit = (bool)r["ExternEdit"] }).ToList(),
                 Customers = Rows("TraderUser", "TraderID", id).Select(r => new CustomerUserID { IKndNr = (int)r["IKndNr"], LfdNr = (short)r["LfdNr"] }).ToList(),
-                AdrKeys = Enum.GetNames(typeof(EAddressKey)).Select(n => new TraderAdrKey { Key = EnumId(typeof(EAddressKey), n).Value, Required = n == "Company", EditMode = EEditMode.Rw }).ToList(),
+                AdrKeys = Enum.GetNames(typeof(EAddressKey)).Select(n => new TraderAdrKey { Key = EnumId(typeof(EAddressKey), n).Value, Required = n == "Company", EditMode = EEditMode.Input }).ToList(),
                 AdrTypes = Enum.GetNames(typeof(EAddressType)).Select(n => new TraderAdrType { Type = EnumId(typeof(EAddressType), n).Value, Required = n == "General", EditMode = EEditMode.Rw }).ToList(),
                 DisableExternAdminAddressFilter = Nullable<bool>(trader, "DisableExternAdminAddressFilter") ?? false,
                 ExternAdminAddresses = (Text(trader, "ExternAdminAddresses") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList(),
@@ -580,8 +580,11 @@ namespace LanvoliaServer.Services
             }
 
             short lfdNr = user.LfdNr ?? (short)(Rows("CustomerUser", "IKndNr", request.IKndNr).Select(r => (int)(short)r["LfdNr"]).DefaultIfEmpty(0).Max() + 1);
-            CustomerUserModuleMain main = user.ModuleMains == null ? null : user.ModuleMains.FirstOrDefault();
-            string username = KeySetting(main, EKey.Username), password = KeySetting(main, EKey.Password);
+            // The general keys and addresses stand in the framework main module (-1), the user's
+            // program is the first main module of his own (0 and up).
+            CustomerUserModuleMain general = user.ModuleMains == null ? null : user.ModuleMains.FirstOrDefault(m => m.Module == -1);
+            CustomerUserModuleMain main = user.ModuleMains == null ? null : user.ModuleMains.FirstOrDefault(m => m.Module >= 0) ?? user.ModuleMains.FirstOrDefault();
+            string username = KeySetting(general, EKey.Username) ?? KeySetting(main, EKey.Username), password = KeySetting(general, EKey.Password) ?? KeySetting(main, EKey.Password);
             DataRow row = table.Rows.Find(new object[] { request.IKndNr, lfdNr });
             if (row == null)
             {
@@ -599,6 +602,8 @@ namespace LanvoliaServer.Services
             }
             if (!string.IsNullOrEmpty(password))
                 row["Password"] = password;
+            if (KeySetting(general, EKey.Active) != null)
+                row["Active"] = KeySetting(general, EKey.Active) != "0";
             if (main != null)
                 row["ModuleMainID"] = Find("ModuleMain", main.Module)["ModuleMainID"];
             row["RoleID"] = user.Roles == null || user.Roles.Count == 0 ? (object)DBNull.Value : user.Roles[0];
@@ -609,6 +614,33 @@ namespace LanvoliaServer.Services
                 foreach (string module in user.ModuleSubs.Select(s => Enum.GetName(typeof(EModules), (int)s.Module)).Where(n => n != null).Distinct())
                     Store.Table("CustomerUserModule").Rows.Add(request.IKndNr, lfdNr, module);
             }
+            if (general != null && general.AddressSettings != null)
+            {
+                foreach (DataRow r in Rows("CustomerUserAddress", "IKndNr", request.IKndNr, "LfdNr", lfdNr))
+                    Store.Table("CustomerUserAddress").Rows.Remove(r);
+                foreach (CustomerUserModuleMainAddressSetting address in general.AddressSettings)
+                    foreach (KeyValue value in address.KeySettings ?? new List<KeyValue>())
+                    {
+                        string type = Enum.GetName(typeof(EAddressType), (int)address.Type), key = Enum.GetName(typeof(EAddressKey), (int)value.Key);
+                        if (type == null || key == null)
+                            throw new ServiceError(EError.CheckDataFailed, "no address type " + address.Type + " or key " + value.Key);
+                        Store.Table("CustomerUserAddress").Rows.Add(request.IKndNr, lfdNr, type, key, Db(value.Value));
+                    }
+            }
+            // The keys of the add-ons the trader offers in a main module are the ones sent; the
+            // user's other add-on keys stay.
+            int trader = (int)Find("Customer", request.IKndNr)["TraderID"];
+            foreach (CustomerUserModuleMain moduleMain in (user.ModuleMains ?? new List<CustomerUserModuleMain>()).Where(m => m.AddOnSettings != null))
+                foreach (IGrouping<string, DataRow> offered in TraderAddOnKeys(trader, moduleMain.Module))
+                {
+                    CustomerUserModuleAddOnSetting sent = moduleMain.AddOnSettings.FirstOrDefault(a => a.AddOn == EnumId(typeof(EAddOn), offered.Key).Value);
+                    List<int> keys = sent == null || sent.KeySettings == null ? new List<int>() : sent.KeySettings.Select(k => k.Key).ToList();
+                    foreach (string child in new[] { "CustomerUserAddOnKey", "CustomerUserAddOnKeyValue" })
+                        foreach (DataRow r in Rows(child, "IKndNr", request.IKndNr, "LfdNr", lfdNr, "AddOn", offered.Key).Where(r => !keys.Contains((int)r["KeyID"])))
+                            Store.Table(child).Rows.Remove(r);
+                    foreach (DataRow key in offered.Where(k => keys.Contains((int)k["KeyID"]) && Store.Table("CustomerUserAddOnKey").Rows.Find(new object[] { request.IKndNr, lfdNr, offered.Key, k["KeyID"] }) == null))
+                        Store.Table("CustomerUserAddOnKey").Rows.Add(request.IKndNr, lfdNr, offered.Key, key["KeyID"], key["Description"], key["ShortCode"]);
+                }
             return new SetCustomerUserResponse_V1 { LfdNr = lfdNr };
         }
 
@@ -851,17 +883,37 @@ namespace LanvoliaServer.Services
                 Bez = Store.Text("MODULEMAIN", Store.Key(moduleMain), language, (string)master["Bez"]),
                 Active = true,
                 EditMode = EEditMode.Rw,
-                KeyDefinitions = new List<KeyDefinition>(),
+                // The framework main module defines the general keys of a customer's users.
+                KeyDefinitions = moduleMain != -1 ? new List<KeyDefinition>() : new[] { EKey.Username, EKey.Active }.Select(k => new KeyDefinition
+                {
+                    ID = (short)k, SprBez = SprBez("KEY", k.ToString(), k.ToString()), KeyMode = EKeyMode.CurrentCustomerStep, EditMode = EEditMode.Input,
+                    KeyType = k == EKey.Active ? EKeyType.CheckBox : EKeyType.TextBox, LengthMin = (short)(k == EKey.Username ? 1 : 0), LengthMax = 50, SortNr = (short)k,
+                }).ToList(),
                 KeySettings = Rows("TraderKey", "TraderID", trader, "ModuleMainID", moduleMain).Where(r => EnumId(typeof(EKey), (string)r["Key"]).HasValue)
                     .Select(r => new KeyValue { Key = EnumId(typeof(EKey), (string)r["Key"]).Value, Value = Text(r, "Value") }).ToList(),
-                AddOnSettings = new List<TraderModuleAddOnSetting>(),
+                AddOnSettings = TraderAddOnKeys(trader, moduleMain).Select(g => new TraderModuleAddOnSetting
+                {
+                    AddOn = EnumId(typeof(EAddOn), g.Key).Value, DefaultType = EDefaultType.Multi,
+                    KeySettings = g.Select(k => new TraderModuleAddOnSettingKey { Key = (int)k["KeyID"], EditMode = EEditMode.Rw, DefaultType = EDefaultType.None, SelectedType = EDefaultType.None }).ToList(),
+                }).ToList(),
                 ExternSystems = Rows("ExternSystem", "TraderID", trader, "ModuleMainID", moduleMain).Select(r => new TraderModuleMainExternSystem
                 {
                     System = (int)r["System"], Bez = (string)r["Bez"], AddOns = new Dictionary<short, TraderModuleAddOn>(), KeyDefinitions = new List<KeyDefinition>(),
                 }).ToList(),
                 ExternSystemSettings = new List<TraderModuleMainExternSystemSetting>(),
-                AddOns = new Dictionary<short, TraderModuleAddOn>(),
+                AddOns = TraderAddOnKeys(trader, moduleMain).ToDictionary(g => EnumId(typeof(EAddOn), g.Key).Value, g => new TraderModuleAddOn
+                {
+                    AddOn = EnumId(typeof(EAddOn), g.Key).Value, Bez = (string)Find("AddOn", g.Key)["Bez"],
+                    KeyDefinitions = g.ToDictionary(k => (int)k["KeyID"], k => new TraderModuleAddOnKey { Key = (int)k["KeyID"], Bez = Text(k, "Description") }),
+                }),
             };
+        }
+
+        /// <summary>The add-on keys a trader offers in a main module, per add-on (known to EAddOn).</summary>
+        private static IEnumerable<IGrouping<string, DataRow>> TraderAddOnKeys(int trader, short moduleMain)
+        {
+            return Rows("TraderAddOnKey", "TraderID", trader, "ModuleMainID", moduleMain).Where(r => EnumId(typeof(EAddOn), (string)r["AddOn"]).HasValue)
+                .OrderBy(r => (int)r["KeyID"]).GroupBy(r => (string)r["AddOn"]).ToList();
         }
 
         private static CustomerDto ToCustomer(DataRow row)
@@ -897,13 +949,24 @@ namespace LanvoliaServer.Services
             {
                 Module = (short)row["ModuleMainID"],
                 KeySettings = new List<KeyValue> { new KeyValue { Key = (short)EKey.Username, Value = (string)row["Username"] } },
-                AddOnSettings = new List<CustomerUserModuleAddOnSetting>(),
+                AddOnSettings = Rows("CustomerUserAddOnKey", "IKndNr", row["IKndNr"], "LfdNr", row["LfdNr"]).Where(r => EnumId(typeof(EAddOn), (string)r["AddOn"]).HasValue)
+                    .GroupBy(r => EnumId(typeof(EAddOn), (string)r["AddOn"]).Value).OrderBy(g => g.Key).Select(g => new CustomerUserModuleAddOnSetting
+                    {
+                        AddOn = g.Key, KeySettings = g.OrderBy(r => (int)r["KeyID"]).Select(r => new CustomerUserModuleAddOnSettingKey { Key = (int)r["KeyID"] }).ToList(),
+                    }).ToList(),
                 AddressSettings = new List<CustomerUserModuleMainAddressSetting>(),
                 ExternSystemSettings = new List<CustomerUserModuleMainExternSystemSetting>(),
             };
             // The general keys (user name first) stand in the framework main module (-1).
             CustomerUserModuleMain general = EmptyMain(-1);
             general.KeySettings.Add(new KeyValue { Key = (short)EKey.Username, Value = (string)row["Username"] });
+            general.KeySettings.Add(new KeyValue { Key = (short)EKey.Active, Value = (Nullable<bool>(row, "Active") ?? true) ? "1" : "0" });
+            general.AddressSettings.AddRange(Rows("CustomerUserAddress", "IKndNr", row["IKndNr"], "LfdNr", row["LfdNr"])
+                .Where(r => EnumId(typeof(EAddressType), (string)r["AddressType"]).HasValue && EnumId(typeof(EAddressKey), (string)r["AddressKey"]).HasValue)
+                .GroupBy(r => EnumId(typeof(EAddressType), (string)r["AddressType"]).Value).OrderBy(g => g.Key).Select(g => new CustomerUserModuleMainAddressSetting
+                {
+                    Type = g.Key, KeySettings = g.Select(r => new KeyValue { Key = EnumId(typeof(EAddressKey), (string)r["AddressKey"]).Value, Value = Text(r, "Value") }).OrderBy(k => k.Key).ToList(),
+                }));
             return new CustomerUser
             {
                 LfdNr = (short)row["LfdNr"],
