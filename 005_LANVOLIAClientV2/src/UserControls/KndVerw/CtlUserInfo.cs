@@ -118,7 +118,9 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
                 // The Framework module main comes from Ctl_UserModule and is appended only after
                 // the loop. The loop therefore never copies group settings onto it, and the
-                // collection is not changed while it is being enumerated.
+                // collection is not changed while it is being enumerated. Its row in the system
+                // grid (ticked, without settings) is dropped, so the user has it once.
+                cu.ModuleMains.RemoveAll(m => m.Module == (short)LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModule.Framework);
                 cu.ModuleMains.Add(this.Ctl_UserModule.CustomerUserModuleMain);
                 cu.ModuleSubs = this.EB_ModulesSystems.SelectedUserModuleSubs;
 
