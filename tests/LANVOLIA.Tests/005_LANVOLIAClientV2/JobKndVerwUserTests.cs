@@ -4,7 +4,15 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using LANVOLIA.Client.V2.Dialogs.KndVerw;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinGrid;
 using LANVOLIA.Client.V2.MyControls;
+using LANVOLIA.Client.V2.UserControls;
+using LANVOLIA.Client.V2.UserControls.KndVerw;
+using LANVOLIA.KndVerw.V3.Datatypes.Customer;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
+using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
+using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.AddOn;
 using LANVOLIA.Tests.LANVOLIADataModule;
 using Xunit;
 
@@ -78,6 +86,92 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal(new[] { "\"South Parts Dealer\"", "40", "67", "0" }, lines[1].Split(';'));
       }
       File.Delete(file);
+    }
+
+    // Job 10: the user's e-mail address edited in his general address and saved; it comes back
+    // from the server, with his other addresses.
+    [Fact]
+    public void UsersAddressIsEditedAndSaved()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        var general = Ui.Field<CtlUserModule>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "Ctl_UserModule");
+        var addresses = Ui.Field<CtlAddress>(general, "addressExplorerBar");
+        var grid = (MyGrid)addresses.Groups[((short)EAddressType.General).ToString()].Container.Tag;
+        UltraGridRow email = grid.Rows.Single(r => ((KeyDefinition)r.ListObject).ID == (short)EAddressKey.EMail);
+        Assert.Equal("editor@south.example", email.Cells["value"].Value);
+        email.Cells["value"].Value = "hill@south.example";
+        Save(edit);
+
+        var saved = dm.Functions.Kundenverwaltung.Customer.GetCustomerUserData(2, 1).Value.GetModuleMain(-1).AddressSettings;
+        Assert.Equal("hill@south.example", saved.Single(a => a.Type == (short)EAddressType.General).KeySettings.Single(k => k.Key == (short)EAddressKey.EMail).Value);
+        Assert.Equal("1", saved.Single(a => a.Type == (short)EAddressType.Private).KeySettings.Single().Value);
+      }
+    }
+
+    // Job 10: an add-on key (a second catalogue the trader offers) chosen for the user and saved.
+    [Fact]
+    public void UsersAddOnIsChosenAndSaved()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        var program = (CtlUserModule)Ui.Field<Dictionary<short, UltraExplorerBarGroup>>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "_ModuleMainGroups")[1].Tag;
+        var addOns = Ui.Field<MyExplorerBar>(program, "_AddOnsControl");
+        var grid = (Grid_SimpleSelect)addOns.Groups[((short)EAddOn.Catalogues).ToString()].Tag;
+        Assert.Equal(new[] { 1 }, grid.SelectedValues);
+        grid.Rows.Single(r => ((Grid_SimpleSelect.SimpleSelectValue)r.ListObject).Value == 2).Cells["selected"].Value = true;
+        Save(edit);
+
+        var saved = dm.Functions.Kundenverwaltung.Customer.GetCustomerUserData(2, 1).Value.GetModuleMain(1).AddOnSettings;
+        Assert.Equal(new[] { 1, 2 }, saved.Single(a => a.AddOn == (short)EAddOn.Catalogues).KeySettings.Select(k => k.Key));
+        Assert.Contains(saved, a => a.AddOn == (short)EAddOn.Licensee);
+      }
+    }
+
+    // Job 10: a module taken from the user in his module list and saved.
+    [Fact]
+    public void UsersModuleIsTakenAndSaved()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        var modules = Ui.Field<CtlModuleSubs>(Ui.Field<CtlSystemsModules>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "EB_ModulesSystems"), "moduleSubControl");
+        MyGrid grid = Ui.Field<MyGrid>(modules, "_GridModuleSubs");
+        grid.Rows.Single(r => ((ModuleSub)r.ListObject).ID == (short)EModules.TRANS).Cells["selected"].Value = false;
+        Save(edit);
+
+        var saved = dm.Functions.Kundenverwaltung.Customer.GetCustomerUserData(2, 1).Value.ModuleSubs.Select(m => m.Module).ToList();
+        Assert.DoesNotContain((short)EModules.TRANS, saved);
+        Assert.Contains((short)EModules.KEY, saved);
+      }
+    }
+
+    /// <summary>The customer opened from a search of its trader in the dialog, and one of its users.</summary>
+    private static CtlCustomerEdit OpenUser(DlgKndVerw dialog, int ikndnr, short lfdnr)
+    {
+      dialog.Show();
+      Application.DoEvents();
+      dialog.SelectedTraderID = 2000;
+      dialog.SelectTrader();
+      dialog.ExecuteSearch("%", false);
+      dialog.OpenDetailTab(Ui.Field<MyGrid>(dialog, "Grid_SearchResults").Rows.Select(r => (CustomerSearchResult)r.ListObject).First(h => h.IKndNr == ikndnr), null);
+      Application.DoEvents();
+      var edit = Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs").Values.Cast<CtlCustomerEdit>().Single();
+      edit.SelectedUser = lfdnr;
+      Application.DoEvents();
+      return edit;
+    }
+
+    /// <summary>The edit control's Save action, as the user clicks it once his change enabled it.</summary>
+    private static void Save(CtlCustomerEdit edit)
+    {
+      Application.DoEvents();
+      Assert.True(edit.SaveButtonStatus);
+      var actions = Ui.Field<UltraExplorerBar>(edit, "EB_Actions");
+      Assert.Empty(Ui.AnsweringMessageBoxes(() => Ui.Call(edit, "EB_Actions_ItemClick", actions, new ItemEventArgs(actions.Groups["Actions"].Items["Save"]))));
+      Assert.False(edit.SaveButtonStatus);
     }
 
     /// <summary>Runs open (which shows a modal T) and, once the T is up, inside on it; then closes it.</summary>
