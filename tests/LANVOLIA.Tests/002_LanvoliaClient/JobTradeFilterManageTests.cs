@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Lanvolia.Client;
+using Lanvolia.Client.Custom;
 using Lanvolia.Client.Dialogs;
 using Lanvolia.Client.Globals;
 using Xunit;
@@ -160,6 +161,50 @@ namespace LANVOLIA.Tests.LanvoliaClient
             });
 
             Assert.Equal(5, Convert.ToInt32(TradeFilterMenu.Supplier(2, 1, 102)["mode_gen"]));
+        }
+    }
+
+    [Collection("DataModule settings file")]
+    public class JobTradeFilterPriorityTests : IClassFixture<ProgramFixture>
+    {
+        private static UltraGridRow Edit(UltraGrid grid, string key, decimal id, decimal prio)
+        {
+            UltraGridRow row = grid.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells[key].Value == id);
+            grid.ActiveRow = row;
+            row.Selected = true;
+            // The user can type into the cell.
+            grid.ActiveCell = row.Cells["PRIO"];
+            Assert.True(grid.PerformAction(UltraGridAction.EnterEditMode));
+            grid.PerformAction(UltraGridAction.ExitEditMode);
+            row.Cells["PRIO"].Value = prio;
+            row.Update();
+            return row;
+        }
+
+        [Fact]
+        public void ASuppliersAndAnArticlesPriorityAreSaved()
+        {
+            // As MainApp opens it: LANVOLIAForm.Show edits unless another DlgHandFlt does or the deadline has passed.
+            using (DlgHandFlt dialog = new DlgHandFlt(DateTime.Now.AddDays(1)) { EditMode = true })
+            {
+                ((Form)dialog).Show();
+                Application.DoEvents();
+                // "North cars": Filter Factory (B, priority 2) moves behind a third supplier.
+                Grid_HandFltEinsp suppliers = (Grid_HandFltEinsp)dialog.Controls.Find("Grid_Einsps", true).First();
+                Edit(suppliers, "DLNR", 102, 3);
+                Assert.Equal(3, Convert.ToInt32(TradeFilterMenu.Supplier(2, 1, 102)["prio"]));
+
+                // "North trucks" (supplier and article filter): Brake Works' brake pad sets (B, priority 1) get priority 2.
+                Modal.Field<UltraCombo>(dialog, "CB_Filter").Value = 2m;
+                UltraGridRow brakeWorks = suppliers.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells["DLNR"].Value == 101);
+                suppliers.ActiveRow = brakeWorks;
+                brakeWorks.Selected = true;
+                typeof(Grid_HandFltEinsp).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(suppliers, new object[] { EventArgs.Empty });
+                Edit((UltraGrid)dialog.Controls.Find("Grid_GenArts", true).First(), "GENARTNR", 7, 2);
+            }
+
+            DataRow article = Services.HandFlt.Get_Flt_GenArt(2, 2, 0, 101, 10, 4).Tables[0].Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["genartnr"]) == 7);
+            Assert.Equal(2, Convert.ToInt32(article["prio"]));
         }
     }
 }
