@@ -8,6 +8,7 @@ using Lanvolia.Client;
 using Lanvolia.Client.Custom;
 using Lanvolia.Client.Dialogs;
 using Lanvolia.Client.Globals;
+using LANVOLIA.Tests.ClientV2;
 using Xunit;
 
 namespace LANVOLIA.Tests.LanvoliaClient
@@ -205,6 +206,41 @@ namespace LANVOLIA.Tests.LanvoliaClient
 
             DataRow article = Services.HandFlt.Get_Flt_GenArt(2, 2, 0, 101, 10, 4).Tables[0].Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["genartnr"]) == 7);
             Assert.Equal(2, Convert.ToInt32(article["prio"]));
+        }
+    }
+
+    [Collection("DataModule settings file")]
+    public class JobTradeFilterUsersTests : IClassFixture<ProgramFixture>
+    {
+        /// <summary>A click on the user's row and a double-click, which moves it to the other list.</summary>
+        private static void Move(Prop_HandFltAdmin_User page, string grid, string user)
+        {
+            UltraGrid users = Ui.Field<UltraGrid>(page, grid);
+            Ui.Click(users, users.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["wert"].Value == user));
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(users, new object[] { EventArgs.Empty });
+        }
+
+        private static string[] Users(string table)
+        {
+            return Services.HandFlt.Get_Flt_User(0, 1).Tables[table].Rows.Cast<DataRow>().Select(r => (string)r["wert"]).OrderBy(u => u).ToArray();
+        }
+
+        [Fact]
+        public void UsersAreGivenAndTakenTheFilter()
+        {
+            TradeFilterMenu.Run<DlgHandFltAdmin>("But_Verw_Flt", d =>
+            {
+                UltraGrid filters = Modal.Field<UltraGrid>(d, "Grid_Flts");
+                Ui.Click(filters, filters.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells["FID"].Value == 1));
+                Prop_HandFltAdmin_User page = Ui.Field<Prop_HandFltAdmin_User>(Modal.Field<Prop_HandFltAdmin_Flt>(d, "Prop_Info"), "Prop_User");
+                Assert.Equal(new[] { "lake" }, Ui.Field<UltraGrid>(page, "Grid_UAssigned").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["wert"].Value));
+
+                Move(page, "Grid_Assigned", "editor");
+                Move(page, "Grid_UAssigned", "lake");
+            });
+
+            Assert.Equal(new[] { "admin", "lake" }, Users("assigned"));
+            Assert.Equal(new[] { "editor" }, Users("uassigned"));
         }
     }
 }
