@@ -170,9 +170,8 @@ namespace Lanvolia.Client.Dialogs
             this.Drop_Einsp.DisplayMember = "ALIAS";
             this.Drop_Einsp.ValueMember = "EINSPNR";
 
-            // The first row is selected only when there are two or more rows. With one or none,
-            // the combo is disabled.
-            if (this.Drop_Einsp.Rows.Count > 1)
+            // The first row is selected when there is one. With none, the combo is disabled.
+            if (this.Drop_Einsp.Rows.Count > 0)
             {
                 // The visible index skips rows hidden by the licence check in
                 // Drop_Einsp_InitializeLayout.
