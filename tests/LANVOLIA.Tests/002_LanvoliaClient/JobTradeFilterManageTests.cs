@@ -157,8 +157,9 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Modal.AnswerMessageBox(DialogResult.Yes);
                 Modal.Field<Button>(d, "But_Delete").PerformClick();
 
-                // Filter Factory is in no filter now, so only Brake Works is left to choose.
+                // Filter Factory is in no filter now, so only Brake Works is left, with its filters.
                 Assert.Equal(new[] { 101m }, suppliers.Rows.Cast<UltraGridRow>().Select(r => (decimal)r.Cells["EINSPNR"].Value));
+                Assert.Equal(new[] { "North cars", "North trucks" }, filters.Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["BEZ"].Value).OrderBy(b => b));
             });
 
             Assert.Equal(5, Convert.ToInt32(TradeFilterMenu.Supplier(2, 1, 102)["mode_gen"]));
