@@ -481,7 +481,8 @@ namespace LanvoliaServer.Services
 
         /// <summary>
         /// The entries of a trade filter version: its data suppliers (filter type 1) or its data
-        /// suppliers' generic articles (type 2), each with its priority; mode 0 entries are left out.
+        /// suppliers' generic articles (type 2), each with its priority; excluded (mode Z = 3) and
+        /// unprocessed (5) entries are left out (modes as old/handflt.asmx sets them: A = 0, B = 1, C = 2).
         /// </summary>
         private static GetTradeFilterExportResponse DoGetTradeFilterExport(GetTradeFilterExportRequest request)
         {
@@ -490,7 +491,7 @@ namespace LanvoliaServer.Services
             bool genArts = request.FilterType == 2;
             DataRow[] rows = Rows(genArts ? "TradeFilterGenArt" : "TradeFilterDataSupplier", "FID", request.TradeFilterID, "VersionID", request.VersionID);
             List<TradeFilterExportData> data = new List<TradeFilterExportData>();
-            foreach (DataRow row in rows.Where(r => (short)r["Mode"] != 0))
+            foreach (DataRow row in rows.Where(r => (short)r["Mode"] != 3 && (short)r["Mode"] != 5))
             {
                 TradeFilterExportData entry = new TradeFilterExportData
                 {
