@@ -119,6 +119,35 @@ namespace LANVOLIA.Tests.LanvoliaClient
     }
 
     [Collection("DataModule settings file")]
+    public class JobTradeFilterOnlineExportTests : IClassFixture<ProgramFixture>
+    {
+        [Fact]
+        public void TheOnlineFileHasTheIncludedSuppliersWithTheirCategory()
+        {
+            // Brake Works in mode A (priority 1), Filter Factory excluded (Z).
+            Services.HandFlt.Set_Mode_Einsp(2, 1, 0, 0, 101);
+            Services.HandFlt.Set_Mode_Einsp(2, 1, 3, 0, 102);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lanvolia-fltexp-" + Guid.NewGuid().ToString("N") + ".dat");
+            try
+            {
+                TradeFilterMenu.Run<DlgHandFltExp>("But_Exp_Flt", d =>
+                {
+                    Modal.Field<UltraOptionSet>(d, "OS_Mode").Value = "ONLINE";
+                    Modal.Field<Control>(d, "Txt_File").Text = file;
+                    Modal.AnswerMessageBox(DialogResult.OK);
+                    Modal.Field<Button>(d, "But_Export").PerformClick();
+                });
+
+                Assert.Equal(new[] { "101;A" }, System.IO.File.ReadAllLines(file));
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+    }
+
+    [Collection("DataModule settings file")]
     public class JobTradeFilterCopyTests : IClassFixture<ProgramFixture>
     {
         [Fact]
