@@ -12,6 +12,12 @@ namespace LANVOLIA.V2.Datatypes.CatalogData
         public int ID { get; set; }
         public string Description { get; set; }
         public List<OnlineSystemTimeSpan> TimeSpans { get; set; }
+        // The data version the system runs (005's OnlineSystemsReleaseGrid shows its text), whether
+        // it is an internal system, and whether its database takes mixed-mode IDs.
+        public short Version { get; set; }
+        public short SubVersion { get; set; }
+        public bool Internal { get; set; }
+        public bool IsMixedModeDataBase { get; set; }
     }
 
     /// <summary>
