@@ -107,7 +107,7 @@ namespace LanvoliaServer.Services
             };
         }
 
-        /// <summary>The online systems the trade filter goes to, each with its loading time slots.</summary>
+        /// <summary>The online systems the trade filter goes to, each with its data version and its loading time slots.</summary>
         private static GetTradeFilterOnlineSystemsResponse DoGetTradeFilterOnlineSystems(GetTradeFilterOnlineSystemsRequest request)
         {
             Find("TradeFilter", request.TradeFilterID);
@@ -120,6 +120,10 @@ namespace LanvoliaServer.Services
                 {
                     ID = id,
                     Description = (string)system["Description"],
+                    Version = (short)system["VersionID"],
+                    SubVersion = Nullable<short>(Find("DataVersion", system["VersionID"]), "SubVersion") ?? 0,
+                    Internal = (bool)system["IsDevelopment"],
+                    IsMixedModeDataBase = (bool)system["IsMixedModeDataBase"],
                     TimeSpans = Rows("OnlineSystemTimeSlot", "OnlineSystemID", id).Select(ToTimeSpan).OrderBy(t => t.StartMinute).ToList(),
                 };
             }

@@ -74,7 +74,7 @@ namespace LanvoliaServer.Data
 
             // --- catalogue data: trade references, online systems, import jobs ---
             Table(ds, "TradeReference", "ID:int*", "TraderID:int", "OnlineID:int", "Description", "DataReferenceType:short", "Deleted:bool");
-            Table(ds, "OnlineSystem", "ID:int*", "Description", "IsDevelopment:bool");
+            Table(ds, "OnlineSystem", "ID:int*", "Description", "IsDevelopment:bool", "VersionID:short", "IsMixedModeDataBase:bool");
             Table(ds, "OnlineSystemTimeSlot", "ID:int*", "OnlineSystemID:int", "Time", "Weekdays?");
             Table(ds, "TradeFilterOnlineSystem", "FID:int*", "OnlineSystemID:int*");
             Table(ds, "JobType", "ID:short*", "Bez");
