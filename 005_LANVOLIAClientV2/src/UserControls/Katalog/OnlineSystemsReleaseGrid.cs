@@ -220,9 +220,9 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog
     {
       base.OnInitializeRow(e);
 
-      // The row setup runs only while OnInitializeLayout is running, so later row refreshes leave
-      // the date, slot and version cells untouched.
-      if (this.firstInitialize)
+      // The row setup runs for new rows (also when they are made after OnInitializeLayout), so
+      // later row refreshes leave the date, slot and version cells untouched.
+      if (this.firstInitialize || !e.ReInitialize)
       {
         if (this.OnlineSystemDefinitions != null)
         {
