@@ -35,9 +35,9 @@ namespace LANVOLIA.V2.Datatypes.CatalogData.Enums
     Finished = 5,
     // Used by the clients; not in the first list.
     Error = 6,
-    Terminated = 7,
     Success = 8,
-   // Names 005 uses for the members above.
+   // Names 005 uses for the members above (a revoked job is one the user terminated).
    Running = Working,
+   Terminated = Revoked,
   }
 }
