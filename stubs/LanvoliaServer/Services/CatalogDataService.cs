@@ -141,8 +141,9 @@ namespace LanvoliaServer.Services
         }
 
         /// <summary>
-        /// Plans one job per file and online system in a new import group. Every slot must belong to
-        /// its online system, lie ahead and be free; otherwise nothing is planned.
+        /// Plans one job per file and online system in a new import group, beside the done import of
+        /// the file. Every slot must belong to its online system, lie ahead and be free; otherwise
+        /// nothing is planned.
         /// </summary>
         private static CreateImportJobResponse DoCreateImportJob(CreateImportJobRequest request)
         {
@@ -171,6 +172,11 @@ namespace LanvoliaServer.Services
                     jobs.Rows.Add(Store.NextId(jobs, "ID"), request.TradeFilterID, files[f]["VersionID"], group, definition.OnlineSystemID,
                         (short)request.ImportJobInfos[f].JobType, (short)EJobStatus.Planned, slots[d], definition.PlannedTime, isDevelopment,
                         Db(request.NotificationReceiver), DateTime.Now);
+                    // The file is taken in for the online system at once: a done trade-data import
+                    // in the same group (005's reschedule dialog lists the group's systems from it).
+                    jobs.Rows.Add(Store.NextId(jobs, "ID"), request.TradeFilterID, files[f]["VersionID"], group, definition.OnlineSystemID,
+                        (short)EJobType.TradeDataImport, (short)EJobStatus.Success, DateTime.Now, definition.PlannedTime, isDevelopment,
+                        DBNull.Value, DateTime.Now);
                 }
             }
             return new CreateImportJobResponse { Success = true };
