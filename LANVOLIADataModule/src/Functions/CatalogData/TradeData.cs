@@ -106,7 +106,8 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
 
     /// <summary>
     /// Builds the export file of a trade filter version, hands it to the server and gives the
-    /// description of the file for CreateImportJob.
+    /// description of the file for CreateImportJob (a trade filter import, the job type 005's
+    /// import-job grid lets the user reschedule).
     /// </summary>
     public ImportJobInfo ProcessTradeFilter(StatusBoard statusBoard, short versionID, int tradeFilterID, EFilterType filterType, EFilterCategories filterCategory, bool exportCategory, bool isMixedModeDb)
     {
@@ -125,7 +126,7 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
       return new ImportJobInfo
       {
         FileName = fileID,
-        JobType = filterType == EFilterType.DataSupplier ? EJobType.TradeFilterDataSupplier : EJobType.TradeFilterDataSupplierGenArt
+        JobType = EJobType.TradeFilterImport
       };
     }
 
