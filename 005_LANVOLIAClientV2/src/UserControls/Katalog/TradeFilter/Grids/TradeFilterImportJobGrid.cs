@@ -229,13 +229,13 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog.TradeFilter.Grids
         }
 
         /// <summary>
-        /// Scans only the jobs in the bound list; the grid must be bound through a BindingSource
-        /// over a List&lt;ImportJob&gt;, otherwise the cast gives null and the loop throws.
+        /// Scans only the jobs in the bound list: a List&lt;ImportJob&gt;, bound directly (as
+        /// Prop_HandFlt does) or through a BindingSource.
         /// </summary>
         private List<ImportJob> GetAllJobsOfGroup(string importJobGroupID)
         {
             List<ImportJob> allJobsInGroup = new List<ImportJob>();
-            var list = (this.DataSource as BindingSource).DataSource as List<ImportJob>;
+            var list = this.DataSource as List<ImportJob> ?? (this.DataSource as BindingSource).DataSource as List<ImportJob>;
             foreach (ImportJob importJob in list)
             {
                 // Jobs with a null ImportGroupID throw here.
