@@ -173,6 +173,8 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
                 }
             }
 
+            // The grid reads the filter's jobs to offer only free slots.
+            OnlineSystemsReleaseGrid.TradeFilterID = TradeFilterID;
             OnlineSystemsReleaseGrid.IsEditable = true;
             // The definitions are assigned before DataSource so the grid can fill date and slot
             // cells as rows bind.
