@@ -4,7 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter;
+using LANVOLIA.Client.V2;
 using LANVOLIA.Client.V2.MyControls;
+using LANVOLIA.Client.V2.UserControls.Katalog;
+using LANVOLIA.Client.V2.UserControls.Katalog.TradeFilter.Grids;
+using LANVOLIA.DataModule;
+using LANVOLIA.DataModule.Functions.CatalogData;
+using LANVOLIA.V2.Datatypes.TradeFilter.Enums;
 using LANVOLIA.Tests.LanvoliaClient;
 using LANVOLIA.V2.Datatypes.CatalogData;
 using LANVOLIA.V2.Datatypes.CatalogData.Enums;
@@ -30,7 +36,7 @@ namespace LANVOLIA.Tests.ClientV2
     [Fact]
     public void LoadPlansAnImportJobAndNotifiesEachRecipientOnce()
     {
-      int before = dm.Functions.CatalogData.TradeData.GetImportJobs(1).Count;
+      var before = dm.Functions.CatalogData.TradeData.GetImportJobs(1).Keys.ToList();
       string recipients = null;
       Exception failure = null;
       using (DlgHandFlt handFlt = new DlgHandFlt())
@@ -60,11 +66,50 @@ namespace LANVOLIA.Tests.ClientV2
       }
 
       Assert.Equal("admin@north.example,a@x.example,b@y.example", recipients);
-      Dictionary<int, ImportJob> jobs = dm.Functions.CatalogData.TradeData.GetImportJobs(1);
-      Assert.Equal(before + 1, jobs.Count);
-      ImportJob job = jobs.Values.OrderBy(j => j.ID).Last();
+      ImportJob job = dm.Functions.CatalogData.TradeData.GetImportJobs(1).Values.Single(j => !before.Contains(j.ID) && j.JobStatus == EJobStatus.Planned);
       Assert.Equal(1, job.OnlineSystemID);
-      Assert.Equal(EJobStatus.Planned, job.JobStatus);
+      Assert.Equal(EJobType.TradeFilterImport, job.JobType);
+    }
+
+    // Job 21: a planned import job is moved to another slot and then revoked from the import-job
+    // grid of the trade filter dialog.
+    [Fact]
+    public void APlannedImportJobIsRescheduledAndRevoked()
+    {
+      TradeData trade = dm.Functions.CatalogData.TradeData;
+      DateTime now = dm.Functions.CatalogData.SystemTime.Value;
+      DateTime day = now.Date.AddDays(5);
+      OnlineSystem system = trade.GetTradeFilterOnlineSystems(1)[1];
+      var slots = TradeData.GetLoadingTimes(system, now, day, false, true, trade.GetImportJobs(1)).ValueListItems.Cast<global::Infragistics.Win.ValueListItem>().Select(i => (OnlineSystemTimeSpan)i.DataValue).ToList();
+      ImportJobInfo file = trade.ProcessTradeFilter(new StatusBoard((m, p) => { }, m => { }), 2, 1, EFilterType.DataSupplier, EFilterCategories.AB, true, false);
+      Assert.True(trade.CreateImportJob(1, new List<ImportJobInfo> { file }, new List<ImportJobOnlineSystemDefinition> { new ImportJobOnlineSystemDefinition { OnlineSystemID = 1, PlannedDate = day, PlannedTime = slots[0].ID } }, null));
+      ImportJob job = trade.GetImportJobs(1).Values.Single(j => j.OnlineSystemID == 1 && j.PlannedTime == day.AddMinutes(slots[0].StartMinute));
+
+      using (DlgHandFlt handFlt = new DlgHandFlt())
+      {
+        ((Form)handFlt).Show();
+        Application.DoEvents();
+        TradeFilterImportJobGrid grid = Ui.Field<TradeFilterImportJobGrid>(Ui.Field<object>(handFlt, "Prop_HandFlt"), "TradeFilterImportJobGrid");
+        grid.Rows.Cast<UltraGridRow>().Single(r => ((ImportJob)r.ListObject).ID == job.ID).Selected = true;
+        List<string> texts = JobLoginTests.Modal(() => Ui.Call(grid, "ChangeJobDateMenuItem_Click", grid, EventArgs.Empty), form =>
+        {
+          OnlineSystemsReleaseGrid systems = Ui.Field<OnlineSystemsReleaseGrid>(form, "OnlineSystemsReleaseGrid");
+          UltraGridRow row = systems.Rows.Cast<UltraGridRow>().Single();
+          row.Cells["Date"].Value = day;
+          systems.LoadAvailableTimes(row);
+          row.Cells["TimeSpansPicker"].Value = ((global::Infragistics.Win.ValueList)row.Cells["TimeSpansPicker"].ValueList).ValueListItems.Cast<global::Infragistics.Win.ValueListItem>().Single(i => ((OnlineSystemTimeSpan)i.DataValue).ID == slots[1].ID).DataValue;
+          row.Cells["Selected"].Value = true;
+          Ui.Field<MyButton>(form, "ChangeImportJobTimeButton").PerformClick();
+        });
+        Assert.Equal(new[] { dm.LanguageManager.GetText(1284) }, texts);
+        Assert.Equal(day.AddMinutes(slots[1].StartMinute), trade.GetImportJobs(1)[job.ID].PlannedTime);
+
+        texts = JobLoginTests.Modal(() => Ui.Call(grid, "RevokeJobMenuItem_Click", grid, EventArgs.Empty), answer: DialogResult.Yes);
+        Assert.Equal(new[] { dm.LanguageManager.GetText(LANVOLIA.BunsinessLogicLayer.TextConstants.MessageRevokeJob) }, texts);
+        Assert.Equal(EJobStatus.Revoked, trade.GetImportJobs(1)[job.ID].JobStatus);
+        // The grid shows the jobs again, the revoked one with its new state.
+        Assert.Equal(dm.Functions.CatalogData.JobStatus[EJobStatus.Revoked], grid.Rows.Cast<UltraGridRow>().Single(r => ((ImportJob)r.ListObject).ID == job.ID).Cells["JobStatusText"].Value);
+      }
     }
   }
 }
