@@ -56,12 +56,10 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
       if (response.DuplicateTradeReferenceOnlineIDs != null && response.DuplicateTradeReferenceOnlineIDs.Count > 0)
         return response.DuplicateTradeReferenceOnlineIDs;
 
+      // The caller keeps TradeReferences (TradeReferenceManagerDialog adds a new reference to it
+      // and to its list together, and removes a deleted one).
       if (!tradeReference.Deleted)
-      {
         tradeReference.ID = response.TradeReferenceID;
-        if (TradeReferences != null)
-          TradeReferences[response.TradeReferenceID] = tradeReference;
-      }
       return null;
     }
 
