@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using LANVOLIA.Client.V2.Dialogs.Katalog;
 using LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter;
 using LANVOLIA.Client.V2;
 using LANVOLIA.Client.V2.MyControls;
@@ -110,6 +111,56 @@ namespace LANVOLIA.Tests.ClientV2
         // The grid shows the jobs again, the revoked one with its new state.
         Assert.Equal(dm.Functions.CatalogData.JobStatus[EJobStatus.Revoked], grid.Rows.Cast<UltraGridRow>().Single(r => ((ImportJob)r.ListObject).ID == job.ID).Cells["JobStatusText"].Value);
       }
+    }
+  }
+
+  /// <summary>Job 9: the trade references (TradeReferenceManagerDialog) opened from the KID menu.</summary>
+  [Collection("DataModule settings file")]
+  public class JobTradeReferenceTests : IClassFixture<ProgramFixture>
+  {
+    private readonly LANVOLIA.DataModule.DataModule dm;
+
+    public JobTradeReferenceTests(ProgramFixture fixture)
+    {
+      dm = Ui.Prepare(MainApp.DataModule, false);
+    }
+
+    // The dialog opens on the last chosen reference after the catalogue data are loaded; a new
+    // reference gets the first trader, is saved at the server and shown in the list.
+    [Fact]
+    public void ANewTradeReferenceIsSavedAndListed()
+    {
+      // As MainApp: missing catalogue data are loaded by the indicator before the dialog opens.
+      dm.Functions.CatalogData.ClearData();
+      using (var indicator = new LANVOLIA.Client.V2.Dialogs.DlgActivityIndicator { LoadMode = LANVOLIA.V2.Datatypes.Enums.ELoadMode.CatalogData })
+      {
+        indicator.Show();
+        Ui.Call(indicator, "OnActivated", EventArgs.Empty);
+        Application.DoEvents();
+      }
+      Assert.False(dm.Functions.CatalogData.CheckMissingData());
+
+      using (var dialog = new TradeReferenceManagerDialog { PreSelectedTradeReferenceID = 2 })
+      {
+        dialog.Show();
+        Application.DoEvents();
+        MyComboBox traders = Ui.Field<MyComboBox>(dialog, "TraderComboBox");
+        Assert.Equal("South filter reference", Ui.Field<MyTextBox>(dialog, "DescriptionTextBox").Text);
+        Assert.Equal(2000, traders.Value);
+
+        Ui.Call(dialog, "CreateMenuItem_Click", dialog, EventArgs.Empty);
+        int first = (int)traders.Value;
+        Ui.Field<MyTextBox>(dialog, "DescriptionTextBox").Text = "North online reference";
+        Ui.Field<MyTextBox>(dialog, "OnlineIDTextBox").Text = "4800";
+        Assert.Empty(JobLoginTests.Modal(() => Ui.Field<MyButton>(dialog, "SaveButton").PerformClick()));
+
+        TradeReference saved = dm.Functions.CatalogData.TradeData.TradeReferences.Values.Single(r => r.Description == "North online reference");
+        Assert.Equal(first, saved.TraderID);
+        Assert.Contains(Ui.Field<MyGrid>(dialog, "AvailableTradeReferencesGrid").Rows.Cast<UltraGridRow>(), r => r.ListObject == saved);
+      }
+      dm.Functions.CatalogData.ClearData();
+      dm.Functions.CatalogData.LoadAllData(null);
+      Assert.Contains(dm.Functions.CatalogData.TradeData.TradeReferences.Values, r => r.Description == "North online reference" && r.OnlineID == 4800);
     }
   }
 }
