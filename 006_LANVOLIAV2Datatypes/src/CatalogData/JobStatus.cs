@@ -9,5 +9,11 @@ namespace LANVOLIA.V2.Datatypes.CatalogData
     public class JobStatus : LanguageManagerDescription
     {
         public EJobStatus ID { get; set; }
+
+        // 005's import-job grid shows the status object in a cell.
+        public override string ToString()
+        {
+            return Description;
+        }
     }
 }
