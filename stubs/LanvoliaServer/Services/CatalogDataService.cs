@@ -103,6 +103,9 @@ namespace LanvoliaServer.Services
                     OnlineSystemID = (int)r["OnlineSystemID"],
                     PlannedTime = ToClient((DateTime)r["PlannedTime"], request.ClientTimeZoneInfo),
                     PlannedTimeID = Nullable<int>(r, "PlannedTimeID") ?? 0,
+                    OnlineSystemDescription = (string)Find("OnlineSystem", r["OnlineSystemID"])["Description"],
+                    JobTypeDescription = (string)Find("JobType", r["JobType"])["Bez"],
+                    CreateDate = ToClient((DateTime)r["Created"], request.ClientTimeZoneInfo),
                 })
             };
         }
