@@ -14,7 +14,9 @@ namespace LANVOLIA.V2.Datatypes.CatalogData
         public string Description { get; set; }
         public int OnlineID { get; set; }
         public int TraderID { get; set; }
-        public EDataReferenceType DataReferenceType { get; set; }
+        // A reference sent without a type (a new or a deleted one) is a trade reference; 0 is no
+        // member and cannot be written to XML.
+        public EDataReferenceType DataReferenceType { get; set; } = EDataReferenceType.TradeReference;
         public bool Deleted { get; set; }
     }
 }
