@@ -116,6 +116,9 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
 
       this.AvailableTradeReferences = this.catalogData.TradeData.TradeReferences.Values.ToList();
       this.AvailableTradeReferencesGrid.DevModeColumn = "id";
+      // One reference is edited at a time: a row selected in code (a right-clicked or a new one)
+      // replaces the selection, so that the edit fields and Delete act on it.
+      this.AvailableTradeReferencesGrid.DisplayLayout.Override.SelectTypeRow = SelectType.Single;
       this.AvailableTradeReferencesGrid.DataSource = this.AvailableTradeReferences;
       this.AvailableTradeReferencesGrid.DisplayLayout.Bands[0].ColHeadersVisible = true;
 
