@@ -126,9 +126,9 @@ namespace LANVOLIA.Tests.ClientV2
     }
 
     // The dialog opens on the last chosen reference after the catalogue data are loaded; a new
-    // reference gets the first trader, is saved at the server and shown in the list.
+    // reference gets the first trader, is saved at the server and shown in the list, and is deleted.
     [Fact]
-    public void ANewTradeReferenceIsSavedAndListed()
+    public void ANewTradeReferenceIsSavedListedAndDeleted()
     {
       // As MainApp: missing catalogue data are loaded by the indicator before the dialog opens.
       dm.Functions.CatalogData.ClearData();
@@ -157,10 +157,15 @@ namespace LANVOLIA.Tests.ClientV2
         TradeReference saved = dm.Functions.CatalogData.TradeData.TradeReferences.Values.Single(r => r.Description == "North online reference");
         Assert.Equal(first, saved.TraderID);
         Assert.Contains(Ui.Field<MyGrid>(dialog, "AvailableTradeReferencesGrid").Rows.Cast<UltraGridRow>(), r => r.ListObject == saved);
+        dm.Functions.CatalogData.ClearData();
+        dm.Functions.CatalogData.LoadAllData(null);
+        Assert.Contains(dm.Functions.CatalogData.TradeData.TradeReferences.Values, r => r.Description == "North online reference" && r.OnlineID == 4800);
+
+        // The selected reference is deleted at the server.
+        JobLoginTests.Modal(() => Ui.Call(dialog, "DeleteMenuItem_Click", dialog, EventArgs.Empty), answer: DialogResult.Yes);
+        dm.Functions.CatalogData.LoadAllData(null);
+        Assert.DoesNotContain(dm.Functions.CatalogData.TradeData.TradeReferences.Values, r => r.Description == "North online reference");
       }
-      dm.Functions.CatalogData.ClearData();
-      dm.Functions.CatalogData.LoadAllData(null);
-      Assert.Contains(dm.Functions.CatalogData.TradeData.TradeReferences.Values, r => r.Description == "North online reference" && r.OnlineID == 4800);
     }
   }
 }
