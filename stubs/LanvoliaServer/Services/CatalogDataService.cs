@@ -103,11 +103,14 @@ namespace LanvoliaServer.Services
                     OnlineSystemID = (int)r["OnlineSystemID"],
                     PlannedTime = ToClient((DateTime)r["PlannedTime"], request.ClientTimeZoneInfo),
                     PlannedTimeID = Nullable<int>(r, "PlannedTimeID") ?? 0,
+                    OnlineSystemDescription = (string)Find("OnlineSystem", r["OnlineSystemID"])["Description"],
+                    JobTypeDescription = (string)Find("JobType", r["JobType"])["Bez"],
+                    CreateDate = ToClient((DateTime)r["Created"], request.ClientTimeZoneInfo),
                 })
             };
         }
 
-        /// <summary>The online systems the trade filter goes to, each with its loading time slots.</summary>
+        /// <summary>The online systems the trade filter goes to, each with its data version and its loading time slots.</summary>
         private static GetTradeFilterOnlineSystemsResponse DoGetTradeFilterOnlineSystems(GetTradeFilterOnlineSystemsRequest request)
         {
             Find("TradeFilter", request.TradeFilterID);
@@ -120,6 +123,10 @@ namespace LanvoliaServer.Services
                 {
                     ID = id,
                     Description = (string)system["Description"],
+                    Version = (short)system["VersionID"],
+                    SubVersion = Nullable<short>(Find("DataVersion", system["VersionID"]), "SubVersion") ?? 0,
+                    Internal = (bool)system["IsDevelopment"],
+                    IsMixedModeDataBase = (bool)system["IsMixedModeDataBase"],
                     TimeSpans = Rows("OnlineSystemTimeSlot", "OnlineSystemID", id).Select(ToTimeSpan).OrderBy(t => t.StartMinute).ToList(),
                 };
             }
@@ -137,8 +144,9 @@ namespace LanvoliaServer.Services
         }
 
         /// <summary>
-        /// Plans one job per file and online system in a new import group. Every slot must belong to
-        /// its online system, lie ahead and be free; otherwise nothing is planned.
+        /// Plans one job per file and online system in a new import group, beside the done import of
+        /// the file. Every slot must belong to its online system, lie ahead and be free; otherwise
+        /// nothing is planned.
         /// </summary>
         private static CreateImportJobResponse DoCreateImportJob(CreateImportJobRequest request)
         {
@@ -167,6 +175,11 @@ namespace LanvoliaServer.Services
                     jobs.Rows.Add(Store.NextId(jobs, "ID"), request.TradeFilterID, files[f]["VersionID"], group, definition.OnlineSystemID,
                         (short)request.ImportJobInfos[f].JobType, (short)EJobStatus.Planned, slots[d], definition.PlannedTime, isDevelopment,
                         Db(request.NotificationReceiver), DateTime.Now);
+                    // The file is taken in for the online system at once: a done trade-data import
+                    // in the same group (005's reschedule dialog lists the group's systems from it).
+                    jobs.Rows.Add(Store.NextId(jobs, "ID"), request.TradeFilterID, files[f]["VersionID"], group, definition.OnlineSystemID,
+                        (short)EJobType.TradeDataImport, (short)EJobStatus.Success, DateTime.Now, definition.PlannedTime, isDevelopment,
+                        DBNull.Value, DateTime.Now);
                 }
             }
             return new CreateImportJobResponse { Success = true };
