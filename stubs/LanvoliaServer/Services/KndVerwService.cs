@@ -537,7 +537,6 @@ namespace LanvoliaServer.Services
         {
             CustomerDto customer = request.Customer;
             DataTable table = Store.Table("Customer");
-            Find("Trader", customer.Trader);
             if (customer.Deleted)
             {
                 DataRow old = Find("Customer", customer.IKndNr ?? 0);
@@ -546,6 +545,8 @@ namespace LanvoliaServer.Services
                 table.Rows.Remove(old);
                 return new SetCustomerResponse_V1 { IKndNr = customer.IKndNr.Value, CustomerNo = customer.CustomerNo };
             }
+            // A deletion names the customer only (the editor sends no trader with it).
+            Find("Trader", customer.Trader);
             string customerNo = string.IsNullOrEmpty(customer.CustomerNo)
                 ? "C-" + (Rows("Customer", "TraderID", customer.Trader).Length + 1).ToString("0000") : customer.CustomerNo;
             if (Rows("Customer", "TraderID", customer.Trader, "KndNr", customerNo).Any(r => !customer.IKndNr.HasValue || (int)r["IKndNr"] != customer.IKndNr.Value))
