@@ -10,10 +10,12 @@ using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Client.V2.UserControls;
 using LANVOLIA.Client.V2.UserControls.KndVerw;
 using LANVOLIA.KndVerw.V3.Datatypes.Customer;
+using LANVOLIA.KndVerw.V3.Datatypes.Customer.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.AddOn;
 using LANVOLIA.Tests.LANVOLIADataModule;
+using MILATIA.Enums;
 using Xunit;
 
 namespace LANVOLIA.Tests.ClientV2
@@ -148,6 +150,34 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // Job 10a: the release code of the user's program, and an activation code of a system with PC
+    // code, which the customer's activation list then shows.
+    [Fact]
+    public void ReleaseAndActivationCodesOfAUser()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        var groups = Ui.Field<Dictionary<short, UltraExplorerBarGroup>>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "_ModuleMainGroups");
+        var release = Ui.Field<CtlRelease>((CtlUserModule)groups[1].Tag, "_ReleaseControl");
+        Assert.Equal((short)2, Ui.Field<MyComboBox>(release, "Drop_Version").Value);
+        Ui.Call(release, "But_CalcReleasecode_Click", release, EventArgs.Empty);
+        string code = Ui.Field<MyTextBox>(release, "Txt_ReleaseCode").Text;
+        Assert.Matches("^([A-Z2-9]{4}-){3}[A-Z2-9]{4}$", code);
+        Assert.Equal(code, dm.Functions.Kundenverwaltung.Customer.GetCustomerUserCode(ECodeMode.UnlockFromServer, 2000, 2, 1, "S-0100", 1, null, 2, "", false, false).Value.Code);
+
+        var activation = Ui.Field<CtlRelease>((CtlUserModule)groups[2].Tag, "_ReleaseControl");
+        Ui.Field<MyTextBox>(activation, "Txt_PCCode").Text = "1A2B3C4D";
+        Ui.Call(activation, "But_CalcActivationcode_Click", activation, EventArgs.Empty);
+        Assert.Matches("^([A-Z2-9]{4}-){3}[A-Z2-9]{4}$", Ui.Field<MyTextBox>(activation, "Txt_ActivationCode").Text);
+        List<CustomerActivation> listed = null;
+        WhileOpen<DlgKndVerwCustomerActivations>(() => Ui.Call(activation, "But_ShowActivations_Click", activation, EventArgs.Empty),
+          activations => listed = Ui.Field<MyGrid>(activations, "Grid_Activations").Rows.Select(r => (CustomerActivation)r.ListObject).ToList());
+        Assert.Equal("1A2B3C4D", listed.Single().PCCode);
+        Assert.Equal("admin", listed.Single().CreateUser);
+      }
+    }
+
     /// <summary>The customer opened from a search of its trader in the dialog, and one of its users.</summary>
     private static CtlCustomerEdit OpenUser(DlgKndVerw dialog, int ikndnr, short lfdnr)
     {
@@ -222,6 +252,77 @@ namespace LANVOLIA.Tests.ClientV2
         Ui.Field<Button>(dialog, "openSaveButton").PerformClick();
       };
       timer.Start();
+    }
+  }
+}
+
+namespace LANVOLIA.Tests.ClientV2
+{
+  /// <summary>Job 10: demo reset and deleting users and customers (a server of its own: they change the seed customers).</summary>
+  [Collection("DataModule settings file")]
+  public class JobKndVerwRemoveTests : IClassFixture<DataModuleFixture>
+  {
+    private readonly LANVOLIA.DataModule.DataModule dm;
+
+    public JobKndVerwRemoveTests(DataModuleFixture fixture)
+    {
+      dm = Ui.Prepare(fixture.DataModule, true);
+    }
+
+    // The search list resets a customer's demo (his activations go); the editor deletes a user,
+    // after which the search list deletes his customer.
+    [Fact]
+    public void DemoIsResetAndUserAndCustomerAreDeleted()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        dialog.SelectedTraderID = 2000;
+        dialog.SelectTrader();
+        dialog.ExecuteSearch("%", false);
+        MyGrid hits = Ui.Field<MyGrid>(dialog, "Grid_SearchResults");
+        Assert.Single(dm.Functions.Kundenverwaltung.Customer.GetCustomerActivations(2000, 2, 1, 1).Value.Activations);
+        Ui.Click(hits, hits.Rows.First(r => ((CustomerSearchResult)r.ListObject).IKndNr == 2));
+        Assert.Equal(new[] { "Attention", "Information" }, Answering(DialogResult.Yes, () => Ui.Call(dialog, "MI_ResetCustomerDemo_Click", dialog, EventArgs.Empty)));
+        Assert.Empty(dm.Functions.Kundenverwaltung.Customer.GetCustomerActivations(2000, 2, 1, 1).Value.Activations);
+
+        dialog.OpenDetailTab(hits.Rows.Select(r => (CustomerSearchResult)r.ListObject).First(h => h.IKndNr == 3), null);
+        Application.DoEvents();
+        var edit = Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs").Values.Cast<CtlCustomerEdit>().Single();
+        edit.SelectedUser = 1;
+        Application.DoEvents();
+        var actions = Ui.Field<UltraExplorerBar>(edit, "EB_Actions");
+        Assert.Equal(new[] { "Delete" }, Answering(DialogResult.OK, () => Ui.Call(edit, "EB_Actions_ItemClick", actions, new ItemEventArgs(actions.Groups["Actions"].Items["Delete"]))));
+        Assert.Equal(new short?[] { -1 }, dm.Functions.Kundenverwaltung.Customer.GetCustomer(3).Value.Users.Select(u => u.LfdNr));
+
+        Ui.Click(hits, hits.Rows.First(r => ((CustomerSearchResult)r.ListObject).IKndNr == 3));
+        Assert.Equal(new[] { "Attention", "Information" }, Answering(DialogResult.Yes, () => Ui.Call(dialog, "MI_DeleteCustomer_Click", dialog, EventArgs.Empty)));
+        Assert.Equal(new[] { 2 }, hits.Rows.Select(r => ((CustomerSearchResult)r.ListObject).IKndNr));
+        Assert.Empty(Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs"));
+        Assert.NotEqual(EError.None, dm.Functions.Kundenverwaltung.Customer.GetCustomer(3).Code);
+      }
+    }
+
+    /// <summary>Runs the action and answers every message box it shows with the button of that result (or OK); gives their captions.</summary>
+    private static List<string> Answering(DialogResult answer, Action action)
+    {
+      var captions = new List<string>();
+      using (var timer = new Timer { Interval = 50 })
+      {
+        timer.Tick += (s, e) =>
+        {
+          foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+          {
+            captions.Add(box.Text);
+            List<Button> buttons = box.Controls.OfType<Button>().ToList();
+            (buttons.FirstOrDefault(b => b.DialogResult == answer) ?? buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK) ?? buttons.First()).PerformClick();
+          }
+        };
+        timer.Start();
+        action();
+      }
+      return captions;
     }
   }
 }
