@@ -204,6 +204,33 @@ namespace LANVOLIA.Tests.ClientV2
       Assert.False(edit.SaveButtonStatus);
     }
 
+    // Job 10c: the user statistic the customer editor opens charts the open user's hits and
+    // exports them per user.
+    [Fact]
+    public void UserStatisticOfTheEditorChartsAndExportsTheUsersHits()
+    {
+      string file = Path.Combine(Path.GetTempPath(), "userhits-" + Guid.NewGuid().ToString("N") + ".csv");
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        var actions = Ui.Field<UltraExplorerBar>(edit, "EB_Actions");
+        List<int> counts = null;
+        WhileOpen<DlgKndVerwStatistics>(() => Ui.Call(edit, "EB_Actions_ItemClick", actions, new ItemEventArgs(actions.Groups["Actions"].Items["UserStatistic"])), statistics =>
+        {
+          Ui.Field<MyRadioButton>(statistics, "RB_ByDate").Checked = true;
+          Ui.Field<MyDateTimeEditor>(statistics, "DTE_From").DateTime = new DateTime(2026, 12, 1);
+          Ui.Field<MyDateTimeEditor>(statistics, "DTE_To").DateTime = new DateTime(2026, 12, 3);
+          Ui.Call(statistics, "But_Load_Click", statistics, EventArgs.Empty);
+          counts = Ui.Field<List<LANVOLIA.KndVerw.V3.Datatypes.MasterData.Hit>>(statistics, "_HitEntries").Select(h => h.Count).ToList();
+          SaveAs(Ui.Field<SaveFileDialog>(statistics, "SFD_Export"), file);
+          Assert.Equal(new[] { "Information" }, Ui.AnsweringMessageBoxes(() => Ui.Call(statistics, "But_ExportCSV_Click", statistics, EventArgs.Empty)));
+        });
+        Assert.Equal(new[] { 40, 55, 0 }, counts);
+        Assert.Equal(new[] { "\"South Parts Dealer\"", "\"S-0100\"", "\"editor\"", "40", "55", "0" }, File.ReadAllLines(file)[1].Split(';'));
+      }
+      File.Delete(file);
+    }
+
     /// <summary>Runs open (which shows a modal T) and, once the T is up, inside on it; then closes it.</summary>
     private static void WhileOpen<T>(Action open, Action<T> inside) where T : Form
     {
