@@ -156,6 +156,11 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
       SetLanguageManager(Keys.Values);
       SetLanguageManager(ResultColumns.Values);
       SetLanguageManager(RoleTypes.Values);
+      SetLanguageManager(Searchs.Values);
+      foreach (Search search in Searchs.Values)
+        if (search.Columns != null)
+          SetLanguageManager(search.Columns.Values);
+      SetLanguageManager(WebServiceUrls.Values);
     }
 
     /// <summary>
