@@ -12,7 +12,7 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData
     {
       
         /// <summary>
-        /// Not serialized; the receiver must set LanguageManager again before Bez returns anything.
+        /// Not serialized; without it again Bez gives the label under language 255.
         /// </summary>
         [System.NonSerialized()]
         LanguageManager languageManager;
@@ -37,7 +37,8 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData
                     }
                     return null;
                 }
-                return null;
+                // Without a manager (a copy made by XML cloning loses it) the own label stands.
+                return this.SprBez != null && this.SprBez.ContainsKey(255) ? this.SprBez[255] : null;
             }
         }
         /// <summary>
