@@ -179,7 +179,7 @@ namespace LANVOLIA.Tests.ClientV2
     }
 
     /// <summary>The customer opened from a search of its trader in the dialog, and one of its users.</summary>
-    private static CtlCustomerEdit OpenUser(DlgKndVerw dialog, int ikndnr, short lfdnr)
+    internal static CtlCustomerEdit OpenUser(DlgKndVerw dialog, int ikndnr, short lfdnr)
     {
       dialog.Show();
       Application.DoEvents();
@@ -285,13 +285,13 @@ namespace LANVOLIA.Tests.ClientV2
 
 namespace LANVOLIA.Tests.ClientV2
 {
-  /// <summary>Job 10: demo reset and deleting users and customers (a server of its own: they change the seed customers).</summary>
+  /// <summary>Job 10: demo reset, deleting users and customers, the activation limit (a server of their own: they change the seed customers).</summary>
   [Collection("DataModule settings file")]
-  public class JobKndVerwRemoveTests : IClassFixture<DataModuleFixture>
+  public class JobKndVerwSeedChangingTests : IClassFixture<DataModuleFixture>
   {
     private readonly LANVOLIA.DataModule.DataModule dm;
 
-    public JobKndVerwRemoveTests(DataModuleFixture fixture)
+    public JobKndVerwSeedChangingTests(DataModuleFixture fixture)
     {
       dm = Ui.Prepare(fixture.DataModule, true);
     }
@@ -331,7 +331,31 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    /// <summary>Runs the action and answers every message box it shows with the button of that result (or OK); gives their captions.</summary>
+    // Job 10a: beyond the server's activation limit a code is given only once the user confirms.
+    [Fact]
+    public void ActivationBeyondTheLimitNeedsConfirmation()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = JobKndVerwUserTests.OpenUser(dialog, 2, 1);
+        var program = (CtlUserModule)Ui.Field<Dictionary<short, UltraExplorerBarGroup>>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "_ModuleMainGroups")[2].Tag;
+        var release = Ui.Field<CtlRelease>(program, "_ReleaseControl");
+        MyTextBox code = Ui.Field<MyTextBox>(release, "Txt_ActivationCode");
+        for (int i = 1; i <= 3; i++)
+        {
+          Ui.Field<MyTextBox>(release, "Txt_PCCode").Text = "AB" + i;
+          Assert.Empty(Answering(DialogResult.No, () => Ui.Call(release, "But_CalcActivationcode_Click", release, EventArgs.Empty)));
+        }
+        Ui.Field<MyTextBox>(release, "Txt_PCCode").Text = "AB4";
+        Assert.Equal(new[] { "Information" }, Answering(DialogResult.No, () => Ui.Call(release, "But_CalcActivationcode_Click", release, EventArgs.Empty)));
+        Assert.Equal("", code.Text);
+        Assert.Equal(new[] { "Information" }, Answering(DialogResult.Yes, () => Ui.Call(release, "But_CalcActivationcode_Click", release, EventArgs.Empty)));
+        Assert.NotEqual("", code.Text);
+        Assert.Equal(4, dm.Functions.Kundenverwaltung.Customer.GetCustomerActivations(2000, 2, 2, 2).Value.Activations.Count);
+      }
+    }
+
+    /// <summary>Runs the action and answers every message box it shows with the button of that result (else OK); gives their captions.</summary>
     private static List<string> Answering(DialogResult answer, Action action)
     {
       var captions = new List<string>();
@@ -343,7 +367,8 @@ namespace LANVOLIA.Tests.ClientV2
           {
             captions.Add(box.Text);
             List<Button> buttons = box.Controls.OfType<Button>().ToList();
-            (buttons.FirstOrDefault(b => b.DialogResult == answer) ?? buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK) ?? buttons.First()).PerformClick();
+            // Mono's boxes name their buttons after the results (Yes, No, OK ...).
+            (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == answer.ToString()) ?? buttons.FirstOrDefault(b => b.Text.Replace("&", "") == "OK") ?? buttons.First()).PerformClick();
           }
         };
         timer.Start();
