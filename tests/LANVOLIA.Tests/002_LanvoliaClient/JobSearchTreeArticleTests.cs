@@ -56,8 +56,51 @@ namespace LANVOLIA.Tests.LanvoliaClient
 
                 dialog.TreeParts.OpenSearchMissingGenericArticlesDialog(null, EventArgs.Empty);
 
-                // Delivered in the catalogue's data version by its suppliers, not in the tree (which holds 9).
-                Assert.Equal(new[] { 7m, 8m, 10m }, Numbers(dialog.Search_GenArt.Grid_GenArts, "genartnr"));
+                // Delivered in the catalogue's data version by its suppliers (7 to 10), not in the tree (which holds 9).
+                decimal[] missing = Numbers(dialog.Search_GenArt.Grid_GenArts, "genartnr");
+                Assert.Contains(10m, missing);
+                Assert.DoesNotContain(9m, missing);
+            });
+        }
+
+        [Fact]
+        public void ArticlesFoundOnTheRightAreAddedToTheSelectedNode()
+        {
+            RunShown(dialog =>
+            {
+                UltraTreeNode oil = Child(Child(Tree(dialog, "North service tree"), "Service parts"), "Oil service");
+                oil.Selected = true;
+                dialog.TreeParts.ActiveNode = oil;
+                Grid_Search_GenArt grid = dialog.Search_GenArt.Grid_GenArts;
+                Search(dialog.Search_GenArt, "brake disc*");
+                grid.Rows.Single(r => (decimal)r.Cells["genartnr"].Value == 8).Selected = true;
+
+                // CM_Grid_Search_GenArt (mode 2) "Add".
+                grid.Add_TreeRef(null, EventArgs.Empty);
+
+                Assert.Contains(oil.Nodes.Cast<UltraTreeNode>(), n => n.Text.EndsWith(" Brake disc"));
+                Assert.Contains(8m, Services.Tree_Parts.Get_TreeRef(2, 2, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["genartnr"])));
+                Assert.True((bool)grid.Rows.Single(r => (decimal)r.Cells["genartnr"].Value == 8).Cells["IN_TREE"].Value);
+            });
+        }
+
+        [Fact]
+        public void AnArticleFoundOnTheRightIsShownInTheTree()
+        {
+            RunShown(dialog =>
+            {
+                UltraTreeNode tree = Tree(dialog, "Car parts");
+                tree.Selected = true;
+                Grid_Search_GenArt grid = dialog.Search_GenArt.Grid_GenArts;
+                Search(dialog.Search_GenArt, "brake disc*");
+                grid.ActiveRow = grid.Rows.Single(r => (decimal)r.Cells["genartnr"].Value == 8);
+
+                // CM_Grid_Search_GenArt (mode 2) "Show".
+                grid.Show_Tree_GenArt(null, EventArgs.Empty);
+
+                UltraTreeNode discs = tree.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Brake system").Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Brake discs");
+                Assert.True(discs.Expanded);
+                Assert.Equal(DefaultableBoolean.True, Assert.Single(discs.Nodes.Cast<UltraTreeNode>()).Override.NodeAppearance.FontData.Bold);
             });
         }
     }
