@@ -103,5 +103,29 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Assert.Equal(DefaultableBoolean.True, Assert.Single(discs.Nodes.Cast<UltraTreeNode>()).Override.NodeAppearance.FontData.Bold);
             });
         }
+
+        [Fact]
+        public void CriterionValuesFoundOnTheRightAreAddedToTheSelectedArticle()
+        {
+            RunShown(dialog =>
+            {
+                UltraTreeNode article = Child(Child(Child(Tree(dialog, "North service tree"), "Service parts"), "Oil service"), "Oil filter");
+                article.Selected = true;
+                dialog.TreeParts.ActiveNode = article;
+                dialog.TC_Search.SelectedTab = dialog.TCP_Search_Krit.Tab;
+                Search(dialog.Search_Krit, "filter*");
+                Grid_Search_Krit krits = dialog.Search_Krit.Grid_Krits;
+                krits.ActiveRow = krits.Rows.Single(r => (string)r.Cells["bez"].Value == "Filter design");
+                // A double click on the criterion lists its key values in the "key values" tab (Grid_KeyVal mode 2).
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(krits, new object[] { EventArgs.Empty });
+                dialog.Grid_Keys.Rows.Single(r => (string)r.Cells["bez"].Value == "Cartridge").Selected = true;
+
+                // CM_Grid_KeyVal (mode 2) "Add".
+                dialog.Grid_Keys.Add_TreeRef_Krit(null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "Filter design: Cartridge" }, article.Nodes.Cast<UltraTreeNode>().Select(n => n.Text).ToArray());
+                Assert.Equal(new[] { "1" }, Services.Tree_Parts.Get_TreeRef_Krit(2, 2, 0, 9, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["kritval"]).ToArray());
+            });
+        }
     }
 }
