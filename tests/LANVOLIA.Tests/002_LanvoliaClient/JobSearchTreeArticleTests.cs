@@ -127,5 +127,89 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Assert.Equal(new[] { "1" }, Services.Tree_Parts.Get_TreeRef_Krit(2, 2, 0, 9, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["kritval"]).ToArray());
             });
         }
+
+        /// <summary>Answers DlgTrans with a new name in the data language.</summary>
+        private static void Translate(string name)
+        {
+            Modal.Answer<DlgTrans>(d =>
+            {
+                DataTable names = (DataTable)Modal.Field<UltraGrid>(d, "Grid_Trans").DataSource;
+                names.Rows.Cast<DataRow>().Single(r => (decimal)r["sprnr"] == User.Sprache_Data)["bez"] = name;
+                Modal.Field<Button>(d, "But_Save").PerformClick();
+            });
+        }
+
+        private static UltraTreeNode PadSet(DlgTreeParts dialog)
+        {
+            return Child(Child(Child(Tree(dialog, "Car parts"), "Brake system"), "Brake pads"), "Brake pad set");
+        }
+
+        [Fact]
+        public void AnArticleIsTranslatedFromTheTree()
+        {
+            RunShown(dialog =>
+            {
+                UltraTreeNode article = Child(Child(Tree(dialog, "Car parts"), "Filters"), "Air filter");
+                article.Selected = true;
+                Translate("Air cleaner");
+
+                dialog.TreeParts.Trans(null, EventArgs.Empty);
+
+                Assert.EndsWith("10 Air cleaner", article.Text);
+                Assert.Contains(Services.Tree_Parts.Get_TreeRef(1, 4, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>(), r => (string)r["bez"] == "Air cleaner");
+            });
+        }
+
+        [Fact]
+        public void ACriterionValueIsTranslatedFromTheTree()
+        {
+            RunShown(dialog =>
+            {
+                UltraTreeNode value = Child(PadSet(dialog), "Rear axle");
+                value.Selected = true;
+                Translate("Back axle");
+
+                // CM_Tree_Parts "Translate key value" (the same handler as "Translate").
+                dialog.TreeParts.Trans(null, EventArgs.Empty);
+
+                Assert.EndsWith(": Back axle", value.Text);
+                Assert.Contains(Services.Tree_Parts.Get_TreeRef_Krit(1, 2, 0, 7, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>(), r => (string)r["bez_key"] == "Back axle");
+            });
+        }
+
+        [Fact]
+        public void ACriterionIsTranslatedFromTheTreeForAllItsValues()
+        {
+            RunShown(dialog =>
+            {
+                UltraTreeNode article = PadSet(dialog);
+                article.Nodes[0].Selected = true;
+                Translate("Mounting side");
+
+                dialog.TreeParts.Trans_Krit(null, EventArgs.Empty);
+
+                Assert.All(article.Nodes.Cast<UltraTreeNode>(), n => Assert.StartsWith("Mounting side: ", n.Text));
+                Assert.All(Services.Tree_Parts.Get_TreeRef_Krit(1, 2, 0, 7, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>(), r => Assert.Equal("Mounting side", r["bez_krit"]));
+            });
+        }
+
+        [Fact]
+        public void ANodesArticlesAreSortedByHand()
+        {
+            RunShown(dialog =>
+            {
+                Child(Tree(dialog, "Car parts"), "Filters").Selected = true;
+                // DlgSort (mode 2) opens with the first article (9) selected; it moves down.
+                Modal.Answer<DlgSort>(d =>
+                {
+                    d.But_Down.PerformClick();
+                    Modal.Field<Button>(d, "But_Save").PerformClick();
+                });
+
+                dialog.TreeParts.Sort(null, EventArgs.Empty);
+
+                Assert.Equal(new[] { 10m, 9m }, Services.Tree_Parts.Get_TreeRef(1, 4, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["genartnr"])).ToArray());
+            });
+        }
     }
 }
