@@ -624,10 +624,11 @@ namespace LanvoliaServer.Services.Old
         {
             lock (Store.Lock)
             {
-                DataSet ds = Set("sort", "genart_lid", "genartnr", "bez$", "sortnr");
+                DataSet ds = Set("sort", "genart_lid", "genartnr", "ass_lid", "bez$", "sortnr");
                 foreach (DataRow g in GenArts(tree, node))
                 {
-                    Row(ds.Tables[0], g["GenArtLID"], g["GenArtNr"], GenArtBez(g["GenArtLID"], g["GenArtNr"], sprache), g["SortNr"]);
+                    DataRow ga = Store.Table("GenArt").Rows.Find(new object[] { g["GenArtLID"], g["GenArtNr"] });
+                    Row(ds.Tables[0], g["GenArtLID"], g["GenArtNr"], ga == null ? g["GenArtLID"] : ga["AssLID"], GenArtBez(g["GenArtLID"], g["GenArtNr"], sprache), g["SortNr"]);
                 }
                 return ds;
             }
@@ -651,10 +652,11 @@ namespace LanvoliaServer.Services.Old
         {
             lock (Store.Lock)
             {
-                DataSet ds = Set("qs", "qsid", "bez$", "sortnr", "IMG_QS#");
+                // The sort dialog adds the picture (IMG_QS) itself, from the icons loaded at start.
+                DataSet ds = Set("qs", "qsid", "bez$", "sortnr", "have_nodes");
                 foreach (DataRow q in Store.Table("TreeQS").Select("TreeID = " + tree, "SortNr, QSID"))
                 {
-                    Row(ds.Tables[0], q["QSID"], QSBez(q, sprache), q["SortNr"], QSImage(q["QSID"]));
+                    Row(ds.Tables[0], q["QSID"], QSBez(q, sprache), q["SortNr"], Store.Table("TreeQSNode").Select("TreeID = " + tree + " AND QSID = " + q["QSID"]).Length > 0);
                 }
                 return ds;
             }
@@ -685,10 +687,11 @@ namespace LanvoliaServer.Services.Old
         {
             lock (Store.Lock)
             {
-                DataSet ds = Set("groups", "grpid", "bez$", "sortnr");
+                DataSet ds = Set("groups", "grpid", "bez$", "sortnr", "have_nodes");
                 foreach (DataRow g in Store.Table("TreeGroup").Select("TreeID = " + tree, "SortNr, GrpID"))
                 {
-                    Row(ds.Tables[0], g["GrpID"], Text("GROUP", Store.Key(tree, g["GrpID"]), sprache, (string)g["Bez"]), g["SortNr"]);
+                    Row(ds.Tables[0], g["GrpID"], Text("GROUP", Store.Key(tree, g["GrpID"]), sprache, (string)g["Bez"]), g["SortNr"],
+                        Store.Table("TreeGroupNode").Select("TreeID = " + tree + " AND GrpID = " + g["GrpID"]).Length > 0);
                 }
                 return ds;
             }
