@@ -94,7 +94,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
 
                 tree.Trans(null, EventArgs.Empty);
 
-                Assert.Equal("Wearing parts", tree.Nodes[0].Text);
+                Assert.Equal("Wearing parts", tree.Nodes.Single(n => (decimal)n.Tag == 1).Text);
             });
             Assert.Contains("Wearing parts", Groups());
         }
