@@ -349,6 +349,19 @@ namespace LanvoliaServer.Services.Old
                 foreach (object o in treeIds ?? new object[0])
                 {
                     decimal tree = D(o);
+                    // The names go with the tree, or a later tree that gets its id would show them.
+                    foreach (DataRow n in Store.Table("TreeNode").Select("TreeID = " + tree))
+                    {
+                        DeleteTexts("NODE", NodeKey(tree, n["Node"]));
+                    }
+                    foreach (DataRow q in Store.Table("TreeQS").Select("TreeID = " + tree))
+                    {
+                        DeleteTexts("QS", Store.Key(tree, q["QSID"]));
+                    }
+                    foreach (DataRow g in Store.Table("TreeGroup").Select("TreeID = " + tree))
+                    {
+                        DeleteTexts("GROUP", Store.Key(tree, g["GrpID"]));
+                    }
                     foreach (string table in new[] { "TreeNode", "TreeNodeGenArt", "TreeNodeCriterion", "TreeQS", "TreeQSNode", "TreeGroup", "TreeGroupNode", "CatalogTree" })
                     {
                         Delete(Store.Table(table).Select("TreeID = " + tree));
