@@ -147,5 +147,39 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Assert.True(Convert.ToBoolean(row["has_graphical_child_nodes"]));
             });
         }
+
+        [Fact]
+        public void ADeletedTreesNodeNamesDoNotComeBackInTheNextTree()
+        {
+            Run(dialog =>
+            {
+                Modal.Answer<DlgCreateTreeParts>(d =>
+                {
+                    Modal.Field<Control>(d, "Txt_Bez").Text = "Scratch tree";
+                    Modal.Field<Button>(d, "But_Create").PerformClick();
+                });
+                dialog.TreeParts.New_Tree(null, EventArgs.Empty);
+                Tree(dialog, "Scratch tree").Selected = true;
+                Modal.Answer<DlgCreateTreePartsNode>(d =>
+                {
+                    Modal.Field<Control>(d, "Txt_Bez").Text = "Scratch node";
+                    Modal.Field<Button>(d, "But_Create").PerformClick();
+                });
+                dialog.TreeParts.New_Node(null, EventArgs.Empty);
+                Modal.AnswerMessageBox(DialogResult.Yes);
+                dialog.TreeParts.Delete(null, EventArgs.Empty);
+
+                // The copy takes the deleted tree's id and node ids.
+                Tree(dialog, "Car parts").Selected = true;
+                Modal.Answer<DlgCreateTreeParts>(d =>
+                {
+                    Modal.Field<Control>(d, "Txt_Bez").Text = "Car parts again";
+                    Modal.Field<Button>(d, "But_Create").PerformClick();
+                });
+                dialog.TreeParts.Copy(null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "Brake system", "Filters" }, Tree(dialog, "Car parts again").Nodes.Cast<UltraTreeNode>().Select(n => n.Text).ToArray());
+            });
+        }
     }
 }
