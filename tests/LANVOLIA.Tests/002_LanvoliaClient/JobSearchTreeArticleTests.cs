@@ -78,7 +78,8 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 // CM_Grid_Search_GenArt (mode 2) "Add".
                 grid.Add_TreeRef(null, EventArgs.Empty);
 
-                Assert.Contains(oil.Nodes.Cast<UltraTreeNode>(), n => n.Text.EndsWith(" Brake disc"));
+                // The tree keeps its articles in name order (Sort_Child_GenArt_ABC).
+                Assert.Equal(new[] { "Brake disc", "Oil filter", "Service kit" }, oil.Nodes.Cast<UltraTreeNode>().Select(n => n.Text.Trim().Split(new[] { ' ' }, 2)[1]).ToArray());
                 Assert.Contains(8m, Services.Tree_Parts.Get_TreeRef(2, 2, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["genartnr"])));
                 Assert.True((bool)grid.Rows.Single(r => (decimal)r.Cells["genartnr"].Value == 8).Cells["IN_TREE"].Value);
             });
