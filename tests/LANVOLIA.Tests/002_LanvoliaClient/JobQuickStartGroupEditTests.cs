@@ -75,13 +75,36 @@ namespace LANVOLIA.Tests.LanvoliaClient
         {
             JobQuickStartTests.Run(tree =>
             {
-                tree.Nodes.Single(n => n.Text == "Brakes").Selected = true;
+                tree.Nodes.Single(n => (decimal)n.Tag == 1).Selected = true;
                 Translate("Braking");
 
                 tree.Trans(null, EventArgs.Empty);
 
                 Assert.Contains("Braking", tree.Nodes.Select(n => n.Text));
             });
+        }
+
+        [Fact]
+        public void TheMasterDataTranslatesAQuickStartsStandardName()
+        {
+            short lid = Lanvolia.Client.MainApp.DataModule.Settings.LID;
+            Lanvolia.Client.MainApp.DataModule.Settings.LID = (short)Lanvolia.Client.MainApp.LID_TCD;
+            try
+            {
+                JobQuickStartTests.Run(tree =>
+                {
+                    tree.Nodes.Single(n => (decimal)n.Tag == 1).Selected = true;
+                    Translate("Brake systems");
+
+                    // The master data's user gets DlgTrans mode 5 (the quick start itself, every tree).
+                    tree.Trans(null, EventArgs.Empty);
+                });
+            }
+            finally
+            {
+                Lanvolia.Client.MainApp.DataModule.Settings.LID = lid;
+            }
+            Assert.Contains(Services.Tree_Parts.Get_Bez_QS_Info_Trans(1).Tables[0].Rows.Cast<DataRow>(), r => (decimal)r["sprnr"] == User.Sprache_Data && (string)r["bez"] == "Brake systems");
         }
 
         [Fact]
