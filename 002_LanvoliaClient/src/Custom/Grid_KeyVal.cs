@@ -554,7 +554,7 @@ namespace Lanvolia.Client.Custom
 
 						foreach(object[] objArray in (object[])resultObj)
 						{
-							this.DisplayLayout.Bands[0].ColumnFilters["FILTER"].FilterConditions.Add(FilterComparisionOperator.Equals,string.Format("{0};{1};{2}",objArray[0],objArray[1],objArray[2]));
+							this.DisplayLayout.Bands[0].ColumnFilters["FILTER"].FilterConditions.Add(FilterComparisionOperator.NotEquals,string.Format("{0};{1};{2}",objArray[0],objArray[1],objArray[2]));
 						}
 					#endregion
 
