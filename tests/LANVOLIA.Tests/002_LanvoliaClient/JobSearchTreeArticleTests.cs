@@ -126,6 +126,8 @@ namespace LANVOLIA.Tests.LanvoliaClient
 
                 Assert.Equal(new[] { "Filter design: Cartridge" }, article.Nodes.Cast<UltraTreeNode>().Select(n => n.Text).ToArray());
                 Assert.Equal(new[] { "1" }, Services.Tree_Parts.Get_TreeRef_Krit(2, 2, 0, 9, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["kritval"]).ToArray());
+                // The key values offered are those the article does not have yet.
+                Assert.Equal(new[] { "Screw-on filter" }, dialog.Grid_Keys.Rows.Where(r => !r.IsFilteredOut).Select(r => (string)r.Cells["bez"].Value).ToArray());
             });
         }
 
