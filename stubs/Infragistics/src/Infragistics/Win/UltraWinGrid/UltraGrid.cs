@@ -124,7 +124,9 @@ namespace Infragistics.Win.UltraWinGrid
                 case UltraGridAction.EditCell:
                 case UltraGridAction.EnterEditModeAndDropdown:
                     EnsureView();
-                    if (ActiveCell == null || !ActiveCell.CanEdit)
+                    // Not before the grid is on screen: Mono's view would keep an empty editor that
+                    // its first rebind commits into the cell.
+                    if (ActiveCell == null || !ActiveCell.CanEdit || !view.Created)
                     {
                         return false;
                     }
