@@ -144,9 +144,9 @@ namespace Lanvolia.Client.Custom
 		#region Synonyme in Filter aufnehmen 
 		public void Add_SynToFilter(decimal lfdNr) 
 		{ 
-			// Each call adds one more Equals condition; a new layout initialisation clears them
+			// Hides a deleted synonym: each call adds one more condition; a new layout initialisation clears them
 			// all.
-			this.DisplayLayout.Bands[0].ColumnFilters["lfdnr"].FilterConditions.Add(FilterComparisionOperator.Equals, lfdNr); 
+			this.DisplayLayout.Bands[0].ColumnFilters["lfdnr"].FilterConditions.Add(FilterComparisionOperator.NotEquals, lfdNr); 
 		}		 
 		#endregion  
 	} 
