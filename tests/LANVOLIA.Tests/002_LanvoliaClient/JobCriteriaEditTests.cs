@@ -25,8 +25,9 @@ namespace LANVOLIA.Tests.LanvoliaClient
         {
             view = grid.Controls.OfType<DataGridView>().Single();
             Application.DoEvents();
-            int column = view.Columns.Cast<DataGridViewColumn>().Last(c => c.Visible).Index;
-            System.Drawing.Rectangle rect = view.GetCellDisplayRectangle(column, row, false);
+            DataGridView shown = view;
+            System.Drawing.Rectangle rect = view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible)
+                .Select(c => shown.GetCellDisplayRectangle(c.Index, row, true)).First(r => r.Width > 0);
             return new MouseEventArgs(button, 1, rect.X + 3, rect.Y + 3, 0);
         }
 
@@ -52,6 +53,20 @@ namespace LANVOLIA.Tests.LanvoliaClient
         {
             DataGridView view;
             MouseEventArgs e = At(grid, row, MouseButtons.Right, out view);
+            Raise(view, "OnMouseDown", e);
+            Raise(view, "OnMouseUp", e);
+            Application.DoEvents();
+            Assert.True(item.Visible, item.Text + " is offered");
+            item.PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Right-clicks the grid below its rows and chooses the menu entry, which the grid must have offered.</summary>
+        public static void ChooseBelowRows(UltraGrid grid, MenuItem item)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            Application.DoEvents();
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Right, 1, 5, view.ClientSize.Height - 5, 0);
             Raise(view, "OnMouseDown", e);
             Raise(view, "OnMouseUp", e);
             Application.DoEvents();
