@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
 using Lanvolia.Client;
 using Lanvolia.Client.Custom;
 using Lanvolia.Client.Dialogs;
@@ -162,6 +163,36 @@ namespace LANVOLIA.Tests.LanvoliaClient
                     Assert.Equal("Ölfilter", Services.GenArt.Get_Info(0, 9, User.LID, 1).Bez);
                 }
             });
+        }
+
+        [Fact]
+        public void TheSearchOfTheTreeDialogFindsOnlyTheSelectedTreesArticles()
+        {
+            JobSearchTreeEditTests.Run(dialog =>
+            {
+                dialog.Search_GenArt.Grid_Owner = dialog;
+                UltraTreeNode tree = JobSearchTreeEditTests.Tree(dialog, "North service tree");
+                tree.Selected = true;
+                dialog.Search_GenArt.Controls["Txt_Bez"].Text = "*filter";
+                ((Button)dialog.Search_GenArt.Controls["But_Search"]).PerformClick();
+
+                // The air filter (10) is only in the car parts tree.
+                Assert.Equal(new[] { "9" }, Column(dialog.Search_GenArt.Grid_GenArts, "genartnr"));
+            });
+        }
+
+        [Fact]
+        public void TheSearchOfATradeFilterFindsOnlyItsArticles()
+        {
+            Prop_HandFltGenArt page = new Prop_HandFltGenArt();
+            page.SelectedTradeFilterVersion = 2;
+            page.FltID = 1;
+            ((UltraNumericEditor)page.Search_GenArt.Controls["Txt_No_From"]).Value = 8m;
+            ((UltraNumericEditor)page.Search_GenArt.Controls["Txt_No_To"]).Value = 10m;
+            ((Button)page.Search_GenArt.Controls["But_Search"]).PerformClick();
+
+            // Filter 1 holds 7, 8 and 9 in version 2.
+            Assert.Equal(new[] { "8", "9" }, Column(page.Search_GenArt.Grid_GenArts, "genartnr"));
         }
     }
 }
