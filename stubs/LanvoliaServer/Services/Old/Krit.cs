@@ -93,7 +93,7 @@ namespace LanvoliaServer.Services.Old
             return IsNull(krit["TabNr"]) ? new DataRow[0] : Store.Table("KeyValue").Select("LID = " + krit["TabLID"] + " AND TabNr = " + krit["TabNr"], "Key");
         }
 
-        /// <summary>Tables "krits" (the criteria found) and "keys" (the keys found, with their criterion).</summary>
+        /// <summary>Tables "krits" (the criteria found) and "keys" (the keys found, with their criterion; ass_lid is the key's licensee, by which the search grids filter and pick the icon).</summary>
         private static DataSet Result(IEnumerable<DataRow> krits, IEnumerable<Tuple<DataRow, DataRow>> keys, decimal sprache)
         {
             DataSet ds = Set("krits", "lid", "kritnr", "bez$", "ass_lid", "typ$", "tab_lid", "tabnr", "abknr", "unitnr");
@@ -101,10 +101,10 @@ namespace LanvoliaServer.Services.Old
             {
                 Row(ds.Tables[0], k["LID"], k["KritNr"], KritBez(k, sprache), k["LID"], k["Typ"], k["TabLID"], k["TabNr"], k["AbkNr"], k["UnitNr"]);
             }
-            DataTable t = Add(ds, "keys", "lid", "kritnr", "krit_bez$", "tab_lid", "tabnr", "key$", "bez$");
+            DataTable t = Add(ds, "keys", "lid", "kritnr", "krit_bez$", "ass_lid", "tab_lid", "tabnr", "key$", "bez$");
             foreach (Tuple<DataRow, DataRow> kv in keys)
             {
-                Row(t, kv.Item1["LID"], kv.Item1["KritNr"], KritBez(kv.Item1, sprache), kv.Item2["LID"], kv.Item2["TabNr"], kv.Item2["Key"], KeyBez(kv.Item2, sprache));
+                Row(t, kv.Item1["LID"], kv.Item1["KritNr"], KritBez(kv.Item1, sprache), kv.Item2["LID"], kv.Item2["LID"], kv.Item2["TabNr"], kv.Item2["Key"], KeyBez(kv.Item2, sprache));
             }
             return ds;
         }
