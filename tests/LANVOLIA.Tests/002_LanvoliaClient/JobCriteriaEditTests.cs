@@ -148,6 +148,20 @@ namespace LANVOLIA.Tests.LanvoliaClient
         }
 
         [Fact]
+        public void KeysFoundByNameOpenTheirCriterion()
+        {
+            using (DlgKrit dialog = OpenDialog())
+            {
+                Search_Krit search = SearchKrit(dialog, "screw*");
+                Assert.All(search.Grid_Keys.Rows.Cast<UltraGridRow>(), r => Assert.Equal("Screw-on filter", r.Cells["bez"].Value));
+
+                Pointer.Click(search.Grid_Keys, Row(search.Grid_Keys, "krit_bez", "Filter design"));
+
+                Assert.Equal("Filter design", Modal.Field<Control>(Modal.Field<Prop_Krit>(dialog, "Prop_Krit"), "Txt_Bez").Text);
+            }
+        }
+
+        [Fact]
         public void ACriterionOfThePoolIsDeleted()
         {
             Services.Krit.Create_Krit(new LANVOLIA.Program.Service.Krit.Krit { LID = MainApp.LID_POOL, Bez = "Seal material", Typ = "A" }, User.Sprache_Data);
