@@ -124,9 +124,7 @@ namespace Infragistics.Win.UltraWinGrid
                 case UltraGridAction.EditCell:
                 case UltraGridAction.EnterEditModeAndDropdown:
                     EnsureView();
-                    // Not before the grid is on screen: Mono's view would keep an empty editor that
-                    // its first rebind commits into the cell.
-                    if (ActiveCell == null || !ActiveCell.CanEdit || !view.Created)
+                    if (ActiveCell == null || !ActiveCell.CanEdit)
                     {
                         return false;
                     }
@@ -1009,7 +1007,9 @@ namespace Infragistics.Win.UltraWinGrid
             }
             else
             {
-                e.Value = cell.Text;
+                // The cell's own text, not Text: while the view opens the editor the cell counts as
+                // in edit mode, and Text would hand back the still empty editor.
+                e.Value = cell.GetText(cell.Value);
             }
         }
 
