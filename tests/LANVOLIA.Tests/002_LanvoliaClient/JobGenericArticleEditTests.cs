@@ -152,8 +152,12 @@ namespace LANVOLIA.Tests.LanvoliaClient
                     UltraGrid grid = Find(dialog, 9);
                     Modal.Answer<DlgTrans>(d =>
                     {
-                        DataTable names = (DataTable)Modal.Field<UltraGrid>(d, "Grid_Trans").DataSource;
-                        names.Rows.Cast<DataRow>().Single(r => (decimal)r["sprnr"] == User.Sprache_Data)["bez"] = "Engine oil filter";
+                        // The user clicks the own language's row, leaving the first row's (German) editor.
+                        UltraGrid trans = Modal.Field<UltraGrid>(d, "Grid_Trans");
+                        DataTable names = (DataTable)trans.DataSource;
+                        DataRow own = names.Rows.Cast<DataRow>().Single(r => (decimal)r["sprnr"] == User.Sprache_Data);
+                        Pointer.Click(trans, names.Rows.IndexOf(own));
+                        own["bez"] = "Engine oil filter";
                         Modal.Field<Button>(d, "But_Save").PerformClick();
                     });
                     Pointer.Choose(grid, 0, Menu(grid).Trans);
