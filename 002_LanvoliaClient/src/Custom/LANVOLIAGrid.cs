@@ -170,6 +170,11 @@ namespace Lanvolia.Client.Custom
 				return;
 			}
 
+			// A right click on a row outside the selection makes it the only selected one, so that
+			// the context menu's Selected.Rows[0] is the row clicked (as Grid_KeyVal does itself).
+			if (e.Button == MouseButtons.Right && LoadOnAction && !row.Selected)
+				this.Selected.Rows.Clear();
+
 			if (e.Button==MouseButtons.Left || e.Button == MouseButtons.Right)
 				LoadAction(row);
 		}
