@@ -124,6 +124,28 @@ namespace LANVOLIA.Tests.LanvoliaClient
         }
 
         [Fact]
+        public void TheMenuActsOnTheRowRightClickedNotOnTheOneClickedBefore()
+        {
+            Pointer.Running(() =>
+            {
+                using (DlgGenArt dialog = OpenDialog())
+                {
+                    Search_GenArt search = Search(dialog);
+                    search.Controls["Txt_Bez"].Text = "brake*";
+                    ((Button)search.Controls["But_Search"]).PerformClick();
+                    UltraGrid grid = search.Grid_GenArts;
+                    Func<decimal, int> row = nr => grid.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells["genartnr"].Value == nr).Index;
+                    Pointer.Click(grid, row(7));
+
+                    Pointer.Choose(grid, row(8), Menu(grid).NoExport);
+
+                    Assert.Equal(new[] { 8m }, Services.GenArt.Get_GenArt_NoExp(User.LID, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>().Select(r => (decimal)r["genartnr"]).Where(n => n == 7m || n == 8m).ToArray());
+                    Pointer.Choose(grid, row(8), Menu(grid).Export);
+                }
+            });
+        }
+
+        [Fact]
         public void AnArticleOfTheUserIsDeleted()
         {
             decimal nr = Services.GenArt.Create_GenArt(new LANVOLIA.Program.Service.GenArt.GenArt { LID = User.LID, Ass_LID = User.LID, Bez = "Cabin filter" }, User.Sprache_Data);
