@@ -142,9 +142,10 @@ namespace LANVOLIA.Tests.LanvoliaClient
             return Modal.Field<UltraGrid>(dialog.Prop_KeyVal, "Grid_Keys");
         }
 
+        /// <summary>The row's place on screen, where Pointer clicks.</summary>
         private static int Row(UltraGrid grid, string column, string value)
         {
-            return grid.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells[column].Value == value).Index;
+            return grid.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells[column].Value == value).VisibleIndex;
         }
 
         [Fact]

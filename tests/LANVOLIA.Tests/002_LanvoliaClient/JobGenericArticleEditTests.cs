@@ -74,13 +74,13 @@ namespace LANVOLIA.Tests.LanvoliaClient
                         bez.Text = name;
                         save.PerformClick();
                     }
-                    Pointer.Click(synonyms, synonyms.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["bez"].Value == "Maintenance kit").Index);
+                    Pointer.Click(synonyms, synonyms.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["bez"].Value == "Maintenance kit").VisibleIndex);
                     bez.Text = "Maintenance set";
                     save.PerformClick();
                     Assert.Equal(new[] { "Inspection kit", "Maintenance set" }, Column(synonyms, "bez"));
 
                     Modal.AnswerMessageBox(DialogResult.Yes);
-                    Pointer.Choose(synonyms, synonyms.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["bez"].Value == "Inspection kit").Index, menu.Delete);
+                    Pointer.Choose(synonyms, synonyms.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["bez"].Value == "Inspection kit").VisibleIndex, menu.Delete);
 
                     Assert.Equal(new[] { "Maintenance set" }, Column(synonyms, "bez"));
                     Assert.Equal(new[] { "Maintenance set" }, Services.GenArt.Get_Syn(10, 1001, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["bez"]).ToArray());
@@ -116,7 +116,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                     Modal.Field<CM_GenArt_Edit>(dialog, "CM").Show_NoExp.PerformClick();
                     Assert.Equal(new[] { "10", "8" }, Column(grid, "genartnr"));
 
-                    Pointer.Choose(grid, grid.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells["genartnr"].Value == 8m).Index, Menu(grid).Export);
+                    Pointer.Choose(grid, grid.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells["genartnr"].Value == 8m).VisibleIndex, Menu(grid).Export);
                     Assert.Equal(new[] { "10" }, Column(grid, "genartnr"));
                     Assert.Equal(new[] { 10m }, Services.GenArt.Get_GenArt_NoExp(User.LID, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>().Select(r => (decimal)r["genartnr"]).ToArray());
                 }
@@ -134,7 +134,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                     search.Controls["Txt_Bez"].Text = "brake*";
                     ((Button)search.Controls["But_Search"]).PerformClick();
                     UltraGrid grid = search.Grid_GenArts;
-                    Func<decimal, int> row = nr => grid.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells["genartnr"].Value == nr).Index;
+                    Func<decimal, int> row = nr => grid.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells["genartnr"].Value == nr).VisibleIndex;
                     Pointer.Click(grid, row(7));
 
                     Pointer.Choose(grid, row(8), Menu(grid).NoExport);
