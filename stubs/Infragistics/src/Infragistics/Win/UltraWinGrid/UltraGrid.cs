@@ -1007,7 +1007,9 @@ namespace Infragistics.Win.UltraWinGrid
             }
             else
             {
-                e.Value = cell.Text;
+                // The cell's own text, not Text: while the view opens the editor the cell counts as
+                // in edit mode, and Text would hand back the still empty editor.
+                e.Value = cell.GetText(cell.Value);
             }
         }
 
