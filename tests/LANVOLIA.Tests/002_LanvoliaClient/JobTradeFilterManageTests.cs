@@ -5,8 +5,10 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Lanvolia.Client;
+using Lanvolia.Client.Custom;
 using Lanvolia.Client.Dialogs;
 using Lanvolia.Client.Globals;
+using LANVOLIA.Tests.ClientV2;
 using Xunit;
 
 namespace LANVOLIA.Tests.LanvoliaClient
@@ -117,6 +119,35 @@ namespace LANVOLIA.Tests.LanvoliaClient
     }
 
     [Collection("DataModule settings file")]
+    public class JobTradeFilterOnlineExportTests : IClassFixture<ProgramFixture>
+    {
+        [Fact]
+        public void TheOnlineFileHasTheIncludedSuppliersWithTheirCategory()
+        {
+            // Brake Works in mode A (priority 1), Filter Factory excluded (Z).
+            Services.HandFlt.Set_Mode_Einsp(2, 1, 0, 0, 101);
+            Services.HandFlt.Set_Mode_Einsp(2, 1, 3, 0, 102);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lanvolia-fltexp-" + Guid.NewGuid().ToString("N") + ".dat");
+            try
+            {
+                TradeFilterMenu.Run<DlgHandFltExp>("But_Exp_Flt", d =>
+                {
+                    Modal.Field<UltraOptionSet>(d, "OS_Mode").Value = "ONLINE";
+                    Modal.Field<Control>(d, "Txt_File").Text = file;
+                    Modal.AnswerMessageBox(DialogResult.OK);
+                    Modal.Field<Button>(d, "But_Export").PerformClick();
+                });
+
+                Assert.Equal(new[] { "101;A" }, System.IO.File.ReadAllLines(file));
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+    }
+
+    [Collection("DataModule settings file")]
     public class JobTradeFilterCopyTests : IClassFixture<ProgramFixture>
     {
         [Fact]
@@ -155,11 +186,91 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Modal.AnswerMessageBox(DialogResult.Yes);
                 Modal.Field<Button>(d, "But_Delete").PerformClick();
 
-                // Filter Factory is in no filter now, so only Brake Works is left to choose.
+                // Filter Factory is in no filter now, so only Brake Works is left, with its filters.
                 Assert.Equal(new[] { 101m }, suppliers.Rows.Cast<UltraGridRow>().Select(r => (decimal)r.Cells["EINSPNR"].Value));
+                Assert.Equal(new[] { "North cars", "North trucks" }, filters.Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["BEZ"].Value).OrderBy(b => b));
             });
 
             Assert.Equal(5, Convert.ToInt32(TradeFilterMenu.Supplier(2, 1, 102)["mode_gen"]));
+        }
+    }
+
+    [Collection("DataModule settings file")]
+    public class JobTradeFilterPriorityTests : IClassFixture<ProgramFixture>
+    {
+        private static UltraGridRow Edit(UltraGrid grid, string key, decimal id, decimal prio)
+        {
+            UltraGridRow row = grid.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells[key].Value == id);
+            grid.ActiveRow = row;
+            row.Selected = true;
+            // The user can type into the cell.
+            grid.ActiveCell = row.Cells["PRIO"];
+            Assert.True(grid.PerformAction(UltraGridAction.EnterEditMode));
+            grid.PerformAction(UltraGridAction.ExitEditMode);
+            row.Cells["PRIO"].Value = prio;
+            row.Update();
+            return row;
+        }
+
+        [Fact]
+        public void ASuppliersAndAnArticlesPriorityAreSaved()
+        {
+            // As MainApp opens it: LANVOLIAForm.Show edits unless another DlgHandFlt does or the deadline has passed.
+            using (DlgHandFlt dialog = new DlgHandFlt(DateTime.Now.AddDays(1)) { EditMode = true })
+            {
+                ((Form)dialog).Show();
+                Application.DoEvents();
+                // "North cars": Filter Factory (B, priority 2) moves behind a third supplier.
+                Grid_HandFltEinsp suppliers = (Grid_HandFltEinsp)dialog.Controls.Find("Grid_Einsps", true).First();
+                Edit(suppliers, "DLNR", 102, 3);
+                Assert.Equal(3, Convert.ToInt32(TradeFilterMenu.Supplier(2, 1, 102)["prio"]));
+
+                // "North trucks" (supplier and article filter): Brake Works' brake pad sets (B, priority 1) get priority 2.
+                Modal.Field<UltraCombo>(dialog, "CB_Filter").Value = 2m;
+                UltraGridRow brakeWorks = suppliers.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells["DLNR"].Value == 101);
+                suppliers.ActiveRow = brakeWorks;
+                brakeWorks.Selected = true;
+                typeof(Grid_HandFltEinsp).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(suppliers, new object[] { EventArgs.Empty });
+                Edit((UltraGrid)dialog.Controls.Find("Grid_GenArts", true).First(), "GENARTNR", 7, 2);
+            }
+
+            DataRow article = Services.HandFlt.Get_Flt_GenArt(2, 2, 0, 101, 10, 4).Tables[0].Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["genartnr"]) == 7);
+            Assert.Equal(2, Convert.ToInt32(article["prio"]));
+        }
+    }
+
+    [Collection("DataModule settings file")]
+    public class JobTradeFilterUsersTests : IClassFixture<ProgramFixture>
+    {
+        /// <summary>A click on the user's row and a double-click, which moves it to the other list.</summary>
+        private static void Move(Prop_HandFltAdmin_User page, string grid, string user)
+        {
+            UltraGrid users = Ui.Field<UltraGrid>(page, grid);
+            Ui.Click(users, users.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["wert"].Value == user));
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(users, new object[] { EventArgs.Empty });
+        }
+
+        private static string[] Users(string table)
+        {
+            return Services.HandFlt.Get_Flt_User(0, 1).Tables[table].Rows.Cast<DataRow>().Select(r => (string)r["wert"]).OrderBy(u => u).ToArray();
+        }
+
+        [Fact]
+        public void UsersAreGivenAndTakenTheFilter()
+        {
+            TradeFilterMenu.Run<DlgHandFltAdmin>("But_Verw_Flt", d =>
+            {
+                UltraGrid filters = Modal.Field<UltraGrid>(d, "Grid_Flts");
+                Ui.Click(filters, filters.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells["FID"].Value == 1));
+                Prop_HandFltAdmin_User page = Ui.Field<Prop_HandFltAdmin_User>(Modal.Field<Prop_HandFltAdmin_Flt>(d, "Prop_Info"), "Prop_User");
+                Assert.Equal(new[] { "lake" }, Ui.Field<UltraGrid>(page, "Grid_UAssigned").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["wert"].Value));
+
+                Move(page, "Grid_Assigned", "editor");
+                Move(page, "Grid_UAssigned", "lake");
+            });
+
+            Assert.Equal(new[] { "admin", "lake" }, Users("assigned"));
+            Assert.Equal(new[] { "editor" }, Users("uassigned"));
         }
     }
 }
