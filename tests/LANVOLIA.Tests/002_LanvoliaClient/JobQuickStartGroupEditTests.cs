@@ -33,7 +33,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
         }
 
         /// <summary>Answers DlgTrans with a new name in the data language.</summary>
-        private static void Translate(string name)
+        internal static void Translate(string name)
         {
             Modal.Answer<DlgTrans>(d =>
             {

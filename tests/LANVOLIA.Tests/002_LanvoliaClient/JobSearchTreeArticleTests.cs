@@ -131,17 +131,6 @@ namespace LANVOLIA.Tests.LanvoliaClient
             });
         }
 
-        /// <summary>Answers DlgTrans with a new name in the data language.</summary>
-        private static void Translate(string name)
-        {
-            Modal.Answer<DlgTrans>(d =>
-            {
-                DataTable names = (DataTable)Modal.Field<UltraGrid>(d, "Grid_Trans").DataSource;
-                names.Rows.Cast<DataRow>().Single(r => (decimal)r["sprnr"] == User.Sprache_Data)["bez"] = name;
-                Modal.Field<Button>(d, "But_Save").PerformClick();
-            });
-        }
-
         private static UltraTreeNode PadSet(DlgTreeParts dialog)
         {
             return Child(Child(Child(Tree(dialog, "Car parts"), "Brake system"), "Brake pads"), "Brake pad set");
@@ -154,7 +143,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
             {
                 UltraTreeNode article = Child(Child(Tree(dialog, "Car parts"), "Filters"), "Air filter");
                 article.Selected = true;
-                Translate("Air cleaner");
+                JobQuickStartGroupEditTests.Translate("Air cleaner");
 
                 dialog.TreeParts.Trans(null, EventArgs.Empty);
 
@@ -170,7 +159,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
             {
                 UltraTreeNode value = Child(PadSet(dialog), "Rear axle");
                 value.Selected = true;
-                Translate("Back axle");
+                JobQuickStartGroupEditTests.Translate("Back axle");
 
                 // CM_Tree_Parts "Translate key value" (the same handler as "Translate").
                 dialog.TreeParts.Trans(null, EventArgs.Empty);
@@ -187,7 +176,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
             {
                 UltraTreeNode article = PadSet(dialog);
                 article.Nodes[0].Selected = true;
-                Translate("Mounting side");
+                JobQuickStartGroupEditTests.Translate("Mounting side");
 
                 dialog.TreeParts.Trans_Krit(null, EventArgs.Empty);
 
