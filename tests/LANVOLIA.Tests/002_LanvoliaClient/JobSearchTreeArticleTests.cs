@@ -15,8 +15,9 @@ using static LANVOLIA.Tests.LanvoliaClient.JobSearchTreeEditTests;
 namespace LANVOLIA.Tests.LanvoliaClient
 {
     /// <summary>
-    /// The articles of a search tree in DlgTreeParts: the articles a tree misses, articles added from
-    /// the right-hand search and shown in the tree, criterion values added to an article.
+    /// The articles of a search tree in DlgTreeParts: the articles a tree misses, added to a node from
+    /// the right-hand grid; an article found there shown in the tree; criterion values added to an
+    /// article; translations from the tree; a node's articles sorted.
     /// </summary>
     [Collection("DataModule settings file")]
     public class JobSearchTreeArticleTests : IClassFixture<ProgramFixture>
@@ -64,7 +65,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
         }
 
         [Fact]
-        public void ArticlesFoundOnTheRightAreAddedToTheSelectedNode()
+        public void ArticlesTheTreeMissesAreAddedToTheSelectedNode()
         {
             RunShown(dialog =>
             {
@@ -72,7 +73,9 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 oil.Selected = true;
                 dialog.TreeParts.ActiveNode = oil;
                 Grid_Search_GenArt grid = dialog.Search_GenArt.Grid_GenArts;
-                Search(dialog.Search_GenArt, "brake disc*");
+                // The right-hand search finds the tree's own articles; new ones are listed by the missing-articles search.
+                Modal.Answer<SearchMissingGenArtsDialog>(d => Modal.Field<Button>(d, "But_Search").PerformClick());
+                dialog.TreeParts.OpenSearchMissingGenericArticlesDialog(null, EventArgs.Empty);
                 grid.Rows.Single(r => (decimal)r.Cells["genartnr"].Value == 8).Selected = true;
 
                 // CM_Grid_Search_GenArt (mode 2) "Add".
