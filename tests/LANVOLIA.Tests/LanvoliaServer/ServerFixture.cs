@@ -9,7 +9,8 @@ namespace LANVOLIA.Tests.LanvoliaServer
 {
     /// <summary>
     /// Starts the stand-in server's host on a free port of 127.0.0.1 for a test class
-    /// (IClassFixture) and ends it afterwards. BaseUrl ends with '/'.
+    /// (IClassFixture) and ends it afterwards. BaseUrl ends with '/'. A test may start it itself over
+    /// another application folder (a copy of ApplicationFolder with other seed files).
     /// </summary>
     public sealed class ServerFixture : IDisposable
     {
@@ -18,7 +19,11 @@ namespace LANVOLIA.Tests.LanvoliaServer
 
         public string BaseUrl { get; private set; }
 
-        public ServerFixture()
+        public ServerFixture() : this(null)
+        {
+        }
+
+        internal ServerFixture(string applicationFolder)
         {
             string exe = FindHost();
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
@@ -26,7 +31,7 @@ namespace LANVOLIA.Tests.LanvoliaServer
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             bool mono = Type.GetType("Mono.Runtime") != null;
-            ProcessStartInfo start = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + port)
+            ProcessStartInfo start = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + port + (applicationFolder == null ? "" : " \"" + applicationFolder + "\""))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -64,6 +69,12 @@ namespace LANVOLIA.Tests.LanvoliaServer
 
         /// <summary>The time a test waits for the server's start and for each call (ms).</summary>
         public const int CallTimeout = 300000;
+
+        /// <summary>The application folder the host serves by default (its www/).</summary>
+        public static string ApplicationFolder
+        {
+            get { return Path.Combine(Path.GetDirectoryName(FindHost()), "www"); }
+        }
 
         private static string FindHost()
         {
