@@ -273,4 +273,32 @@ namespace LANVOLIA.Tests.LanvoliaClient
             Assert.Equal(new[] { "editor" }, Users("uassigned"));
         }
     }
+
+    [Collection("DataModule settings file")]
+    public class JobTradeFilterCreateTests : IClassFixture<ProgramFixture>
+    {
+        [Fact]
+        public void ANewFilterIsMadeForTheChosenVersionAndOffered()
+        {
+            TradeFilterMenu.Run<DlgHandFltAdmin>("But_Verw_Flt", d =>
+            {
+                TradeFilterMenu.Answer<LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter.SelectTradeFilterVersion>(v =>
+                {
+                    ComboBox versions = Ui.Field<ComboBox>(v, "Drop_Version");
+                    versions.SelectedItem = versions.Items.Cast<LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion>().Single(m => m.ID == 2);
+                    Ui.Field<Button>(v, "But_OK").PerformClick();
+                });
+                Modal.Field<Button>(d, "But_New").PerformClick();
+                Ui.Field<Control>(Modal.Field<Prop_HandFltAdmin_Flt>(d, "Prop_Info"), "Txt_Bez").Text = "North vans";
+                d.But_Save.PerformClick();
+            }, dialog =>
+            {
+                UltraCombo filters = Modal.Field<UltraCombo>(dialog, "CB_Filter");
+                Assert.Contains("North vans", filters.Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["BEZ"].Value));
+            });
+
+            DataRow created = Services.HandFlt.Get_Flt(2, 101, -1).Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["bez"] == "North vans");
+            Assert.Equal(new[] { "admin" }, Services.HandFlt.Get_Flt_User(0, (decimal)created["fid"]).Tables["assigned"].Rows.Cast<DataRow>().Select(r => (string)r["wert"]));
+        }
+    }
 }
