@@ -1,0 +1,328 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LANVOLIA.Client.V2.Dialogs.KndVerw;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinGrid;
+using LANVOLIA.Client.V2.MyControls;
+using LANVOLIA.Client.V2.UserControls;
+using LANVOLIA.Client.V2.UserControls.KndVerw;
+using LANVOLIA.KndVerw.V3.Datatypes.Customer;
+using LANVOLIA.KndVerw.V3.Datatypes.Customer.Enums;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
+using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
+using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.AddOn;
+using LANVOLIA.Tests.LANVOLIADataModule;
+using MILATIA.Enums;
+using Xunit;
+
+namespace LANVOLIA.Tests.ClientV2
+{
+  /// <summary>Jobs 10a-10c and the user parts of job 10 (customer management) against the stand-in server.</summary>
+  [Collection("DataModule settings file")]
+  public class JobKndVerwUserTests : IClassFixture<DataModuleFixture>
+  {
+    private readonly LANVOLIA.DataModule.DataModule dm;
+
+    public JobKndVerwUserTests(DataModuleFixture fixture)
+    {
+      dm = Ui.Prepare(fixture.DataModule, true);
+    }
+
+    // Job 10b: the customer number file of a catalogue lists its traders' customers; a file that
+    // cannot be written is reported as an error, not as done.
+    [Fact]
+    public void CustomerFileIsWrittenAndAFailedWriteIsAnError()
+    {
+      string folder = Path.Combine(Path.GetTempPath(), "kndnr-" + Guid.NewGuid().ToString("N"));
+      Directory.CreateDirectory(folder);
+      using (var dialog = new DlgKndVerwCustomerFile())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        Ui.Field<MyComboBox>(dialog, "Drop_KID").Value = (short)201;
+        Ui.Field<MyTextBox>(dialog, "Txt_File").Text = folder;
+        Assert.Equal(new[] { "Information" }, Ui.AnsweringMessageBoxes(() => Ui.Call(dialog, "But_Save_Click", dialog, EventArgs.Empty)));
+        string[] lines = File.ReadAllLines(Path.Combine(folder, "South catalogue_kndnr.txt"));
+        Assert.Equal(2, lines.Length);
+        Assert.StartsWith("2000S-0100;editor;", lines[0]);
+        Assert.StartsWith("2000S-0200;lake;", lines[1]);
+
+        // A folder in the file's place: the writer fails.
+        File.Delete(Path.Combine(folder, "South catalogue_kndnr.txt"));
+        Directory.CreateDirectory(Path.Combine(folder, "South catalogue_kndnr.txt"));
+        Assert.Equal(new[] { "Error" }, Ui.AnsweringMessageBoxes(() => Ui.Call(dialog, "But_Save_Click", dialog, EventArgs.Empty)));
+      }
+      Directory.Delete(folder, true);
+    }
+
+    // Job 10c: the catalogue statistic of the search dialog charts the trader's hits per day and
+    // exports them as CSV.
+    [Fact]
+    public void CatalogueStatisticChartsTheTradersHitsAndExportsThem()
+    {
+      string file = Path.Combine(Path.GetTempPath(), "hits-" + Guid.NewGuid().ToString("N") + ".csv");
+      using (var dialog = new DlgKndVerw())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        dialog.SelectedTraderID = 2000;
+        dialog.SelectTrader();
+        List<int> counts = null;
+        WhileOpen<DlgKndVerwStatistics>(() => Ui.Call(dialog, "MI_StatisticsCatalogue_Click", dialog, EventArgs.Empty), statistics =>
+        {
+          // The seed's days, chosen by date (the dialog opens on the last 29 days).
+          Ui.Field<MyRadioButton>(statistics, "RB_ByDate").Checked = true;
+          Ui.Field<MyDateTimeEditor>(statistics, "DTE_From").DateTime = new DateTime(2026, 12, 1);
+          Ui.Field<MyDateTimeEditor>(statistics, "DTE_To").DateTime = new DateTime(2026, 12, 3);
+          Ui.Call(statistics, "But_Load_Click", statistics, EventArgs.Empty);
+          counts = Ui.Field<List<LANVOLIA.KndVerw.V3.Datatypes.MasterData.Hit>>(statistics, "_HitEntries").Select(h => h.Count).ToList();
+          SaveAs(Ui.Field<SaveFileDialog>(statistics, "SFD_Export"), file);
+          Assert.Equal(new[] { "Information" }, Ui.AnsweringMessageBoxes(() => Ui.Call(statistics, "ExportCSVTraderButton_Click", statistics, EventArgs.Empty)));
+        });
+        // Every main module ("All"): trader 2000's customers on 1, 2 and 3 December.
+        Assert.Equal(new[] { 40, 67, 0 }, counts);
+        string[] lines = File.ReadAllLines(file);
+        Assert.Equal(new[] { "\"South Parts Dealer\"", "40", "67", "0" }, lines[1].Split(';'));
+      }
+      File.Delete(file);
+    }
+
+    // Job 10: the user's e-mail address edited in his general address and saved; it comes back
+    // from the server, with his other addresses.
+    [Fact]
+    public void UsersAddressIsEditedAndSaved()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        var general = Ui.Field<CtlUserModule>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "Ctl_UserModule");
+        var addresses = Ui.Field<CtlAddress>(general, "addressExplorerBar");
+        var grid = (MyGrid)addresses.Groups[((short)EAddressType.General).ToString()].Container.Tag;
+        UltraGridRow email = grid.Rows.Single(r => ((KeyDefinition)r.ListObject).ID == (short)EAddressKey.EMail);
+        Assert.Equal("editor@south.example", email.Cells["value"].Value);
+        email.Cells["value"].Value = "hill@south.example";
+        Save(edit);
+
+        var saved = dm.Functions.Kundenverwaltung.Customer.GetCustomerUserData(2, 1).Value.GetModuleMain(-1).AddressSettings;
+        Assert.Equal("hill@south.example", saved.Single(a => a.Type == (short)EAddressType.General).KeySettings.Single(k => k.Key == (short)EAddressKey.EMail).Value);
+        Assert.Equal("1", saved.Single(a => a.Type == (short)EAddressType.Private).KeySettings.Single().Value);
+      }
+    }
+
+    // Job 10: an add-on key (a second catalogue the trader offers) chosen for the user and saved.
+    [Fact]
+    public void UsersAddOnIsChosenAndSaved()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        var program = (CtlUserModule)Ui.Field<Dictionary<short, UltraExplorerBarGroup>>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "_ModuleMainGroups")[1].Tag;
+        var addOns = Ui.Field<MyExplorerBar>(program, "_AddOnsControl");
+        var grid = (Grid_SimpleSelect)addOns.Groups[((short)EAddOn.Catalogues).ToString()].Tag;
+        Assert.Equal(new[] { 1 }, grid.SelectedValues);
+        grid.Rows.Single(r => ((Grid_SimpleSelect.SimpleSelectValue)r.ListObject).Value == 2).Cells["selected"].Value = true;
+        Save(edit);
+
+        var saved = dm.Functions.Kundenverwaltung.Customer.GetCustomerUserData(2, 1).Value.GetModuleMain(1).AddOnSettings;
+        Assert.Equal(new[] { 1, 2 }, saved.Single(a => a.AddOn == (short)EAddOn.Catalogues).KeySettings.Select(k => k.Key));
+        Assert.Contains(saved, a => a.AddOn == (short)EAddOn.Licensee);
+      }
+    }
+
+    // Job 10: a module taken from the user in his module list and saved.
+    [Fact]
+    public void UsersModuleIsTakenAndSaved()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        var modules = Ui.Field<CtlModuleSubs>(Ui.Field<CtlSystemsModules>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "EB_ModulesSystems"), "moduleSubControl");
+        MyGrid grid = Ui.Field<MyGrid>(modules, "_GridModuleSubs");
+        grid.Rows.Single(r => ((ModuleSub)r.ListObject).ID == (short)EModules.TRANS).Cells["selected"].Value = false;
+        Save(edit);
+
+        var saved = dm.Functions.Kundenverwaltung.Customer.GetCustomerUserData(2, 1).Value.ModuleSubs.Select(m => m.Module).ToList();
+        Assert.DoesNotContain((short)EModules.TRANS, saved);
+        Assert.Contains((short)EModules.KEY, saved);
+      }
+    }
+
+    // Job 10a: the release code of the user's program, and an activation code of a system with PC
+    // code, which the customer's activation list then shows.
+    [Fact]
+    public void ReleaseAndActivationCodesOfAUser()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        var groups = Ui.Field<Dictionary<short, UltraExplorerBarGroup>>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "_ModuleMainGroups");
+        var release = Ui.Field<CtlRelease>((CtlUserModule)groups[1].Tag, "_ReleaseControl");
+        Assert.Equal((short)2, Ui.Field<MyComboBox>(release, "Drop_Version").Value);
+        Ui.Call(release, "But_CalcReleasecode_Click", release, EventArgs.Empty);
+        string code = Ui.Field<MyTextBox>(release, "Txt_ReleaseCode").Text;
+        Assert.Matches("^([A-Z2-9]{4}-){3}[A-Z2-9]{4}$", code);
+        Assert.Equal(code, dm.Functions.Kundenverwaltung.Customer.GetCustomerUserCode(ECodeMode.UnlockFromServer, 2000, 2, 1, "S-0100", 1, null, 2, "", false, false).Value.Code);
+
+        var activation = Ui.Field<CtlRelease>((CtlUserModule)groups[2].Tag, "_ReleaseControl");
+        Ui.Field<MyTextBox>(activation, "Txt_PCCode").Text = "1A2B3C4D";
+        Ui.Call(activation, "But_CalcActivationcode_Click", activation, EventArgs.Empty);
+        Assert.Matches("^([A-Z2-9]{4}-){3}[A-Z2-9]{4}$", Ui.Field<MyTextBox>(activation, "Txt_ActivationCode").Text);
+        List<CustomerActivation> listed = null;
+        WhileOpen<DlgKndVerwCustomerActivations>(() => Ui.Call(activation, "But_ShowActivations_Click", activation, EventArgs.Empty),
+          activations => listed = Ui.Field<MyGrid>(activations, "Grid_Activations").Rows.Select(r => (CustomerActivation)r.ListObject).ToList());
+        Assert.Equal("1A2B3C4D", listed.Single().PCCode);
+        Assert.Equal("admin", listed.Single().CreateUser);
+      }
+    }
+
+    /// <summary>The customer opened from a search of its trader in the dialog, and one of its users.</summary>
+    private static CtlCustomerEdit OpenUser(DlgKndVerw dialog, int ikndnr, short lfdnr)
+    {
+      dialog.Show();
+      Application.DoEvents();
+      dialog.SelectedTraderID = 2000;
+      dialog.SelectTrader();
+      dialog.ExecuteSearch("%", false);
+      dialog.OpenDetailTab(Ui.Field<MyGrid>(dialog, "Grid_SearchResults").Rows.Select(r => (CustomerSearchResult)r.ListObject).First(h => h.IKndNr == ikndnr), null);
+      Application.DoEvents();
+      var edit = Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs").Values.Cast<CtlCustomerEdit>().Single();
+      edit.SelectedUser = lfdnr;
+      Application.DoEvents();
+      return edit;
+    }
+
+    /// <summary>The edit control's Save action, as the user clicks it once his change enabled it.</summary>
+    private static void Save(CtlCustomerEdit edit)
+    {
+      Application.DoEvents();
+      Assert.True(edit.SaveButtonStatus);
+      var actions = Ui.Field<UltraExplorerBar>(edit, "EB_Actions");
+      Assert.Empty(Ui.AnsweringMessageBoxes(() => Ui.Call(edit, "EB_Actions_ItemClick", actions, new ItemEventArgs(actions.Groups["Actions"].Items["Save"]))));
+      Assert.False(edit.SaveButtonStatus);
+    }
+
+    /// <summary>Runs open (which shows a modal T) and, once the T is up, inside on it; then closes it.</summary>
+    private static void WhileOpen<T>(Action open, Action<T> inside) where T : Form
+    {
+      Exception failure = null;
+      int ticks = 0;
+      using (var timer = new Timer { Interval = 50 })
+      {
+        timer.Tick += (s, e) =>
+        {
+          T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+          if (form == null)
+          {
+            // Something else came up instead (a message box): it is named and closed.
+            if (++ticks == 200)
+              foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+              {
+                failure = new Exception(other.GetType().Name + ": " + other.Text + " " + string.Join(" | ", other.Controls.Cast<Control>().Select(c => c.Text)));
+                other.Close();
+              }
+            return;
+          }
+          timer.Stop();
+          try { inside(form); }
+          catch (Exception ex) { failure = ex; }
+          form.Close();
+        };
+        timer.Start();
+        open();
+      }
+      if (failure != null)
+        throw new Exception("inside " + typeof(T).Name, failure);
+    }
+
+    /// <summary>Lets the next ShowDialog of the file dialog return OK with the file, as a user choosing it would.</summary>
+    private static void SaveAs(SaveFileDialog dialog, string file)
+    {
+      var timer = new Timer { Interval = 50 };
+      timer.Tick += (s, e) =>
+      {
+        Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+        if (form == null)
+          return;
+        timer.Dispose();
+        // Mono's file dialog: the name typed into its box, then its save button pressed.
+        Ui.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+        Ui.Field<Button>(dialog, "openSaveButton").PerformClick();
+      };
+      timer.Start();
+    }
+  }
+}
+
+namespace LANVOLIA.Tests.ClientV2
+{
+  /// <summary>Job 10: demo reset and deleting users and customers (a server of its own: they change the seed customers).</summary>
+  [Collection("DataModule settings file")]
+  public class JobKndVerwRemoveTests : IClassFixture<DataModuleFixture>
+  {
+    private readonly LANVOLIA.DataModule.DataModule dm;
+
+    public JobKndVerwRemoveTests(DataModuleFixture fixture)
+    {
+      dm = Ui.Prepare(fixture.DataModule, true);
+    }
+
+    // The search list resets a customer's demo (his activations go); the editor deletes a user,
+    // after which the search list deletes his customer.
+    [Fact]
+    public void DemoIsResetAndUserAndCustomerAreDeleted()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        dialog.SelectedTraderID = 2000;
+        dialog.SelectTrader();
+        dialog.ExecuteSearch("%", false);
+        MyGrid hits = Ui.Field<MyGrid>(dialog, "Grid_SearchResults");
+        Assert.Single(dm.Functions.Kundenverwaltung.Customer.GetCustomerActivations(2000, 2, 1, 1).Value.Activations);
+        Ui.Click(hits, hits.Rows.First(r => ((CustomerSearchResult)r.ListObject).IKndNr == 2));
+        Assert.Equal(new[] { "Attention", "Information" }, Answering(DialogResult.Yes, () => Ui.Call(dialog, "MI_ResetCustomerDemo_Click", dialog, EventArgs.Empty)));
+        Assert.Empty(dm.Functions.Kundenverwaltung.Customer.GetCustomerActivations(2000, 2, 1, 1).Value.Activations);
+
+        dialog.OpenDetailTab(hits.Rows.Select(r => (CustomerSearchResult)r.ListObject).First(h => h.IKndNr == 3), null);
+        Application.DoEvents();
+        var edit = Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs").Values.Cast<CtlCustomerEdit>().Single();
+        edit.SelectedUser = 1;
+        Application.DoEvents();
+        var actions = Ui.Field<UltraExplorerBar>(edit, "EB_Actions");
+        Assert.Equal(new[] { "Delete" }, Answering(DialogResult.OK, () => Ui.Call(edit, "EB_Actions_ItemClick", actions, new ItemEventArgs(actions.Groups["Actions"].Items["Delete"]))));
+        Assert.Equal(new short?[] { -1 }, dm.Functions.Kundenverwaltung.Customer.GetCustomer(3).Value.Users.Select(u => u.LfdNr));
+
+        Ui.Click(hits, hits.Rows.First(r => ((CustomerSearchResult)r.ListObject).IKndNr == 3));
+        Assert.Equal(new[] { "Attention", "Information" }, Answering(DialogResult.Yes, () => Ui.Call(dialog, "MI_DeleteCustomer_Click", dialog, EventArgs.Empty)));
+        Assert.Equal(new[] { 2 }, hits.Rows.Select(r => ((CustomerSearchResult)r.ListObject).IKndNr));
+        Assert.Empty(Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs"));
+        Assert.NotEqual(EError.None, dm.Functions.Kundenverwaltung.Customer.GetCustomer(3).Code);
+      }
+    }
+
+    /// <summary>Runs the action and answers every message box it shows with the button of that result (or OK); gives their captions.</summary>
+    private static List<string> Answering(DialogResult answer, Action action)
+    {
+      var captions = new List<string>();
+      using (var timer = new Timer { Interval = 50 })
+      {
+        timer.Tick += (s, e) =>
+        {
+          foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+          {
+            captions.Add(box.Text);
+            List<Button> buttons = box.Controls.OfType<Button>().ToList();
+            (buttons.FirstOrDefault(b => b.DialogResult == answer) ?? buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK) ?? buttons.First()).PerformClick();
+          }
+        };
+        timer.Start();
+        action();
+      }
+      return captions;
+    }
+  }
+}
