@@ -126,17 +126,8 @@ namespace LANVOLIA.Tests.LanvoliaClient
 
                 Assert.Equal(new[] { "Filter design: Cartridge" }, article.Nodes.Cast<UltraTreeNode>().Select(n => n.Text).ToArray());
                 Assert.Equal(new[] { "1" }, Services.Tree_Parts.Get_TreeRef_Krit(2, 2, 0, 9, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["kritval"]).ToArray());
-            });
-        }
-
-        /// <summary>Answers DlgTrans with a new name in the data language.</summary>
-        private static void Translate(string name)
-        {
-            Modal.Answer<DlgTrans>(d =>
-            {
-                DataTable names = (DataTable)Modal.Field<UltraGrid>(d, "Grid_Trans").DataSource;
-                names.Rows.Cast<DataRow>().Single(r => (decimal)r["sprnr"] == User.Sprache_Data)["bez"] = name;
-                Modal.Field<Button>(d, "But_Save").PerformClick();
+                // The key values offered are those the article does not have yet.
+                Assert.Equal(new[] { "Screw-on filter" }, dialog.Grid_Keys.Rows.Where(r => !r.IsFilteredOut).Select(r => (string)r.Cells["bez"].Value).ToArray());
             });
         }
 
@@ -152,7 +143,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
             {
                 UltraTreeNode article = Child(Child(Tree(dialog, "Car parts"), "Filters"), "Air filter");
                 article.Selected = true;
-                Translate("Air cleaner");
+                JobQuickStartGroupEditTests.Translate("Air cleaner");
 
                 dialog.TreeParts.Trans(null, EventArgs.Empty);
 
@@ -168,7 +159,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
             {
                 UltraTreeNode value = Child(PadSet(dialog), "Rear axle");
                 value.Selected = true;
-                Translate("Back axle");
+                JobQuickStartGroupEditTests.Translate("Back axle");
 
                 // CM_Tree_Parts "Translate key value" (the same handler as "Translate").
                 dialog.TreeParts.Trans(null, EventArgs.Empty);
@@ -185,7 +176,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
             {
                 UltraTreeNode article = PadSet(dialog);
                 article.Nodes[0].Selected = true;
-                Translate("Mounting side");
+                JobQuickStartGroupEditTests.Translate("Mounting side");
 
                 dialog.TreeParts.Trans_Krit(null, EventArgs.Empty);
 
