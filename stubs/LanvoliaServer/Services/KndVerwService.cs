@@ -90,6 +90,9 @@ namespace LanvoliaServer.Services
             StoreSchema.Table(ds, "Trader", "DisableExternAdminAddressFilter:bool?", "ExternAdminAddresses?");
             StoreSchema.Table(ds, "ExternSystem", "TraderID:int*", "ModuleMainID:short*", "System:int*", "Bez");
             StoreSchema.Table(ds, "TraderRole", "Systems?");
+            // The keys a module (EModules name) offers, and a trader's definitions (as XML) and values of them.
+            StoreSchema.Table(ds, "ModuleKey", "Module*", "Key*", "KeyMode", "KeyType", "EditMode", "Generate:bool", "LengthMin:short", "LengthMax:short", "Default?", "SortNr:short");
+            StoreSchema.Table(ds, "TraderModuleKey", "TraderID:int*", "Module*", "KeyMode*", "Key:short*", "Definition", "Value?");
             StoreSchema.Table(ds, "Activation", "ID:int*", "IKndNr:int", "LfdNr:short?", "ModuleMainID:short", "VersionID:short", "Date:DateTime", "PCCode?", "CreateUser?", "Code");
             StoreSchema.Table(ds, "PriceGroup", "PriceGroupID:short*", "Bez");
             StoreSchema.Table(ds, "ResellerCode", "Code*", "TraderID:int", "ModuleMainID:short", "Version:short", "PriceGroupID:short", "CustomerNo?",
@@ -106,7 +109,7 @@ namespace LanvoliaServer.Services
             MasterData data = new MasterData
             {
                 ModuleMains = Store.Table("ModuleMain").Rows.Cast<DataRow>().Select(ToModuleMain).ToList(),
-                ModuleSubs = UsedModules().Select(m => new ModuleSub { ID = m.Value, SprBez = SprBez("MODULE", m.Key, m.Key), Dependencies = new List<short>(), SystemAvailability = new List<short>() }).ToList(),
+                ModuleSubs = UsedModules().Select(m => new ModuleSub { ID = m.Value, SprBez = SprBez("MODULE", m.Key, m.Key), Dependencies = new List<short>(), SystemAvailability = new List<short>(), AvailableKeys = ModuleKeys(m.Key) }).ToList(),
                 AddOns = Store.Table("AddOn").Rows.Cast<DataRow>().Where(r => EnumId(typeof(EAddOn), (string)r["AddOn"]).HasValue)
                     .Select(r => new AddOn { ID = EnumId(typeof(EAddOn), (string)r["AddOn"]).Value, SprBez = SprBez("ADDON", (string)r["AddOn"], (string)r["Bez"]) }).ToList(),
                 AddressKeys = Enum.GetNames(typeof(EAddressKey)).Select(n => new KeyDefinition
@@ -181,7 +184,8 @@ namespace LanvoliaServer.Services
                 ModuleSubs = Rows("TraderModule", "TraderID", id).Select(r => (string)r["Module"]).Distinct()
                     .Where(m => EnumId(typeof(EModules), m).HasValue)
                     .Select(m => new TraderModuleSub { Module = EnumId(typeof(EModules), m).Value, Bez = Store.Text("MODULE", m, request.Language, m), EditMode = EEditMode.Rw,
-                        KeyDefinitions = new List<KeyDefinition>(), KeySettings = new List<KeyValue>(), AddOnSettings = new List<TraderModuleAddOnSetting>(), AddOns = new Dictionary<short, TraderModuleAddOn>() }).ToList(),
+                        KeyDefinitions = Rows("TraderModuleKey", "TraderID", id, "Module", m).Select(r => (KeyDefinition)KeyDefinitionXml.Deserialize(new System.IO.StringReader((string)r["Definition"]))).ToList(),
+                        KeySettings = Rows("TraderModuleKey", "TraderID", id, "Module", m).Where(r => r["Value"] != DBNull.Value).Select(r => new KeyValue { Key = (short)r["Key"], Value = (string)r["Value"] }).ToList(), AddOnSettings = new List<TraderModuleAddOnSetting>(), AddOns = new Dictionary<short, TraderModuleAddOn>() }).ToList(),
                 Roles = Rows("TraderRole", "TraderID", id).Select(r => new TraderRole
                 {
                     Role = (int)r["RoleID"], Bez = (string)r["Bez"], RoleType = (ERoleType)(short)r["RoleType"], Available = true, EditMode = EEditMode.Rw,
@@ -293,6 +297,16 @@ namespace LanvoliaServer.Services
                 short[] moduleMains = Rows("TraderModuleMain", "TraderID", id).Select(r => (short)r["ModuleMainID"]).ToArray();
                 foreach (DataRow r in Rows("TraderModule", "TraderID", id))
                     Store.Table("TraderModule").Rows.Remove(r);
+                foreach (DataRow r in Rows("TraderModuleKey", "TraderID", id))
+                    Store.Table("TraderModuleKey").Rows.Remove(r);
+                foreach (TraderModuleSub sub in detail.ModuleSubs.Where(s => s.KeyDefinitions != null && Enum.GetName(typeof(EModules), (int)s.Module) != null))
+                    foreach (KeyDefinition key in sub.KeyDefinitions)
+                    {
+                        System.IO.StringWriter xml = new System.IO.StringWriter();
+                        KeyDefinitionXml.Serialize(xml, key);
+                        KeyValue value = key.KeyMode == EKeyMode.Trader && sub.KeySettings != null ? sub.KeySettings.FirstOrDefault(k => k.Key == key.ID) : null;
+                        Store.Table("TraderModuleKey").Rows.Add(id, Enum.GetName(typeof(EModules), (int)sub.Module), key.KeyMode.ToString(), key.ID, xml.ToString(), value == null ? DBNull.Value : Db(value.Value));
+                    }
                 foreach (short moduleMain in moduleMains)
                     foreach (string module in modules)
                         Store.Table("TraderModule").Rows.Add(id, moduleMain, module);
@@ -777,6 +791,20 @@ namespace LanvoliaServer.Services
                         keys[(string)row["Key"]] = id.Value;
                 }
             return keys;
+        }
+
+        private static readonly System.Xml.Serialization.XmlSerializer KeyDefinitionXml = new System.Xml.Serialization.XmlSerializer(typeof(KeyDefinition));
+
+        /// <summary>The keys a module offers, by key mode and key.</summary>
+        private static Dictionary<short, Dictionary<short, KeyDefinition>> ModuleKeys(string module)
+        {
+            return Rows("ModuleKey", "Module", module).Where(r => EnumId(typeof(EKey), (string)r["Key"]).HasValue).Select(r => new KeyDefinition
+            {
+                ID = EnumId(typeof(EKey), (string)r["Key"]).Value, SprBez = SprBez("KEY", (string)r["Key"], (string)r["Key"]),
+                KeyMode = (EKeyMode)Enum.Parse(typeof(EKeyMode), (string)r["KeyMode"]), KeyType = (EKeyType)Enum.Parse(typeof(EKeyType), (string)r["KeyType"]),
+                EditMode = (EEditMode)Enum.Parse(typeof(EEditMode), (string)r["EditMode"]), Generate = (bool)r["Generate"],
+                LengthMin = (short)r["LengthMin"], LengthMax = (short)r["LengthMax"], Default = Text(r, "Default"), SortNr = (short)r["SortNr"],
+            }).GroupBy(k => (short)k.KeyMode).ToDictionary(g => g.Key, g => g.ToDictionary(k => k.ID));
         }
 
         private static ModuleMain ToModuleMain(DataRow row)
