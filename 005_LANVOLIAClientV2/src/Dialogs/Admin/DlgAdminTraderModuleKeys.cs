@@ -237,8 +237,10 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
                     AddOnSettings = TP_AddOns.Tab.Visible ? this.CtlTraderAddOns.TraderModuleAddOnSettings : null
                 };
                 this.DataChanged = true;
-                this.DialogResult = DialogResult.OK;
+                // Cleared before DialogResult: setting it may close the form at once, which asks
+                // about unsaved changes while MustSave is still set.
                 this.But_Save.Enabled = this.MustSave = false;
+                this.DialogResult = DialogResult.OK;
             }
 
             return saveError;
