@@ -58,6 +58,54 @@ namespace LANVOLIA.Tests.ClientV2
       Application.DoEvents();
     }
 
+    /// <summary>A click on the cell's button, as the user makes it.</summary>
+    private static void ClickCellButton(global::Infragistics.Win.UltraWinGrid.UltraGrid grid, global::Infragistics.Win.UltraWinGrid.UltraGridRow row, string column)
+    {
+      DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+      typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+        .Invoke(view, new object[] { new DataGridViewCellEventArgs(view.Columns[column].Index, row.VisibleIndex) });
+      Application.DoEvents();
+    }
+
+    // A module's key is defined in the module's properties dialog (opened from the systems tab),
+    // given a value and saved with the trader.
+    [Fact]
+    public void ModuleKeyDefinedAndSetIsSavedWithTheTrader()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 1000, "TPC_System");
+        var systems = Ui.Field<CtlAdminTrader_TraderDetailSystems>(detail, "Ctl_Systems");
+        MyGrid modules = Ui.Field<MyGrid>(systems, "Grid_ModuleSub");
+        short module = (short)EModules.MarginTool, key = (short)EKey.MarginToolStartLink;
+        var texts = JobLoginTests.Modal(() => ClickCellButton(modules, modules.Rows.First(r => ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.ModuleSub)r.ListObject).ID == module), "but_moduleproperties"), form =>
+        {
+          if (form is DlgAdminTraderModuleKeys)
+          {
+            var keys = Ui.Field<CtlAdminTrader_TraderDetailSystemKeys>(form, "TD_Keys");
+            Ui.Call(keys, "But_NewTraderKey_Click", keys, EventArgs.Empty);
+            var trader = Ui.Field<global::Infragistics.Win.UltraWinGrid.UltraGrid>(keys, "Grid_Trader");
+            trader.Rows.Single(r => ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)r.ListObject).ID == key).Cells["value"].Value = "http://margin.example/";
+            Ui.Call(form, "But_Save_Click", form, EventArgs.Empty);
+          }
+          else if (form is DlgAdminTraderKeyDefinition)
+          {
+            Ui.Field<MyTextBox>(form, "Txt_TextBox_LengthMax").Text = "120";
+            Ui.Call(form, "But_Save_Click", form, EventArgs.Empty);
+            Assert.Equal(key, ((DlgAdminTraderKeyDefinition)form).KeyDefinition.ID);
+          }
+        });
+        Assert.Empty(texts);
+        Assert.True(detail.MustSave);
+        Save(detail);
+
+        TraderModuleSub saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(1000).Value.ModuleSubs.Single(m => m.Module == module);
+        Assert.Equal(new[] { key }, saved.KeyDefinitions.Select(k => k.ID));
+        Assert.Equal(120, saved.KeyDefinitions[0].LengthMax);
+        Assert.Equal("http://margin.example/", saved.KeySettings.Single(k => k.Key == key).Value);
+      }
+    }
+
     // A new role (its number from the server) with a system and a module of the trader is
     // applied and saved with the trader.
     [Fact]
