@@ -94,6 +94,10 @@ namespace LanvoliaServer.Services
             StoreSchema.Table(ds, "TraderRole", "Systems?");
             // The keys a module (EModules name) offers, and a trader's definitions (as XML) and values of them.
             StoreSchema.Table(ds, "ModuleKey", "Module*", "Key*", "KeyMode", "KeyType", "EditMode", "Generate:bool", "LengthMin:short", "LengthMax:short", "Default?", "SortNr:short");
+            // The keys an extern system of a type offers; an extern system's own data (keys,
+            // add-ons, translations) and its settings, as XML.
+            StoreSchema.Table(ds, "ExternSystemTypeKey", "Type:short*", "Key*", "KeyMode", "KeyType", "EditMode", "Generate:bool", "LengthMin:short", "LengthMax:short", "Default?", "SortNr:short");
+            StoreSchema.Table(ds, "ExternSystem", "Definition?", "Setting?");
             StoreSchema.Table(ds, "TraderModuleKey", "TraderID:int*", "Module*", "KeyMode*", "Key:short*", "Definition", "Value?");
             StoreSchema.Table(ds, "Activation", "ID:int*", "IKndNr:int", "LfdNr:short?", "ModuleMainID:short", "VersionID:short", "Date:DateTime", "PCCode?", "CreateUser?", "Code");
             StoreSchema.Table(ds, "PriceGroup", "PriceGroupID:short*", "Bez");
@@ -312,6 +316,19 @@ namespace LanvoliaServer.Services
                 foreach (short moduleMain in moduleMains)
                     foreach (string module in modules)
                         Store.Table("TraderModule").Rows.Add(id, moduleMain, module);
+            }
+            // The extern systems of each main module the detail carries replace the stored ones.
+            foreach (TraderModuleMain main in (detail.ModuleMains ?? new List<TraderModuleMain>()).Where(m => m.ExternSystems != null))
+            {
+                foreach (DataRow r in Rows("ExternSystem", "TraderID", id, "ModuleMainID", main.Module))
+                    Store.Table("ExternSystem").Rows.Remove(r);
+                foreach (TraderModuleMainExternSystem system in main.ExternSystems)
+                {
+                    TraderModuleMainExternSystemSetting setting = (main.ExternSystemSettings ?? new List<TraderModuleMainExternSystemSetting>()).FirstOrDefault(t => t.System == system.System);
+                    DataRow r = Store.Table("ExternSystem").Rows.Add(id, main.Module, system.System, system.Bez ?? "");
+                    r["Definition"] = Xml(ExternSystemXml, system);
+                    r["Setting"] = setting == null ? (object)DBNull.Value : Xml(ExternSystemSettingXml, setting);
+                }
             }
             row["DisableExternAdminAddressFilter"] = detail.DisableExternAdminAddressFilter;
             row["ExternAdminAddresses"] = Db(string.Join(",", detail.ExternAdminAddresses ?? new List<string>()));
@@ -796,11 +813,25 @@ namespace LanvoliaServer.Services
         }
 
         private static readonly System.Xml.Serialization.XmlSerializer KeyDefinitionXml = new System.Xml.Serialization.XmlSerializer(typeof(KeyDefinition));
+        private static readonly System.Xml.Serialization.XmlSerializer ExternSystemXml = new System.Xml.Serialization.XmlSerializer(typeof(TraderModuleMainExternSystem));
+        private static readonly System.Xml.Serialization.XmlSerializer ExternSystemSettingXml = new System.Xml.Serialization.XmlSerializer(typeof(TraderModuleMainExternSystemSetting));
+
+        private static string Xml(System.Xml.Serialization.XmlSerializer serializer, object value)
+        {
+            System.IO.StringWriter xml = new System.IO.StringWriter();
+            serializer.Serialize(xml, value);
+            return xml.ToString();
+        }
 
         /// <summary>The keys a module offers, by key mode and key.</summary>
         private static Dictionary<short, Dictionary<short, KeyDefinition>> ModuleKeys(string module)
         {
-            return Rows("ModuleKey", "Module", module).Where(r => EnumId(typeof(EKey), (string)r["Key"]).HasValue).Select(r => new KeyDefinition
+            return Keys(Rows("ModuleKey", "Module", module));
+        }
+
+        private static Dictionary<short, Dictionary<short, KeyDefinition>> Keys(IEnumerable<DataRow> rows)
+        {
+            return rows.Where(r => EnumId(typeof(EKey), (string)r["Key"]).HasValue).Select(r => new KeyDefinition
             {
                 ID = EnumId(typeof(EKey), (string)r["Key"]).Value, SprBez = SprBez("KEY", (string)r["Key"], (string)r["Key"]),
                 KeyMode = (EKeyMode)Enum.Parse(typeof(EKeyMode), (string)r["KeyMode"]), KeyType = (EKeyType)Enum.Parse(typeof(EKeyType), (string)r["KeyType"]),
@@ -824,7 +855,9 @@ namespace LanvoliaServer.Services
                 AvailableAddOns = new List<short>(),
                 AvailableKeys = new Dictionary<short, Dictionary<short, KeyDefinition>>(),
                 GlobalAddOns = new Dictionary<short, TraderModuleAddOn>(),
-                ExternSystemAvailableKeys = new Dictionary<short, Dictionary<short, Dictionary<short, KeyDefinition>>>(),
+                // A module with extern systems offers every type with its keys.
+                ExternSystemAvailableKeys = Rows("ExternSystem", "ModuleMainID", id).Length == 0 ? new Dictionary<short, Dictionary<short, Dictionary<short, KeyDefinition>>>()
+                    : Store.Table("ExternSystemType").Rows.Cast<DataRow>().ToDictionary(t => (short)t["ID"], t => Keys(Rows("ExternSystemTypeKey", "Type", t["ID"]))),
             };
         }
 
@@ -883,11 +916,11 @@ namespace LanvoliaServer.Services
                 KeySettings = Rows("TraderKey", "TraderID", trader, "ModuleMainID", moduleMain).Where(r => EnumId(typeof(EKey), (string)r["Key"]).HasValue)
                     .Select(r => new KeyValue { Key = EnumId(typeof(EKey), (string)r["Key"]).Value, Value = Text(r, "Value") }).ToList(),
                 AddOnSettings = new List<TraderModuleAddOnSetting>(),
-                ExternSystems = Rows("ExternSystem", "TraderID", trader, "ModuleMainID", moduleMain).Select(r => new TraderModuleMainExternSystem
-                {
-                    System = (int)r["System"], Bez = (string)r["Bez"], AddOns = new Dictionary<short, TraderModuleAddOn>(), KeyDefinitions = new List<KeyDefinition>(),
-                }).ToList(),
-                ExternSystemSettings = new List<TraderModuleMainExternSystemSetting>(),
+                ExternSystems = Rows("ExternSystem", "TraderID", trader, "ModuleMainID", moduleMain).Select(r => r["Definition"] != DBNull.Value
+                    ? (TraderModuleMainExternSystem)ExternSystemXml.Deserialize(new System.IO.StringReader((string)r["Definition"]))
+                    : new TraderModuleMainExternSystem { System = (int)r["System"], Bez = (string)r["Bez"], AddOns = new Dictionary<short, TraderModuleAddOn>(), KeyDefinitions = new List<KeyDefinition>() }).ToList(),
+                ExternSystemSettings = Rows("ExternSystem", "TraderID", trader, "ModuleMainID", moduleMain).Where(r => r["Setting"] != DBNull.Value)
+                    .Select(r => (TraderModuleMainExternSystemSetting)ExternSystemSettingXml.Deserialize(new System.IO.StringReader((string)r["Setting"]))).ToList(),
                 AddOns = new Dictionary<short, TraderModuleAddOn>(),
             };
         }
