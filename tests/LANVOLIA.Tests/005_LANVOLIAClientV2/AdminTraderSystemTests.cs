@@ -106,6 +106,52 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // A new extern system of a main module (its number from the server, its type and name from
+    // the base-info dialog) gets a key value, is made available, is translated and is saved with
+    // the trader; the system it had stays.
+    [Fact]
+    public void NewExternSystemIsSavedWithItsKeyAndTranslation()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 2000, "TPC_General");
+        var tab = Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[1];
+        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = tab;
+        var system = (CtlAdminTrader_TraderDetailSystem)tab.Tag;
+        Ui.Field<MyTabControl>(system, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(system, "TPC_ExtSys").Tab;
+        Application.DoEvents();
+        var extern_ = Ui.Field<CtlAdminTrader_TraderDetailSystemExternSystem>(system, "Ctl_ExternSystems");
+        Assert.Empty(JobLoginTests.Modal(() => Ui.Call(extern_, "But_New_Click", extern_, EventArgs.Empty), form =>
+        {
+          Ui.Field<MyTextBox>(form, "DescriptionTextbox").Text = "Web shop North";
+          Ui.Call(form, "But_OK_Click", form, EventArgs.Empty);
+        }));
+        var keys = Ui.Field<global::Infragistics.Win.UltraWinGrid.UltraGrid>(Ui.Field<CtlAdminTrader_TraderDetailSystemKeys>(extern_, "Ctl_Keys"), "Grid_Trader");
+        keys.Rows.Single(r => ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)r.ListObject).ID == (short)EKey.WebService_URL).Cells["value"].Value = "http://shop.example/";
+        Ui.Field<MyCheckBox>(extern_, "CB_Available").Checked = true;
+        short language = 0;
+        Assert.Empty(JobLoginTests.Modal(() => Ui.Call(extern_, "TranslateMenuItem_Click", extern_, EventArgs.Empty), form =>
+        {
+          var grid = Ui.Field<TranslationGrid>(form, "Grid_Translations");
+          language = Convert.ToInt16(grid.Rows[0].Cells["SprachNr"].Value);
+          grid.Rows[0].Cells["TextColumn"].Value = "Webshop Nord";
+          Ui.Call(form, "But_Save_Click", form, EventArgs.Empty);
+        }));
+        Assert.True(detail.MustSave);
+        Save(detail);
+
+        TraderModuleMain saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value.ModuleMains.Single(m => m.Module == 1);
+        Assert.Contains(saved.ExternSystems, s => s.System == 1);
+        TraderModuleMainExternSystem added = saved.ExternSystems.Single(s => s.Bez == "Web shop North");
+        Assert.True(added.System > 1);
+        Assert.Equal("Webshop Nord", added.ExternSystemTranslation[language].Text);
+        TraderModuleMainExternSystemSetting setting = saved.ExternSystemSettings.Single(s => s.System == added.System);
+        Assert.True(setting.Available);
+        Assert.Equal("http://shop.example/", setting.GetKeySetting((short)EKey.WebService_URL).Value);
+        Assert.Equal("1", setting.GetKeySetting((short)EKey.ExternalSystemType).Value);
+      }
+    }
+
     // A new role (its number from the server) with a system and a module of the trader is
     // applied and saved with the trader.
     [Fact]
