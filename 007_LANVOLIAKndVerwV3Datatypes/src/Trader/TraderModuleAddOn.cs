@@ -77,5 +77,7 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Trader
     {
         public int Key { get; set; }
         public string Bez { get; set; }
+        // The key's short code (the "kkz" column of 005's add-on key grid).
+        public string Kkz { get; set; }
     }
 }
