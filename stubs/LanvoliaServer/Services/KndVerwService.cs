@@ -98,6 +98,7 @@ namespace LanvoliaServer.Services
             // add-ons, translations) and its settings, as XML.
             StoreSchema.Table(ds, "ExternSystemTypeKey", "Type:short*", "Key*", "KeyMode", "KeyType", "EditMode", "Generate:bool", "LengthMin:short", "LengthMax:short", "Default?", "SortNr:short");
             StoreSchema.Table(ds, "ExternSystem", "Definition?", "Setting?");
+            StoreSchema.Table(ds, "TraderAddOnSetting", "TraderID:int*", "ModuleMainID:short*", "AddOn*", "Setting");
             StoreSchema.Table(ds, "TraderModuleKey", "TraderID:int*", "Module*", "KeyMode*", "Key:short*", "Definition", "Value?");
             StoreSchema.Table(ds, "Activation", "ID:int*", "IKndNr:int", "LfdNr:short?", "ModuleMainID:short", "VersionID:short", "Date:DateTime", "PCCode?", "CreateUser?", "Code");
             StoreSchema.Table(ds, "PriceGroup", "PriceGroupID:short*", "Bez");
@@ -232,7 +233,7 @@ namespace LanvoliaServer.Services
             {
                 if (Rows("Customer", "TraderID", trader.ID).Length > 0)
                     throw new ServiceError(EError.CheckDataFailed, "trader " + trader.ID + " still has customers");
-                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderUser", "TraderWebSvc", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem" })
+                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderUser", "TraderWebSvc", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem", "TraderAddOnSetting", "TraderModuleKey" })
                     foreach (DataRow r in Rows(child, "TraderID", trader.ID))
                         Store.Table(child).Rows.Remove(r);
                 table.Rows.Remove(row);
@@ -316,6 +317,14 @@ namespace LanvoliaServer.Services
                 foreach (short moduleMain in moduleMains)
                     foreach (string module in modules)
                         Store.Table("TraderModule").Rows.Add(id, moduleMain, module);
+            }
+            // The add-on settings of each main module the detail carries replace the stored ones.
+            foreach (TraderModuleMain main in detail.ModuleMains ?? new List<TraderModuleMain>())
+            {
+                foreach (DataRow r in Rows("TraderAddOnSetting", "TraderID", id, "ModuleMainID", main.Module))
+                    Store.Table("TraderAddOnSetting").Rows.Remove(r);
+                foreach (TraderModuleAddOnSetting setting in main.AddOnSettings ?? new List<TraderModuleAddOnSetting>())
+                    Store.Table("TraderAddOnSetting").Rows.Add(id, main.Module, Enum.GetName(typeof(EAddOn), (int)setting.AddOn) ?? setting.AddOn.ToString(), Xml(AddOnSettingXml, setting));
             }
             // The extern systems of each main module the detail carries replace the stored ones.
             foreach (TraderModuleMain main in (detail.ModuleMains ?? new List<TraderModuleMain>()).Where(m => m.ExternSystems != null))
@@ -813,6 +822,7 @@ namespace LanvoliaServer.Services
         }
 
         private static readonly System.Xml.Serialization.XmlSerializer KeyDefinitionXml = new System.Xml.Serialization.XmlSerializer(typeof(KeyDefinition));
+        private static readonly System.Xml.Serialization.XmlSerializer AddOnSettingXml = new System.Xml.Serialization.XmlSerializer(typeof(TraderModuleAddOnSetting));
         private static readonly System.Xml.Serialization.XmlSerializer ExternSystemXml = new System.Xml.Serialization.XmlSerializer(typeof(TraderModuleMainExternSystem));
         private static readonly System.Xml.Serialization.XmlSerializer ExternSystemSettingXml = new System.Xml.Serialization.XmlSerializer(typeof(TraderModuleMainExternSystemSetting));
 
@@ -840,6 +850,23 @@ namespace LanvoliaServer.Services
             }).GroupBy(k => (short)k.KeyMode).ToDictionary(g => g.Key, g => g.ToDictionary(k => k.ID));
         }
 
+        private static TraderModuleAddOn ToTraderModuleAddOn(short addOn, string name, short language, IEnumerable<DataRow> keys)
+        {
+            TraderModuleAddOn result = new TraderModuleAddOn { AddOn = addOn, Bez = Store.Text("ADDON", name, language, (string)Find("AddOn", name)["Bez"]), KeyDefinitions = new Dictionary<int, TraderModuleAddOnKey>() };
+            foreach (DataRow r in keys)
+                result.KeyDefinitions[(int)r["KeyID"]] = new TraderModuleAddOnKey { Key = (int)r["KeyID"], Bez = Text(r, "Description"), Kkz = Text(r, "ShortCode") };
+            return result;
+        }
+
+        /// <summary>The add-ons (number, name) a module offers: those any trader has keys of in it.</summary>
+        private static SortedDictionary<short, string> ModuleAddOns(short moduleMain)
+        {
+            SortedDictionary<short, string> addOns = new SortedDictionary<short, string>();
+            foreach (DataRow r in Rows("TraderAddOnKey", "ModuleMainID", moduleMain).Where(r => EnumId(typeof(EAddOn), (string)r["AddOn"]).HasValue))
+                addOns[EnumId(typeof(EAddOn), (string)r["AddOn"]).Value] = (string)r["AddOn"];
+            return addOns;
+        }
+
         private static ModuleMain ToModuleMain(DataRow row)
         {
             short id = (short)row["ModuleMainID"];
@@ -852,7 +879,7 @@ namespace LanvoliaServer.Services
                 Statistic = true,
                 ExternSystem = Rows("ExternSystem", "ModuleMainID", id).Length > 0,
                 SubModules = Rows("TraderModule", "ModuleMainID", id).Select(r => EnumId(typeof(EModules), (string)r["Module"])).Where(m => m.HasValue).Select(m => m.Value).Distinct().OrderBy(m => m).ToList(),
-                AvailableAddOns = new List<short>(),
+                AvailableAddOns = ModuleAddOns(id).Keys.ToList(),
                 AvailableKeys = new Dictionary<short, Dictionary<short, KeyDefinition>>(),
                 GlobalAddOns = new Dictionary<short, TraderModuleAddOn>(),
                 // A module with extern systems offers every type with its keys.
@@ -915,13 +942,17 @@ namespace LanvoliaServer.Services
                 KeyDefinitions = new List<KeyDefinition>(),
                 KeySettings = Rows("TraderKey", "TraderID", trader, "ModuleMainID", moduleMain).Where(r => EnumId(typeof(EKey), (string)r["Key"]).HasValue)
                     .Select(r => new KeyValue { Key = EnumId(typeof(EKey), (string)r["Key"]).Value, Value = Text(r, "Value") }).ToList(),
-                AddOnSettings = new List<TraderModuleAddOnSetting>(),
+                AddOnSettings = Rows("TraderAddOnSetting", "TraderID", trader, "ModuleMainID", moduleMain)
+                    .Select(r => (TraderModuleAddOnSetting)AddOnSettingXml.Deserialize(new System.IO.StringReader((string)r["Setting"]))).ToList(),
                 ExternSystems = Rows("ExternSystem", "TraderID", trader, "ModuleMainID", moduleMain).Select(r => r["Definition"] != DBNull.Value
                     ? (TraderModuleMainExternSystem)ExternSystemXml.Deserialize(new System.IO.StringReader((string)r["Definition"]))
                     : new TraderModuleMainExternSystem { System = (int)r["System"], Bez = (string)r["Bez"], AddOns = new Dictionary<short, TraderModuleAddOn>(), KeyDefinitions = new List<KeyDefinition>() }).ToList(),
                 ExternSystemSettings = Rows("ExternSystem", "TraderID", trader, "ModuleMainID", moduleMain).Where(r => r["Setting"] != DBNull.Value)
                     .Select(r => (TraderModuleMainExternSystemSetting)ExternSystemSettingXml.Deserialize(new System.IO.StringReader((string)r["Setting"]))).ToList(),
-                AddOns = new Dictionary<short, TraderModuleAddOn>(),
+                // Every add-on the module offers, with the trader's keys of it (or, without any, the module's).
+                AddOns = ModuleAddOns(moduleMain).ToDictionary(a => a.Key, a => ToTraderModuleAddOn(a.Key, a.Value, language,
+                    Rows("TraderAddOnKey", "TraderID", trader, "ModuleMainID", moduleMain, "AddOn", a.Value).DefaultIfEmpty(null).First() == null
+                        ? Rows("TraderAddOnKey", "ModuleMainID", moduleMain, "AddOn", a.Value) : Rows("TraderAddOnKey", "TraderID", trader, "ModuleMainID", moduleMain, "AddOn", a.Value))),
             };
         }
 
