@@ -6,6 +6,7 @@ using LANVOLIA.Client.V2.Dialogs.Admin;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Client.V2.UserControls;
 using LANVOLIA.Client.V2.UserControls.Admin;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.Tests.LANVOLIADataModule;
@@ -149,6 +150,45 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.True(setting.Available);
         Assert.Equal("http://shop.example/", setting.GetKeySetting((short)EKey.WebService_URL).Value);
         Assert.Equal("1", setting.GetKeySetting((short)EKey.ExternalSystemType).Value);
+      }
+    }
+
+    // The trader's add-on of a main module gets its settings (how many keys may be chosen, and
+    // one key offered and preset) and they are saved with the trader.
+    [Fact]
+    public void AddOnSettingsOfAModuleAreSavedWithTheTrader()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 2000, "TPC_General");
+        var tab = Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[1];
+        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = tab;
+        var system = (CtlAdminTrader_TraderDetailSystem)tab.Tag;
+        Ui.Field<MyTabControl>(system, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(system, "TPC_AddOns").Tab;
+        Application.DoEvents();
+        var addOns = Ui.Field<CtlAdminTrader_TraderAddOns>(system, "CtlTraderAddOns");
+        short catalogues = (short)LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.AddOn.EAddOn.Catalogues;
+        var addOnTab = addOns.Tabs.Cast<global::Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.Text == dm.Functions.Kundenverwaltung.MasterData.AddOns[catalogues].Bez);
+        addOns.SelectedTab = addOnTab;
+        Application.DoEvents();
+        var addOn = (CtlAdminTrader_TraderDetailSystemAddOn)addOnTab.Tag;
+        Ui.Field<MyComboBox>(addOn, "Drop_DefaultType").Value = EDefaultType.Multi;
+        var row = Ui.Field<MyGrid>(addOn, "Grid_Keys").Rows.Single(r => ((TraderModuleAddOnKey)r.ListObject).Key == 1);
+        row.Cells["visible"].Value = true;
+        row.Cells["selected"].Value = EDefaultType.Yes;
+        row.Cells["default"].Value = EDefaultType.Yes;
+        row.Cells["editmode"].Value = EEditMode.Rw;
+        Assert.True(detail.MustSave);
+        Save(detail);
+
+        TraderModuleAddOnSetting saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value.ModuleMains.Single(m => m.Module == 1).AddOnSettings.Single();
+        Assert.Equal(catalogues, saved.AddOn);
+        Assert.Equal(EDefaultType.Multi, saved.DefaultType);
+        TraderModuleAddOnSettingKey key = saved.KeySettings.Single();
+        Assert.Equal(1, key.Key);
+        Assert.Equal(EDefaultType.Yes, key.SelectedType);
+        Assert.Equal(EDefaultType.Yes, key.DefaultType);
+        Assert.Equal(EEditMode.Rw, key.EditMode);
       }
     }
 
