@@ -192,6 +192,41 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // The customer export opened from the trader administration writes the customers the
+    // chosen search finds at the chosen trader.
+    [Fact]
+    public void CustomerExportFromTheTraderAdministrationWritesTheFoundCustomers()
+    {
+      string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "adm-export-" + Guid.NewGuid().ToString("N") + ".csv");
+      using (var dialog = new DlgAdminTrader())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        var texts = JobLoginTests.Modal(() => Ui.Call(dialog, "But_KndVerwExport_Click", dialog, EventArgs.Empty), form =>
+        {
+          var traders = Ui.Field<ComboBox>(form, "Drop_Trader");
+          traders.SelectedItem = traders.Items.Cast<Trader>().Single(t => t.ID == 2000);
+          var searches = Ui.Field<ComboBox>(form, "Drop_Search");
+          searches.SelectedItem = searches.Items.Cast<LANVOLIA.KndVerw.V3.Datatypes.MasterData.Search>().Single(s => s.ID == 2);
+          Ui.Field<TextBox>(form, "Txt_Text").Text = "*Garage*";
+          Ui.Field<TextBox>(form, "Txt_File").Text = file;
+          Ui.Call(form, "But_Export_Click", form, EventArgs.Empty);
+          form.Close();
+        });
+        Assert.Single(texts);
+      }
+      try
+      {
+        string[] lines = System.IO.File.ReadAllLines(file);
+        Assert.Equal(3, lines.Length);
+        Assert.Equal(new[] { "South Parts Dealer;Garage Hill;S-0100;Opens at 7", "South Parts Dealer;Garage Lake;S-0200;" }, lines.Skip(1).OrderBy(l => l));
+      }
+      finally
+      {
+        System.IO.File.Delete(file);
+      }
+    }
+
     // A new role (its number from the server) with a system and a module of the trader is
     // applied and saved with the trader.
     [Fact]
