@@ -128,7 +128,9 @@ namespace LANVOLIA.Tests.ClientV2
           Ui.Call(form, "But_OK_Click", form, EventArgs.Empty);
         }));
         var keys = Ui.Field<global::Infragistics.Win.UltraWinGrid.UltraGrid>(Ui.Field<CtlAdminTrader_TraderDetailSystemKeys>(extern_, "Ctl_Keys"), "Grid_Trader");
-        keys.Rows.Single(r => ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)r.ListObject).ID == (short)EKey.WebService_URL).Cells["value"].Value = "http://shop.example/";
+        var url = keys.Rows.Single(r => ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)r.ListObject).ID == (short)EKey.WebService_URL);
+        Assert.Equal("WebService_URL", ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)url.ListObject).Bez);
+        url.Cells["value"].Value = "http://shop.example/";
         Ui.Field<MyCheckBox>(extern_, "CB_Available").Checked = true;
         short language = 0;
         Assert.Empty(JobLoginTests.Modal(() => Ui.Call(extern_, "TranslateMenuItem_Click", extern_, EventArgs.Empty), form =>
