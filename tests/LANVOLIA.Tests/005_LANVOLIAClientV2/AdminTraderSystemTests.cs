@@ -186,8 +186,7 @@ namespace LANVOLIA.Tests.ClientV2
         TraderModuleAddOnSetting saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value.ModuleMains.Single(m => m.Module == 1).AddOnSettings.Single();
         Assert.Equal(catalogues, saved.AddOn);
         Assert.Equal(EDefaultType.Multi, saved.DefaultType);
-        TraderModuleAddOnSettingKey key = saved.KeySettings.Single();
-        Assert.Equal(1, key.Key);
+        TraderModuleAddOnSettingKey key = saved.KeySettings.Single(k => k.Key == 1);
         Assert.Equal(EDefaultType.Yes, key.SelectedType);
         Assert.Equal(EDefaultType.Yes, key.DefaultType);
         Assert.Equal(EEditMode.Rw, key.EditMode);

@@ -56,12 +56,10 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
       if (response.DuplicateTradeReferenceOnlineIDs != null && response.DuplicateTradeReferenceOnlineIDs.Count > 0)
         return response.DuplicateTradeReferenceOnlineIDs;
 
+      // The caller keeps TradeReferences (TradeReferenceManagerDialog adds a new reference to it
+      // and to its list together, and removes a deleted one).
       if (!tradeReference.Deleted)
-      {
         tradeReference.ID = response.TradeReferenceID;
-        if (TradeReferences != null)
-          TradeReferences[response.TradeReferenceID] = tradeReference;
-      }
       return null;
     }
 
@@ -106,7 +104,8 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
 
     /// <summary>
     /// Builds the export file of a trade filter version, hands it to the server and gives the
-    /// description of the file for CreateImportJob.
+    /// description of the file for CreateImportJob (a trade filter import, the job type 005's
+    /// import-job grid lets the user reschedule).
     /// </summary>
     public ImportJobInfo ProcessTradeFilter(StatusBoard statusBoard, short versionID, int tradeFilterID, EFilterType filterType, EFilterCategories filterCategory, bool exportCategory, bool isMixedModeDb)
     {
@@ -125,7 +124,7 @@ namespace LANVOLIA.DataModule.Functions.CatalogData
       return new ImportJobInfo
       {
         FileName = fileID,
-        JobType = filterType == EFilterType.DataSupplier ? EJobType.TradeFilterDataSupplier : EJobType.TradeFilterDataSupplierGenArt
+        JobType = EJobType.TradeFilterImport
       };
     }
 
