@@ -92,6 +92,14 @@ namespace LanvoliaServer.Services
             StoreSchema.Table(ds, "ModuleMain", "Code:short?");
             StoreSchema.Table(ds, "ExternSystem", "TraderID:int*", "ModuleMainID:short*", "System:int*", "Bez");
             StoreSchema.Table(ds, "TraderRole", "Systems?");
+            // The keys a module (EModules name) offers, and a trader's definitions (as XML) and values of them.
+            StoreSchema.Table(ds, "ModuleKey", "Module*", "Key*", "KeyMode", "KeyType", "EditMode", "Generate:bool", "LengthMin:short", "LengthMax:short", "Default?", "SortNr:short");
+            // The keys an extern system of a type offers; an extern system's own data (keys,
+            // add-ons, translations) and its settings, as XML.
+            StoreSchema.Table(ds, "ExternSystemTypeKey", "Type:short*", "Key*", "KeyMode", "KeyType", "EditMode", "Generate:bool", "LengthMin:short", "LengthMax:short", "Default?", "SortNr:short");
+            StoreSchema.Table(ds, "ExternSystem", "Definition?", "Setting?");
+            StoreSchema.Table(ds, "TraderAddOnSetting", "TraderID:int*", "ModuleMainID:short*", "AddOn*", "Setting");
+            StoreSchema.Table(ds, "TraderModuleKey", "TraderID:int*", "Module*", "KeyMode*", "Key:short*", "Definition", "Value?");
             StoreSchema.Table(ds, "Activation", "ID:int*", "IKndNr:int", "LfdNr:short?", "ModuleMainID:short", "VersionID:short", "Date:DateTime", "PCCode?", "CreateUser?", "Code");
             StoreSchema.Table(ds, "PriceGroup", "PriceGroupID:short*", "Bez");
             StoreSchema.Table(ds, "ResellerCode", "Code*", "TraderID:int", "ModuleMainID:short", "Version:short", "PriceGroupID:short", "CustomerNo?",
@@ -108,7 +116,7 @@ namespace LanvoliaServer.Services
             MasterData data = new MasterData
             {
                 ModuleMains = Store.Table("ModuleMain").Rows.Cast<DataRow>().Select(ToModuleMain).ToList(),
-                ModuleSubs = UsedModules().Select(m => new ModuleSub { ID = m.Value, SprBez = SprBez("MODULE", m.Key, m.Key), Dependencies = new List<short>(), SystemAvailability = new List<short>() }).ToList(),
+                ModuleSubs = UsedModules().Select(m => new ModuleSub { ID = m.Value, SprBez = SprBez("MODULE", m.Key, m.Key), Dependencies = new List<short>(), SystemAvailability = new List<short>(), AvailableKeys = ModuleKeys(m.Key) }).ToList(),
                 AddOns = Store.Table("AddOn").Rows.Cast<DataRow>().Where(r => EnumId(typeof(EAddOn), (string)r["AddOn"]).HasValue)
                     .Select(r => new AddOn { ID = EnumId(typeof(EAddOn), (string)r["AddOn"]).Value, SprBez = SprBez("ADDON", (string)r["AddOn"], (string)r["Bez"]) }).ToList(),
                 AddressKeys = Enum.GetNames(typeof(EAddressKey)).Select(n => new KeyDefinition
@@ -183,7 +191,8 @@ namespace LanvoliaServer.Services
                 ModuleSubs = Rows("TraderModule", "TraderID", id).Select(r => (string)r["Module"]).Distinct()
                     .Where(m => EnumId(typeof(EModules), m).HasValue)
                     .Select(m => new TraderModuleSub { Module = EnumId(typeof(EModules), m).Value, Bez = Store.Text("MODULE", m, request.Language, m), EditMode = EEditMode.Rw,
-                        KeyDefinitions = new List<KeyDefinition>(), KeySettings = new List<KeyValue>(), AddOnSettings = new List<TraderModuleAddOnSetting>(), AddOns = new Dictionary<short, TraderModuleAddOn>() }).ToList(),
+                        KeyDefinitions = Rows("TraderModuleKey", "TraderID", id, "Module", m).Select(r => (KeyDefinition)KeyDefinitionXml.Deserialize(new System.IO.StringReader((string)r["Definition"]))).ToList(),
+                        KeySettings = Rows("TraderModuleKey", "TraderID", id, "Module", m).Where(r => r["Value"] != DBNull.Value).Select(r => new KeyValue { Key = (short)r["Key"], Value = (string)r["Value"] }).ToList(), AddOnSettings = new List<TraderModuleAddOnSetting>(), AddOns = new Dictionary<short, TraderModuleAddOn>() }).ToList(),
                 Roles = Rows("TraderRole", "TraderID", id).Select(r => new TraderRole
                 {
                     Role = (int)r["RoleID"], Bez = (string)r["Bez"], RoleType = (ERoleType)(short)r["RoleType"], Available = true, EditMode = EEditMode.Rw,
@@ -224,7 +233,7 @@ namespace LanvoliaServer.Services
             {
                 if (Rows("Customer", "TraderID", trader.ID).Length > 0)
                     throw new ServiceError(EError.CheckDataFailed, "trader " + trader.ID + " still has customers");
-                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderUser", "TraderWebSvc", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem" })
+                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderUser", "TraderWebSvc", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem", "TraderAddOnSetting", "TraderModuleKey" })
                     foreach (DataRow r in Rows(child, "TraderID", trader.ID))
                         Store.Table(child).Rows.Remove(r);
                 table.Rows.Remove(row);
@@ -295,9 +304,40 @@ namespace LanvoliaServer.Services
                 short[] moduleMains = Rows("TraderModuleMain", "TraderID", id).Select(r => (short)r["ModuleMainID"]).ToArray();
                 foreach (DataRow r in Rows("TraderModule", "TraderID", id))
                     Store.Table("TraderModule").Rows.Remove(r);
+                foreach (DataRow r in Rows("TraderModuleKey", "TraderID", id))
+                    Store.Table("TraderModuleKey").Rows.Remove(r);
+                foreach (TraderModuleSub sub in detail.ModuleSubs.Where(s => s.KeyDefinitions != null && Enum.GetName(typeof(EModules), (int)s.Module) != null))
+                    foreach (KeyDefinition key in sub.KeyDefinitions)
+                    {
+                        System.IO.StringWriter xml = new System.IO.StringWriter();
+                        KeyDefinitionXml.Serialize(xml, key);
+                        KeyValue value = key.KeyMode == EKeyMode.Trader && sub.KeySettings != null ? sub.KeySettings.FirstOrDefault(k => k.Key == key.ID) : null;
+                        Store.Table("TraderModuleKey").Rows.Add(id, Enum.GetName(typeof(EModules), (int)sub.Module), key.KeyMode.ToString(), key.ID, xml.ToString(), value == null ? DBNull.Value : Db(value.Value));
+                    }
                 foreach (short moduleMain in moduleMains)
                     foreach (string module in modules)
                         Store.Table("TraderModule").Rows.Add(id, moduleMain, module);
+            }
+            // The add-on settings of each main module the detail carries replace the stored ones.
+            foreach (TraderModuleMain main in detail.ModuleMains ?? new List<TraderModuleMain>())
+            {
+                foreach (DataRow r in Rows("TraderAddOnSetting", "TraderID", id, "ModuleMainID", main.Module))
+                    Store.Table("TraderAddOnSetting").Rows.Remove(r);
+                foreach (TraderModuleAddOnSetting setting in main.AddOnSettings ?? new List<TraderModuleAddOnSetting>())
+                    Store.Table("TraderAddOnSetting").Rows.Add(id, main.Module, Enum.GetName(typeof(EAddOn), (int)setting.AddOn) ?? setting.AddOn.ToString(), Xml(AddOnSettingXml, setting));
+            }
+            // The extern systems of each main module the detail carries replace the stored ones.
+            foreach (TraderModuleMain main in (detail.ModuleMains ?? new List<TraderModuleMain>()).Where(m => m.ExternSystems != null))
+            {
+                foreach (DataRow r in Rows("ExternSystem", "TraderID", id, "ModuleMainID", main.Module))
+                    Store.Table("ExternSystem").Rows.Remove(r);
+                foreach (TraderModuleMainExternSystem system in main.ExternSystems)
+                {
+                    TraderModuleMainExternSystemSetting setting = (main.ExternSystemSettings ?? new List<TraderModuleMainExternSystemSetting>()).FirstOrDefault(t => t.System == system.System);
+                    DataRow r = Store.Table("ExternSystem").Rows.Add(id, main.Module, system.System, system.Bez ?? "");
+                    r["Definition"] = Xml(ExternSystemXml, system);
+                    r["Setting"] = setting == null ? (object)DBNull.Value : Xml(ExternSystemSettingXml, setting);
+                }
             }
             row["DisableExternAdminAddressFilter"] = detail.DisableExternAdminAddressFilter;
             row["ExternAdminAddresses"] = Db(string.Join(",", detail.ExternAdminAddresses ?? new List<string>()));
@@ -814,6 +854,52 @@ namespace LanvoliaServer.Services
             return keys;
         }
 
+        private static readonly System.Xml.Serialization.XmlSerializer KeyDefinitionXml = new System.Xml.Serialization.XmlSerializer(typeof(KeyDefinition));
+        private static readonly System.Xml.Serialization.XmlSerializer AddOnSettingXml = new System.Xml.Serialization.XmlSerializer(typeof(TraderModuleAddOnSetting));
+        private static readonly System.Xml.Serialization.XmlSerializer ExternSystemXml = new System.Xml.Serialization.XmlSerializer(typeof(TraderModuleMainExternSystem));
+        private static readonly System.Xml.Serialization.XmlSerializer ExternSystemSettingXml = new System.Xml.Serialization.XmlSerializer(typeof(TraderModuleMainExternSystemSetting));
+
+        private static string Xml(System.Xml.Serialization.XmlSerializer serializer, object value)
+        {
+            System.IO.StringWriter xml = new System.IO.StringWriter();
+            serializer.Serialize(xml, value);
+            return xml.ToString();
+        }
+
+        /// <summary>The keys a module offers, by key mode and key.</summary>
+        private static Dictionary<short, Dictionary<short, KeyDefinition>> ModuleKeys(string module)
+        {
+            return Keys(Rows("ModuleKey", "Module", module));
+        }
+
+        private static Dictionary<short, Dictionary<short, KeyDefinition>> Keys(IEnumerable<DataRow> rows)
+        {
+            return rows.Where(r => EnumId(typeof(EKey), (string)r["Key"]).HasValue).Select(r => new KeyDefinition
+            {
+                ID = EnumId(typeof(EKey), (string)r["Key"]).Value, SprBez = SprBez("KEY", (string)r["Key"], (string)r["Key"]),
+                KeyMode = (EKeyMode)Enum.Parse(typeof(EKeyMode), (string)r["KeyMode"]), KeyType = (EKeyType)Enum.Parse(typeof(EKeyType), (string)r["KeyType"]),
+                EditMode = (EEditMode)Enum.Parse(typeof(EEditMode), (string)r["EditMode"]), Generate = (bool)r["Generate"],
+                LengthMin = (short)r["LengthMin"], LengthMax = (short)r["LengthMax"], Default = Text(r, "Default"), SortNr = (short)r["SortNr"],
+            }).GroupBy(k => (short)k.KeyMode).ToDictionary(g => g.Key, g => g.ToDictionary(k => k.ID));
+        }
+
+        private static TraderModuleAddOn ToTraderModuleAddOn(short addOn, string name, short language, IEnumerable<DataRow> keys)
+        {
+            TraderModuleAddOn result = new TraderModuleAddOn { AddOn = addOn, Bez = Store.Text("ADDON", name, language, (string)Find("AddOn", name)["Bez"]), KeyDefinitions = new Dictionary<int, TraderModuleAddOnKey>() };
+            foreach (DataRow r in keys)
+                result.KeyDefinitions[(int)r["KeyID"]] = new TraderModuleAddOnKey { Key = (int)r["KeyID"], Bez = Text(r, "Description"), Kkz = Text(r, "ShortCode") };
+            return result;
+        }
+
+        /// <summary>The add-ons (number, name) a module offers: those any trader has keys of in it.</summary>
+        private static SortedDictionary<short, string> ModuleAddOns(short moduleMain)
+        {
+            SortedDictionary<short, string> addOns = new SortedDictionary<short, string>();
+            foreach (DataRow r in Rows("TraderAddOnKey", "ModuleMainID", moduleMain).Where(r => EnumId(typeof(EAddOn), (string)r["AddOn"]).HasValue))
+                addOns[EnumId(typeof(EAddOn), (string)r["AddOn"]).Value] = (string)r["AddOn"];
+            return addOns;
+        }
+
         private static ModuleMain ToModuleMain(DataRow row)
         {
             short id = (short)row["ModuleMainID"];
@@ -826,10 +912,12 @@ namespace LanvoliaServer.Services
                 Statistic = true,
                 ExternSystem = Rows("ExternSystem", "ModuleMainID", id).Length > 0,
                 SubModules = Rows("TraderModule", "ModuleMainID", id).Select(r => EnumId(typeof(EModules), (string)r["Module"])).Where(m => m.HasValue).Select(m => m.Value).Distinct().OrderBy(m => m).ToList(),
-                AvailableAddOns = new List<short>(),
+                AvailableAddOns = ModuleAddOns(id).Keys.ToList(),
                 AvailableKeys = new Dictionary<short, Dictionary<short, KeyDefinition>>(),
                 GlobalAddOns = new Dictionary<short, TraderModuleAddOn>(),
-                ExternSystemAvailableKeys = new Dictionary<short, Dictionary<short, Dictionary<short, KeyDefinition>>>(),
+                // A module with extern systems offers every type with its keys.
+                ExternSystemAvailableKeys = Rows("ExternSystem", "ModuleMainID", id).Length == 0 ? new Dictionary<short, Dictionary<short, Dictionary<short, KeyDefinition>>>()
+                    : Store.Table("ExternSystemType").Rows.Cast<DataRow>().ToDictionary(t => (short)t["ID"], t => Keys(Rows("ExternSystemTypeKey", "Type", t["ID"]))),
             };
         }
 
@@ -892,21 +980,25 @@ namespace LanvoliaServer.Services
                 }).ToList(),
                 KeySettings = Rows("TraderKey", "TraderID", trader, "ModuleMainID", moduleMain).Where(r => EnumId(typeof(EKey), (string)r["Key"]).HasValue)
                     .Select(r => new KeyValue { Key = EnumId(typeof(EKey), (string)r["Key"]).Value, Value = Text(r, "Value") }).ToList(),
-                AddOnSettings = TraderAddOnKeys(trader, moduleMain).Select(g => new TraderModuleAddOnSetting
-                {
-                    AddOn = EnumId(typeof(EAddOn), g.Key).Value, DefaultType = EDefaultType.Multi,
-                    KeySettings = g.Select(k => new TraderModuleAddOnSettingKey { Key = (int)k["KeyID"], EditMode = EEditMode.Rw, DefaultType = EDefaultType.None, SelectedType = EDefaultType.None }).ToList(),
-                }).ToList(),
-                ExternSystems = Rows("ExternSystem", "TraderID", trader, "ModuleMainID", moduleMain).Select(r => new TraderModuleMainExternSystem
-                {
-                    System = (int)r["System"], Bez = (string)r["Bez"], AddOns = new Dictionary<short, TraderModuleAddOn>(), KeyDefinitions = new List<KeyDefinition>(),
-                }).ToList(),
-                ExternSystemSettings = new List<TraderModuleMainExternSystemSetting>(),
-                AddOns = TraderAddOnKeys(trader, moduleMain).ToDictionary(g => EnumId(typeof(EAddOn), g.Key).Value, g => new TraderModuleAddOn
-                {
-                    AddOn = EnumId(typeof(EAddOn), g.Key).Value, Bez = (string)Find("AddOn", g.Key)["Bez"],
-                    KeyDefinitions = g.ToDictionary(k => (int)k["KeyID"], k => new TraderModuleAddOnKey { Key = (int)k["KeyID"], Bez = Text(k, "Description") }),
-                }),
+                // The add-on settings saved with the trader; until some are, each add-on the trader
+                // has keys of is offered with all of them.
+                AddOnSettings = Rows("TraderAddOnSetting", "TraderID", trader, "ModuleMainID", moduleMain).Length > 0
+                    ? Rows("TraderAddOnSetting", "TraderID", trader, "ModuleMainID", moduleMain)
+                        .Select(r => (TraderModuleAddOnSetting)AddOnSettingXml.Deserialize(new System.IO.StringReader((string)r["Setting"]))).ToList()
+                    : TraderAddOnKeys(trader, moduleMain).Select(g => new TraderModuleAddOnSetting
+                    {
+                        AddOn = EnumId(typeof(EAddOn), g.Key).Value, DefaultType = EDefaultType.Multi,
+                        KeySettings = g.Select(k => new TraderModuleAddOnSettingKey { Key = (int)k["KeyID"], EditMode = EEditMode.Rw, DefaultType = EDefaultType.None, SelectedType = EDefaultType.None }).ToList(),
+                    }).ToList(),
+                ExternSystems = Rows("ExternSystem", "TraderID", trader, "ModuleMainID", moduleMain).Select(r => r["Definition"] != DBNull.Value
+                    ? (TraderModuleMainExternSystem)ExternSystemXml.Deserialize(new System.IO.StringReader((string)r["Definition"]))
+                    : new TraderModuleMainExternSystem { System = (int)r["System"], Bez = (string)r["Bez"], AddOns = new Dictionary<short, TraderModuleAddOn>(), KeyDefinitions = new List<KeyDefinition>() }).ToList(),
+                ExternSystemSettings = Rows("ExternSystem", "TraderID", trader, "ModuleMainID", moduleMain).Where(r => r["Setting"] != DBNull.Value)
+                    .Select(r => (TraderModuleMainExternSystemSetting)ExternSystemSettingXml.Deserialize(new System.IO.StringReader((string)r["Setting"]))).ToList(),
+                // Every add-on the module offers, with the trader's keys of it (or, without any, the module's).
+                AddOns = ModuleAddOns(moduleMain).ToDictionary(a => a.Key, a => ToTraderModuleAddOn(a.Key, a.Value, language,
+                    Rows("TraderAddOnKey", "TraderID", trader, "ModuleMainID", moduleMain, "AddOn", a.Value).DefaultIfEmpty(null).First() == null
+                        ? Rows("TraderAddOnKey", "ModuleMainID", moduleMain, "AddOn", a.Value) : Rows("TraderAddOnKey", "TraderID", trader, "ModuleMainID", moduleMain, "AddOn", a.Value))),
             };
         }
 
