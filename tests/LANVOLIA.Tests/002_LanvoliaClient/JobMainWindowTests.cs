@@ -271,12 +271,14 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 DlgTreeParts dialog = main.MdiChildren.OfType<DlgTreeParts>().Single();
                 dialog.TreeParts.Nodes.Cast<UltraTreeNode>().First().Selected = true;
                 int type = 0;
+                string[] names = null;
                 JobLoginTests.Modal(() => dialog.TreeParts.Change_Col(null, EventArgs.Empty), form =>
                 {
                     DlgChangeCol colours = form as DlgChangeCol;
                     if (colours != null)
                     {
                         ListView list = Ui.Field<ListView>(colours, "List_Col");
+                        names = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                         list.Items[0].Selected = true;
                         type = (int)list.Items[0].Tag;
                         Ui.Call(colours, "List_Col_DoubleClick", list, EventArgs.Empty);
@@ -291,6 +293,8 @@ namespace LANVOLIA.Tests.LanvoliaClient
                     }
                 });
 
+                Assert.Equal(5, names.Length);
+                Assert.DoesNotContain(names, string.IsNullOrEmpty);
                 string[] byType = { null, "ColorNewArgb", "ColorDeleteArgb", "ColorChangeBezArgb", "ColorChangeValueArgb", "ColorChangeBezValueArgb" };
                 XmlDocument saved = new XmlDocument();
                 saved.Load(SettingsRoot.FileName);
