@@ -227,6 +227,18 @@ namespace LANVOLIA.Tests.LanvoliaClient
         }
 
         [Fact]
+        public void TheClearTypeHelpOpensTheUsersHelpPage()
+        {
+            using (MainApp main = fixture.Start(new Arguments()))
+            {
+                Ui.Call(main, "MI_ClearType_MSHelp_Click", main, EventArgs.Empty);
+
+                Assert.Equal("about:blank", main.MdiChildren.OfType<DlgManual>().Single().NavigateURL);
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void AnAutostartWaitsInTheTrayUntilADoubleClickBringsTheWindowBack()
         {
             // Started with /Autostart /DevMode and MinimizeToTray set (the fixture's settings).
