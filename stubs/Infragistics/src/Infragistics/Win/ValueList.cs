@@ -94,7 +94,7 @@ namespace Infragistics.Win
             return texts;
         }
 
-        /// <summary>Equal when equal as they are, or when one converts to the other's type (enum vs. number, short vs. int).</summary>
+        /// <summary>Equal when equal as they are, or when one converts to the other's type (enum vs. number, short vs. int, bool vs. 1/0).</summary>
         internal static bool ValuesEqual(object a, object b)
         {
             if (a == null || a is DBNull)
@@ -114,6 +114,11 @@ namespace Infragistics.Win
 
             try
             {
+                if (a is bool || b is bool)
+                {
+                    return Convert.ToBoolean(a) == Convert.ToBoolean(b);
+                }
+
                 if (IsNumeric(a) && IsNumeric(b))
                 {
                     return Convert.ToDecimal(a) == Convert.ToDecimal(b);
