@@ -82,7 +82,10 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Modal.Field<UltraCombo>(d, "CB_VID").Value = (short)1;
                 UltraGrid filters = Modal.Field<UltraGrid>(d, "Grid_Flts");
                 Assert.Equal(new[] { 1m }, filters.Rows.Cast<UltraGridRow>().Select(r => (decimal)r.Cells["FID"].Value));
-                Assert.Equal(2, Convert.ToInt32(Modal.Field<UltraCombo>(d, "NewVersionComboBox").Value));
+                // Both versions have data, so the new version can be chosen; the current one is preset.
+                UltraCombo newVersion = Modal.Field<UltraCombo>(d, "NewVersionComboBox");
+                Assert.True(newVersion.Enabled);
+                Assert.Equal(2, Convert.ToInt32(newVersion.Value));
                 Modal.AnswerMessageBox(DialogResult.OK);
                 Modal.Field<Button>(d, "But_Start").PerformClick();
             });
