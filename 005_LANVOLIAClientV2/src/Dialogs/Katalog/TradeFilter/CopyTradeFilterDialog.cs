@@ -56,7 +56,8 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter
             Drop_Source.DataSource = SourceFilters;
 
             Drop_TargetVersion.DisplayMember = "DisplayText";
-            Drop_TargetVersion.DataSource = DataModule.Functions.TradeFilter.GetTradeFilterVersions(_TargetFilterID);
+            // Newest first, as the program's other version lists: the preselected version is the current one.
+            Drop_TargetVersion.DataSource = DataModule.Functions.TradeFilter.GetTradeFilterVersions(_TargetFilterID).OrderByDescending(v => v.ID).ToList();
             LoadSourceVersions();
         }
 
@@ -65,7 +66,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter
             Drop_SourceVersion.DisplayMember = "DisplayText";
             Drop_SourceVersion.DataSource = Drop_Source.SelectedValue == null
                 ? new List<MasterDataVersion>()
-                : DataModule.Functions.TradeFilter.GetTradeFilterVersions((int)Drop_Source.SelectedValue);
+                : DataModule.Functions.TradeFilter.GetTradeFilterVersions((int)Drop_Source.SelectedValue).OrderByDescending(v => v.ID).ToList();
             But_Copy.Enabled = Drop_SourceVersion.Items.Count > 0 && Drop_TargetVersion.Items.Count > 0;
         }
 
