@@ -159,8 +159,8 @@ namespace LANVOLIA.Tests.LanvoliaClient
             TradeFilterMenu.Run<LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter.CopyTradeFilterDialog>("CopyTradeFilterButton", d =>
             {
                 Assert.Equal("North trucks", Modal.Field<ComboBox>(d, "Drop_Source").Text);
-                ComboBox target = Modal.Field<ComboBox>(d, "Drop_TargetVersion");
-                target.SelectedItem = target.Items.Cast<LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion>().Single(v => v.ID == 2);
+                // The current version (2) is preselected as the target.
+                Assert.Equal((short)2, ((LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion)Modal.Field<ComboBox>(d, "Drop_TargetVersion").SelectedItem).ID);
                 Modal.AnswerMessageBox(DialogResult.Yes);
                 Modal.Field<Button>(d, "But_Copy").PerformClick();
             }, dialog =>
