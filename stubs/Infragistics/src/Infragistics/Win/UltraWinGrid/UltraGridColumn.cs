@@ -229,7 +229,9 @@ namespace Infragistics.Win.UltraWinGrid
                 // An image value (an icon column) or an appearance image takes its width.
                 Image picture = cell.Value as Image ?? (cell.HasAppearance ? cell.Appearance.Image as Image : null);
                 int image = picture != null ? picture.Width + 4 : 0;
-                w = Math.Max(w, TextRenderer.MeasureText(cell.Text ?? string.Empty, f).Width + 8 + image);
+                // An image value has no text of its own (its Text would be the type's name).
+                string text = cell.Value is Image ? string.Empty : cell.Text;
+                w = Math.Max(w, TextRenderer.MeasureText(text ?? string.Empty, f).Width + 8 + image);
             }
 
             if (Style == ColumnStyle.CheckBox || Style == ColumnStyle.CheckBoxWithoutCaption || DataType == typeof(bool))
