@@ -25,8 +25,9 @@ namespace LANVOLIA.Tests.LanvoliaClient
         {
             view = grid.Controls.OfType<DataGridView>().Single();
             Application.DoEvents();
-            int column = view.Columns.Cast<DataGridViewColumn>().Last(c => c.Visible).Index;
-            System.Drawing.Rectangle rect = view.GetCellDisplayRectangle(column, row, false);
+            DataGridView shown = view;
+            System.Drawing.Rectangle rect = view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible)
+                .Select(c => shown.GetCellDisplayRectangle(c.Index, row, true)).First(r => r.Width > 0);
             return new MouseEventArgs(button, 1, rect.X + 3, rect.Y + 3, 0);
         }
 
@@ -52,6 +53,20 @@ namespace LANVOLIA.Tests.LanvoliaClient
         {
             DataGridView view;
             MouseEventArgs e = At(grid, row, MouseButtons.Right, out view);
+            Raise(view, "OnMouseDown", e);
+            Raise(view, "OnMouseUp", e);
+            Application.DoEvents();
+            Assert.True(item.Visible, item.Text + " is offered");
+            item.PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Right-clicks the grid below its rows and chooses the menu entry, which the grid must have offered.</summary>
+        public static void ChooseBelowRows(UltraGrid grid, MenuItem item)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            Application.DoEvents();
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Right, 1, 5, view.ClientSize.Height - 5, 0);
             Raise(view, "OnMouseDown", e);
             Raise(view, "OnMouseUp", e);
             Application.DoEvents();
@@ -127,9 +142,24 @@ namespace LANVOLIA.Tests.LanvoliaClient
             return Modal.Field<UltraGrid>(dialog.Prop_KeyVal, "Grid_Keys");
         }
 
+        /// <summary>The row's place on screen, where Pointer clicks.</summary>
         private static int Row(UltraGrid grid, string column, string value)
         {
-            return grid.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells[column].Value == value).Index;
+            return grid.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells[column].Value == value).VisibleIndex;
+        }
+
+        [Fact]
+        public void KeysFoundByNameOpenTheirCriterion()
+        {
+            using (DlgKrit dialog = OpenDialog())
+            {
+                Search_Krit search = SearchKrit(dialog, "screw*");
+                Assert.All(search.Grid_Keys.Rows.Cast<UltraGridRow>(), r => Assert.Equal("Screw-on filter", r.Cells["bez"].Value));
+
+                Pointer.Click(search.Grid_Keys, Row(search.Grid_Keys, "krit_bez", "Filter design"));
+
+                Assert.Equal("Filter design", Modal.Field<Control>(Modal.Field<Prop_Krit>(dialog, "Prop_Krit"), "Txt_Bez").Text);
+            }
         }
 
         [Fact]

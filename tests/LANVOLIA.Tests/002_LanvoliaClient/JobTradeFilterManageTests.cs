@@ -82,7 +82,10 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Modal.Field<UltraCombo>(d, "CB_VID").Value = (short)1;
                 UltraGrid filters = Modal.Field<UltraGrid>(d, "Grid_Flts");
                 Assert.Equal(new[] { 1m }, filters.Rows.Cast<UltraGridRow>().Select(r => (decimal)r.Cells["FID"].Value));
-                Assert.Equal(2, Convert.ToInt32(Modal.Field<UltraCombo>(d, "NewVersionComboBox").Value));
+                // Both versions have data, so the new version can be chosen; the current one is preset.
+                UltraCombo newVersion = Modal.Field<UltraCombo>(d, "NewVersionComboBox");
+                Assert.True(newVersion.Enabled);
+                Assert.Equal(2, Convert.ToInt32(newVersion.Value));
                 Modal.AnswerMessageBox(DialogResult.OK);
                 Modal.Field<Button>(d, "But_Start").PerformClick();
             });
@@ -156,8 +159,8 @@ namespace LANVOLIA.Tests.LanvoliaClient
             TradeFilterMenu.Run<LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter.CopyTradeFilterDialog>("CopyTradeFilterButton", d =>
             {
                 Assert.Equal("North trucks", Modal.Field<ComboBox>(d, "Drop_Source").Text);
-                ComboBox target = Modal.Field<ComboBox>(d, "Drop_TargetVersion");
-                target.SelectedItem = target.Items.Cast<LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion>().Single(v => v.ID == 2);
+                // The current version (2) is preselected as the target.
+                Assert.Equal((short)2, ((LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion)Modal.Field<ComboBox>(d, "Drop_TargetVersion").SelectedItem).ID);
                 Modal.AnswerMessageBox(DialogResult.Yes);
                 Modal.Field<Button>(d, "But_Copy").PerformClick();
             }, dialog =>
@@ -271,6 +274,34 @@ namespace LANVOLIA.Tests.LanvoliaClient
 
             Assert.Equal(new[] { "admin", "lake" }, Users("assigned"));
             Assert.Equal(new[] { "editor" }, Users("uassigned"));
+        }
+    }
+
+    [Collection("DataModule settings file")]
+    public class JobTradeFilterCreateTests : IClassFixture<ProgramFixture>
+    {
+        [Fact]
+        public void ANewFilterIsMadeForTheChosenVersionAndOffered()
+        {
+            TradeFilterMenu.Run<DlgHandFltAdmin>("But_Verw_Flt", d =>
+            {
+                TradeFilterMenu.Answer<LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter.SelectTradeFilterVersion>(v =>
+                {
+                    ComboBox versions = Ui.Field<ComboBox>(v, "Drop_Version");
+                    versions.SelectedItem = versions.Items.Cast<LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion>().Single(m => m.ID == 2);
+                    Ui.Field<Button>(v, "But_OK").PerformClick();
+                });
+                Modal.Field<Button>(d, "But_New").PerformClick();
+                Ui.Field<Control>(Modal.Field<Prop_HandFltAdmin_Flt>(d, "Prop_Info"), "Txt_Bez").Text = "North vans";
+                d.But_Save.PerformClick();
+            }, dialog =>
+            {
+                UltraCombo filters = Modal.Field<UltraCombo>(dialog, "CB_Filter");
+                Assert.Contains("North vans", filters.Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["BEZ"].Value));
+            });
+
+            DataRow created = Services.HandFlt.Get_Flt(2, 101, -1).Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["bez"] == "North vans");
+            Assert.Equal(new[] { "admin" }, Services.HandFlt.Get_Flt_User(0, (decimal)created["fid"]).Tables["assigned"].Rows.Cast<DataRow>().Select(r => (string)r["wert"]));
         }
     }
 }

@@ -6,6 +6,7 @@ using LANVOLIA.Client.V2.Dialogs.Admin;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Client.V2.UserControls;
 using LANVOLIA.Client.V2.UserControls.Admin;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.Tests.LANVOLIADataModule;
@@ -56,6 +57,175 @@ namespace LANVOLIA.Tests.ClientV2
       typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
         .Invoke(view, new object[] { new DataGridViewCellEventArgs(column, row.VisibleIndex) });
       Application.DoEvents();
+    }
+
+    /// <summary>A click on the cell's button, as the user makes it.</summary>
+    private static void ClickCellButton(global::Infragistics.Win.UltraWinGrid.UltraGrid grid, global::Infragistics.Win.UltraWinGrid.UltraGridRow row, string column)
+    {
+      DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+      typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+        .Invoke(view, new object[] { new DataGridViewCellEventArgs(view.Columns[column].Index, row.VisibleIndex) });
+      Application.DoEvents();
+    }
+
+    // A module's key is defined in the module's properties dialog (opened from the systems tab),
+    // given a value and saved with the trader.
+    [Fact]
+    public void ModuleKeyDefinedAndSetIsSavedWithTheTrader()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 1000, "TPC_System");
+        var systems = Ui.Field<CtlAdminTrader_TraderDetailSystems>(detail, "Ctl_Systems");
+        MyGrid modules = Ui.Field<MyGrid>(systems, "Grid_ModuleSub");
+        short module = (short)EModules.MarginTool, key = (short)EKey.MarginToolStartLink;
+        var texts = JobLoginTests.Modal(() => ClickCellButton(modules, modules.Rows.First(r => ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.ModuleSub)r.ListObject).ID == module), "but_moduleproperties"), form =>
+        {
+          if (form is DlgAdminTraderModuleKeys)
+          {
+            var keys = Ui.Field<CtlAdminTrader_TraderDetailSystemKeys>(form, "TD_Keys");
+            Ui.Call(keys, "But_NewTraderKey_Click", keys, EventArgs.Empty);
+            var trader = Ui.Field<global::Infragistics.Win.UltraWinGrid.UltraGrid>(keys, "Grid_Trader");
+            trader.Rows.Single(r => ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)r.ListObject).ID == key).Cells["value"].Value = "http://margin.example/";
+            Ui.Call(form, "But_Save_Click", form, EventArgs.Empty);
+          }
+          else if (form is DlgAdminTraderKeyDefinition)
+          {
+            Ui.Field<MyTextBox>(form, "Txt_TextBox_LengthMax").Text = "120";
+            Ui.Call(form, "But_Save_Click", form, EventArgs.Empty);
+            Assert.Equal(key, ((DlgAdminTraderKeyDefinition)form).KeyDefinition.ID);
+          }
+        });
+        Assert.Empty(texts);
+        Assert.True(detail.MustSave);
+        Save(detail);
+
+        TraderModuleSub saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(1000).Value.ModuleSubs.Single(m => m.Module == module);
+        Assert.Equal(new[] { key }, saved.KeyDefinitions.Select(k => k.ID));
+        Assert.Equal(120, saved.KeyDefinitions[0].LengthMax);
+        Assert.Equal("http://margin.example/", saved.KeySettings.Single(k => k.Key == key).Value);
+      }
+    }
+
+    // A new extern system of a main module (its number from the server, its type and name from
+    // the base-info dialog) gets a key value, is made available, is translated and is saved with
+    // the trader; the system it had stays.
+    [Fact]
+    public void NewExternSystemIsSavedWithItsKeyAndTranslation()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 2000, "TPC_General");
+        var tab = Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[1];
+        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = tab;
+        var system = (CtlAdminTrader_TraderDetailSystem)tab.Tag;
+        Ui.Field<MyTabControl>(system, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(system, "TPC_ExtSys").Tab;
+        Application.DoEvents();
+        var extern_ = Ui.Field<CtlAdminTrader_TraderDetailSystemExternSystem>(system, "Ctl_ExternSystems");
+        Assert.Empty(JobLoginTests.Modal(() => Ui.Call(extern_, "But_New_Click", extern_, EventArgs.Empty), form =>
+        {
+          Ui.Field<MyTextBox>(form, "DescriptionTextbox").Text = "Web shop North";
+          Ui.Call(form, "But_OK_Click", form, EventArgs.Empty);
+        }));
+        var keys = Ui.Field<global::Infragistics.Win.UltraWinGrid.UltraGrid>(Ui.Field<CtlAdminTrader_TraderDetailSystemKeys>(extern_, "Ctl_Keys"), "Grid_Trader");
+        var url = keys.Rows.Single(r => ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)r.ListObject).ID == (short)EKey.WebService_URL);
+        Assert.Equal("WebService_URL", ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)url.ListObject).Bez);
+        url.Cells["value"].Value = "http://shop.example/";
+        Ui.Field<MyCheckBox>(extern_, "CB_Available").Checked = true;
+        short language = 0;
+        Assert.Empty(JobLoginTests.Modal(() => Ui.Call(extern_, "TranslateMenuItem_Click", extern_, EventArgs.Empty), form =>
+        {
+          var grid = Ui.Field<TranslationGrid>(form, "Grid_Translations");
+          language = Convert.ToInt16(grid.Rows[0].Cells["SprachNr"].Value);
+          grid.Rows[0].Cells["TextColumn"].Value = "Webshop Nord";
+          Ui.Call(form, "But_Save_Click", form, EventArgs.Empty);
+        }));
+        Assert.True(detail.MustSave);
+        Save(detail);
+
+        TraderModuleMain saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value.ModuleMains.Single(m => m.Module == 1);
+        Assert.Contains(saved.ExternSystems, s => s.System == 1);
+        TraderModuleMainExternSystem added = saved.ExternSystems.Single(s => s.Bez == "Web shop North");
+        Assert.True(added.System > 1);
+        Assert.Equal("Webshop Nord", added.ExternSystemTranslation[language].Text);
+        TraderModuleMainExternSystemSetting setting = saved.ExternSystemSettings.Single(s => s.System == added.System);
+        Assert.True(setting.Available);
+        Assert.Equal("http://shop.example/", setting.GetKeySetting((short)EKey.WebService_URL).Value);
+        Assert.Equal("1", setting.GetKeySetting((short)EKey.ExternalSystemType).Value);
+      }
+    }
+
+    // The trader's add-on of a main module gets its settings (how many keys may be chosen, and
+    // one key offered and preset) and they are saved with the trader.
+    [Fact]
+    public void AddOnSettingsOfAModuleAreSavedWithTheTrader()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 2000, "TPC_General");
+        var tab = Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[1];
+        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = tab;
+        var system = (CtlAdminTrader_TraderDetailSystem)tab.Tag;
+        Ui.Field<MyTabControl>(system, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(system, "TPC_AddOns").Tab;
+        Application.DoEvents();
+        var addOns = Ui.Field<CtlAdminTrader_TraderAddOns>(system, "CtlTraderAddOns");
+        short catalogues = (short)LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.AddOn.EAddOn.Catalogues;
+        var addOnTab = addOns.Tabs.Cast<global::Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.Text == dm.Functions.Kundenverwaltung.MasterData.AddOns[catalogues].Bez);
+        addOns.SelectedTab = addOnTab;
+        Application.DoEvents();
+        var addOn = (CtlAdminTrader_TraderDetailSystemAddOn)addOnTab.Tag;
+        Ui.Field<MyComboBox>(addOn, "Drop_DefaultType").Value = EDefaultType.Multi;
+        var row = Ui.Field<MyGrid>(addOn, "Grid_Keys").Rows.Single(r => ((TraderModuleAddOnKey)r.ListObject).Key == 1);
+        row.Cells["visible"].Value = true;
+        row.Cells["selected"].Value = EDefaultType.Yes;
+        row.Cells["default"].Value = EDefaultType.Yes;
+        row.Cells["editmode"].Value = EEditMode.Rw;
+        Assert.True(detail.MustSave);
+        Save(detail);
+
+        TraderModuleAddOnSetting saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value.ModuleMains.Single(m => m.Module == 1).AddOnSettings.Single();
+        Assert.Equal(catalogues, saved.AddOn);
+        Assert.Equal(EDefaultType.Multi, saved.DefaultType);
+        TraderModuleAddOnSettingKey key = saved.KeySettings.Single(k => k.Key == 1);
+        Assert.Equal(EDefaultType.Yes, key.SelectedType);
+        Assert.Equal(EDefaultType.Yes, key.DefaultType);
+        Assert.Equal(EEditMode.Rw, key.EditMode);
+      }
+    }
+
+    // The customer export opened from the trader administration writes the customers the
+    // chosen search finds at the chosen trader.
+    [Fact]
+    public void CustomerExportFromTheTraderAdministrationWritesTheFoundCustomers()
+    {
+      string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "adm-export-" + Guid.NewGuid().ToString("N") + ".csv");
+      using (var dialog = new DlgAdminTrader())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        var texts = JobLoginTests.Modal(() => Ui.Call(dialog, "But_KndVerwExport_Click", dialog, EventArgs.Empty), form =>
+        {
+          var traders = Ui.Field<ComboBox>(form, "Drop_Trader");
+          traders.SelectedItem = traders.Items.Cast<Trader>().Single(t => t.ID == 2000);
+          var searches = Ui.Field<ComboBox>(form, "Drop_Search");
+          searches.SelectedItem = searches.Items.Cast<LANVOLIA.KndVerw.V3.Datatypes.MasterData.Search>().Single(s => s.ID == 2);
+          Ui.Field<TextBox>(form, "Txt_Text").Text = "*Garage*";
+          Ui.Field<TextBox>(form, "Txt_File").Text = file;
+          Ui.Call(form, "But_Export_Click", form, EventArgs.Empty);
+          form.Close();
+        });
+        Assert.Single(texts);
+      }
+      try
+      {
+        string[] lines = System.IO.File.ReadAllLines(file);
+        Assert.Equal(3, lines.Length);
+        Assert.Equal(new[] { "South Parts Dealer;Garage Hill;S-0100;Opens at 7", "South Parts Dealer;Garage Lake;S-0200;" }, lines.Skip(1).OrderBy(l => l));
+      }
+      finally
+      {
+        System.IO.File.Delete(file);
+      }
     }
 
     // A new role (its number from the server) with a system and a module of the trader is
