@@ -176,8 +176,10 @@ namespace Infragistics.Win.UltraWinTabControl
                 UltraTabPageControl page = c as UltraTabPageControl;
                 if (page != null)
                 {
-                    page.Bounds = area;
-                    page.Visible = page == selectedPage;
+                    // As in the suite: the other pages stay visible but lie far off the control,
+                    // so their controls are made with the form and not first when shown.
+                    page.Bounds = page == selectedPage ? area : new Rectangle(new Point(-10000, -10000), area.Size);
+                    page.Visible = true;
                 }
                 else if (c == _sharedControlsPage)
                 {
