@@ -756,7 +756,7 @@ namespace Infragistics.Win.UltraWinGrid
                 int total = shown.Sum(c => c.Width);
                 for (int i = 0; i < n && total > 0 && available > n * 4; i++)
                 {
-                    view.Columns[i].Width = Math.Max(4, shown[i].Width * available / total);
+                    view.Columns[i].Width = Math.Max(view.Columns[i].MinimumWidth, shown[i].Width * available / total);
                 }
             }
         }
