@@ -285,7 +285,7 @@ namespace LanvoliaServer.Services
                 LengthMin = (short)r["LengthMin"],
                 LengthMax = (short)r["LengthMax"],
                 SortNr = (short)r["SortNr"],
-                RegExp = Text(r, "RegExp"),
+                RegExp = Text(r, "RegExp") ?? "",
             }).ToList();
         }
 
