@@ -34,8 +34,6 @@ namespace LANVOLIA.Tests.ClientV2
       dialog.Show();
       Application.DoEvents();
       var detail = Ui.Field<CtlAdminTrader_TraderDetail>(dialog, "Ctl_Detail");
-      Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(detail, "TPC_User").Tab;
-      Application.DoEvents();
       MyGrid traders = Ui.Field<MyGrid>(dialog, "Grid_Trader");
       Ui.Click(traders, traders.Rows.First(r => ((Trader)r.ListObject).ID == trader));
       Assert.Equal(trader, detail.TraderID);

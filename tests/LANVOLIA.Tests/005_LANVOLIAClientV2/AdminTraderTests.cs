@@ -38,9 +38,7 @@ namespace LANVOLIA.Tests.ClientV2
         dialog.Show();
         Application.DoEvents();
         var detail = Ui.Field<CtlAdminTrader_TraderDetail>(dialog, "Ctl_Detail");
-        // The user list is filled once its tab has been opened.
-        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(detail, "TPC_User").Tab;
-        Application.DoEvents();
+        // The User tab is not opened first: its lists are filled with the trader all the same.
         MyGrid traders = Ui.Field<MyGrid>(dialog, "Grid_Trader");
         Ui.Click(traders, traders.Rows.First(r => ((Trader)r.ListObject).ID == 2000));
         Assert.Equal(2000, detail.TraderID);
