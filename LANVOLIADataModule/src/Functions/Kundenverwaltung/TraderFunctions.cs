@@ -140,6 +140,9 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
     private void Update(Trader trader)
     {
       trader.LoadDetail = LoadDetail;
+      // The editor sends the catalogue number only; the list shows its name.
+      if (trader.CatalogBez == null && _DataModule.Functions.Katalog.KIDs != null && _DataModule.Functions.Katalog.KIDs.ContainsKey(trader.CatalogID))
+        trader.CatalogBez = _DataModule.Functions.Katalog.KIDs[trader.CatalogID].Bez;
       if (_Traders != null)
       {
         if (trader.Deleted)
