@@ -57,6 +57,8 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Empty(Ui.AnsweringMessageBoxes(() => Assert.Equal(MyUserControl.ESaveError.NONE, detail.Save(false))));
 
         Assert.Equal("South Parts Dealer Ltd.", dm.Functions.Kundenverwaltung.Trader.AllTraders.Single(t => t.ID == 2000).Bez);
+        // The list shows the saved trader with its catalogue's name.
+        Assert.Equal("South catalogue", ((Trader)traders.Rows.Single(r => ((Trader)r.ListObject).ID == 2000).ListObject).CatalogBez);
         TraderDetail saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value;
         Assert.Equal(12000, saved.MaxHitsDay);
         Assert.Equal(new short[] { 3 }, saved.WebServices.Select(w => w.WebSvc));
