@@ -89,9 +89,10 @@ namespace LanvoliaServer.Services.Old
 
         private static IEnumerable<DataRow> All() { return Store.Table("GenArt").Rows.Cast<DataRow>(); }
 
+        /// <summary>The articles the filter's catalogue suppliers deliver in the version, whether the filter sets them itself or not.</summary>
         private static IEnumerable<DataRow> InFilter(short version, decimal fltId)
         {
-            HashSet<string> keys = new HashSet<string>(Store.Table("TradeFilterGenArt").Select("FID = " + fltId + " AND VersionID = " + version).Select(r => Key(r["GenArtLID"], r["GenArtNr"])));
+            HashSet<string> keys = new HashSet<string>(HandFlt.Suppliers(D(HandFlt.Filter(fltId)["KID"]), version).SelectMany(s => HandFlt.Delivered(version, s["LID"], s["DLNr"])).Select(r => Key(r["GenArtLID"], r["GenArtNr"])));
             return All().Where(g => keys.Contains(Key(g["LID"], g["GenArtNr"])));
         }
 

@@ -30,7 +30,7 @@ namespace LanvoliaServer.Services.Old
         {
         }
 
-        private static DataRow Filter(decimal fid)
+        internal static DataRow Filter(decimal fid)
         {
             DataRow row = Store.Table("TradeFilter").Rows.Find((int)fid);
             if (row == null)
@@ -171,7 +171,7 @@ namespace LanvoliaServer.Services.Old
         }
 
         /// <summary>The catalogue's suppliers (not excluded) that deliver in the version.</summary>
-        private static IEnumerable<DataRow> Suppliers(decimal kid, decimal version)
+        internal static IEnumerable<DataRow> Suppliers(decimal kid, decimal version)
         {
             foreach (DataRow c in Store.Table("CatalogDataSupplier").Select("KID = " + kid + " AND Excluded = false", "LID, DLNr"))
             {
@@ -183,7 +183,7 @@ namespace LanvoliaServer.Services.Old
             }
         }
 
-        private static DataRow[] Delivered(decimal version, object lid, object dlnr)
+        internal static DataRow[] Delivered(decimal version, object lid, object dlnr)
         {
             return Store.Table("DataSupplierGenArt").Select("VersionID = " + version + " AND LID = " + lid + " AND DLNr = " + dlnr, "GenArtNr");
         }
