@@ -404,7 +404,8 @@ namespace LanvoliaServer.Services.Old
                         continue;
                     }
                     Tuple<short, object> mode = GenArtMode(version, fltId, s["LID"], s["DLNr"], genartLid, genartNr);
-                    Row(ds.Tables[0], s["LID"], s["LID"], s["DLNr"], s["DLNr"], s["Bez"], mode.Item1, mode.Item2, SupplierMode(version, fltId, s["LID"], s["DLNr"]).Item1,
+                    // gen: the supplier's mode still applies to all its articles (DlgHandFlt warns before an article's own mode ends that).
+                    Row(ds.Tables[0], s["LID"], s["LID"], s["DLNr"], s["DLNr"], s["Bez"], mode.Item1, mode.Item2, GeneralMode(version, fltId, s) == Mixed ? 0 : 1,
                         IsNew(d, version), d["ArticleCount"]);
                 }
                 return ds;
