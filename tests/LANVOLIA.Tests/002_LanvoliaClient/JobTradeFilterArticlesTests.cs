@@ -94,25 +94,26 @@ namespace LANVOLIA.Tests.LanvoliaClient
             {
                 Prop_HandFltGenArt page = Page(dialog).Prop_HandFltGenArt;
                 Page(dialog).TC.SelectedTab = Page(dialog).TCP_GenArt.Tab;
-                // The filter's articles found by number, brake disc (8) chosen.
-                ((UltraNumericEditor)page.Search_GenArt.Controls["Txt_No_From"]).Value = 8m;
+                // The filter's articles found by number, the air filter (10) chosen.
+                ((UltraNumericEditor)page.Search_GenArt.Controls["Txt_No_From"]).Value = 10m;
                 ((Button)page.Search_GenArt.Controls["But_Search"]).PerformClick();
-                UltraGridRow disc = page.Search_GenArt.Grid_GenArts.Rows.Single();
-                page.Search_GenArt.Grid_GenArts.ActiveRow = disc;
-                disc.Selected = true;
+                UltraGridRow airFilter = page.Search_GenArt.Grid_GenArts.Rows.Single();
+                page.Search_GenArt.Grid_GenArts.ActiveRow = airFilter;
+                airFilter.Selected = true;
 
-                // Brake Works delivers brake discs in its general mode C; the user sets B, then priority 3.
+                // Filter Factory is not processed in this filter; the user sets B for its air filters (and
+                // confirms that its general mode no longer applies to all its articles), then priority 3.
                 Grid_HandFltGenArtEinsp suppliers = page.Grid_Einsps;
-                UltraGridRow brakeWorks = suppliers.Rows.Single();
-                Assert.Equal(2, Convert.ToInt32(brakeWorks.Cells["MODEID"].Value));
-                suppliers.ActiveRow = brakeWorks;
-                brakeWorks.Selected = true;
-                Modal.AnswerMessageBox(DialogResult.Yes);
-                ((Lanvolia.Client.Menu.CM_Grid_HandFltGenArtEinsp)suppliers.ContextMenu).Mode_B.PerformClick();
-                brakeWorks.Cells["PRIO"].Value = 3m;
-                brakeWorks.Update();
+                UltraGridRow filterFactory = suppliers.Rows.Single();
+                Assert.Equal(5, Convert.ToInt32(filterFactory.Cells["MODEID"].Value));
+                suppliers.ActiveRow = filterFactory;
+                filterFactory.Selected = true;
+                Assert.Equal(new[] { MSG.Get(MSG_ERR.DEL_GEN_MODE) }, LANVOLIA.Tests.ClientV2.JobLoginTests.Modal(
+                    () => ((Lanvolia.Client.Menu.CM_Grid_HandFltGenArtEinsp)suppliers.ContextMenu).Mode_B.PerformClick(), null, DialogResult.Yes));
+                filterFactory.Cells["PRIO"].Value = 3m;
+                filterFactory.Update();
 
-                DataRow saved = Services.HandFlt.Get_Flt_GenArt_Einsp(2, 2, 0, 8).Tables[0].Rows.Cast<DataRow>().Single();
+                DataRow saved = Services.HandFlt.Get_Flt_GenArt_Einsp(2, 2, 0, 10).Tables[0].Rows.Cast<DataRow>().Single();
                 Assert.Equal(1, Convert.ToInt32(saved["modeid"]));
                 Assert.Equal(3, Convert.ToInt32(saved["prio"]));
             });
