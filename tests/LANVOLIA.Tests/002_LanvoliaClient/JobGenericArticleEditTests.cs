@@ -214,11 +214,12 @@ namespace LANVOLIA.Tests.LanvoliaClient
             page.SelectedTradeFilterVersion = 2;
             page.FltID = 1;
             ((UltraNumericEditor)page.Search_GenArt.Controls["Txt_No_From"]).Value = 8m;
-            ((UltraNumericEditor)page.Search_GenArt.Controls["Txt_No_To"]).Value = 10m;
+            ((UltraNumericEditor)page.Search_GenArt.Controls["Txt_No_To"]).Value = 1001m;
             ((Button)page.Search_GenArt.Controls["But_Search"]).PerformClick();
 
-            // Filter 1 holds 7, 8 and 9 in version 2.
-            Assert.Equal(new[] { "8", "9" }, Column(page.Search_GenArt.Grid_GenArts, "genartnr"));
+            // Filter 1 holds what its catalogue's suppliers deliver in version 2 (7 to 10), not the
+            // wear indicator (500, not delivered) nor the service kit (1001, an excluded supplier's).
+            Assert.Equal(new[] { "10", "8", "9" }, Column(page.Search_GenArt.Grid_GenArts, "genartnr"));
         }
     }
 }
