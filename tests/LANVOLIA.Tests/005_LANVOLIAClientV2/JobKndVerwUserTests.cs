@@ -355,6 +355,36 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // Job 10: a new customer saved from its own tab, then its first user, which the editor offers
+    // with the customer number as user name.
+    [Fact]
+    public void NewCustomerIsSavedWithItsFirstUser()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        dialog.SelectedTraderID = 2000;
+        dialog.SelectTrader();
+        Ui.Call(dialog, "MI_CreateCustomer_Click", dialog, EventArgs.Empty);
+        Application.DoEvents();
+        var edit = Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs").Values.Cast<CtlCustomerEdit>().Single();
+        Ui.Field<MyTextBox>(Ui.Field<CtlBaseInfo>(edit, "CtlBaseInfo"), "Txt_CustomerNo").Text = "S-0300";
+        var actions = Ui.Field<UltraExplorerBar>(edit, "EB_Actions");
+        Assert.True(edit.SaveButtonStatus);
+        Assert.Equal(new[] { "New user" }, Answering(DialogResult.Yes, () => Ui.Call(edit, "EB_Actions_ItemClick", actions, new ItemEventArgs(actions.Groups["Actions"].Items["Save"]))));
+        int ikndnr = edit.CurrentIKndNr.Value;
+
+        var systems = Ui.Field<MyGrid>(Ui.Field<CtlSystemsModules>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "EB_ModulesSystems"), "moduleMainGrid");
+        systems.Rows.Single(r => ((ModuleMain)r.ListObject).ID == 1).Cells["selected"].Value = true;
+        Assert.Empty(Answering(DialogResult.OK, () => Ui.Call(edit, "EB_Actions_ItemClick", actions, new ItemEventArgs(actions.Groups["Actions"].Items["Save"]))));
+
+        CustomerUser user = dm.Functions.Kundenverwaltung.Customer.GetCustomer(ikndnr).Value.Users.Single(u => u.LfdNr != -1);
+        Assert.Equal("S-0300", user.GetModuleMain(-1).GetKeySetting(1).Value);
+        Assert.NotNull(user.GetModuleMain(1));
+      }
+    }
+
     /// <summary>Runs the action and answers every message box it shows with the button of that result (else OK); gives their captions.</summary>
     private static List<string> Answering(DialogResult answer, Action action)
     {
