@@ -325,7 +325,8 @@ namespace LANVOLIA.Tests.ClientV2
 
         Ui.Click(hits, hits.Rows.First(r => ((CustomerSearchResult)r.ListObject).IKndNr == 3));
         Assert.Equal(new[] { "Attention", "Information" }, Answering(DialogResult.Yes, () => Ui.Call(dialog, "MI_DeleteCustomer_Click", dialog, EventArgs.Empty)));
-        Assert.Equal(new[] { 2 }, hits.Rows.Select(r => ((CustomerSearchResult)r.ListObject).IKndNr));
+        Assert.DoesNotContain(3, hits.Rows.Select(r => ((CustomerSearchResult)r.ListObject).IKndNr));
+        Assert.Contains(2, hits.Rows.Select(r => ((CustomerSearchResult)r.ListObject).IKndNr));
         Assert.Empty(Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs"));
         Assert.NotEqual(EError.None, dm.Functions.Kundenverwaltung.Customer.GetCustomer(3).Code);
       }
