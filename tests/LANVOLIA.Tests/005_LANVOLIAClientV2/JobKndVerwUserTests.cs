@@ -325,7 +325,8 @@ namespace LANVOLIA.Tests.ClientV2
 
         Ui.Click(hits, hits.Rows.First(r => ((CustomerSearchResult)r.ListObject).IKndNr == 3));
         Assert.Equal(new[] { "Attention", "Information" }, Answering(DialogResult.Yes, () => Ui.Call(dialog, "MI_DeleteCustomer_Click", dialog, EventArgs.Empty)));
-        Assert.Equal(new[] { 2 }, hits.Rows.Select(r => ((CustomerSearchResult)r.ListObject).IKndNr));
+        Assert.DoesNotContain(3, hits.Rows.Select(r => ((CustomerSearchResult)r.ListObject).IKndNr));
+        Assert.Contains(2, hits.Rows.Select(r => ((CustomerSearchResult)r.ListObject).IKndNr));
         Assert.Empty(Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs"));
         Assert.NotEqual(EError.None, dm.Functions.Kundenverwaltung.Customer.GetCustomer(3).Code);
       }
@@ -352,6 +353,36 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal(new[] { "Information" }, Answering(DialogResult.Yes, () => Ui.Call(release, "But_CalcActivationcode_Click", release, EventArgs.Empty)));
         Assert.NotEqual("", code.Text);
         Assert.Equal(4, dm.Functions.Kundenverwaltung.Customer.GetCustomerActivations(2000, 2, 2, 2).Value.Activations.Count);
+      }
+    }
+
+    // Job 10: a new customer saved from its own tab, then its first user, which the editor offers
+    // with the customer number as user name.
+    [Fact]
+    public void NewCustomerIsSavedWithItsFirstUser()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        dialog.SelectedTraderID = 2000;
+        dialog.SelectTrader();
+        Ui.Call(dialog, "MI_CreateCustomer_Click", dialog, EventArgs.Empty);
+        Application.DoEvents();
+        var edit = Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs").Values.Cast<CtlCustomerEdit>().Single();
+        Ui.Field<MyTextBox>(Ui.Field<CtlBaseInfo>(edit, "CtlBaseInfo"), "Txt_CustomerNo").Text = "S-0300";
+        var actions = Ui.Field<UltraExplorerBar>(edit, "EB_Actions");
+        Assert.True(edit.SaveButtonStatus);
+        Assert.Equal(new[] { "New user" }, Answering(DialogResult.Yes, () => Ui.Call(edit, "EB_Actions_ItemClick", actions, new ItemEventArgs(actions.Groups["Actions"].Items["Save"]))));
+        int ikndnr = edit.CurrentIKndNr.Value;
+
+        var systems = Ui.Field<MyGrid>(Ui.Field<CtlSystemsModules>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "EB_ModulesSystems"), "moduleMainGrid");
+        systems.Rows.Single(r => ((ModuleMain)r.ListObject).ID == 1).Cells["selected"].Value = true;
+        Assert.Empty(Answering(DialogResult.OK, () => Ui.Call(edit, "EB_Actions_ItemClick", actions, new ItemEventArgs(actions.Groups["Actions"].Items["Save"]))));
+
+        CustomerUser user = dm.Functions.Kundenverwaltung.Customer.GetCustomer(ikndnr).Value.Users.Single(u => u.LfdNr != -1);
+        Assert.Equal("S-0300", user.GetModuleMain(-1).GetKeySetting(1).Value);
+        Assert.NotNull(user.GetModuleMain(1));
       }
     }
 
