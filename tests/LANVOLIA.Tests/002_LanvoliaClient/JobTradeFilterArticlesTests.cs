@@ -32,6 +32,9 @@ namespace LANVOLIA.Tests.LanvoliaClient
                     Modal.Field<UltraCombo>(dialog, "CB_Filter").Value = fid;
                     Application.DoEvents();
                     act(dialog);
+                    // The message boxes it owned: left to the finalizer, Mono lays out their disposed owner.
+                    foreach (Form owned in dialog.OwnedForms)
+                        owned.Dispose();
                 }
             }
             finally
