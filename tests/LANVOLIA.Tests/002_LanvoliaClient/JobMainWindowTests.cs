@@ -73,7 +73,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 main.Show();
                 Application.DoEvents();
                 Ui.Call(main, "MainApp_Activated", main, EventArgs.Empty);
-            }, LogIn, DialogResult.Yes);
+            }, LogIn);
             return main;
         }
 
