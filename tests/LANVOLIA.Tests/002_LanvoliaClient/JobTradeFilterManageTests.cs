@@ -82,7 +82,10 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Modal.Field<UltraCombo>(d, "CB_VID").Value = (short)1;
                 UltraGrid filters = Modal.Field<UltraGrid>(d, "Grid_Flts");
                 Assert.Equal(new[] { 1m }, filters.Rows.Cast<UltraGridRow>().Select(r => (decimal)r.Cells["FID"].Value));
-                Assert.Equal(2, Convert.ToInt32(Modal.Field<UltraCombo>(d, "NewVersionComboBox").Value));
+                // Both versions have data, so the new version can be chosen; the current one is preset.
+                UltraCombo newVersion = Modal.Field<UltraCombo>(d, "NewVersionComboBox");
+                Assert.True(newVersion.Enabled);
+                Assert.Equal(2, Convert.ToInt32(newVersion.Value));
                 Modal.AnswerMessageBox(DialogResult.OK);
                 Modal.Field<Button>(d, "But_Start").PerformClick();
             });
@@ -156,8 +159,8 @@ namespace LANVOLIA.Tests.LanvoliaClient
             TradeFilterMenu.Run<LANVOLIA.Client.V2.Dialogs.Katalog.TradeFilter.CopyTradeFilterDialog>("CopyTradeFilterButton", d =>
             {
                 Assert.Equal("North trucks", Modal.Field<ComboBox>(d, "Drop_Source").Text);
-                ComboBox target = Modal.Field<ComboBox>(d, "Drop_TargetVersion");
-                target.SelectedItem = target.Items.Cast<LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion>().Single(v => v.ID == 2);
+                // The current version (2) is preselected as the target.
+                Assert.Equal((short)2, ((LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion)Modal.Field<ComboBox>(d, "Drop_TargetVersion").SelectedItem).ID);
                 Modal.AnswerMessageBox(DialogResult.Yes);
                 Modal.Field<Button>(d, "But_Copy").PerformClick();
             }, dialog =>
