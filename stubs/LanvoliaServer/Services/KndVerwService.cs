@@ -98,6 +98,9 @@ namespace LanvoliaServer.Services
             // add-ons, translations) and its settings, as XML.
             StoreSchema.Table(ds, "ExternSystemTypeKey", "Type:short*", "Key*", "KeyMode", "KeyType", "EditMode", "Generate:bool", "LengthMin:short", "LengthMax:short", "Default?", "SortNr:short");
             StoreSchema.Table(ds, "ExternSystem", "Definition?", "Setting?");
+            // The keys a main module offers, and a trader's definitions of a main module's keys (as XML; their values stay in TraderKey).
+            StoreSchema.Table(ds, "ModuleMainKey", "ModuleMainID:short*", "Key*", "KeyMode", "KeyType", "EditMode", "Generate:bool", "LengthMin:short", "LengthMax:short", "Default?", "SortNr:short");
+            StoreSchema.Table(ds, "TraderKeyDefinition", "TraderID:int*", "ModuleMainID:short*", "KeyMode*", "Key:short*", "Definition");
             StoreSchema.Table(ds, "TraderAddOnSetting", "TraderID:int*", "ModuleMainID:short*", "AddOn*", "Setting");
             StoreSchema.Table(ds, "TraderModuleKey", "TraderID:int*", "Module*", "KeyMode*", "Key:short*", "Definition", "Value?");
             StoreSchema.Table(ds, "Activation", "ID:int*", "IKndNr:int", "LfdNr:short?", "ModuleMainID:short", "VersionID:short", "Date:DateTime", "PCCode?", "CreateUser?", "Code");
@@ -233,7 +236,7 @@ namespace LanvoliaServer.Services
             {
                 if (Rows("Customer", "TraderID", trader.ID).Length > 0)
                     throw new ServiceError(EError.CheckDataFailed, "trader " + trader.ID + " still has customers");
-                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderUser", "TraderWebSvc", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem", "TraderAddOnSetting", "TraderModuleKey" })
+                foreach (string child in new[] { "TraderModuleMain", "TraderModule", "TraderRole", "TraderUser", "TraderWebSvc", "TraderKey", "TraderAddOnKey", "TraderAddOnKeyValue", "ExternSystem", "TraderAddOnSetting", "TraderModuleKey", "TraderKeyDefinition" })
                     foreach (DataRow r in Rows(child, "TraderID", trader.ID))
                         Store.Table(child).Rows.Remove(r);
                 table.Rows.Remove(row);
@@ -317,6 +320,20 @@ namespace LanvoliaServer.Services
                 foreach (short moduleMain in moduleMains)
                     foreach (string module in modules)
                         Store.Table("TraderModule").Rows.Add(id, moduleMain, module);
+            }
+            // The key definitions and values of each main module the detail carries replace the stored ones.
+            foreach (TraderModuleMain main in (detail.ModuleMains ?? new List<TraderModuleMain>()).Where(m => m.KeyDefinitions != null))
+            {
+                foreach (string table in new[] { "TraderKeyDefinition", "TraderKey" })
+                    foreach (DataRow r in Rows(table, "TraderID", id, "ModuleMainID", main.Module))
+                        Store.Table(table).Rows.Remove(r);
+                foreach (KeyDefinition key in main.KeyDefinitions.Where(k => k.KeyMode == EKeyMode.Trader || k.KeyMode == EKeyMode.User))
+                    Store.Table("TraderKeyDefinition").Rows.Add(id, main.Module, key.KeyMode.ToString(), key.ID, Xml(KeyDefinitionXml, key));
+                Dictionary<string, string> values = new Dictionary<string, string>();
+                foreach (KeyValue value in (main.KeySettings ?? new List<KeyValue>()).Where(v => v.Value != null && Enum.GetName(typeof(EKey), (int)v.Key) != null))
+                    values[Enum.GetName(typeof(EKey), (int)value.Key)] = value.Value;
+                foreach (KeyValuePair<string, string> value in values)
+                    Store.Table("TraderKey").Rows.Add(id, main.Module, value.Key, value.Value);
             }
             // The add-on settings of each main module the detail carries replace the stored ones.
             foreach (TraderModuleMain main in detail.ModuleMains ?? new List<TraderModuleMain>())
@@ -913,7 +930,7 @@ namespace LanvoliaServer.Services
                 ExternSystem = Rows("ExternSystem", "ModuleMainID", id).Length > 0,
                 SubModules = Rows("TraderModule", "ModuleMainID", id).Select(r => EnumId(typeof(EModules), (string)r["Module"])).Where(m => m.HasValue).Select(m => m.Value).Distinct().OrderBy(m => m).ToList(),
                 AvailableAddOns = ModuleAddOns(id).Keys.ToList(),
-                AvailableKeys = new Dictionary<short, Dictionary<short, KeyDefinition>>(),
+                AvailableKeys = Keys(Rows("ModuleMainKey", "ModuleMainID", id)),
                 GlobalAddOns = new Dictionary<short, TraderModuleAddOn>(),
                 // A module with extern systems offers every type with its keys.
                 ExternSystemAvailableKeys = Rows("ExternSystem", "ModuleMainID", id).Length == 0 ? new Dictionary<short, Dictionary<short, Dictionary<short, KeyDefinition>>>()
@@ -958,6 +975,20 @@ namespace LanvoliaServer.Services
             };
         }
 
+        /// <summary>
+        /// A trader's key definitions of a main module: those saved with the trader; until some
+        /// are, the module's definitions of the keys the trader has values of.
+        /// </summary>
+        private static List<KeyDefinition> TraderKeyDefinitions(int trader, short moduleMain)
+        {
+            DataRow[] stored = Rows("TraderKeyDefinition", "TraderID", trader, "ModuleMainID", moduleMain);
+            if (stored.Length > 0)
+                return stored.Select(r => (KeyDefinition)KeyDefinitionXml.Deserialize(new System.IO.StringReader((string)r["Definition"]))).ToList();
+            List<KeyDefinition> available = Keys(Rows("ModuleMainKey", "ModuleMainID", moduleMain)).Values.SelectMany(d => d.Values).ToList();
+            return Rows("TraderKey", "TraderID", trader, "ModuleMainID", moduleMain).Select(r => EnumId(typeof(EKey), (string)r["Key"])).Where(k => k.HasValue)
+                .SelectMany(k => available.Where(d => d.ID == k.Value)).ToList();
+        }
+
         private static TraderModuleMain ToTraderModuleMain(int trader, short moduleMain, short language)
         {
             DataRow master = Find("ModuleMain", moduleMain);
@@ -973,11 +1004,11 @@ namespace LanvoliaServer.Services
                 Active = true,
                 EditMode = EEditMode.Rw,
                 // The framework main module defines the general keys of a customer's users.
-                KeyDefinitions = moduleMain != -1 ? new List<KeyDefinition>() : new[] { EKey.Username, EKey.Active }.Select(k => new KeyDefinition
+                KeyDefinitions = (moduleMain != -1 ? new List<KeyDefinition>() : new[] { EKey.Username, EKey.Active }.Select(k => new KeyDefinition
                 {
                     ID = (short)k, SprBez = SprBez("KEY", k.ToString(), k.ToString()), KeyMode = EKeyMode.CurrentCustomerStep, EditMode = EEditMode.Input,
                     KeyType = k == EKey.Active ? EKeyType.CheckBox : EKeyType.TextBox, LengthMin = (short)(k == EKey.Username ? 1 : 0), LengthMax = 50, SortNr = (short)k,
-                }).ToList(),
+                }).ToList()).Concat(TraderKeyDefinitions(trader, moduleMain)).ToList(),
                 KeySettings = Rows("TraderKey", "TraderID", trader, "ModuleMainID", moduleMain).Where(r => EnumId(typeof(EKey), (string)r["Key"]).HasValue)
                     .Select(r => new KeyValue { Key = EnumId(typeof(EKey), (string)r["Key"]).Value, Value = Text(r, "Value") }).ToList(),
                 // The add-on settings saved with the trader; until some are, each add-on the trader
