@@ -105,6 +105,30 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // A key of a main module (system) the trader has a value of is shown with the module's
+    // definition, changed in the system's key tab and saved with the trader.
+    [Fact]
+    public void SystemKeyChangedIsSavedWithTheTrader()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 1000, "TPC_General");
+        var tab = Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[1];
+        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = tab;
+        Application.DoEvents();
+        var keys = Ui.Field<global::Infragistics.Win.UltraWinGrid.UltraGrid>(Ui.Field<CtlAdminTrader_TraderDetailSystemKeys>((CtlAdminTrader_TraderDetailSystem)tab.Tag, "Ctl_Keys"), "Grid_Trader");
+        var manual = keys.Rows.Single(r => ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)r.ListObject).ID == (short)EKey.LinkToManual);
+        Assert.Equal("about:blank", manual.Cells["value"].Value);
+        manual.Cells["value"].Value = "http://manual.example/";
+        Assert.True(detail.MustSave);
+        Save(detail);
+
+        TraderModuleMain saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(1000).Value.ModuleMains.Single(m => m.Module == 1);
+        Assert.Contains(saved.KeyDefinitions, k => k.ID == (short)EKey.LinkToManual && k.KeyMode == EKeyMode.Trader);
+        Assert.Equal("http://manual.example/", saved.KeySettings.Single(k => k.Key == (short)EKey.LinkToManual).Value);
+      }
+    }
+
     // A new extern system of a main module (its number from the server, its type and name from
     // the base-info dialog) gets a key value, is made available, is translated and is saved with
     // the trader; the system it had stays.
