@@ -91,7 +91,7 @@ namespace LanvoliaServer.Services
             StoreSchema.Table(ds, "TraderModuleMain", "CodeVersion:short?", "ShowVersion:bool?", "PcCode:bool?", "Activation:bool?");
             StoreSchema.Table(ds, "ModuleMain", "Code:short?");
             StoreSchema.Table(ds, "ExternSystem", "TraderID:int*", "ModuleMainID:short*", "System:int*", "Bez");
-            StoreSchema.Table(ds, "TraderRole", "Systems?");
+            StoreSchema.Table(ds, "TraderRole", "Systems?", "Available:bool?", "DefaultType?", "EditMode?");
             // The keys a module (EModules name) offers, and a trader's definitions (as XML) and values of them.
             StoreSchema.Table(ds, "ModuleKey", "Module*", "Key*", "KeyMode", "KeyType", "EditMode", "Generate:bool", "LengthMin:short", "LengthMax:short", "Default?", "SortNr:short");
             // The keys an extern system of a type offers; an extern system's own data (keys,
@@ -198,7 +198,8 @@ namespace LanvoliaServer.Services
                         KeySettings = Rows("TraderModuleKey", "TraderID", id, "Module", m).Where(r => r["Value"] != DBNull.Value).Select(r => new KeyValue { Key = (short)r["Key"], Value = (string)r["Value"] }).ToList(), AddOnSettings = new List<TraderModuleAddOnSetting>(), AddOns = new Dictionary<short, TraderModuleAddOn>() }).ToList(),
                 Roles = Rows("TraderRole", "TraderID", id).Select(r => new TraderRole
                 {
-                    Role = (int)r["RoleID"], Bez = (string)r["Bez"], RoleType = (ERoleType)(short)r["RoleType"], Available = true, EditMode = EEditMode.Rw,
+                    Role = (int)r["RoleID"], Bez = (string)r["Bez"], RoleType = (ERoleType)(short)r["RoleType"], Available = Nullable<bool>(r, "Available") ?? true,
+                    EditMode = (EEditMode)Enum.Parse(typeof(EEditMode), Text(r, "EditMode") ?? "Rw"), DefaultType = (EDefaultType)Enum.Parse(typeof(EDefaultType), Text(r, "DefaultType") ?? "Invalid"),
                     ModuleMains = (Text(r, "Systems") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(short.Parse).ToList(),
                     ModuleSubs = (Text(r, "Modules") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(m => EnumId(typeof(EModules), m.Trim())).Where(m => m.HasValue).Select(m => m.Value).ToList(),
                     KeyDefinitions = new List<KeyDefinition>(), KeySettings = new List<KeyValue>(),
@@ -382,7 +383,7 @@ namespace LanvoliaServer.Services
                 foreach (TraderRole role in detail.Roles)
                     Store.Table("TraderRole").Rows.Add(id, role.Role, (short)role.RoleType, role.Bez ?? "",
                         string.Join(",", (role.ModuleSubs ?? new List<short>()).Select(m => Enum.GetName(typeof(EModules), (int)m)).Where(n => n != null)),
-                        string.Join(",", role.ModuleMains ?? new List<short>()));
+                        string.Join(",", role.ModuleMains ?? new List<short>()), role.Available, role.DefaultType.ToString(), role.EditMode.ToString());
             }
         }
 
