@@ -261,6 +261,7 @@ namespace LANVOLIA.Tests.ClientV2
         var roles = Ui.Field<CtlAdminTrader_TraderDetailSystemRoles>(detail, "Ctl_Roles");
         Ui.Call(roles, "MI_New_Click", roles, EventArgs.Empty);
         Ui.Field<MyTextBox>(roles, "Txt_RoleName").Text = "Buyer";
+        Ui.Field<MyComboBox>(roles, "Drop_EditMode").Value = EEditMode.Ro;
         Ui.Field<Grid_SimpleSelect>(roles, "Grid_Systems").Rows.First(r => ((Grid_SimpleSelect.SimpleSelectValue)r.ListObject).Value == 1).Cells["selected"].Value = true;
         short module = (short)EModules.Stammdaten;
         Ui.Field<Grid_SimpleSelect>(roles, "Grid_Modules").Rows.First(r => ((Grid_SimpleSelect.SimpleSelectValue)r.ListObject).Value == module).Cells["selected"].Value = true;
@@ -272,6 +273,7 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.NotEqual(1, role.Role);
         Assert.Equal(new short[] { 1 }, role.ModuleMains);
         Assert.Equal(new[] { module }, role.ModuleSubs);
+        Assert.Equal(EEditMode.Ro, role.EditMode);
         Assert.Contains(dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(1000).Value.Roles, r => r.Bez == "Administrator");
       }
     }
