@@ -77,11 +77,31 @@ namespace LANVOLIA.Tests.LanvoliaClient
             return main;
         }
 
+        /// <summary>
+        /// The dialogs the program shows with ShowDialog and never disposes (a process ends with
+        /// them); disposed with the main window, so that no finalizer reaches a disposed owner.
+        /// </summary>
+        internal static readonly System.Collections.Generic.List<Form> Dialogs = new System.Collections.Generic.List<Form>();
+
+        public static void DisposeDialogs()
+        {
+            Dialogs.ForEach(d => d.Dispose());
+            Dialogs.Clear();
+        }
+
+        /// <summary>Closes the main window after its dialogs.</summary>
+        public static void Close(MainApp main)
+        {
+            DisposeDialogs();
+            main.Close();
+        }
+
         internal static void LogIn(Form form)
         {
             DlgLogin login = form as DlgLogin;
             if (login == null)
                 return;
+            Dialogs.Add(login);
             Ui.Field<Control>(login, "Txt_Username").Text = "admin";
             Ui.Field<Control>(login, "Txt_Password").Text = "admin";
             Ui.Call(login, "But_Login_Click", login, EventArgs.Empty);
@@ -168,7 +188,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 finally
                 {
                     fixture.UpdateServer(fixture.Server.BaseUrl);
-                    main.Close();
+                    MainWindowFixture.Close(main);
                 }
             }
         }
@@ -184,7 +204,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Assert.False(Session(fixture.Server.BaseUrl, first).Check().Value.Valid);
                 Assert.True(Session(fixture.Server.BaseUrl, MainApp.DataModule.SessionID).Check().Value.Valid);
                 Assert.True(Ui.Field<ToolStripMenuItem>(main, "MI_Stamm").Available);
-                main.Close();
+                MainWindowFixture.Close(main);
             }
         }
 
@@ -194,6 +214,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
             MainApp main = fixture.Start(new Arguments());
             string session = MainApp.DataModule.SessionID;
 
+            MainWindowFixture.DisposeDialogs();
             Ui.Call(main, "MI_File_Exit_Click", main, EventArgs.Empty);
 
             Assert.True(main.IsDisposed);
@@ -219,7 +240,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 }
                 finally
                 {
-                    main.Close();
+                    MainWindowFixture.Close(main);
                     if (smoothing == null) desktop.DeleteValue("FontSmoothing", false); else desktop.SetValue("FontSmoothing", smoothing);
                     if (type == null) desktop.DeleteValue("FontSmoothingType", false); else desktop.SetValue("FontSmoothingType", type);
                 }
@@ -234,7 +255,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Ui.Call(main, "MI_ClearType_MSHelp_Click", main, EventArgs.Empty);
 
                 Assert.Equal("about:blank", main.MdiChildren.OfType<DlgManual>().Single().NavigateURL);
-                main.Close();
+                MainWindowFixture.Close(main);
             }
         }
 
@@ -253,7 +274,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 // (Maximised as well, which Mono cannot show without a window manager.)
                 Assert.True(main.Visible);
                 Assert.False(tray.Visible);
-                main.Close();
+                MainWindowFixture.Close(main);
             }
         }
 
@@ -270,7 +291,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 DlgTreeParts[] trees = tabs.TabGroups.Cast<MdiTabGroup>().Select(g => (DlgTreeParts)g.Tabs[0].Form).ToArray();
                 Assert.All(trees, t => Assert.False(t.Show_Search));
                 Assert.All(trees, t => Assert.Contains(t.TreeParts.Nodes.Cast<UltraTreeNode>(), n => n.Text.Contains("Car parts")));
-                main.Close();
+                MainWindowFixture.Close(main);
             }
         }
 
@@ -289,6 +310,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                     DlgChangeCol colours = form as DlgChangeCol;
                     if (colours != null)
                     {
+                        MainWindowFixture.Dialogs.Add(colours);
                         ListView list = Ui.Field<ListView>(colours, "List_Col");
                         names = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                         list.Items[0].Selected = true;
@@ -298,6 +320,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                     }
                     else if (form.GetType().Name == "DialogForm")
                     {
+                        MainWindowFixture.Dialogs.Insert(0, form);
                         // The colour dialog: the user picks gold and presses OK.
                         ColorDialog picker = Ui.Field<ColorDialog>(form.Owner, "Col_Dlg");
                         picker.Color = Color.Gold;
@@ -311,7 +334,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 XmlDocument saved = new XmlDocument();
                 saved.Load(SettingsRoot.FileName);
                 Assert.Equal(Color.Gold.ToArgb().ToString(), saved.SelectSingleNode("//TreeParts/" + byType[type]).InnerText);
-                main.Close();
+                MainWindowFixture.Close(main);
             }
         }
     }
