@@ -21,7 +21,8 @@ namespace LANVOLIA.Tests.LanvoliaClient
         /// <summary>Answers the next message box with the given button.</summary>
         public static void AnswerMessageBox(DialogResult result)
         {
-            Answer<Form>(box => box.DialogResult = result, f => f.GetType().Name == "MessageBoxForm");
+            // Mono never disposes a message box: without its owner its finalizer leaves the owner alone.
+            Answer<Form>(box => { box.Owner = null; box.DialogResult = result; }, f => f.GetType().Name == "MessageBoxForm");
         }
 
         private static void Answer<T>(Action<T> answer, Func<T, bool> match) where T : Form

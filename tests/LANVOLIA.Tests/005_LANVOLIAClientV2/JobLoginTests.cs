@@ -60,6 +60,7 @@ namespace LANVOLIA.Tests.ClientV2
         {
           texts.Add((string)top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(top));
           var buttons = (MessageBoxButtons)top.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(top);
+          top.Owner = null; // Mono never disposes a message box: its finalizer then leaves the owner alone
           top.DialogResult = buttons == MessageBoxButtons.YesNo ? answer : DialogResult.OK;
         }
         else if (handle != null)
