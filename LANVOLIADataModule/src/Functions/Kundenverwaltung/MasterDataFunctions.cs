@@ -229,12 +229,7 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
       if (availableKeys != null)
         foreach (Dictionary<short, KeyDefinition> group in availableKeys.Values)
           foreach (KeyDefinition keyDefinition in group.Values)
-          {
-            // The copy needs the language manager for its name (Bez); cloning drops it.
-            KeyDefinition copy = MILATIA.Cloner.XmlClone(keyDefinition);
-            copy.LanguageManager = _DataModule.LanguageManager;
-            keys.Add(copy);
-          }
+            keys.Add(_DataModule.Functions.Clone(keyDefinition));
       keys.Sort((a, b) => a.ID.CompareTo(b.ID));
       return keys;
     }
