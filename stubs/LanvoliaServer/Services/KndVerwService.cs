@@ -194,7 +194,7 @@ namespace LanvoliaServer.Services
                 ModuleSubs = Rows("TraderModule", "TraderID", id).Select(r => (string)r["Module"]).Distinct()
                     .Where(m => EnumId(typeof(EModules), m).HasValue)
                     .Select(m => new TraderModuleSub { Module = EnumId(typeof(EModules), m).Value, Bez = Store.Text("MODULE", m, request.Language, m), EditMode = EEditMode.Rw,
-                        KeyDefinitions = Rows("TraderModuleKey", "TraderID", id, "Module", m).Select(r => (KeyDefinition)KeyDefinitionXml.Deserialize(new System.IO.StringReader((string)r["Definition"]))).ToList(),
+                        KeyDefinitions = Rows("TraderModuleKey", "TraderID", id, "Module", m).Select(r => FromXml<KeyDefinition>(KeyDefinitionXml, r["Definition"])).ToList(),
                         KeySettings = Rows("TraderModuleKey", "TraderID", id, "Module", m).Where(r => r["Value"] != DBNull.Value).Select(r => new KeyValue { Key = (short)r["Key"], Value = (string)r["Value"] }).ToList(), AddOnSettings = new List<TraderModuleAddOnSetting>(), AddOns = new Dictionary<short, TraderModuleAddOn>() }).ToList(),
                 Roles = Rows("TraderRole", "TraderID", id).Select(r => new TraderRole
                 {
@@ -313,10 +313,8 @@ namespace LanvoliaServer.Services
                 foreach (TraderModuleSub sub in detail.ModuleSubs.Where(s => s.KeyDefinitions != null && Enum.GetName(typeof(EModules), (int)s.Module) != null))
                     foreach (KeyDefinition key in sub.KeyDefinitions)
                     {
-                        System.IO.StringWriter xml = new System.IO.StringWriter();
-                        KeyDefinitionXml.Serialize(xml, key);
                         KeyValue value = key.KeyMode == EKeyMode.Trader && sub.KeySettings != null ? sub.KeySettings.FirstOrDefault(k => k.Key == key.ID) : null;
-                        Store.Table("TraderModuleKey").Rows.Add(id, Enum.GetName(typeof(EModules), (int)sub.Module), key.KeyMode.ToString(), key.ID, xml.ToString(), value == null ? DBNull.Value : Db(value.Value));
+                        Store.Table("TraderModuleKey").Rows.Add(id, Enum.GetName(typeof(EModules), (int)sub.Module), key.KeyMode.ToString(), key.ID, Xml(KeyDefinitionXml, key), value == null ? DBNull.Value : Db(value.Value));
                     }
                 foreach (short moduleMain in moduleMains)
                     foreach (string module in modules)
@@ -884,6 +882,11 @@ namespace LanvoliaServer.Services
             return xml.ToString();
         }
 
+        private static T FromXml<T>(System.Xml.Serialization.XmlSerializer serializer, object xml)
+        {
+            return (T)serializer.Deserialize(new System.IO.StringReader((string)xml));
+        }
+
         /// <summary>The keys a module offers, by key mode and key.</summary>
         private static Dictionary<short, Dictionary<short, KeyDefinition>> ModuleKeys(string module)
         {
@@ -984,7 +987,7 @@ namespace LanvoliaServer.Services
         {
             DataRow[] stored = Rows("TraderKeyDefinition", "TraderID", trader, "ModuleMainID", moduleMain);
             if (stored.Length > 0)
-                return stored.Select(r => (KeyDefinition)KeyDefinitionXml.Deserialize(new System.IO.StringReader((string)r["Definition"]))).ToList();
+                return stored.Select(r => FromXml<KeyDefinition>(KeyDefinitionXml, r["Definition"])).ToList();
             List<KeyDefinition> available = Keys(Rows("ModuleMainKey", "ModuleMainID", moduleMain)).Values.SelectMany(d => d.Values).ToList();
             return Rows("TraderKey", "TraderID", trader, "ModuleMainID", moduleMain).Select(r => EnumId(typeof(EKey), (string)r["Key"])).Where(k => k.HasValue)
                 .SelectMany(k => available.Where(d => d.ID == k.Value)).ToList();
@@ -994,6 +997,7 @@ namespace LanvoliaServer.Services
         {
             DataRow master = Find("ModuleMain", moduleMain);
             DataRow codes = Find("TraderModuleMain", trader, moduleMain);
+            DataRow[] addOnSettings = Rows("TraderAddOnSetting", "TraderID", trader, "ModuleMainID", moduleMain);
             return new TraderModuleMain
             {
                 CodeVersion = Nullable<short>(codes, "CodeVersion"),
@@ -1014,23 +1018,24 @@ namespace LanvoliaServer.Services
                     .Select(r => new KeyValue { Key = EnumId(typeof(EKey), (string)r["Key"]).Value, Value = Text(r, "Value") }).ToList(),
                 // The add-on settings saved with the trader; until some are, each add-on the trader
                 // has keys of is offered with all of them.
-                AddOnSettings = Rows("TraderAddOnSetting", "TraderID", trader, "ModuleMainID", moduleMain).Length > 0
-                    ? Rows("TraderAddOnSetting", "TraderID", trader, "ModuleMainID", moduleMain)
-                        .Select(r => (TraderModuleAddOnSetting)AddOnSettingXml.Deserialize(new System.IO.StringReader((string)r["Setting"]))).ToList()
+                AddOnSettings = addOnSettings.Length > 0
+                    ? addOnSettings.Select(r => FromXml<TraderModuleAddOnSetting>(AddOnSettingXml, r["Setting"])).ToList()
                     : TraderAddOnKeys(trader, moduleMain).Select(g => new TraderModuleAddOnSetting
                     {
                         AddOn = EnumId(typeof(EAddOn), g.Key).Value, DefaultType = EDefaultType.Multi,
                         KeySettings = g.Select(k => new TraderModuleAddOnSettingKey { Key = (int)k["KeyID"], EditMode = EEditMode.Rw, DefaultType = EDefaultType.None, SelectedType = EDefaultType.None }).ToList(),
                     }).ToList(),
                 ExternSystems = Rows("ExternSystem", "TraderID", trader, "ModuleMainID", moduleMain).Select(r => r["Definition"] != DBNull.Value
-                    ? (TraderModuleMainExternSystem)ExternSystemXml.Deserialize(new System.IO.StringReader((string)r["Definition"]))
+                    ? FromXml<TraderModuleMainExternSystem>(ExternSystemXml, r["Definition"])
                     : new TraderModuleMainExternSystem { System = (int)r["System"], Bez = (string)r["Bez"], AddOns = new Dictionary<short, TraderModuleAddOn>(), KeyDefinitions = new List<KeyDefinition>() }).ToList(),
                 ExternSystemSettings = Rows("ExternSystem", "TraderID", trader, "ModuleMainID", moduleMain).Where(r => r["Setting"] != DBNull.Value)
-                    .Select(r => (TraderModuleMainExternSystemSetting)ExternSystemSettingXml.Deserialize(new System.IO.StringReader((string)r["Setting"]))).ToList(),
+                    .Select(r => FromXml<TraderModuleMainExternSystemSetting>(ExternSystemSettingXml, r["Setting"])).ToList(),
                 // Every add-on the module offers, with the trader's keys of it (or, without any, the module's).
-                AddOns = ModuleAddOns(moduleMain).ToDictionary(a => a.Key, a => ToTraderModuleAddOn(a.Key, a.Value, language,
-                    Rows("TraderAddOnKey", "TraderID", trader, "ModuleMainID", moduleMain, "AddOn", a.Value).DefaultIfEmpty(null).First() == null
-                        ? Rows("TraderAddOnKey", "ModuleMainID", moduleMain, "AddOn", a.Value) : Rows("TraderAddOnKey", "TraderID", trader, "ModuleMainID", moduleMain, "AddOn", a.Value))),
+                AddOns = ModuleAddOns(moduleMain).ToDictionary(a => a.Key, a =>
+                {
+                    DataRow[] own = Rows("TraderAddOnKey", "TraderID", trader, "ModuleMainID", moduleMain, "AddOn", a.Value);
+                    return ToTraderModuleAddOn(a.Key, a.Value, language, own.Length > 0 ? own : Rows("TraderAddOnKey", "ModuleMainID", moduleMain, "AddOn", a.Value));
+                }),
             };
         }
 

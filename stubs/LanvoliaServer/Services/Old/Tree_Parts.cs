@@ -356,11 +356,11 @@ namespace LanvoliaServer.Services.Old
                     }
                     foreach (DataRow q in Store.Table("TreeQS").Select("TreeID = " + tree))
                     {
-                        DeleteTexts("QS", Store.Key(tree, q["QSID"]));
+                        Delete_QS_Tree(tree, D(q["QSID"]));
                     }
                     foreach (DataRow g in Store.Table("TreeGroup").Select("TreeID = " + tree))
                     {
-                        DeleteTexts("GROUP", Store.Key(tree, g["GrpID"]));
+                        Delete_Tree_Group(tree, D(g["GrpID"]));
                     }
                     foreach (string table in new[] { "TreeNode", "TreeNodeGenArt", "TreeNodeCriterion", "TreeQS", "TreeQSNode", "TreeGroup", "TreeGroupNode", "CatalogTree" })
                     {
