@@ -49,5 +49,27 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Assert.Equal((int)Prop_HandFlt.Prio.Z, Convert.ToInt32(saved["mode_gen"]));
             }
         }
+
+        [Fact]
+        public void ModeCIsOfferedForADataSupplierOfAnAbcFilter()
+        {
+            Pointer.Running(() =>
+            {
+                using (DlgHandFlt dialog = new DlgHandFlt(DateTime.Now.AddDays(1)) { EditMode = true })
+                {
+                    ((Form)dialog).Show();
+                    Application.DoEvents();
+                    // "North workshops" is categorised A, B and C.
+                    ((UltraCombo)Find(dialog, "CB_Filter")).Value = 3m;
+                    Application.DoEvents();
+                    Grid_HandFltEinsp grid = (Grid_HandFltEinsp)Find(dialog, "Grid_Einsps");
+                    UltraGridRow supplier = grid.Rows.Single(r => Convert.ToInt32(r.Cells["DLNR"].Value) == 101);
+
+                    Pointer.Choose(grid, supplier.VisibleIndex, ((Lanvolia.Client.Menu.CM_Grid_HandFltEinsp)grid.ContextMenu).Mode_C);
+                }
+            });
+
+            Assert.Equal((int)Prop_HandFlt.Prio.C, Convert.ToInt32(TradeFilterMenu.Supplier(2, 3, 101)["mode_gen"]));
+        }
     }
 }

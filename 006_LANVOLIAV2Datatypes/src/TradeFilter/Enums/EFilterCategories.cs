@@ -17,9 +17,10 @@ namespace LANVOLIA.V2.Datatypes.TradeFilter.Enums
     /// Nach ABC filtern
     /// </summary>
     ABC = 2,
-    // Used by the clients; not in the first list.
-    Categorized = 3,
-    Standard = 4,
-    TamEin = 5,
+    // Names the clients use for the member above: mode C exists only with ABC, and a new filter
+    // (Manage filters) is categorised A, B and C.
+    Categorized = ABC,
+    Standard = ABC,
+    TamEin = ABC,
   }
 }

@@ -19,8 +19,9 @@ namespace LANVOLIA.V2.Datatypes.TradeFilter.Enums
     /// Es sollen Filter und Modifikationen an Artikelnummern von Lieferanten durchgeführt werden.
     /// </summary>
     DataSupplierGenericArticle = 2,
-    // Used by the clients; not in the first list.
-    InclusiveExclusive = 3,
-    PruefoperatorenRechte = 4,
+    // Names the clients use for the member above: a new filter (Manage filters) is inclusive/
+    // exclusive per generic article, and the article grid offers its mode items for it.
+    InclusiveExclusive = DataSupplierGenericArticle,
+    PruefoperatorenRechte = DataSupplierGenericArticle,
   }
 }
