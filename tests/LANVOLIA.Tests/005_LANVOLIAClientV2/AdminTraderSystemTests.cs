@@ -177,6 +177,35 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // Editing an extern system shows the type it was given.
+    [Fact]
+    public void ExternSystemEditedShowsItsType()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 2000, "TPC_General");
+        var tab = Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[1];
+        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = tab;
+        var system = (CtlAdminTrader_TraderDetailSystem)tab.Tag;
+        Ui.Field<MyTabControl>(system, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(system, "TPC_ExtSys").Tab;
+        Application.DoEvents();
+        var extern_ = Ui.Field<CtlAdminTrader_TraderDetailSystemExternSystem>(system, "Ctl_ExternSystems");
+        Assert.Empty(JobLoginTests.Modal(() => Ui.Call(extern_, "But_New_Click", extern_, EventArgs.Empty), form =>
+        {
+          Ui.Field<MyComboBox>(form, "ExternSystemTypeComboBox").Value = (short)2;
+          Ui.Field<MyTextBox>(form, "DescriptionTextbox").Text = "Web shop South";
+          Ui.Call(form, "But_OK_Click", form, EventArgs.Empty);
+        }));
+        short? shown = null;
+        Assert.Empty(JobLoginTests.Modal(() => Ui.Call(extern_, "But_Change_Click", extern_, EventArgs.Empty), form =>
+        {
+          shown = ((LANVOLIA.Client.V2.Dialogs.ExternSystemBaseInfoEditDialog)form).ExternSystemType;
+          form.Close();
+        }));
+        Assert.Equal((short)2, shown);
+      }
+    }
+
     // The trader's add-on of a main module gets its settings (how many keys may be chosen, and
     // one key offered and preset) and they are saved with the trader.
     [Fact]
