@@ -639,12 +639,12 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums
     // Used by the clients; not in the first list.
     BenutzerNr = 600,
     MarginToolStartLink = 604,
-    Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Katalog = 605,
-    Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Licensee = 606,
-    Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Trader = 607,
     // Names the clients use for the members above.
     ExternSystemType = ExternalSystemType,
     LinkToManual = Manual_URL,
     LinkToMSClearTypeHelp = ClearTypeHowto_URL,
+    Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Katalog = ExcludeCatalogues,
+    Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Licensee = ExcludeLicensees,
+    Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Trader = ExcludeTrader,
   }
 }

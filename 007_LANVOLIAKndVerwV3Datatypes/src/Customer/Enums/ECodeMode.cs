@@ -14,11 +14,11 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Customer.Enums
         /// handelt es sich um die Ã¼reprÃ¼fvorgang nach Zahlungseingang
         /// </summary>
         Activate = 2,
-        // Used by the clients; not in the first list.
-        UnlockFromServer = 3,
-        ActivateFromServer = 4,
-        // Names 005 uses for the members above.
+        // Names 005 uses for the members above: the release and the activation code that the
+        // server calculates, asked for by the express release and by a user's release panel.
         ReleaseCode = Release,
         ActivationCode = Activate,
+        UnlockFromServer = Release,
+        ActivateFromServer = Activate,
     }
 }
