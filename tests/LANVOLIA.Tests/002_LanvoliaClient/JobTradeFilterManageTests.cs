@@ -191,7 +191,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
 
                 // Filter Factory is in no filter now, so only Brake Works is left, with its filters.
                 Assert.Equal(new[] { 101m }, suppliers.Rows.Cast<UltraGridRow>().Select(r => (decimal)r.Cells["EINSPNR"].Value));
-                Assert.Equal(new[] { "North cars", "North trucks" }, filters.Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["BEZ"].Value).OrderBy(b => b));
+                Assert.Equal(new[] { "North cars", "North trucks", "North workshops" }, filters.Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["BEZ"].Value).OrderBy(b => b));
             });
 
             Assert.Equal(5, Convert.ToInt32(TradeFilterMenu.Supplier(2, 1, 102)["mode_gen"]));
