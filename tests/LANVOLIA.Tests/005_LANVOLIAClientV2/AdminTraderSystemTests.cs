@@ -130,8 +130,8 @@ namespace LANVOLIA.Tests.ClientV2
     }
 
     // A new extern system of a main module (its number from the server, its type and name from
-    // the base-info dialog) gets a key value, is made available, is translated and is saved with
-    // the trader; the system it had stays.
+    // the base-info dialog) gets a key value, is made available, is translated (the translation
+    // dialog shows its Save button) and is saved with the trader; the system it had stays.
     [Fact]
     public void NewExternSystemIsSavedWithItsKeyAndTranslation()
     {
@@ -155,13 +155,16 @@ namespace LANVOLIA.Tests.ClientV2
         url.Cells["value"].Value = "http://shop.example/";
         Ui.Field<MyCheckBox>(extern_, "CB_Available").Checked = true;
         short language = 0;
+        bool shown = false;
         Assert.Empty(JobLoginTests.Modal(() => Ui.Call(extern_, "TranslateMenuItem_Click", extern_, EventArgs.Empty), form =>
         {
           var grid = Ui.Field<TranslationGrid>(form, "Grid_Translations");
           language = Convert.ToInt16(grid.Rows[0].Cells["SprachNr"].Value);
           grid.Rows[0].Cells["TextColumn"].Value = "Webshop Nord";
+          shown = Ui.Field<Panel>(form, "Pan_Buttons").ClientRectangle.Contains(Ui.Field<MyButton>(form, "But_Save").Bounds);
           Ui.Call(form, "But_Save_Click", form, EventArgs.Empty);
         }));
+        Assert.True(shown);
         Assert.True(detail.MustSave);
         Save(detail);
 

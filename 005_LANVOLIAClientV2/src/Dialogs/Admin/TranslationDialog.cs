@@ -90,7 +90,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
             this.Pan_Buttons.Controls.Add(this.But_Save);
             this.Pan_Buttons.Controls.Add(this.But_Cancel);
             this.Pan_Buttons.Dock = DockStyle.Bottom;
-            this.Pan_Buttons.Height = 34;
+            this.Pan_Buttons.Size = new System.Drawing.Size(600, 34);
             this.But_Save.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.But_Save.Location = new System.Drawing.Point(404, 5);
             this.But_Save.Name = "But_Save";
