@@ -23,7 +23,8 @@ namespace LANVOLIA.Tests.ClientV2
       dm = Ui.Prepare(fixture.DataModule, false);
     }
 
-    // A supplier found by its alias opens in the detail panel; its changed alias is stored.
+    // A supplier found by its alias opens in the detail panel; its changed alias is stored with
+    // the Save button shown there.
     [Fact]
     public void SupplierFoundByAliasIsChangedAndSaved()
     {
@@ -44,6 +45,7 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal("North own data", alias.Text);
         Assert.False(alias.ReadOnly);
         alias.Text = "North own supplier";
+        Assert.True(detail.ClientRectangle.Contains(Ui.Field<MyButton>(detail, "But_Save").Bounds));
         Ui.Call(detail, "But_Save_Click", detail, EventArgs.Empty);
 
         Assert.Equal("North own supplier", dm.Functions.Einspeiser.GetEinspInfo(10, 501).Alias);

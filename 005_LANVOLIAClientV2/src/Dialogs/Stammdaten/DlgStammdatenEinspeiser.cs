@@ -143,8 +143,10 @@ namespace LANVOLIA.Client.V2.Dialogs.Stammdaten
             this.Split_Main.Name = "Split_Main";
             this.Split_Main.Panel1.Controls.Add(this.Ctl_Search);
             this.Split_Main.Panel2.Controls.Add(this.Ctl_Detail);
-            this.Split_Main.Size = new System.Drawing.Size(1000, 700);
-            this.Split_Main.SplitterDistance = 480;
+            // The detail pane opens at the detail's own size (484 x 742): Mono keeps its Save
+            // button, hidden until a supplier is loaded, where it was if the pane was resized.
+            this.Split_Main.Size = new System.Drawing.Size(1000, 742);
+            this.Split_Main.SplitterDistance = 512;
             // 
             // Ctl_Search
             // 
@@ -178,7 +180,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Stammdaten
             // 
             // DlgStammdatenEinspeiser
             // 
-            this.ClientSize = new System.Drawing.Size(1000, 732);
+            this.ClientSize = new System.Drawing.Size(1000, 774);
             this.Controls.Add(this.Split_Main);
             this.Controls.Add(this.Pan_Buttons);
             this.Name = "DlgStammdatenEinspeiser";
