@@ -161,6 +161,17 @@ namespace LANVOLIA.Tests.ClientV2
         dm.Functions.CatalogData.LoadAllData(null);
         Assert.Contains(dm.Functions.CatalogData.TradeData.TradeReferences.Values, r => r.Description == "North online reference" && r.OnlineID == 4800);
 
+        // A right-click on empty grid space hides Delete; one on the reference offers it again.
+        MyGrid grid = Ui.Field<MyGrid>(dialog, "AvailableTradeReferencesGrid");
+        DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+        var rect = view.GetCellDisplayRectangle(view.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, grid.Rows.Cast<UltraGridRow>().Single(r => r.ListObject == saved).VisibleIndex, false);
+        foreach (var point in new[] { new System.Drawing.Point(3, grid.Height - 3), new System.Drawing.Point(rect.X + 3, rect.Y + 3) })
+        {
+          Cursor.Position = view.PointToScreen(point);
+          Ui.Call(dialog, "TradeReferenceContextMenuStrip_Opening", dialog, new System.ComponentModel.CancelEventArgs());
+        }
+        Assert.True(Ui.Field<MyMenuItem>(dialog, "DeleteMenuItem").Available);
+
         // The selected reference is deleted at the server.
         JobLoginTests.Modal(() => Ui.Call(dialog, "DeleteMenuItem_Click", dialog, EventArgs.Empty), answer: DialogResult.Yes);
         dm.Functions.CatalogData.LoadAllData(null);

@@ -484,7 +484,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
       {
         gridRow.Selected = true;
 
-        if (this.DeleteMenuItem.Available == true)
+        if (this.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules.TradeManagement) == 1)
         {
           this.DeleteMenuItem.Visible = true;
         }
