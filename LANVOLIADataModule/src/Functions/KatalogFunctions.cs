@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using LANVOLIA.Datatypes;
 using LANVOLIA.Datatypes.Stammdaten;
 using LANVOLIA.V2.Datatypes.Intern;
@@ -111,9 +112,18 @@ namespace LANVOLIA.DataModule.Functions
       return Connection.Success(Service.SetEinsps(KID, assigned, excluded));
     }
 
+    // The server answers SaveKID and SaveLID only with true or false: the saved list is read again,
+    // and a new entry (ID -1) takes the number the server gave it, the one not listed before.
     public bool SaveKID(Catalog catalog)
     {
-      return Connection.Success(Service.SaveKID(catalog));
+      LoadKIDs(false);
+      List<short> known = KIDs.Keys.ToList();
+      if (!Connection.Success(Service.SaveKID(catalog)))
+        return false;
+      LoadKIDs(true);
+      if (catalog.ID < 0)
+        catalog.ID = KIDs.Keys.Except(known).Max();
+      return true;
     }
 
     public bool SaveKIDParams(Catalog catalog)
@@ -123,7 +133,14 @@ namespace LANVOLIA.DataModule.Functions
 
     public bool SaveLID(Licensee licensee)
     {
-      return Connection.Success(Service.SaveLID(licensee));
+      LoadLIDs(false);
+      List<short> known = LIDs.Keys.ToList();
+      if (!Connection.Success(Service.SaveLID(licensee)))
+        return false;
+      LoadLIDs(true);
+      if (licensee.ID < 0)
+        licensee.ID = LIDs.Keys.Except(known).Max();
+      return true;
     }
 
     /// <summary>The data-supplier client ID of a licensee as text; empty when it has none.</summary>

@@ -54,6 +54,33 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal(10, added.LID);
       }
     }
+
+    // A new licensee saved twice stays one, with the number the server gave it, and the dialog
+    // opened again lists it as last saved.
+    [Fact]
+    public void NewLicenseeSavedTwiceStaysOne()
+    {
+      using (var dialog = new DlgAdminLID())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        var editor = Ui.Field<CtlAdminLID_LID>(dialog, "CtlAdminLID_LID");
+        Ui.Call(dialog, "But_New_Click", dialog, EventArgs.Empty);
+        foreach (string name in new[] { "Licensee new", "Licensee new, renamed" })
+        {
+          Ui.Field<MyTextBox>(editor, "Txt_Bez").Text = name;
+          Ui.Call(editor, "But_Save_Click", editor, EventArgs.Empty);
+        }
+      }
+
+      using (var dialog = new DlgAdminLID())
+      {
+        dialog.Show();
+        Assert.Equal("Licensee new, renamed", Ui.Field<List<Licensee>>(dialog, "_LIDs").Single(l => l.Bez.StartsWith("Licensee new")).Bez);
+      }
+      dm.Functions.Katalog.LoadLIDs(true);
+      Assert.Single(dm.Functions.Katalog.LIDs.Values, l => l.Bez.StartsWith("Licensee new"));
+    }
   }
 
   internal static class Ui
