@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleAddOnKey;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.AddOn;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Request.Customer.SendCustomerUserLoginData;
@@ -44,16 +43,10 @@ namespace LANVOLIA.DataModule.Functions
     public Result<LoginCustomerUser_V2> LoginCustomerUser(string username, string password, short? catalogID)
     {
       string fallbackUrl = _DataModule.Settings.WebServices.KndVerwFallbackUrl;
-      Result<LoginCustomerUser_V2> result;
+      Result<LoginCustomerUser_V2> result = Connection.Session.LoginCustomerUser(username, password, catalogID);
       bool restricted = false;
-      try
+      if (result.Code == EError.ConnectionError && !string.IsNullOrEmpty(fallbackUrl) && fallbackUrl.Trim() != (_DataModule.WebServicesBaseUrl ?? "").Trim())
       {
-        result = Connection.Session.LoginCustomerUser(username, password, catalogID);
-      }
-      catch (WebException)
-      {
-        if (string.IsNullOrEmpty(fallbackUrl) || fallbackUrl.Trim() == (_DataModule.WebServicesBaseUrl ?? "").Trim())
-          throw;
         _DataModule.KndVerwWebServiceUrl = fallbackUrl;
         result = Connection.KndVerwSession.LoginCustomerUser(username, password, catalogID);
         restricted = true;

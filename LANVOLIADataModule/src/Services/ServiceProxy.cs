@@ -32,5 +32,24 @@ namespace LANVOLIA.DataModule.Services
       if (proxy != null)
         Proxy = proxy.GetWebProxy(Url);
     }
+
+    /// <summary>
+    /// Calls the operation. A server that cannot be reached (WebException) comes back as the
+    /// operation's result with the code ConnectionError, which the callers show with its text.
+    /// </summary>
+    protected new object[] Invoke(string methodName, object[] parameters)
+    {
+      try
+      {
+        return base.Invoke(methodName, parameters);
+      }
+      catch (System.Net.WebException ex)
+      {
+        var result = (LANVOLIA.V2.Datatypes.Interfaces.IResult)Activator.CreateInstance(GetType().GetMethod(methodName).ReturnType);
+        result.Code = MILATIA.Enums.EError.ConnectionError;
+        result.ErrorMessage = ex.Message;
+        return new object[] { result };
+      }
+    }
   }
 }

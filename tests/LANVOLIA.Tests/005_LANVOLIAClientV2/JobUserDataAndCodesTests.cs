@@ -68,6 +68,23 @@ namespace LANVOLIA.Tests.ClientV2
       Assert.Equal(MILATIA.Enums.EError.None, dm.Functions.User.LoginCustomerUser("admin", "secret1", null).Code);
     }
 
+    // Job 4 with the server gone after the login: the user data show the connection-error text.
+    [Fact]
+    public void UserDataWithTheServerGoneShowTheConnectionError()
+    {
+      dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(dm.CurrentUser.TraderID);
+      dm.Functions.Connection.KndVerw.Url = "http://127.0.0.1:1/" + LANVOLIA.DataModule.Services.KndVerwService.Asmx;
+      try
+      {
+        using (var dialog = new DlgUserData())
+          Assert.Contains(dm.LanguageManager.GetText(886) + " (ONLINE)", Assert.Single(JobLoginTests.Modal(() => dialog.Initialize())));
+      }
+      finally
+      {
+        dm.Functions.Connection.Reset();
+      }
+    }
+
     // Job 8: the catalogue gets a language and loses a search tree and a data supplier (each
     // double-clicked across), and its parameters are changed; all is stored on the server.
     [Fact]
