@@ -85,6 +85,36 @@ namespace LANVOLIA.Tests.Updater
             Assert.False(new MILATIA.Windows.Updater.Updater().IsUpdaterUpdate());
         }
 
+        /// <summary>The updater's own update as the login runs it, in a domain based in the program's build folder.</summary>
+        public class InProgram : MarshalByRefObject
+        {
+            public int ExecuteUpdateUpdater()
+            {
+                return (int)new MILATIA.Windows.Updater.Updater().ExecuteUpdateUpdater();
+            }
+        }
+
+        [Fact]
+        public void ExecuteUpdateUpdaterFindsTheUpdateUpdaterBesideTheProgram()
+        {
+            InstallOldUpdater();
+            Settings(server.BaseUrl);
+            string root = Path.GetDirectoryName(typeof(UpdaterTests).Assembly.Location);
+            while (!File.Exists(Path.Combine(root, "LANVOLIA.slnx")))
+                root = Path.GetDirectoryName(root);
+            AppDomain program = AppDomain.CreateDomain("program", null, new AppDomainSetup { ApplicationBase = Path.Combine(root, "002_LanvoliaClient", "bin", "Debug", "net48") });
+            try
+            {
+                InProgram updater = (InProgram)program.CreateInstanceFromAndUnwrap(typeof(InProgram).Assembly.Location, typeof(InProgram).FullName);
+                Assert.Equal((int)EUpdaterStatus.Success, updater.ExecuteUpdateUpdater());
+            }
+            finally
+            {
+                AppDomain.Unload(program);
+            }
+            Assert.False(new MILATIA.Windows.Updater.Updater().IsUpdaterUpdate());
+        }
+
         [Fact]
         public void UpdateUpdaterWithTheServerDownSaysConnectionFailedAndKeepsTheUpdater()
         {
