@@ -1552,7 +1552,8 @@ namespace Lanvolia.Client
 			private void MI_Help_About_Click(object sender, EventArgs e)
 			{
 				DlgAbout _Dialog = new DlgAbout();
-				_Dialog.ShowDialog(this);
+				// Abort: the forced reinstall was started, and the updater waits for the program's end.
+				if (_Dialog.ShowDialog(this) == DialogResult.Abort) Close();
 			}
 
 		#endregion

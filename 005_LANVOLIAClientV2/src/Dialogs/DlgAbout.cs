@@ -72,7 +72,7 @@ public class DlgAbout : MyForm
         // and keeps it running.
         if (DataModule.RunUpdater(prgInfo) == UpdaterEUpdaterStatus.OnlyCheck)
         {
-            Application.Exit();
+            DialogResult = DialogResult.Abort;
             return;
         }
 

@@ -223,6 +223,30 @@ namespace LANVOLIA.Tests.LanvoliaClient
         }
 
         [Fact]
+        public void TheForcedReinstallInTheAboutBoxClosesTheMainWindowAndLogsOut()
+        {
+            MainApp main = fixture.Start(new Arguments());
+            string session = MainApp.DataModule.SessionID;
+            MainWindowFixture.DisposeDialogs();
+            // The installed updater is started; with the update server out of reach it ends at once.
+            fixture.UpdateServer("http://127.0.0.1:9/");
+            ManualResetEvent exited = new ManualResetEvent(false);
+            MainApp.DataModule.Updater.UpdaterExited += status => exited.Set();
+            try
+            {
+                JobLoginTests.Modal(() => Ui.Call(main, "MI_Help_About_Click", main, EventArgs.Empty), form => Ui.Call(form, "ForceUpdate"), DialogResult.Yes);
+                Assert.True(exited.WaitOne(60000));
+            }
+            finally
+            {
+                fixture.UpdateServer(fixture.Server.BaseUrl);
+            }
+
+            Assert.True(main.IsDisposed);
+            Assert.False(Session(fixture.Server.BaseUrl, session).Check().Value.Valid);
+        }
+
+        [Fact]
         public void SwitchingClearTypeOnWritesTheFontSmoothingValues()
         {
             RegistryKey desktop = Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop");
