@@ -1166,6 +1166,7 @@ namespace Lanvolia.Client
 				{
 					HandleLogin();
 				}
+				dlg_login.Dispose();
 			}
 		}
         
@@ -1536,6 +1537,7 @@ namespace Lanvolia.Client
                 }
                 else
                     HandleLogin();
+                dlg_login.Dispose();
             }
 
             private void MI_File_Exit_Click(object sender, EventArgs e)

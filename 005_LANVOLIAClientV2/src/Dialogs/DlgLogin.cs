@@ -276,6 +276,7 @@ namespace LANVOLIA.Client.V2.Dialogs
 				// Cancelling the proxy dialog keeps the previous settings.
 				_Proxy = proxySettingsDialog.ProxySettings;
 			}
+			proxySettingsDialog.Dispose();
 		}
 
 		private void But_Login_Click(object sender, EventArgs e)
@@ -517,6 +518,7 @@ namespace LANVOLIA.Client.V2.Dialogs
 			DataModule.WebServiceExpect100Continue = CB_Expect100Continue.Checked;
 			dlgLostPassword.Username = Txt_Username.Text.Trim();
 			dlgLostPassword.ShowDialog(this);
+			dlgLostPassword.Dispose();
 		}
 
 		private void UpdaterUpdaterExited(EUpdaterStatus value)

@@ -101,7 +101,6 @@ namespace LANVOLIA.Tests.LanvoliaClient
             DlgLogin login = form as DlgLogin;
             if (login == null)
                 return;
-            Dialogs.Add(login);
             Ui.Field<Control>(login, "Txt_Username").Text = "admin";
             Ui.Field<Control>(login, "Txt_Password").Text = "admin";
             Ui.Call(login, "But_Login_Click", login, EventArgs.Empty);
@@ -199,8 +198,14 @@ namespace LANVOLIA.Tests.LanvoliaClient
             using (MainApp main = fixture.Start(new Arguments()))
             {
                 string first = MainApp.DataModule.SessionID;
-                JobLoginTests.Modal(() => Ui.Call(main, "MI_File_Logout_Click", main, EventArgs.Empty), MainWindowFixture.LogIn);
+                DlgLogin login = null;
+                JobLoginTests.Modal(() => Ui.Call(main, "MI_File_Logout_Click", main, EventArgs.Empty), form =>
+                {
+                    login = login ?? form as DlgLogin;
+                    MainWindowFixture.LogIn(form);
+                });
 
+                Assert.True(login.IsDisposed);
                 Assert.False(Session(fixture.Server.BaseUrl, first).Check().Value.Valid);
                 Assert.True(Session(fixture.Server.BaseUrl, MainApp.DataModule.SessionID).Check().Value.Valid);
                 Assert.True(Ui.Field<ToolStripMenuItem>(main, "MI_Stamm").Available);
@@ -214,7 +219,6 @@ namespace LANVOLIA.Tests.LanvoliaClient
             MainApp main = fixture.Start(new Arguments());
             string session = MainApp.DataModule.SessionID;
 
-            MainWindowFixture.DisposeDialogs();
             Ui.Call(main, "MI_File_Exit_Click", main, EventArgs.Empty);
 
             Assert.True(main.IsDisposed);
@@ -227,7 +231,6 @@ namespace LANVOLIA.Tests.LanvoliaClient
         {
             MainApp main = fixture.Start(new Arguments());
             string session = MainApp.DataModule.SessionID;
-            MainWindowFixture.DisposeDialogs();
             // The installed updater is started; with the update server out of reach it ends at once.
             fixture.UpdateServer("http://127.0.0.1:9/");
             ManualResetEvent exited = new ManualResetEvent(false);

@@ -112,8 +112,8 @@ namespace LANVOLIA.Tests.ClientV2
     [Fact]
     public void LostPasswordIsSentAndProxySettingsAreTaken()
     {
-      // The program leaves both dialogs to the finalizer, which under Mono fails once their owner
-      // is gone: the test disposes them.
+      // The program disposes both dialogs once they are closed (under Mono a finalizer that
+      // reaches a disposed owner ends the process with a crash).
       var opened = new List<Form>();
       using (DlgLogin dialog = Open("editor", ""))
       {
@@ -143,7 +143,7 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.True(proxy.UseProxy);
         Assert.Equal("127.0.0.1", proxy.HttpAddress);
         Assert.Equal(3128, proxy.HttpPort);
-        opened.ForEach(f => f.Dispose());
+        Assert.All(opened, f => Assert.True(f.IsDisposed));
       }
     }
 
