@@ -48,6 +48,11 @@ namespace Lanvolia.Client.Custom
 
 			if (this.Check_Input() == false)
 			{
+				if (dataModule.RunConsole == true)
+				{
+					ErrorLog.Close();
+				}
+
 				return false;
 			}
 

@@ -4,6 +4,8 @@ using LANVOLIA.DataModule;
 using LANVOLIA.DataModule.Settings;
 using LANVOLIA.Tests.LanvoliaServer;
 using Lanvolia.Client;
+using Lanvolia.Client.Globals;
+using MILATIA.Base.IO;
 using Xunit;
 
 namespace LANVOLIA.Tests.LanvoliaClient
@@ -50,6 +52,16 @@ namespace LANVOLIA.Tests.LanvoliaClient
             Assert.StartsWith("9999001", File.ReadAllText(Path.Combine(folder, "001.txt")));
             Assert.NotEmpty(File.ReadAllLines(Path.Combine(folder, "320.txt")));
             Assert.False(File.Exists(Path.Combine(folder, "experr.log")), "export errors were logged");
+        }
+
+        [Fact]
+        public void AFailedInputCheckIsWrittenToTheErrorLog()
+        {
+            // Export settings saved without licensees.
+            File.WriteAllText(SettingsRoot.FileName, File.ReadAllText(SettingsRoot.FileName).Replace("<LIDs><short>10</short></LIDs>", ""));
+            Assert.False(new ConsoleApp().Start(Arguments.GetArguments(new[] { "/Username=admin", "/Password=admin", "/NoUpdate" })));
+
+            Assert.Contains(MSG.Get(MSG_ERR.SEL_EXP_DATA), File.ReadAllText(Path.Combine(ManagedEnvironment.UserAppDataPath, "experr.log")));
         }
 
         [Fact]
