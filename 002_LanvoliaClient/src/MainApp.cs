@@ -1166,6 +1166,7 @@ namespace Lanvolia.Client
 				{
 					HandleLogin();
 				}
+				dlg_login.Dispose();
 			}
 		}
         
@@ -1536,6 +1537,7 @@ namespace Lanvolia.Client
                 }
                 else
                     HandleLogin();
+                dlg_login.Dispose();
             }
 
             private void MI_File_Exit_Click(object sender, EventArgs e)
@@ -1552,7 +1554,8 @@ namespace Lanvolia.Client
 			private void MI_Help_About_Click(object sender, EventArgs e)
 			{
 				DlgAbout _Dialog = new DlgAbout();
-				_Dialog.ShowDialog(this);
+				// Abort: the forced reinstall was started, and the updater waits for the program's end.
+				if (_Dialog.ShowDialog(this) == DialogResult.Abort) Close();
 			}
 
 		#endregion

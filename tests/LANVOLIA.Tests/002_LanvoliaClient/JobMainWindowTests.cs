@@ -101,7 +101,6 @@ namespace LANVOLIA.Tests.LanvoliaClient
             DlgLogin login = form as DlgLogin;
             if (login == null)
                 return;
-            Dialogs.Add(login);
             Ui.Field<Control>(login, "Txt_Username").Text = "admin";
             Ui.Field<Control>(login, "Txt_Password").Text = "admin";
             Ui.Call(login, "But_Login_Click", login, EventArgs.Empty);
@@ -199,8 +198,14 @@ namespace LANVOLIA.Tests.LanvoliaClient
             using (MainApp main = fixture.Start(new Arguments()))
             {
                 string first = MainApp.DataModule.SessionID;
-                JobLoginTests.Modal(() => Ui.Call(main, "MI_File_Logout_Click", main, EventArgs.Empty), MainWindowFixture.LogIn);
+                DlgLogin login = null;
+                JobLoginTests.Modal(() => Ui.Call(main, "MI_File_Logout_Click", main, EventArgs.Empty), form =>
+                {
+                    login = login ?? form as DlgLogin;
+                    MainWindowFixture.LogIn(form);
+                });
 
+                Assert.True(login.IsDisposed);
                 Assert.False(Session(fixture.Server.BaseUrl, first).Check().Value.Valid);
                 Assert.True(Session(fixture.Server.BaseUrl, MainApp.DataModule.SessionID).Check().Value.Valid);
                 Assert.True(Ui.Field<ToolStripMenuItem>(main, "MI_Stamm").Available);
@@ -214,11 +219,33 @@ namespace LANVOLIA.Tests.LanvoliaClient
             MainApp main = fixture.Start(new Arguments());
             string session = MainApp.DataModule.SessionID;
 
-            MainWindowFixture.DisposeDialogs();
             Ui.Call(main, "MI_File_Exit_Click", main, EventArgs.Empty);
 
             Assert.True(main.IsDisposed);
             Assert.Null(MainApp.DataModule.SessionID);
+            Assert.False(Session(fixture.Server.BaseUrl, session).Check().Value.Valid);
+        }
+
+        [Fact]
+        public void TheForcedReinstallInTheAboutBoxClosesTheMainWindowAndLogsOut()
+        {
+            MainApp main = fixture.Start(new Arguments());
+            string session = MainApp.DataModule.SessionID;
+            // The installed updater is started; with the update server out of reach it ends at once.
+            fixture.UpdateServer("http://127.0.0.1:9/");
+            ManualResetEvent exited = new ManualResetEvent(false);
+            MainApp.DataModule.Updater.UpdaterExited += status => exited.Set();
+            try
+            {
+                JobLoginTests.Modal(() => Ui.Call(main, "MI_Help_About_Click", main, EventArgs.Empty), form => Ui.Call(form, "ForceUpdate"), DialogResult.Yes);
+                Assert.True(exited.WaitOne(60000));
+            }
+            finally
+            {
+                fixture.UpdateServer(fixture.Server.BaseUrl);
+            }
+
+            Assert.True(main.IsDisposed);
             Assert.False(Session(fixture.Server.BaseUrl, session).Check().Value.Valid);
         }
 
