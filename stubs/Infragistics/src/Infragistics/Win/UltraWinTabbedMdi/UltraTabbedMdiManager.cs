@@ -29,6 +29,9 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             _strip.Dock = DockStyle.Top;
             _strip.GripStyle = ToolStripGripStyle.Hidden;
             _strip.Visible = false;
+
+            // The parent's AutoScaleBaseSize scales the empty strip at load to less than a tab's height.
+            _strip.MinimumSize = new System.Drawing.Size(0, _strip.Height);
         }
 
         public UltraTabbedMdiManager(IContainer container)
