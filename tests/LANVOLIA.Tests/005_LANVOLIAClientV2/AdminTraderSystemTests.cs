@@ -278,6 +278,23 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // The roles tab stays open while other traders are picked; the role names' column is made
+    // as narrow as the new trader's names (it closed the program once).
+    [Fact]
+    public void RolesStayShownWhileOtherTradersArePicked()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 1000, "TPC_Roles");
+        MyGrid traders = Ui.Field<MyGrid>(dialog, "Grid_Trader");
+        foreach (int trader in new[] { 3000, 2000 })
+        {
+          Ui.Click(traders, traders.Rows.First(r => ((Trader)r.ListObject).ID == trader));
+          Assert.Equal(trader, detail.TraderID);
+        }
+      }
+    }
+
     // A user is taken from the trader and another given to it by double clicks in the two lists.
     [Fact]
     public void UsersAssignedAndRemovedAreSaved()

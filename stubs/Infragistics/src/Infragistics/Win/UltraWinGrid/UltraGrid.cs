@@ -648,8 +648,8 @@ namespace Infragistics.Win.UltraWinGrid
                     var c = columns[i];
                     var vc = view.Columns[i];
                     vc.HeaderText = c.Header.Caption;
-                    vc.Width = c.Width;
                     vc.MinimumWidth = Math.Max(2, c.MinWidth);
+                    vc.Width = c.Width;
                     vc.HeaderCell.SortGlyphDirection = c.SortIndicator == SortIndicator.Ascending ? SortOrder.Ascending : c.SortIndicator == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
                     var combo = vc as DataGridViewComboBoxColumn;
                     if (combo != null)
