@@ -66,5 +66,33 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal(1, Field<IDictionary>(edit, "userItemsDict").Count);
       }
     }
+
+    // The GEO statistic of a trader: a location's callers are listed, the list is scrolled to
+    // the right, and a new load empties it (its next paint failed and closed the program).
+    [Fact]
+    public void GeoStatisticLoadsAgainAfterTheCallersWereScrolledRight()
+    {
+      using (var dialog = new DlgKndVerwGEOStatistic(false))
+      {
+        dialog.Show();
+        Application.DoEvents();
+        var traders = Field<ComboBox>(dialog, "Drop_Trader");
+        traders.SelectedItem = traders.Items.Cast<LANVOLIA.KndVerw.V3.Datatypes.Trader.Trader>().Single(t => t.ID == 2000);
+        var modules = Field<ComboBox>(dialog, "Drop_Module");
+        modules.SelectedItem = modules.Items.Cast<LANVOLIA.KndVerw.V3.Datatypes.MasterData.ModuleMain>().Single(m => m.ID == 1);
+        dialog.LoadLocations();
+        dialog.LoadDetails((DlgKndVerwGEOStatistic.LocationRow)Field<MyGrid>(dialog, "Grid_Locations").Rows[0].ListObject);
+        var details = Field<global::Infragistics.Win.UltraWinGrid.UltraGrid>(dialog, "Grid_Details");
+        Application.DoEvents();
+        Assert.Equal(2, details.Rows.Count);
+        DataGridView view = details.Controls.OfType<DataGridView>().Single();
+        var bar = view.Controls.OfType<HScrollBar>().Single();
+        typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.SmallIncrement, bar.Maximum) });
+
+        dialog.LoadLocations();
+        Assert.Equal(0, details.Rows.Count);
+        view.DrawToBitmap(new System.Drawing.Bitmap(view.Width, view.Height), view.ClientRectangle);
+      }
+    }
   }
 }

@@ -633,6 +633,17 @@ namespace Infragistics.Win.UltraWinGrid
                     }
 
                     view.Rows.Clear();
+
+                    // The horizontal scroll of the old columns would outlast them and fail the next paint
+                    // (Mono's view keeps its first shown column in a field of its own).
+                    view.HorizontalScrollingOffset = 0;
+                    view.Controls.OfType<HScrollBar>().ToList().ForEach(bar => bar.Value = 0);
+                    var firstShown = typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    if (firstShown != null)
+                    {
+                        firstShown.SetValue(view, 0);
+                    }
+
                     view.Columns.Clear();
                     foreach (var c in columns)
                     {
