@@ -39,6 +39,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
             string[] lines = File.ReadAllLines(Output);
             Assert.Equal("Project\t" + Path.Combine(Application.StartupPath, "Reports", "HandFlt.lst"), lines[0]);
             Assert.Contains("MODE_PRIO=1", lines[1]);
+            Assert.Contains("Lab_Mode=" + Lanvolia.Client.Globals.MSG.Get(Lanvolia.Client.Globals.MSG_LAB.HANDFLT_ALL) + "\t", lines[1]);
             string[] rows = lines.Where(l => l.StartsWith("Row\t")).ToArray();
             Assert.NotEmpty(rows);
             Assert.All(rows, l => Assert.Contains("\tEINSP=", l));

@@ -72,6 +72,13 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        /// <summary>The checked item's text (empty when none is checked).</summary>
+        public override string Text
+        {
+            get { ValueListItem item = CheckedItem; return item == null ? string.Empty : item.DisplayText; }
+            set { base.Text = value; }
+        }
+
         public void BeginInit()
         {
         }
