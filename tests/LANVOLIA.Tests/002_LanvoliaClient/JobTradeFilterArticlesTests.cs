@@ -95,6 +95,8 @@ namespace LANVOLIA.Tests.LanvoliaClient
             // "North trucks" is set per article; the page shows for such filters only.
             Open(2, dialog =>
             {
+                // Editable, as LANVOLIAForm.Show makes the only trade-filter window of the program.
+                dialog.EditMode = true;
                 Prop_HandFltGenArt page = Page(dialog).Prop_HandFltGenArt;
                 Page(dialog).TC.SelectedTab = Page(dialog).TCP_GenArt.Tab;
                 // The filter's articles found by number, the air filter (10) chosen.
@@ -113,8 +115,13 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 filterFactory.Selected = true;
                 Assert.Equal(new[] { MSG.Get(MSG_ERR.DEL_GEN_MODE) }, LANVOLIA.Tests.ClientV2.JobLoginTests.Modal(
                     () => ((Lanvolia.Client.Menu.CM_Grid_HandFltGenArtEinsp)suppliers.ContextMenu).Mode_B.PerformClick(), null, DialogResult.Yes));
-                filterFactory.Cells["PRIO"].Value = 3m;
-                filterFactory.Update();
+                // The priority typed and confirmed with Enter, as the view gets the keys from its editor.
+                suppliers.ActiveCell = filterFactory.Cells["PRIO"];
+                DataGridView view = suppliers.Controls.OfType<DataGridView>().Single();
+                var enter = typeof(Control).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                enter.Invoke(view, new object[] { Keys.Enter });
+                view.EditingControl.Text = "3";
+                enter.Invoke(view, new object[] { Keys.Enter });
 
                 DataRow saved = Services.HandFlt.Get_Flt_GenArt_Einsp(2, 2, 0, 10).Tables[0].Rows.Cast<DataRow>().Single();
                 Assert.Equal(1, Convert.ToInt32(saved["modeid"]));

@@ -395,7 +395,7 @@ namespace LanvoliaServer.Services.Old
             lock (Store.Lock)
             {
                 DataRow f = Filter(fltId);
-                DataSet ds = Set("einsps", "lid", "lid_einsp", "dlnr", "atrcode", "bez$", "modeid", "prio", "gen", "new", "artikel");
+                DataSet ds = Set("einsps", "lid", "lid_einsp", "dlnr", "atrcode", "bez$", "modeid", "PRIO", "gen", "new", "artikel");
                 foreach (DataRow s in Suppliers(D(f["KID"]), version))
                 {
                     DataRow d = Store.Table("DataSupplierGenArt").Rows.Find(new object[] { s["LID"], s["DLNr"], (short)version, (short)genartLid, (int)genartNr });

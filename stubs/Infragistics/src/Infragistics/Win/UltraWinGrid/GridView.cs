@@ -60,12 +60,17 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            // Enter outside edit mode is a key for the grid (IG does not move down on Enter).
-            if ((keyData & Keys.KeyCode) == Keys.Enter && !IsCurrentCellInEditMode)
+            // Enter is a key for the grid (IG does not move down on Enter): its KeyDown comes first,
+            // and only an edit open before it and left open by its handlers ends here as the view ends it.
+            if ((keyData & Keys.KeyCode) == Keys.Enter)
             {
+                bool editing = IsCurrentCellInEditMode;
                 var e = new KeyEventArgs(keyData);
                 owner.ForwardKeyDown(e);
-                return true;
+                if (!editing || e.Handled || !IsCurrentCellInEditMode)
+                {
+                    return true;
+                }
             }
 
             owner.BeginUserInput();

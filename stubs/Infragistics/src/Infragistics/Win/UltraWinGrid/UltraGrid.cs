@@ -287,12 +287,11 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>The grid handles its keys after the KeyDown event (unless a handler set Handled).</summary>
+        /// <summary>The grid handles its keys after the KeyDown event (unless a handler set Handled); Enter, see GridView.ProcessDialogKey.</summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            bool enterOutsideEdit = e.KeyCode == Keys.Enter && !view.IsCurrentCellInEditMode;
-            if (!e.Handled && !enterOutsideEdit)
+            if (!e.Handled && e.KeyCode != Keys.Enter)
             {
                 BeginUserInput();
                 try
