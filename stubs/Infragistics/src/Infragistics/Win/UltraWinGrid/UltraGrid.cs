@@ -1485,6 +1485,15 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             }
 
+            // The view ticks a check box even when the grid refuses the edit: it shows the value again.
+            var box = cell != null && !cell.CanEdit ? view[e.ColumnIndex, e.RowIndex] as DataGridViewCheckBoxCell : null;
+            if (box != null)
+            {
+                box.EditingCellValueChanged = false;
+                view.InvalidateCell(box);
+                return;
+            }
+
             if (cell != null && (cell.Style == ColumnStyle.Button || cell.Style == ColumnStyle.EditButton) && cell.ResolvedActivation != Activation.Disabled)
             {
                 OnClickCellButton(new CellEventArgs(cell));
