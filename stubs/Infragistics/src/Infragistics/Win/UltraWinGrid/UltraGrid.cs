@@ -637,11 +637,7 @@ namespace Infragistics.Win.UltraWinGrid
                     // (Mono's view keeps its first shown column in a field of its own).
                     view.HorizontalScrollingOffset = 0;
                     view.Controls.OfType<HScrollBar>().ToList().ForEach(bar => bar.Value = 0);
-                    var firstShown = typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    if (firstShown != null)
-                    {
-                        firstShown.SetValue(view, 0);
-                    }
+                    typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(view, 0);
 
                     view.Columns.Clear();
                     foreach (var c in columns)
