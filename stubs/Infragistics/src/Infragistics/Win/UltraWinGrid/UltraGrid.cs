@@ -287,12 +287,11 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>The grid handles its keys after the KeyDown event (unless a handler set Handled).</summary>
+        /// <summary>The grid handles its keys after the KeyDown event (unless a handler set Handled); Enter, see GridView.ProcessDialogKey.</summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            bool enterOutsideEdit = e.KeyCode == Keys.Enter && !view.IsCurrentCellInEditMode;
-            if (!e.Handled && !enterOutsideEdit)
+            if (!e.Handled && e.KeyCode != Keys.Enter)
             {
                 BeginUserInput();
                 try
@@ -633,6 +632,13 @@ namespace Infragistics.Win.UltraWinGrid
                     }
 
                     view.Rows.Clear();
+
+                    // The horizontal scroll of the old columns would outlast them and fail the next paint
+                    // (Mono's view keeps its first shown column in a field of its own).
+                    view.HorizontalScrollingOffset = 0;
+                    view.Controls.OfType<HScrollBar>().ToList().ForEach(bar => bar.Value = 0);
+                    typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(view, 0);
+
                     view.Columns.Clear();
                     foreach (var c in columns)
                     {
@@ -648,8 +654,8 @@ namespace Infragistics.Win.UltraWinGrid
                     var c = columns[i];
                     var vc = view.Columns[i];
                     vc.HeaderText = c.Header.Caption;
-                    vc.Width = c.Width;
                     vc.MinimumWidth = Math.Max(2, c.MinWidth);
+                    vc.Width = c.Width;
                     vc.HeaderCell.SortGlyphDirection = c.SortIndicator == SortIndicator.Ascending ? SortOrder.Ascending : c.SortIndicator == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
                     var combo = vc as DataGridViewComboBoxColumn;
                     if (combo != null)
@@ -1472,6 +1478,15 @@ namespace Infragistics.Win.UltraWinGrid
                 // Where the view toggles a check box without marking it dirty, commit it here.
                 OnCellChange(new CellEventArgs(cell));
                 view.EndEdit();
+                return;
+            }
+
+            // The view ticks a check box even when the grid refuses the edit: it shows the value again.
+            var box = cell != null && !cell.CanEdit ? view[e.ColumnIndex, e.RowIndex] as DataGridViewCheckBoxCell : null;
+            if (box != null)
+            {
+                box.EditingCellValueChanged = false;
+                view.InvalidateCell(box);
                 return;
             }
 
