@@ -15,8 +15,8 @@ using static LANVOLIA.Tests.LanvoliaClient.JobSearchTreeEditTests;
 namespace LANVOLIA.Tests.LanvoliaClient
 {
     /// <summary>
-    /// The articles of a search tree in DlgTreeParts: the articles a tree misses, added to a node from
-    /// the right-hand grid; an article found there shown in the tree; criterion values added to an
+    /// The articles of a search tree in DlgTreeParts: the articles a tree misses; articles found on
+    /// the right added to a node, or shown in the tree; criterion values added to an
     /// article; translations from the tree; a node's articles sorted.
     /// </summary>
     [Collection("DataModule settings file")]
@@ -65,7 +65,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
         }
 
         [Fact]
-        public void ArticlesTheTreeMissesAreAddedToTheSelectedNode()
+        public void ArticlesFoundOnTheRightAreAddedToTheSelectedNode()
         {
             RunShown(dialog =>
             {
@@ -73,9 +73,8 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 oil.Selected = true;
                 dialog.TreeParts.ActiveNode = oil;
                 Grid_Search_GenArt grid = dialog.Search_GenArt.Grid_GenArts;
-                // The right-hand search finds the tree's own articles; new ones are listed by the missing-articles search.
-                Modal.Answer<SearchMissingGenArtsDialog>(d => Modal.Field<Button>(d, "But_Search").PerformClick());
-                dialog.TreeParts.OpenSearchMissingGenericArticlesDialog(null, EventArgs.Empty);
+                // The right-hand search finds every article, also those not yet in the tree.
+                Search(dialog.Search_GenArt, "brake disc*");
                 grid.Rows.Single(r => (decimal)r.Cells["genartnr"].Value == 8).Selected = true;
 
                 // CM_Grid_Search_GenArt (mode 2) "Add".

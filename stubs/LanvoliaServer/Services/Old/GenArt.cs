@@ -89,12 +89,6 @@ namespace LanvoliaServer.Services.Old
 
         private static IEnumerable<DataRow> All() { return Store.Table("GenArt").Rows.Cast<DataRow>(); }
 
-        private static IEnumerable<DataRow> InTree(decimal tree)
-        {
-            HashSet<string> keys = new HashSet<string>(Store.Table("TreeNodeGenArt").Select("TreeID = " + tree).Select(r => Key(r["GenArtLID"], r["GenArtNr"])));
-            return All().Where(g => keys.Contains(Key(g["LID"], g["GenArtNr"])));
-        }
-
         /// <summary>The articles the filter's catalogue suppliers deliver in the version, whether the filter sets them itself or not.</summary>
         private static IEnumerable<DataRow> InFilter(short version, decimal fltId)
         {
@@ -114,16 +108,20 @@ namespace LanvoliaServer.Services.Old
             lock (Store.Lock) { return GenArts(All().Where(ByNumber(from, to)), userLid, sprache); }
         }
 
+        /// <summary>
+        /// The articles the search tree editor offers for a tree: all the user sees, since articles
+        /// come into a tree only from this search (the editor marks those already under the node).
+        /// </summary>
         [WebMethod, SoapHeader("_Header")]
         public DataSet Search_TreeGenArt_Bez(decimal tree, decimal userLid, decimal sprache, bool processVariants, string pattern)
         {
-            lock (Store.Lock) { return GenArts(InTree(tree).Where(ByName(pattern, sprache)), userLid, sprache); }
+            lock (Store.Lock) { return GenArts(All().Where(ByName(pattern, sprache)), userLid, sprache); }
         }
 
         [WebMethod, SoapHeader("_Header")]
         public DataSet Search_TreeGenArt_Nr(decimal tree, decimal userLid, decimal sprache, bool processVariants, decimal from, decimal to)
         {
-            lock (Store.Lock) { return GenArts(InTree(tree).Where(ByNumber(from, to)), userLid, sprache); }
+            lock (Store.Lock) { return GenArts(All().Where(ByNumber(from, to)), userLid, sprache); }
         }
 
         [WebMethod, SoapHeader("_Header")]
