@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using LANVOLIA.DataModule;
 using LANVOLIA.DataModule.Settings;
 using LANVOLIA.Tests.LanvoliaServer;
@@ -24,7 +25,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
             this.server = server;
             Directory.CreateDirectory(folder);
             settingsFile = SettingsRoot.FileName;
-            // The export settings as DlgExport saves them: licensee 10, English, generic articles
+            // The export settings as DlgExport saves them: licensees 0 and 10, English, generic articles
             // and criteria, TAF 2.4 in UTF-8.
             SettingsRoot.FileName = Path.Combine(folder, "Settings.xml");
             File.WriteAllText(SettingsRoot.FileName,
@@ -32,7 +33,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 "<WebServices><BaseUrl>" + server.BaseUrl + "</BaseUrl></WebServices>" +
                 "<Export><ExportPath>" + folder + "/</ExportPath><FileExtension>txt</FileExtension><CharCode>UTF8WithoutBOM</CharCode>" +
                 "<ExportFormat>TAF_2_4</ExportFormat><Data><unsignedByte>0</unsignedByte><unsignedByte>1</unsignedByte></Data>" +
-                "<LIDs><short>10</short></LIDs><Sprachen><short>4</short></Sprachen></Export></Settings>");
+                "<LIDs><short>0</short><short>10</short></LIDs><Sprachen><short>4</short></Sprachen></Export></Settings>");
         }
 
         public void Dispose()
@@ -49,6 +50,10 @@ namespace LANVOLIA.Tests.LanvoliaClient
             // Record 001 is the header, 320 the generic articles of the licensee.
             Assert.StartsWith("9999001", File.ReadAllText(Path.Combine(folder, "001.txt")));
             Assert.NotEmpty(File.ReadAllLines(Path.Combine(folder, "320.txt")));
+            // The text numbers fit their nine digits, so the 030 records are all of one length; the names in their own language are there.
+            string[] texts = File.ReadAllLines(Path.Combine(folder, "030.txt"));
+            Assert.Single(texts.Select(t => t.Length).Distinct());
+            Assert.Contains(texts, t => t.Contains("Service kit"));
             Assert.False(File.Exists(Path.Combine(folder, "experr.log")), "export errors were logged");
         }
 

@@ -19,19 +19,26 @@ namespace LanvoliaServer.Services.Old
     [WebService(Namespace = StandIn.Namespace)]
     public class Export : ManagedWebService
     {
-        private enum Kind { Lang = 1, Country, Currency, Doc, GenArt, NormBez, Baugru, Verw, Krit, Abk, Unit, KeyTab, KeyVal, Node, Tree }
+        private enum Kind { GenArt = 1, NormBez, Baugru, Verw, Krit, KeyTab, KeyVal, Node, Lang = 10, Country, Currency, Doc, Abk, Unit, Tree }
 
-        /// <summary>The text number of a record: kind, then two parts of its key (each below 10000).</summary>
+        /// <summary>The language of the records' own names (Bez; the seed's are English): no substitute there.</summary>
+        private const short BaseLanguage = 4;
+
+        /// <summary>
+        /// The text number of a record, nine digits at most (the export's field): kind, then two
+        /// parts of its key (each below 10000); the kinds from Lang on have no first part and stand
+        /// in its place.
+        /// </summary>
         private static int BezNr(Kind kind, object a, object b)
         {
-            return (int)kind * 100000000 + Convert.ToInt32(a) * 10000 + Convert.ToInt32(b);
+            return (kind < Kind.Lang ? (int)kind * 100000000 + Convert.ToInt32(a) * 10000 : (int)kind * 10000) + Convert.ToInt32(b);
         }
 
         private static object[] Text030(int bezNr, short sprache, string kind, string key, string fallback)
         {
             DataRow own = Store.Table("Translation").Rows.Find(new object[] { kind, key, sprache });
             bool has = own != null && own["Bez"] != DBNull.Value;
-            return new object[] { bezNr, sprache, has ? (string)own["Bez"] : fallback, has ? null : (object)(short)0 };
+            return new object[] { bezNr, sprache, has ? (string)own["Bez"] : fallback, has || sprache == BaseLanguage ? null : (object)(short)0 };
         }
 
         private static byte Flag(object value) { return (bool)value ? (byte)1 : (byte)0; }
