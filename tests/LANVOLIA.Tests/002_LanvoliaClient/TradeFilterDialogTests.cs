@@ -9,7 +9,7 @@ using Xunit;
 
 namespace LANVOLIA.Tests.LanvoliaClient
 {
-    /// <summary>The trade filter dialog (DlgHandFlt): it opens on a filter and its newest version; a data supplier's mode is set.</summary>
+    /// <summary>The trade filter dialog (DlgHandFlt): it opens on a filter and its newest version; a data supplier's mode is set; the CSV export of a first version.</summary>
     [Collection("DataModule settings file")]
     public class TradeFilterDialogTests : IClassFixture<ProgramFixture>
     {
@@ -47,6 +47,30 @@ namespace LANVOLIA.Tests.LanvoliaClient
 
                 System.Data.DataRow saved = Services.HandFlt.Get_Flt_Einsp(2, 1).Tables[0].Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToInt32(r["dlnr"]) == 101);
                 Assert.Equal((int)Prop_HandFlt.Prio.Z, Convert.ToInt32(saved["mode_gen"]));
+
+                // A mode with priorities starts again at priority 1, as the grid shows it (the supplier had 2).
+                supplier.Selected = false;
+                UltraGridRow other = grid.Rows.Single(r => Convert.ToInt32(r.Cells["DLNR"].Value) == 102);
+                other.Selected = true;
+                grid.Set_Mode_A(null, EventArgs.Empty);
+                Assert.Equal(1, Convert.ToInt32(Services.HandFlt.Get_Flt_Einsp(2, 1).Tables[0].Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToInt32(r["dlnr"]) == 102)["prio"]));
+            }
+        }
+
+        [Fact]
+        public void TheCsvExportOfAFirstVersionOffersNeitherNewNorDeleted()
+        {
+            using (DlgHandFlt dialog = new DlgHandFlt())
+            {
+                ((Form)dialog).Show();
+                Application.DoEvents();
+                ((UltraCombo)Find(dialog, "VersionComboBox")).Value = (short)1;
+                int modes = 0;
+                Modal.Answer<DlgHandFltCsvExport>(d => { modes = ((global::Infragistics.Win.UltraWinEditors.UltraOptionSet)Find(d, "OS_Mode")).Items.Count; d.Close(); });
+
+                ((Button)Find(dialog, "But_CSV_Export")).PerformClick();
+
+                Assert.Equal(2, modes);
             }
         }
     }

@@ -305,6 +305,8 @@ namespace LanvoliaServer.Services.Old
             if (mode.HasValue)
             {
                 s["Mode"] = mode.Value;
+                // A new mode starts at priority 1 (as the client shows it).
+                s["Prio"] = (short)1;
                 // The supplier's mode holds for all its articles again.
                 Delete(Store.Table("TradeFilterGenArt").Select("FID = " + fid + " AND VersionID = " + version + " AND LID = " + lid + " AND DLNr = " + dlnr));
             }
