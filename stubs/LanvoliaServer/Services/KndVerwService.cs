@@ -586,7 +586,7 @@ namespace LanvoliaServer.Services
         }
 
         /// <summary>
-        /// Adds (no IKndNr), changes or deletes (Deleted; only without users) a customer. The
+        /// Adds (no IKndNr), changes or deletes (Deleted; with its users) a customer. The
         /// customer number is unique per trader; a new customer without one gets the next free.
         /// </summary>
         private static SetCustomerResponse_V1 DoSetCustomer(SetCustomerRequest_V1 request)
@@ -596,8 +596,8 @@ namespace LanvoliaServer.Services
             if (customer.Deleted)
             {
                 DataRow old = Find("Customer", customer.IKndNr ?? 0);
-                if (Rows("CustomerUser", "IKndNr", old["IKndNr"]).Length > 0)
-                    throw new ServiceError(EError.CheckDataFailed, "customer " + old["IKndNr"] + " still has users");
+                foreach (DataRow user in Rows("CustomerUser", "IKndNr", old["IKndNr"]))
+                    DoSetCustomerUser(new SetCustomerUserRequest_V1 { IKndNr = (int)old["IKndNr"], CustomerUser = new CustomerUser { LfdNr = (short)user["LfdNr"], Deleted = true } });
                 table.Rows.Remove(old);
                 return new SetCustomerResponse_V1 { IKndNr = customer.IKndNr.Value, CustomerNo = customer.CustomerNo };
             }

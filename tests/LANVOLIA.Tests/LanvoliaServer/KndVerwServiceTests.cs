@@ -60,8 +60,10 @@ namespace LANVOLIA.Tests.LanvoliaServer
                 ModuleMains = new List<CustomerUserModuleMain> { new CustomerUserModuleMain { Module = 1, KeySettings = new List<KeyValue> { new KeyValue { Key = (short)EKey.Username, Value = "S-0100-2" } } } },
             };
             Assert.Equal(EError.DBDuplicateKey, service.SetCustomerUser(new SetCustomerUserRequest_V1 { IKndNr = 3, CustomerUser = same }).Code);
-            // A customer with users is not deleted.
-            Assert.NotEqual(EError.None, service.SetCustomer(new SetCustomerRequest_V1 { Customer = new Customer { IKndNr = 3, Trader = 2000, CustomerNo = "S-0200", Deleted = true } }).Code);
+            // A customer is deleted with his users.
+            int added = service.SetCustomer(new SetCustomerRequest_V1 { Customer = new Customer { Trader = 2000 } }).Value.IKndNr;
+            service.SetCustomerUser(new SetCustomerUserRequest_V1 { IKndNr = added, CustomerUser = new CustomerUser() });
+            Assert.Equal(EError.None, service.SetCustomer(new SetCustomerRequest_V1 { Customer = new Customer { IKndNr = added, Deleted = true } }).Code);
         }
 
         [Fact]
