@@ -73,7 +73,7 @@ namespace LanvoliaServer.Services
         [StoreSchema]
         private static void Schema(DataSet ds)
         {
-            StoreSchema.Table(ds, "Customer", "IsMainClient:bool?", "MainClientIKndNr:int?");
+            StoreSchema.Table(ds, "Customer", "IsMainClient:bool?", "MainClientIKndNr:int?", "CDate:DateTime?", "UDate:DateTime?", "UUser?");
             StoreSchema.Table(ds, "CodeVersion", "ID:short*", "Year:short", "Quarter:short");
             StoreSchema.Table(ds, "Code", "ID:short*", "Bez", "Activation:bool", "PcCode:bool", "Dll?");
             StoreSchema.Table(ds, "ExternSystemType", "ID:short*", "Bez");
@@ -87,7 +87,7 @@ namespace LanvoliaServer.Services
             StoreSchema.Table(ds, "DbParameter", "Name*", "Value?");
             StoreSchema.Table(ds, "TraderUser", "TraderID:int*", "IKndNr:int*", "LfdNr:short*");
             StoreSchema.Table(ds, "TraderWebSvc", "TraderID:int*", "WebSvc:short*", "ExternEdit:bool");
-            StoreSchema.Table(ds, "Trader", "DisableExternAdminAddressFilter:bool?", "ExternAdminAddresses?", "ExpressCode:bool?");
+            StoreSchema.Table(ds, "Trader", "DisableExternAdminAddressFilter:bool?", "ExternAdminAddresses?", "ExpressCode:bool?", "AnsprP?");
             StoreSchema.Table(ds, "TraderModuleMain", "CodeVersion:short?", "ShowVersion:bool?", "PcCode:bool?", "Activation:bool?");
             StoreSchema.Table(ds, "ModuleMain", "Code:short?");
             StoreSchema.Table(ds, "ExternSystem", "TraderID:int*", "ModuleMainID:short*", "System:int*", "Bez");
@@ -216,6 +216,7 @@ namespace LanvoliaServer.Services
                 MaxTimeSession = (int)trader["MaxTimeSession"],
                 MaxTimeIdle = (int)trader["MaxTimeIdle"],
                 Memo = Text(trader, "Memo"),
+                AnsprP = Text(trader, "AnsprP"),
                 Tel = Text(trader, "Phone"),
                 EMail = Text(trader, "EMail"),
             };
@@ -300,6 +301,7 @@ namespace LanvoliaServer.Services
             row["MaxTimeSession"] = detail.MaxTimeSession ?? (int)row["MaxTimeSession"];
             row["MaxTimeIdle"] = detail.MaxTimeIdle ?? (int)row["MaxTimeIdle"];
             row["Memo"] = Db(detail.Memo);
+            row["AnsprP"] = Db(detail.AnsprP);
             row["Phone"] = Db(detail.Tel);
             row["EMail"] = Db(detail.EMail);
             if (detail.ModuleSubs != null)
@@ -454,6 +456,9 @@ namespace LanvoliaServer.Services
                     IKndNr = (int)customer["IKndNr"],
                     Trader = (int)customer["TraderID"],
                     MainClientIKndNr = Nullable<int>(customer, "MainClientIKndNr") ?? 0,
+                    UUser = Text(customer, "UUser"),
+                    UDate = Nullable<DateTime>(customer, "UDate") ?? default(DateTime),
+                    CDate = Nullable<DateTime>(customer, "CDate") ?? default(DateTime),
                     ModuleMains = Rows("CustomerUser", "IKndNr", customer["IKndNr"]).Select(u => (short)u["ModuleMainID"]).Distinct().ToList(),
                 };
                 foreach (DataRow column in columns)
@@ -608,6 +613,10 @@ namespace LanvoliaServer.Services
             if (Rows("Customer", "TraderID", customer.Trader, "KndNr", customerNo).Any(r => !customer.IKndNr.HasValue || (int)r["IKndNr"] != customer.IKndNr.Value))
                 throw new ServiceError(EError.DBDuplicateKey, "customer number " + customerNo + " is taken");
             DataRow row = customer.IKndNr.HasValue ? Find("Customer", customer.IKndNr.Value) : table.Rows.Add(Store.NextId(table, "IKndNr"), customer.Trader, customerNo, customerNo);
+            if (!customer.IKndNr.HasValue)
+                row["CDate"] = DateTime.Now;
+            row["UDate"] = DateTime.Now;
+            row["UUser"] = Session.Username;
             row["TraderID"] = customer.Trader;
             row["KndNr"] = customerNo;
             row["Memo"] = Db(customer.Memo);
@@ -737,6 +746,7 @@ namespace LanvoliaServer.Services
         private static List<CustomerUserLocationEntry> DoGetFunctionCallLocationCustomerUsers(GetFunctionCallLocationCustomerUsersRequest request)
         {
             const decimal near = 0.1m;
+            TraderDto trader = ToTrader(Find("Trader", request.TraderID));
             return Store.Table("FunctionCallLocation").Rows.Cast<DataRow>()
                 .Where(r => (int)r["TraderID"] == request.TraderID && (short)r["ModuleMainID"] == request.ModuleMainID && (request.FunctionID == 0 || (int)r["FunctionID"] == request.FunctionID)
                     && (DateTime)r["Date"] >= request.DateFrom.Date && (DateTime)r["Date"] < request.DateTo.Date.AddDays(1)
@@ -750,6 +760,12 @@ namespace LanvoliaServer.Services
                     LfdNr = g.Key.LfdNr,
                     Trader = request.TraderID,
                     CustomerNo = g.Key.IKndNr.HasValue ? (string)Find("Customer", g.Key.IKndNr.Value)["KndNr"] : null,
+                    ModuleMain = request.ModuleMainID,
+                    CatalogDescription = trader.CatalogBez,
+                    TraderDescription = trader.Bez,
+                    ModuleMainDescription = (string)Find("ModuleMain", request.ModuleMainID)["Bez"],
+                    Username = g.Key.IKndNr.HasValue && g.Key.LfdNr.HasValue ? UserName(g.Key.IKndNr.Value, g.Key.LfdNr.Value) : null,
+                    CDate = g.Max(r => (DateTime)r["Date"]),
                     Latitude = (float)g.Average(r => (decimal)r["Latitude"]),
                     Longitude = (float)g.Average(r => (decimal)r["Longitude"]),
                     Count = g.Sum(r => (int)r["Count"]),
@@ -1056,6 +1072,9 @@ namespace LanvoliaServer.Services
                 Memo = Text(row, "Memo"),
                 IsMainClient = Nullable<bool>(row, "IsMainClient") ?? false,
                 MainClientIKndNr = Nullable<int>(row, "MainClientIKndNr"),
+                UUser = Text(row, "UUser"),
+                UDate = Nullable<DateTime>(row, "UDate") ?? default(DateTime),
+                CDate = Nullable<DateTime>(row, "CDate") ?? default(DateTime),
                 // The pseudo-user -1 carries the customer's own settings in the central main module (-2).
                 Users = new[] { new CustomerUser { LfdNr = -1, Roles = new List<int>(), ModuleMains = new List<CustomerUserModuleMain> { EmptyMain(-2) }, ModuleSubs = new List<CustomerUserModuleSub>(),
                     ModuleMainsDemo = new Dictionary<short, CustomerUserModuleMain>(), ModuleSubsDemo = new Dictionary<short, CustomerUserModuleSub>() } }

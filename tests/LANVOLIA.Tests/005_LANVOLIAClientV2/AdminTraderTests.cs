@@ -28,8 +28,8 @@ namespace LANVOLIA.Tests.ClientV2
       dm = Ui.Prepare(fixture.DataModule, true);
     }
 
-    // The trader picked in the list is edited (name, limit, web services, IP filter; its users
-    // stay) and saved.
+    // The trader picked in the list is edited (name, limit, contact person, web services, IP
+    // filter; its users stay) and saved.
     [Fact]
     public void TraderPickedInTheListIsEditedAndSaved()
     {
@@ -47,6 +47,7 @@ namespace LANVOLIA.Tests.ClientV2
 
         name.Text = "South Parts Dealer Ltd.";
         Ui.Field<MyTextBox>(detail, "Txt_MaxHitsDay").Text = "12000";
+        Ui.Field<MyTextBox>(detail, "Txt_AnsprP").Text = "Ann Smith";
         var users = Ui.Field<CtlAssign_User>(detail, "Ctl_Users");
         Assert.Equal(new[] { 1, 2 }, users.Value.Select(u => u.IKndNr).OrderBy(i => i));
         // The web service offered and an IP range for the extern administration.
@@ -61,6 +62,7 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal("South catalogue", ((Trader)traders.Rows.Single(r => ((Trader)r.ListObject).ID == 2000).ListObject).CatalogBez);
         TraderDetail saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value;
         Assert.Equal(12000, saved.MaxHitsDay);
+        Assert.Equal("Ann Smith", saved.AnsprP);
         Assert.Equal(new short[] { 3 }, saved.WebServices.Select(w => w.WebSvc));
         Assert.Equal(new[] { "10.1.0.0/16" }, saved.ExternAdminAddresses);
         Assert.Equal(new[] { 1, 2 }, saved.Customers.Select(c => c.IKndNr).OrderBy(i => i));

@@ -208,7 +208,7 @@ namespace LANVOLIA.Tests.ClientV2
 
         dialog.LoadDetails(places[0]);
         var details = Field<LANVOLIA.Client.V2.UserControls.KndVerw.GEOStatisticCustomerUserDetailsGrid>(dialog, "Grid_Details");
-        Assert.Contains(details.CustomerUserLocationEntries, e => e.IKndNr == 2);
+        Assert.Contains(details.CustomerUserLocationEntries, e => e.IKndNr == 2 && e.Username == "editor" && e.TraderDescription == "South Parts Dealer" && e.CDate == new DateTime(2026, 12, 1));
       }
     }
       // Job 22: the search-tree export writes the tree from the server as CSV: a header and one line

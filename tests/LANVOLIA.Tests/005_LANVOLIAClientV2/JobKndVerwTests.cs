@@ -48,6 +48,7 @@ namespace LANVOLIA.Tests.ClientV2
         dialog.ExecuteSearch("%", false);
         var hits = Field<MyGrid>(dialog, "Grid_SearchResults").Rows.Select(r => (CustomerSearchResult)r.ListObject).ToList();
         Assert.Equal(new[] { 2, 3 }, hits.Select(h => h.IKndNr).Distinct().OrderBy(i => i));
+        Assert.Equal(new System.DateTime(2026, 3, 2, 10, 15, 0), hits.First(h => h.IKndNr == 2).CDate);
 
         dialog.OpenDetailTab(hits.First(h => h.IKndNr == 2), null);
         Application.DoEvents();
