@@ -158,9 +158,14 @@ namespace LanvoliaServer
 
         private static readonly HashSet<string> unknown = new HashSet<string>();
 
-        /// <summary>The number of an enum member named in the seed; null (and once a trace line) when the enum lacks it.</summary>
+        /// <summary>The number of an enum member named in the seed (or the number itself); null (and once a trace line) when the enum lacks it.</summary>
         private static short? Id(Type enumType, string name)
         {
+            short number;
+            if (short.TryParse(name, out number))
+            {
+                return number;
+            }
             if (!Enum.IsDefined(enumType, name))
             {
                 if (unknown.Add(enumType.Name + "." + name))

@@ -204,6 +204,8 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Assert.False(Session(fixture.Server.BaseUrl, first).Check().Value.Valid);
                 Assert.True(Session(fixture.Server.BaseUrl, MainApp.DataModule.SessionID).Check().Value.Valid);
                 Assert.True(Ui.Field<ToolStripMenuItem>(main, "MI_Stamm").Available);
+                // The seed admin holds the rights of Catalogue > Catalogue management and of the lookup by catalogue number.
+                Assert.True(MainApp.DataModule.RightsManager.HaveRights(Ui.Field<LANVOLIA.Client.V2.MyControls.MyMenuItem>(main, "MI_KID_Management").NeededRights.Concat(Ui.Field<LANVOLIA.Client.V2.MyControls.MyMenuItem>(main, "MI_Admin_SearchCatalogNumber").NeededRights).ToList()));
                 MainWindowFixture.Close(main);
             }
         }

@@ -377,6 +377,7 @@ namespace LANVOLIA.Tests.ClientV2
         int ikndnr = edit.CurrentIKndNr.Value;
 
         var systems = Ui.Field<MyGrid>(Ui.Field<CtlSystemsModules>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "EB_ModulesSystems"), "moduleMainGrid");
+        Assert.True(systems.EditMode);
         systems.Rows.Single(r => ((ModuleMain)r.ListObject).ID == 1).Cells["selected"].Value = true;
         Assert.Empty(Answering(DialogResult.OK, () => Ui.Call(edit, "EB_Actions_ItemClick", actions, new ItemEventArgs(actions.Groups["Actions"].Items["Save"]))));
 
