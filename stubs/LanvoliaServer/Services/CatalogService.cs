@@ -240,13 +240,13 @@ namespace LanvoliaServer.Services
             return 0;
         }
 
-        /// <summary>Assigns the supplier to exactly these catalogues (its exclusions stay).</summary>
+        /// <summary>Assigns the supplier to exactly these catalogues (its other exclusions stay; an assigned one is re-admitted).</summary>
         private static bool DoSaveEinspKID(short lid, int id, List<short> kids)
         {
             Find("DataSupplier", lid, (short)id);
             foreach (short kid in kids ?? new List<short>())
                 Find("Catalog", kid);
-            Replace("CatalogDataSupplier", Rows("CatalogDataSupplier", "LID", lid, "DLNr", (short)id, "Excluded", false),
+            Replace("CatalogDataSupplier", Rows("CatalogDataSupplier", "LID", lid, "DLNr", (short)id).Where(r => !(bool)r["Excluded"] || (kids ?? new List<short>()).Contains((short)r["KID"])).ToArray(),
                 (kids ?? new List<short>()).Distinct().Select(k => new object[] { k, lid, (short)id, false }));
             return true;
         }

@@ -50,6 +50,32 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // A catalogue the supplier is excluded from is assigned to it in the catalogue tab and saved.
+    [Fact]
+    public void ExcludedCatalogueIsAssignedAndSaved()
+    {
+      using (var dialog = new DlgStammdatenEinspeiser())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        var search = Ui.Field<CtlStammdatenSearch>(dialog, "Ctl_Search");
+        Ui.Field<MyTextBox>(search, "Txt_Bez").Text = "North*";
+        Ui.Call(search, "But_Search_Click", search, EventArgs.Empty);
+        MyGrid hits = Ui.Field<MyGrid>(search, "Grid_Search");
+        Ui.Click(hits, hits.Rows[0]);
+        var detail = Ui.Field<CtlEinspeiser_Detail>(dialog, "Ctl_Detail");
+        var catalogues = Ui.Field<Control>(detail, "CtlKatalog");
+        // The tab shows with module 48, DataSupplierAdministration.
+        Assert.True(Ui.Field<LANVOLIA.Client.V2.MyControls.MyTabPageControl>(detail, "TPC_Katalog").Tab.Visible);
+        MyGrid free = Ui.Field<MyGrid>(catalogues, "Grid_UAssigned");
+        Ui.Call(catalogues, "Grid_DoubleClickRow", free, new global::Infragistics.Win.UltraWinGrid.DoubleClickRowEventArgs(free.Rows.Single(r => ((LANVOLIA.V2.Datatypes.Intern.Catalog)r.ListObject).ID == 101)));
+
+        Assert.Empty(Ui.AnsweringMessageBoxes(() => Ui.Call(detail, "But_Save_Click", detail, EventArgs.Empty)));
+
+        Assert.Contains((short)101, dm.Functions.Einspeiser.GetEinspInfo(10, 501).EinspKID);
+      }
+    }
+
     // Job 19: the suppliers read from the folders of a TAF delivery (001.txt) are imported for
     // the chosen licensee, with their manufacturer number, and a log is written.
     [Fact]
