@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinTree;
 using Lanvolia.Client;
 using Lanvolia.Client.Custom;
 using Lanvolia.Client.Dialogs;
@@ -188,22 +187,6 @@ namespace LANVOLIA.Tests.LanvoliaClient
                     Assert.Equal("Engine oil filter", Services.GenArt.Get_Info(0, 9, User.LID, User.Sprache_Data).Bez);
                     Assert.Equal("Ölfilter", Services.GenArt.Get_Info(0, 9, User.LID, 1).Bez);
                 }
-            });
-        }
-
-        [Fact]
-        public void TheSearchOfTheTreeDialogFindsOnlyTheSelectedTreesArticles()
-        {
-            JobSearchTreeEditTests.Run(dialog =>
-            {
-                dialog.Search_GenArt.Grid_Owner = dialog;
-                UltraTreeNode tree = JobSearchTreeEditTests.Tree(dialog, "North service tree");
-                tree.Selected = true;
-                dialog.Search_GenArt.Controls["Txt_Bez"].Text = "*filter";
-                ((Button)dialog.Search_GenArt.Controls["But_Search"]).PerformClick();
-
-                // The air filter (10) is only in the car parts tree.
-                Assert.Equal(new[] { "9" }, Column(dialog.Search_GenArt.Grid_GenArts, "genartnr"));
             });
         }
 

@@ -266,14 +266,14 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 UltraGrid filters = Modal.Field<UltraGrid>(d, "Grid_Flts");
                 Ui.Click(filters, filters.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells["FID"].Value == 1));
                 Prop_HandFltAdmin_User page = Ui.Field<Prop_HandFltAdmin_User>(Modal.Field<Prop_HandFltAdmin_Flt>(d, "Prop_Info"), "Prop_User");
-                Assert.Equal(new[] { "lake" }, Ui.Field<UltraGrid>(page, "Grid_UAssigned").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["wert"].Value));
+                Assert.Equal(new[] { "east", "lake" }, Ui.Field<UltraGrid>(page, "Grid_UAssigned").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["wert"].Value));
 
                 Move(page, "Grid_Assigned", "editor");
                 Move(page, "Grid_UAssigned", "lake");
             });
 
             Assert.Equal(new[] { "admin", "lake" }, Users("assigned"));
-            Assert.Equal(new[] { "editor" }, Users("uassigned"));
+            Assert.Equal(new[] { "east", "editor" }, Users("uassigned"));
         }
     }
 

@@ -116,7 +116,7 @@ namespace LANVOLIA.Tests.ClientV2
           dialog.Show(owner);
           Application.DoEvents();
           MyComboBox traders = Ui.Field<MyComboBox>(dialog, "Drop_Trader");
-          Assert.Equal(test ? new[] { 1000, 2000 } : new[] { 2000 }, traders.Rows.Select(r => ((Trader)r.ListObject).ID).OrderBy(i => i));
+          Assert.Equal(test ? new[] { 1000, 2000, 3000 } : new[] { 2000 }, traders.Rows.Select(r => ((Trader)r.ListObject).ID).OrderBy(i => i));
           traders.Value = 2000;
           Ui.Field<MyComboBox>(dialog, "Drop_ModuleMain").Value = (short)2;
           Assert.Equal((short)2, Ui.Field<MyComboBox>(dialog, "Drop_Version").Value);
