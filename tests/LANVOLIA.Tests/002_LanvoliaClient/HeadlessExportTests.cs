@@ -63,7 +63,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
         public void AFailedInputCheckIsWrittenToTheErrorLog()
         {
             // Export settings saved without licensees.
-            File.WriteAllText(SettingsRoot.FileName, File.ReadAllText(SettingsRoot.FileName).Replace("<LIDs><short>10</short></LIDs>", ""));
+            File.WriteAllText(SettingsRoot.FileName, File.ReadAllText(SettingsRoot.FileName).Replace("<LIDs><short>0</short><short>10</short></LIDs>", ""));
             Assert.False(new ConsoleApp().Start(Arguments.GetArguments(new[] { "/Username=admin", "/Password=admin", "/NoUpdate" })));
 
             Assert.Contains(MSG.Get(MSG_ERR.SEL_EXP_DATA), File.ReadAllText(Path.Combine(ManagedEnvironment.UserAppDataPath, "experr.log")));
