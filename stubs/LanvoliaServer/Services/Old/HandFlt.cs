@@ -283,7 +283,7 @@ namespace LanvoliaServer.Services.Old
             lock (Store.Lock)
             {
                 DataRow f = Filter(fltId);
-                DataSet ds = Set("einsps", "lid", "lid_einsp", "dlnr", "atrcode", "bez$", "mode_gen", "prio", "new", "artikel");
+                DataSet ds = Set("einsps", "lid", "lid_einsp", "dlnr", "atrcode", "bez$", "mode_gen", "PRIO", "new", "artikel");
                 foreach (DataRow s in Suppliers(D(f["KID"]), version))
                 {
                     DataRow[] delivered = Delivered(version, s["LID"], s["DLNr"]);
@@ -378,7 +378,7 @@ namespace LanvoliaServer.Services.Old
             lock (Store.Lock)
             {
                 Filter(fltId);
-                DataSet ds = Set("genarts", "lid_genart", "genartnr", "ass_lid", "bez$", "baugru$", "modeid", "prio", "new", "artikel");
+                DataSet ds = Set("genarts", "lid_genart", "genartnr", "ass_lid", "bez$", "baugru$", "modeid", "PRIO", "new", "artikel");
                 foreach (DataRow d in Delivered(version, einspLid, einspNr))
                 {
                     DataRow g = GenArtRow(d["GenArtLID"], d["GenArtNr"]);
