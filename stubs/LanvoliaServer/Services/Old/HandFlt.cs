@@ -341,6 +341,8 @@ namespace LanvoliaServer.Services.Old
             if (mode.HasValue)
             {
                 g["Mode"] = mode.Value;
+                // As for a supplier: a new mode starts at priority 1.
+                g["Prio"] = (short)1;
             }
             if (prio.HasValue)
             {
