@@ -42,6 +42,17 @@ namespace LANVOLIA.Tests.ClientV2
       return detail;
     }
 
+    /// <summary>Shows the given page of the trader's first main module and returns its control.</summary>
+    private static T SystemPage<T>(CtlAdminTrader_TraderDetail detail, string page, string control) where T : Control
+    {
+      var tab = Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[1];
+      Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = tab;
+      var system = (CtlAdminTrader_TraderDetailSystem)tab.Tag;
+      Ui.Field<MyTabControl>(system, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(system, page).Tab;
+      Application.DoEvents();
+      return Ui.Field<T>(system, control);
+    }
+
     private static void Save(CtlAdminTrader_TraderDetail detail)
     {
       Assert.Empty(Ui.AnsweringMessageBoxes(() => Assert.Equal(MyUserControl.ESaveError.NONE, detail.Save(false))));
@@ -138,12 +149,7 @@ namespace LANVOLIA.Tests.ClientV2
       using (var dialog = new DlgAdminTrader())
       {
         var detail = Open(dialog, 2000, "TPC_General");
-        var tab = Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[1];
-        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = tab;
-        var system = (CtlAdminTrader_TraderDetailSystem)tab.Tag;
-        Ui.Field<MyTabControl>(system, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(system, "TPC_ExtSys").Tab;
-        Application.DoEvents();
-        var extern_ = Ui.Field<CtlAdminTrader_TraderDetailSystemExternSystem>(system, "Ctl_ExternSystems");
+        var extern_ = SystemPage<CtlAdminTrader_TraderDetailSystemExternSystem>(detail, "TPC_ExtSys", "Ctl_ExternSystems");
         Assert.Empty(JobLoginTests.Modal(() => Ui.Call(extern_, "But_New_Click", extern_, EventArgs.Empty), form =>
         {
           Ui.Field<MyTextBox>(form, "DescriptionTextbox").Text = "Web shop North";
@@ -187,12 +193,7 @@ namespace LANVOLIA.Tests.ClientV2
       using (var dialog = new DlgAdminTrader())
       {
         var detail = Open(dialog, 2000, "TPC_General");
-        var tab = Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[1];
-        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = tab;
-        var system = (CtlAdminTrader_TraderDetailSystem)tab.Tag;
-        Ui.Field<MyTabControl>(system, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(system, "TPC_ExtSys").Tab;
-        Application.DoEvents();
-        var extern_ = Ui.Field<CtlAdminTrader_TraderDetailSystemExternSystem>(system, "Ctl_ExternSystems");
+        var extern_ = SystemPage<CtlAdminTrader_TraderDetailSystemExternSystem>(detail, "TPC_ExtSys", "Ctl_ExternSystems");
         Assert.Empty(JobLoginTests.Modal(() => Ui.Call(extern_, "But_New_Click", extern_, EventArgs.Empty), form =>
         {
           Ui.Field<MyComboBox>(form, "ExternSystemTypeComboBox").Value = (short)2;
@@ -217,12 +218,7 @@ namespace LANVOLIA.Tests.ClientV2
       using (var dialog = new DlgAdminTrader())
       {
         var detail = Open(dialog, 2000, "TPC_General");
-        var tab = Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[1];
-        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = tab;
-        var system = (CtlAdminTrader_TraderDetailSystem)tab.Tag;
-        Ui.Field<MyTabControl>(system, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(system, "TPC_AddOns").Tab;
-        Application.DoEvents();
-        var addOns = Ui.Field<CtlAdminTrader_TraderAddOns>(system, "CtlTraderAddOns");
+        var addOns = SystemPage<CtlAdminTrader_TraderAddOns>(detail, "TPC_AddOns", "CtlTraderAddOns");
         short catalogues = (short)LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.AddOn.EAddOn.Catalogues;
         var addOnTab = addOns.Tabs.Cast<global::Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.Text == dm.Functions.Kundenverwaltung.MasterData.AddOns[catalogues].Bez);
         addOns.SelectedTab = addOnTab;

@@ -23,6 +23,17 @@ namespace LANVOLIA.Tests.ClientV2
       dm = Ui.Prepare(fixture.DataModule, false);
     }
 
+    /// <summary>Shows the dialog and searches the suppliers whose alias starts with North.</summary>
+    private static MyGrid SearchNorth(DlgStammdatenEinspeiser dialog)
+    {
+      dialog.Show();
+      Application.DoEvents();
+      var search = Ui.Field<CtlStammdatenSearch>(dialog, "Ctl_Search");
+      Ui.Field<MyTextBox>(search, "Txt_Bez").Text = "North*";
+      Ui.Call(search, "But_Search_Click", search, EventArgs.Empty);
+      return Ui.Field<MyGrid>(search, "Grid_Search");
+    }
+
     // A supplier found by its alias opens in the detail panel; its changed alias is stored with
     // the Save button shown there.
     [Fact]
@@ -30,12 +41,7 @@ namespace LANVOLIA.Tests.ClientV2
     {
       using (var dialog = new DlgStammdatenEinspeiser())
       {
-        dialog.Show();
-        Application.DoEvents();
-        var search = Ui.Field<CtlStammdatenSearch>(dialog, "Ctl_Search");
-        Ui.Field<MyTextBox>(search, "Txt_Bez").Text = "North*";
-        Ui.Call(search, "But_Search_Click", search, EventArgs.Empty);
-        MyGrid hits = Ui.Field<MyGrid>(search, "Grid_Search");
+        MyGrid hits = SearchNorth(dialog);
         Assert.Equal(new[] { 501 }, hits.Rows.Select(r => ((SearchEinspeiser)r.ListObject).ID));
 
         Ui.Click(hits, hits.Rows[0]);
@@ -58,12 +64,7 @@ namespace LANVOLIA.Tests.ClientV2
     {
       using (var dialog = new DlgStammdatenEinspeiser())
       {
-        dialog.Show();
-        Application.DoEvents();
-        var search = Ui.Field<CtlStammdatenSearch>(dialog, "Ctl_Search");
-        Ui.Field<MyTextBox>(search, "Txt_Bez").Text = "North*";
-        Ui.Call(search, "But_Search_Click", search, EventArgs.Empty);
-        MyGrid hits = Ui.Field<MyGrid>(search, "Grid_Search");
+        MyGrid hits = SearchNorth(dialog);
         Ui.Click(hits, hits.Rows[0]);
         var detail = Ui.Field<CtlEinspeiser_Detail>(dialog, "Ctl_Detail");
         var catalogues = Ui.Field<Control>(detail, "CtlKatalog");
