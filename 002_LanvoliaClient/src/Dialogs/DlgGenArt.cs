@@ -281,12 +281,11 @@ namespace Lanvolia.Client.Dialogs
 			Dlg.Load_Data();
 			if (Dlg.ShowDialog(this)==DialogResult.OK)
 			{
-				// This assumes at least one grid row is selected. Deselecting and reselecting
-				// raises the selection again, so the new name is shown.
+				// This assumes at least one grid row is selected. The details are reloaded, so
+				// the description shows the new name too and a later save keeps it.
 				UltraGridRow row=Search_GenArt.Grid_GenArts.Selected.Rows[0];
 				Search_GenArt.Selected_GenArtBez=Dlg.Bez;
-				row.Selected=false;
-				row.Selected=true;
+				Search_GenArt.Grid_GenArts.LoadDataOnAction();
 			}
 		}
 

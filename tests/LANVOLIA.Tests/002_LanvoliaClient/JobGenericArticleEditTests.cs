@@ -184,6 +184,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                     Pointer.Choose(grid, 0, Menu(grid).Trans);
 
                     Assert.Equal("Engine oil filter", grid.Rows[0].Cells["bez"].Value);
+                    Assert.Equal("Engine oil filter", Modal.Field<Control>(dialog.Prop_GenArt, "Txt_Bez").Text);
                     Assert.Equal("Engine oil filter", Services.GenArt.Get_Info(0, 9, User.LID, User.Sprache_Data).Bez);
                     Assert.Equal("Ölfilter", Services.GenArt.Get_Info(0, 9, User.LID, 1).Bez);
                 }
