@@ -640,6 +640,7 @@ namespace LanvoliaServer.Services
                 LicenseeID = (short)row["LID"],
                 Description = Store.Text("TREE", Store.Key(row["TreeID"]), language, (string)row["Bez"]),
                 Type = (short)row["TypeID"],
+                AllowedNumberOfLinks = (short)row["AllowedNumberOfLinks"],
             };
         }
 

@@ -120,6 +120,26 @@ namespace LANVOLIA.Tests.ClientV2
       Assert.Equal(new DateTime(2027, 9, 30), dm.Settings.CurrentKID.Deadline);
     }
 
+    // Job 8: a search tree taken out can be put back beside the other tree of its type.
+    [Fact]
+    public void CatalogueManagementAssignsBothTreesOfOneType()
+    {
+      dm.Functions.Katalog.LoadKIDs(true);
+      using (var dialog = new DlgKatalogManage(dm.Settings.CurrentKID.Deadline))
+      {
+        dialog.Show();
+        Application.DoEvents();
+        var trees = Ui.Field<CtlKatalogManage_AssignTree>(Ui.Field<CtlKatalogManage_Manage>(dialog, "Ctl_Manage"), "Assign_Tree");
+        DoubleClick(Ui.Field<MyGrid>(trees, "Grid_Assigned"), r => ((SearchTree)r.ListObject).ID == 1);
+        Assert.Empty(JobLoginTests.Modal(() =>
+        {
+          foreach (short id in new short[] { 1, 2 }.Except(trees.Value))
+            DoubleClick(Ui.Field<MyGrid>(trees, "Grid_UAssigned"), r => ((SearchTree)r.ListObject).ID == id);
+        }));
+        Assert.Equal(new short[] { 1, 2 }, trees.Value.OrderBy(i => i));
+      }
+    }
+
     // Job 12: the express release offers the traders with express codes; the activation code of
     // a module with PC codes is recorded for the customer, the test release's is not.
     [Fact]

@@ -40,7 +40,7 @@ namespace LanvoliaServer.Data
             Table(ds, "UpdateType", "UpdType:int*", "Bez");
             Table(ds, "Tree", "TreeID:short*", "LID:short", "TypeID:short", "Bez", "SortABC:bool", "UpdType:int", "Export:bool",
                 "HasGraphicalChildNodes:bool", "GraphicalChildNodesAllowed:bool", "GANodeCombiAllowed:bool",
-                "MaxGenArts:int?", "MaxGroups:int?", "MaxLevel:int?", "MaxNodes:int?", "ExpBezNr:int?");
+                "MaxGenArts:int?", "MaxGroups:int?", "MaxLevel:int?", "MaxNodes:int?", "ExpBezNr:int?", "AllowedNumberOfLinks:short");
             Table(ds, "TreeNode", "TreeID:short*", "Node:int*", "Parent:int", "Bez", "SortNr:short", "UpdType:int", "HasGraphicalChildNodes:bool");
             Table(ds, "TreeNodeGenArt", "TreeID:short*", "Node:int*", "GenArtLID:short*", "GenArtNr:int*", "SortNr:short", "UpdType:int");
             Table(ds, "TreeNodeCriterion", "TreeID:short*", "Node:int*", "GenArtLID:short*", "GenArtNr:int*", "KritLID:short*", "KritNr:short*", "KritVal*", "UpdType:int");
