@@ -112,7 +112,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
                     Modal.Field<Button>(d, "But_Export").PerformClick();
                 });
 
-                Assert.Equal(new[] { "000070101B0001000000000000000000", "000090102B0001000000000000000000", "000100102B0001000000000000000000" }, System.IO.File.ReadAllLines(file));
+                Assert.Equal(new[] { "000070101B0001000000000000000000", "000080101A0001000000000000000000", "000090102B0001000000000000000000", "000100102B0001000000000000000000" }, System.IO.File.ReadAllLines(file));
             }
             finally
             {
