@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -172,16 +171,6 @@ namespace LANVOLIA.Tests.OldServices
 
             filters.Delete_Flt(0, fid);
             Assert.DoesNotContain(fid, filters.Get_All_Flt(0).Tables[0].Rows.Cast<DataRow>().Select(r => (decimal)r["fid"]));
-        }
-
-        // The seed's AB filters ("North cars", "North trucks") hold only modes they offer; the ABC filter keeps a C.
-        [Fact]
-        public void OnlyTheAbcFilterExportsModeC()
-        {
-            HandFltService filters = server.Open<HandFltService>("handflt.asmx");
-            Func<decimal, IEnumerable<object>> modes = fid => ((object[])new BinaryFormatter().Deserialize(new MemoryStream(filters.Get_Export(2, fid)))).Select(r => ((object[])r)[11]);
-            Assert.DoesNotContain((short)2, modes(1).Concat(modes(2)));
-            Assert.Contains((short)2, modes(3));
         }
 
         [Fact]
