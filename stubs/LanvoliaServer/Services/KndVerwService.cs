@@ -98,6 +98,8 @@ namespace LanvoliaServer.Services
             // add-ons, translations) and its settings, as XML.
             StoreSchema.Table(ds, "ExternSystemTypeKey", "Type:short*", "Key*", "KeyMode", "KeyType", "EditMode", "Generate:bool", "LengthMin:short", "LengthMax:short", "Default?", "SortNr:short");
             StoreSchema.Table(ds, "ExternSystem", "Definition?", "Setting?");
+            // A user's settings of his trader's extern systems, as XML.
+            StoreSchema.Table(ds, "CustomerUserExternSystem", "IKndNr:int*", "LfdNr:short*", "System:int*", "Setting");
             // The keys a main module offers, and a trader's definitions of a main module's keys (as XML; their values stay in TraderKey).
             StoreSchema.Table(ds, "ModuleMainKey", "ModuleMainID:short*", "Key*", "KeyMode", "KeyType", "EditMode", "Generate:bool", "LengthMin:short", "LengthMax:short", "Default?", "SortNr:short");
             StoreSchema.Table(ds, "TraderKeyDefinition", "TraderID:int*", "ModuleMainID:short*", "KeyMode*", "Key:short*", "Definition");
@@ -627,7 +629,7 @@ namespace LanvoliaServer.Services
 
         /// <summary>
         /// Adds (no LfdNr: the next free one), changes or deletes (Deleted) a user of a customer:
-        /// its main module, sub-modules and role; user name and password come from the main
+        /// its main module (with its extern systems' settings), sub-modules and role; user name and password come from the main
         /// module's key settings (keys Username and Password) when given.
         /// </summary>
         private static SetCustomerUserResponse_V1 DoSetCustomerUser(SetCustomerUserRequest_V1 request)
@@ -638,7 +640,7 @@ namespace LanvoliaServer.Services
             if (user.Deleted)
             {
                 DataRow old = Find("CustomerUser", request.IKndNr, user.LfdNr ?? 0);
-                foreach (string child in new[] { "CustomerUserModule", "CustomerUserAddOnKey", "CustomerUserAddOnKeyValue", "CustomerUserModuleKeyValue", "CustomerUserKey", "CustomerUserAddress" })
+                foreach (string child in new[] { "CustomerUserModule", "CustomerUserAddOnKey", "CustomerUserAddOnKeyValue", "CustomerUserModuleKeyValue", "CustomerUserKey", "CustomerUserAddress", "CustomerUserExternSystem" })
                     foreach (DataRow r in Rows(child, "IKndNr", request.IKndNr, "LfdNr", user.LfdNr.Value))
                         Store.Table(child).Rows.Remove(r);
                 table.Rows.Remove(old);
@@ -672,6 +674,13 @@ namespace LanvoliaServer.Services
                 row["Active"] = KeySetting(general, EKey.Active) != "0";
             if (main != null)
                 row["ModuleMainID"] = Find("ModuleMain", main.Module)["ModuleMainID"];
+            if (main != null && main.ExternSystemSettings != null)
+            {
+                foreach (DataRow r in Rows("CustomerUserExternSystem", "IKndNr", request.IKndNr, "LfdNr", lfdNr))
+                    Store.Table("CustomerUserExternSystem").Rows.Remove(r);
+                foreach (CustomerUserModuleMainExternSystemSetting setting in main.ExternSystemSettings)
+                    Store.Table("CustomerUserExternSystem").Rows.Add(request.IKndNr, lfdNr, setting.System, Xml(UserExternSystemSettingXml, setting));
+            }
             row["RoleID"] = user.Roles == null || user.Roles.Count == 0 ? (object)DBNull.Value : user.Roles[0];
             if (user.ModuleSubs != null)
             {
@@ -890,6 +899,7 @@ namespace LanvoliaServer.Services
         private static readonly System.Xml.Serialization.XmlSerializer AddOnSettingXml = new System.Xml.Serialization.XmlSerializer(typeof(TraderModuleAddOnSetting));
         private static readonly System.Xml.Serialization.XmlSerializer ExternSystemXml = new System.Xml.Serialization.XmlSerializer(typeof(TraderModuleMainExternSystem));
         private static readonly System.Xml.Serialization.XmlSerializer ExternSystemSettingXml = new System.Xml.Serialization.XmlSerializer(typeof(TraderModuleMainExternSystemSetting));
+        private static readonly System.Xml.Serialization.XmlSerializer UserExternSystemSettingXml = new System.Xml.Serialization.XmlSerializer(typeof(CustomerUserModuleMainExternSystemSetting));
 
         private static string Xml(System.Xml.Serialization.XmlSerializer serializer, object value)
         {
@@ -1104,7 +1114,8 @@ namespace LanvoliaServer.Services
                         AddOn = g.Key, KeySettings = g.OrderBy(r => (int)r["KeyID"]).Select(r => new CustomerUserModuleAddOnSettingKey { Key = (int)r["KeyID"] }).ToList(),
                     }).ToList(),
                 AddressSettings = new List<CustomerUserModuleMainAddressSetting>(),
-                ExternSystemSettings = new List<CustomerUserModuleMainExternSystemSetting>(),
+                ExternSystemSettings = Rows("CustomerUserExternSystem", "IKndNr", row["IKndNr"], "LfdNr", row["LfdNr"]).OrderBy(r => (int)r["System"])
+                    .Select(r => FromXml<CustomerUserModuleMainExternSystemSetting>(UserExternSystemSettingXml, r["Setting"])).ToList(),
             };
             // The general keys (user name first) stand in the framework main module (-1).
             CustomerUserModuleMain general = EmptyMain(-1);

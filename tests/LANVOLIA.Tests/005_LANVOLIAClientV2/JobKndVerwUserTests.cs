@@ -132,6 +132,25 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // Job 10: the trader's external system ticked for the user and saved; it comes back ticked
+    // when the customer is opened again.
+    [Fact]
+    public void UsersExternalSystemIsTickedAndSaved()
+    {
+      // The external systems' grid of the user's program (Catalogue client), in the customer opened anew.
+      Func<DlgKndVerw, Grid_SimpleSelect> systems = dialog => Ui.Field<Grid_SimpleSelect>(Ui.Field<CtlExtSys>((CtlUserModule)Ui.Field<Dictionary<short, UltraExplorerBarGroup>>(
+        Ui.Field<CtlUserInfo>(OpenUser(dialog, 2, 1), "CtlUserInfo"), "_ModuleMainGroups")[1].Tag, "_ExtSysControl"), "externSystemGrid");
+      using (var dialog = new DlgKndVerw())
+      {
+        Grid_SimpleSelect grid = systems(dialog);
+        Assert.Empty(grid.SelectedValues);
+        grid.Rows.Single(r => ((Grid_SimpleSelect.SimpleSelectValue)r.ListObject).Value == 1).Cells["selected"].Value = true;
+        Save(Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs").Values.Cast<CtlCustomerEdit>().Single());
+      }
+      using (var dialog = new DlgKndVerw())
+        Assert.Equal(new[] { 1 }, systems(dialog).SelectedValues);
+    }
+
     // Job 10: a module taken from the user in his module list and saved.
     [Fact]
     public void UsersModuleIsTakenAndSaved()
