@@ -98,8 +98,9 @@ namespace LanvoliaServer.Services
             // add-ons, translations) and its settings, as XML.
             StoreSchema.Table(ds, "ExternSystemTypeKey", "Type:short*", "Key*", "KeyMode", "KeyType", "EditMode", "Generate:bool", "LengthMin:short", "LengthMax:short", "Default?", "SortNr:short");
             StoreSchema.Table(ds, "ExternSystem", "Definition?", "Setting?");
-            // A user's settings of his trader's extern systems, as XML.
+            // A user's settings of his trader's extern systems (as XML), and when and by whom he was created and changed.
             StoreSchema.Table(ds, "CustomerUserExternSystem", "IKndNr:int*", "LfdNr:short*", "System:int*", "Setting");
+            StoreSchema.Table(ds, "CustomerUser", "CDate:DateTime?", "UDate:DateTime?", "UUser?");
             // The keys a main module offers, and a trader's definitions of a main module's keys (as XML; their values stay in TraderKey).
             StoreSchema.Table(ds, "ModuleMainKey", "ModuleMainID:short*", "Key*", "KeyMode", "KeyType", "EditMode", "Generate:bool", "LengthMin:short", "LengthMax:short", "Default?", "SortNr:short");
             StoreSchema.Table(ds, "TraderKeyDefinition", "TraderID:int*", "ModuleMainID:short*", "KeyMode*", "Key:short*", "Definition");
@@ -661,7 +662,10 @@ namespace LanvoliaServer.Services
                 row = table.Rows.Add(request.IKndNr, lfdNr, username, password ?? "", Guid.NewGuid().ToString());
                 row["Active"] = true;
                 row["Language"] = (short)1;
+                row["CDate"] = DateTime.Now;
             }
+            row["UDate"] = DateTime.Now;
+            row["UUser"] = Session.Username;
             if (!string.IsNullOrEmpty(username))
             {
                 if (table.Rows.Cast<DataRow>().Any(r => r != row && string.Equals((string)r["Username"], username, StringComparison.OrdinalIgnoreCase)))
@@ -1130,7 +1134,9 @@ namespace LanvoliaServer.Services
             return new CustomerUser
             {
                 LfdNr = (short)row["LfdNr"],
-                UUser = (string)row["Username"],
+                CDate = Nullable<DateTime>(row, "CDate") ?? default(DateTime),
+                UDate = Nullable<DateTime>(row, "UDate") ?? default(DateTime),
+                UUser = Text(row, "UUser"),
                 Roles = row["RoleID"] == DBNull.Value ? new List<int>() : new List<int> { (int)row["RoleID"] },
                 ModuleMains = demo ? new List<CustomerUserModuleMain> { general } : new List<CustomerUserModuleMain> { general, main },
                 ModuleSubs = demo ? new List<CustomerUserModuleSub>() : subs,

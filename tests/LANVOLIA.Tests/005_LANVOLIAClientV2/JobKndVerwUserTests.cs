@@ -151,6 +151,30 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal(new[] { 1 }, systems(dialog).SelectedValues);
     }
 
+    // Job 10: the user's tooltip tells when he was created and changed, and by whom: once admin
+    // saved him, the customer opened anew shows the seed's creation and admin's change of today.
+    [Fact]
+    public void UsersTooltipShowsHisCreationAndChange()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        var addresses = Ui.Field<CtlAddress>(Ui.Field<CtlUserModule>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "Ctl_UserModule"), "addressExplorerBar");
+        var grid = (MyGrid)addresses.Groups[((short)EAddressType.General).ToString()].Container.Tag;
+        grid.Rows.Single(r => ((KeyDefinition)r.ListObject).ID == (short)EAddressKey.Phone).Cells["value"].Value = "0123 45";
+        Save(edit);
+      }
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        var users = Ui.Field<UltraExplorerBar>(edit, "EB_Main");
+        // The mouse entering the user's item.
+        Ui.Call(edit, "EB_Main_MouseEnterElement", users, new global::Infragistics.Win.UIElementEventArgs(new ItemUIElement(null, users, System.Drawing.Rectangle.Empty, users.Groups["User"].Items[0])));
+        Assert.EndsWith(string.Format("Created:</b> 02.03.2026<br/><b>Changed:</b> {0:dd.MM.yyyy}<br/><b>Changed by:</b> admin", DateTime.Today),
+          Ui.Field<global::Infragistics.Win.UltraWinToolTip.UltraToolTipInfo>(edit, "_UserToolTip").ToolTipTextFormatted);
+      }
+    }
+
     // Job 10: a module taken from the user in his module list and saved.
     [Fact]
     public void UsersModuleIsTakenAndSaved()
