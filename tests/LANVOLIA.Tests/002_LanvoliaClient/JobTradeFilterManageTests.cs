@@ -278,6 +278,22 @@ namespace LANVOLIA.Tests.LanvoliaClient
     }
 
     [Collection("DataModule settings file")]
+    public class JobTradeFilterDeleteTests : IClassFixture<ProgramFixture>
+    {
+        [Fact]
+        public void DeletingTheShownFilterShowsTheFirstFilter()
+        {
+            TradeFilterMenu.Run<DlgHandFltAdmin>("But_Verw_Flt", d =>
+            {
+                UltraGrid filters = Modal.Field<UltraGrid>(d, "Grid_Flts");
+                Ui.Click(filters, filters.Rows.Cast<UltraGridRow>().Single(r => (decimal)r.Cells["FID"].Value == 1));
+                Modal.AnswerMessageBox(DialogResult.Yes);
+                Modal.Field<Button>(d, "But_Delete").PerformClick();
+            }, dialog => Assert.Equal(2m, Modal.Field<UltraCombo>(dialog, "CB_Filter").Value));
+        }
+    }
+
+    [Collection("DataModule settings file")]
     public class JobTradeFilterCreateTests : IClassFixture<ProgramFixture>
     {
         [Fact]

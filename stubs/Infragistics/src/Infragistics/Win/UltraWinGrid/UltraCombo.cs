@@ -47,7 +47,7 @@ namespace Infragistics.Win.UltraWinGrid
             set { valueMember = value; OnLayoutChanged(); }
         }
 
-        /// <summary>The ValueMember value of the selected row. Setting it selects the row with that value (none if no row has it).</summary>
+        /// <summary>The ValueMember value of the selected row. Setting it selects the row with that value; if no bound row has it, no row and no value (before binding the value is kept).</summary>
         public object Value
         {
             get
@@ -70,7 +70,7 @@ namespace Infragistics.Win.UltraWinGrid
                     }
                 }
 
-                Select(found, value);
+                Select(found, found == null && DataSource != null ? null : value);
             }
         }
 
