@@ -50,6 +50,29 @@ namespace LANVOLIA.Tests.Infragistics
         }
 
         [Fact]
+        public void AGridScrolledRightWhoseColumnsComeToFitShowsItsFirstColumn()
+        {
+            var grid = new UltraGrid { Width = 150 };
+            grid.DataSource = new List<Item> { new Item { ID = 1, Bez = "a" } };
+            using (var form = new Form())
+            {
+                form.Controls.Add(grid);
+                form.Show();
+                var bez = grid.DisplayLayout.Bands[0].Columns["Bez"];
+                bez.Width = 300;
+                Application.DoEvents();
+                var view = grid.Controls.OfType<DataGridView>().Single();
+                var bar = view.Controls.OfType<HScrollBar>().Single();
+                typeof(ScrollBar).GetMethod("OnScroll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.SmallIncrement, bar.Maximum) });
+
+                bez.Width = 30;
+                Application.DoEvents();
+
+                Assert.Equal(0, view.HorizontalScrollingOffset);
+            }
+        }
+
+        [Fact]
         public void MouseDownOnTheInnerViewHitTestsTheRowOnTheGrid()
         {
             var grid = new HitGrid { Dock = DockStyle.Fill };

@@ -633,11 +633,8 @@ namespace Infragistics.Win.UltraWinGrid
 
                     view.Rows.Clear();
 
-                    // The horizontal scroll of the old columns would outlast them and fail the next paint
-                    // (Mono's view keeps its first shown column in a field of its own).
-                    view.HorizontalScrollingOffset = 0;
-                    view.Controls.OfType<HScrollBar>().ToList().ForEach(bar => bar.Value = 0);
-                    typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(view, 0);
+                    // The horizontal scroll of the old columns would outlast them and fail the next paint.
+                    ScrollViewToLeft();
 
                     view.Columns.Clear();
                     foreach (var c in columns)
@@ -670,6 +667,11 @@ namespace Infragistics.Win.UltraWinGrid
                 }
 
                 FitColumns();
+                if (view.HorizontalScrollingOffset != 0 && view.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width) + (view.RowHeadersVisible ? view.RowHeadersWidth : 0) <= view.ClientSize.Width)
+                {
+                    // Columns that come to fit: Mono's view hides the bar but would still show them from the scrolled one on.
+                    ScrollViewToLeft();
+                }
 
                 var visibleRows = Rows.VisibleRows();
                 if (view.IsCurrentCellInEditMode && view.CurrentCell != null
@@ -717,6 +719,14 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 syncing = false;
             }
+        }
+
+        /// <summary>Scrolls the view back to its first column (Mono's view keeps its first shown column in a field of its own).</summary>
+        private void ScrollViewToLeft()
+        {
+            view.HorizontalScrollingOffset = 0;
+            view.Controls.OfType<HScrollBar>().ToList().ForEach(bar => bar.Value = 0);
+            typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(view, 0);
         }
 
         /// <summary>AutoFitStyle: ExtendLastColumn widens the last column to the grid's width, ResizeAllColumns spreads the width.</summary>
