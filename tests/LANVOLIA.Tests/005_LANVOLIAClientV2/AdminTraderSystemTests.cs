@@ -6,6 +6,7 @@ using LANVOLIA.Client.V2.Dialogs.Admin;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Client.V2.UserControls;
 using LANVOLIA.Client.V2.UserControls.Admin;
+using LANVOLIA.Client.V2.UserControls.KndVerw;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
@@ -183,6 +184,39 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.True(setting.Available);
         Assert.Equal("http://shop.example/", setting.GetKeySetting((short)EKey.WebService_URL).Value);
         Assert.Equal("1", setting.GetKeySetting((short)EKey.ExternalSystemType).Value);
+      }
+    }
+
+    // Customer management offers users the extern systems whose key 195 is ticked: a trader Save
+    // keeps it on the seed's system, and a new system given it (available, read-only) is offered too.
+    [Fact]
+    public void ExternSystemsWithKey195StayOfferedToUsersAfterATraderSave()
+    {
+      short key = (short)EKey.CancelExternalSystemRestriction;
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 2000, "TPC_General");
+        var extern_ = SystemPage<CtlAdminTrader_TraderDetailSystemExternSystem>(detail, "TPC_ExtSys", "Ctl_ExternSystems");
+        MyGrid systems = Ui.Field<MyGrid>(extern_, "Grid_Systems");
+        Ui.Click(systems, systems.Rows.Single(r => ((TraderModuleMainExternSystem)r.ListObject).System == 1));
+        Assert.Empty(JobLoginTests.Modal(() => Ui.Call(extern_, "But_New_Click", extern_, EventArgs.Empty), form =>
+        {
+          Ui.Field<MyTextBox>(form, "DescriptionTextbox").Text = "S2";
+          Ui.Call(form, "But_OK_Click", form, EventArgs.Empty);
+        }));
+        var keys = Ui.Field<global::Infragistics.Win.UltraWinGrid.UltraGrid>(Ui.Field<CtlAdminTrader_TraderDetailSystemKeys>(extern_, "Ctl_Keys"), "Grid_Trader");
+        keys.Rows.Single(r => ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)r.ListObject).ID == key).Cells["value"].Value = true;
+        Ui.Field<MyCheckBox>(extern_, "CB_Available").Checked = true;
+        Ui.Field<MyComboBox>(extern_, "Drop_EditMode").Value = EEditMode.Ro;
+        Save(detail);
+      }
+      int added = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value.ModuleMains.Single(m => m.Module == 1).ExternSystems.Single(s => s.Bez == "S2").System;
+      using (var dialog = new LANVOLIA.Client.V2.Dialogs.KndVerw.DlgKndVerw())
+      {
+        var user = Ui.Field<CtlUserInfo>(JobKndVerwUserTests.OpenUser(dialog, 2, 1), "CtlUserInfo");
+        var module = (CtlUserModule)Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup>>(user, "_ModuleMainGroups")[1].Tag;
+        var offered = Ui.Field<Grid_SimpleSelect>(Ui.Field<CtlExtSys>(module, "_ExtSysControl"), "externSystemGrid");
+        Assert.Equal(new[] { 1, added }, offered.Rows.Where(r => !r.Hidden).Select(r => ((Grid_SimpleSelect.SimpleSelectValue)r.ListObject).Value).OrderBy(v => v));
       }
     }
 
