@@ -5,6 +5,10 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using Lanvolia.Client.Dialogs;
 using Lanvolia.Client.Globals;
+using LANVOLIA.Client.V2.Dialogs.Katalog;
+using LANVOLIA.Client.V2.MyControls;
+using LANVOLIA.Client.V2.UserControls.Katalog;
+using LANVOLIA.V2.Datatypes.MasterData;
 using Xunit;
 
 namespace LANVOLIA.Tests.LanvoliaClient
@@ -60,6 +64,38 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 Assert.Contains(dialog.TreeParts.Nodes.Cast<UltraTreeNode>(), n => n.Text == "Truck parts");
                 Assert.Contains("Truck parts", Trees(User.LID));
             });
+        }
+
+        // New search trees take the link limit of their type's trees: beside Car parts alone in the
+        // catalogue one of them is assigned, and the second is refused.
+        [Fact]
+        public void ANewTreeIsAssignedToTheCatalogueBesideAnotherOfItsType()
+        {
+            Run(dialog =>
+            {
+                foreach (string name in new[] { "Van parts", "Bus parts" })
+                {
+                    Modal.Answer<DlgCreateTreeParts>(d =>
+                    {
+                        Modal.Field<Control>(d, "Txt_Bez").Text = name;
+                        Modal.Field<Button>(d, "But_Create").PerformClick();
+                    });
+                    dialog.TreeParts.New_Tree(null, EventArgs.Empty);
+                }
+            });
+            Lanvolia.Client.MainApp.DataModule.Functions.Katalog.LoadKIDs(true);
+            using (var manage = new DlgKatalogManage(Lanvolia.Client.MainApp.DataModule.Settings.CurrentKID.Deadline))
+            {
+                manage.Show();
+                Application.DoEvents();
+                var trees = ClientV2.Ui.Field<CtlKatalogManage_AssignTree>(ClientV2.Ui.Field<CtlKatalogManage_Manage>(manage, "Ctl_Manage"), "Assign_Tree");
+                Func<string, MyGrid> grid = name => ClientV2.Ui.Field<MyGrid>(trees, name);
+                foreach (short id in trees.Value.Where(i => i != 1).ToList())
+                    ClientV2.JobUserDataAndCodesTests.DoubleClick(grid("Grid_Assigned"), r => ((SearchTree)r.ListObject).ID == id);
+                Assert.Empty(ClientV2.JobLoginTests.Modal(() => ClientV2.JobUserDataAndCodesTests.DoubleClick(grid("Grid_UAssigned"), r => ((SearchTree)r.ListObject).Description == "Van parts")));
+                Assert.Single(ClientV2.JobLoginTests.Modal(() => ClientV2.JobUserDataAndCodesTests.DoubleClick(grid("Grid_UAssigned"), r => ((SearchTree)r.ListObject).Description == "Bus parts")));
+                Assert.Equal(2, trees.Value.Count());
+            }
         }
 
         [Fact]

@@ -224,7 +224,7 @@ namespace LANVOLIA.Tests.ClientV2
     }
 
     /// <summary>A double click on the row, as the user makes it.</summary>
-    private static void DoubleClick(MyGrid grid, Func<global::Infragistics.Win.UltraWinGrid.UltraGridRow, bool> which)
+    internal static void DoubleClick(MyGrid grid, Func<global::Infragistics.Win.UltraWinGrid.UltraGridRow, bool> which)
     {
       var row = grid.Rows.Single(r => !r.Hidden && which(r));
       Ui.Click(grid, row);
