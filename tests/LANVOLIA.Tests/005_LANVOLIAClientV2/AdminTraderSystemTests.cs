@@ -6,7 +6,6 @@ using LANVOLIA.Client.V2.Dialogs.Admin;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Client.V2.UserControls;
 using LANVOLIA.Client.V2.UserControls.Admin;
-using LANVOLIA.Client.V2.UserControls.KndVerw;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
@@ -213,9 +212,7 @@ namespace LANVOLIA.Tests.ClientV2
       int added = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(2000).Value.ModuleMains.Single(m => m.Module == 1).ExternSystems.Single(s => s.Bez == "S2").System;
       using (var dialog = new LANVOLIA.Client.V2.Dialogs.KndVerw.DlgKndVerw())
       {
-        var user = Ui.Field<CtlUserInfo>(JobKndVerwUserTests.OpenUser(dialog, 2, 1), "CtlUserInfo");
-        var module = (CtlUserModule)Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup>>(user, "_ModuleMainGroups")[1].Tag;
-        var offered = Ui.Field<Grid_SimpleSelect>(Ui.Field<CtlExtSys>(module, "_ExtSysControl"), "externSystemGrid");
+        Grid_SimpleSelect offered = JobKndVerwUserTests.ExternSystems(dialog);
         Assert.Equal(new[] { 1, added }, offered.Rows.Where(r => !r.Hidden).Select(r => ((Grid_SimpleSelect.SimpleSelectValue)r.ListObject).Value).OrderBy(v => v));
       }
     }

@@ -137,18 +137,15 @@ namespace LANVOLIA.Tests.ClientV2
     [Fact]
     public void UsersExternalSystemIsTickedAndSaved()
     {
-      // The external systems' grid of the user's program (Catalogue client), in the customer opened anew.
-      Func<DlgKndVerw, Grid_SimpleSelect> systems = dialog => Ui.Field<Grid_SimpleSelect>(Ui.Field<CtlExtSys>((CtlUserModule)Ui.Field<Dictionary<short, UltraExplorerBarGroup>>(
-        Ui.Field<CtlUserInfo>(OpenUser(dialog, 2, 1), "CtlUserInfo"), "_ModuleMainGroups")[1].Tag, "_ExtSysControl"), "externSystemGrid");
       using (var dialog = new DlgKndVerw())
       {
-        Grid_SimpleSelect grid = systems(dialog);
+        Grid_SimpleSelect grid = ExternSystems(dialog);
         Assert.Empty(grid.SelectedValues);
         grid.Rows.Single(r => ((Grid_SimpleSelect.SimpleSelectValue)r.ListObject).Value == 1).Cells["selected"].Value = true;
         Save(Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs").Values.Cast<CtlCustomerEdit>().Single());
       }
       using (var dialog = new DlgKndVerw())
-        Assert.Equal(new[] { 1 }, systems(dialog).SelectedValues);
+        Assert.Equal(new[] { 1 }, ExternSystems(dialog).SelectedValues);
     }
 
     // Job 10: the user's tooltip tells when he was created and changed, and by whom: once admin
@@ -219,6 +216,13 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal("1A2B3C4D", listed.Single().PCCode);
         Assert.Equal("admin", listed.Single().CreateUser);
       }
+    }
+
+    /// <summary>The external systems' grid of the user's program (Catalogue client), in customer 2 opened anew.</summary>
+    internal static Grid_SimpleSelect ExternSystems(DlgKndVerw dialog)
+    {
+      return Ui.Field<Grid_SimpleSelect>(Ui.Field<CtlExtSys>((CtlUserModule)Ui.Field<Dictionary<short, UltraExplorerBarGroup>>(
+        Ui.Field<CtlUserInfo>(OpenUser(dialog, 2, 1), "CtlUserInfo"), "_ModuleMainGroups")[1].Tag, "_ExtSysControl"), "externSystemGrid");
     }
 
     /// <summary>The customer opened from a search of its trader in the dialog, and one of its users.</summary>

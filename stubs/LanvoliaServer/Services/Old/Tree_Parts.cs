@@ -251,7 +251,7 @@ namespace LanvoliaServer.Services.Old
                 t["HasGraphicalChildNodes"] = graphical;
                 t["GraphicalChildNodesAllowed"] = graphical;
                 // The server sets the link limit: a new tree takes the one its type's trees carry.
-                t["AllowedNumberOfLinks"] = trees.Rows.Cast<DataRow>().Where(r => (short)r["TypeID"] == (short)type).Select(r => r["AllowedNumberOfLinks"]).FirstOrDefault() ?? t["AllowedNumberOfLinks"];
+                t["AllowedNumberOfLinks"] = Where("Tree", "TypeID", (short)type).Select(r => r["AllowedNumberOfLinks"]).FirstOrDefault() ?? t["AllowedNumberOfLinks"];
             }
             trees.Rows.Add(t);
             return id;
