@@ -6,6 +6,7 @@ using LANVOLIA.Client.V2.Dialogs.Admin;
 using LANVOLIA.Client.V2.MyControls;
 using LANVOLIA.Client.V2.UserControls;
 using LANVOLIA.Client.V2.UserControls.Admin;
+using LANVOLIA.Client.V2.UserControls.KndVerw;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
@@ -215,6 +216,22 @@ namespace LANVOLIA.Tests.ClientV2
         Grid_SimpleSelect offered = JobKndVerwUserTests.ExternSystems(dialog);
         Assert.Equal(new[] { 1, added }, offered.Rows.Where(r => !r.Hidden).Select(r => ((Grid_SimpleSelect.SimpleSelectValue)r.ListObject).Value).OrderBy(v => v));
       }
+    }
+
+    // After a trader Save, Customer management of the same session builds the trader's user with
+    // the server's detail: his Save keeps his name and does not fail.
+    [Fact]
+    public void CustomerUserIsSavedAfterATraderSaveInTheSameSession()
+    {
+      using (var dialog = new DlgAdminTrader())
+        Save(Open(dialog, 2000, "TPC_General"));
+      string name = dm.Functions.Kundenverwaltung.Customer.GetCustomerUserData(2, 1).Value.GetModuleMain(-1).GetKeySetting(1).Value;
+      using (var dialog = new LANVOLIA.Client.V2.Dialogs.KndVerw.DlgKndVerw())
+      {
+        JobKndVerwUserTests.ExternSystems(dialog).Rows.Single(r => ((Grid_SimpleSelect.SimpleSelectValue)r.ListObject).Value == 1).Cells["selected"].Value = true;
+        JobKndVerwUserTests.Save(Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs").Values.Cast<CtlCustomerEdit>().Single());
+      }
+      Assert.Equal(name, dm.Functions.Kundenverwaltung.Customer.GetCustomerUserData(2, 1).Value.GetModuleMain(-1).GetKeySetting(1).Value);
     }
 
     // Editing an extern system shows the type it was given.

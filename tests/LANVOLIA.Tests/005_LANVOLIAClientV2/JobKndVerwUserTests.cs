@@ -242,7 +242,7 @@ namespace LANVOLIA.Tests.ClientV2
     }
 
     /// <summary>The edit control's Save action, as the user clicks it once his change enabled it.</summary>
-    private static void Save(CtlCustomerEdit edit)
+    internal static void Save(CtlCustomerEdit edit)
     {
       Application.DoEvents();
       Assert.True(edit.SaveButtonStatus);

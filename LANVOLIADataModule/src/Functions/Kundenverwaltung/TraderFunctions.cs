@@ -140,6 +140,8 @@ namespace LANVOLIA.DataModule.Functions.Kundenverwaltung
     private void Update(Trader trader)
     {
       trader.LoadDetail = LoadDetail;
+      // The editor's detail lacks what the server adds (the framework module's user keys): it is loaded anew on next use.
+      trader.Detail = null;
       // The editor sends the catalogue number only; the list shows its name.
       if (trader.CatalogBez == null && _DataModule.Functions.Katalog.KIDs != null && _DataModule.Functions.Katalog.KIDs.ContainsKey(trader.CatalogID))
         trader.CatalogBez = _DataModule.Functions.Katalog.KIDs[trader.CatalogID].Bez;
