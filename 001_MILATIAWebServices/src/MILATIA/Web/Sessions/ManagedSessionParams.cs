@@ -98,6 +98,10 @@ namespace MILATIA.Web.Sessions
                 // Every stored value must be deserializable by the same types that serialized it.
                 this._dic = MILATIA.Serialize.BinarySerializer.DeserializeFromByteArray<Dictionary<string, object>>(MILATIA.Serialize.BinarySerializer.StringToByteArray(db.GetReaderValue_String(0, 1)));
             }
+            if (this._dic == null)
+            {
+                this._dic = new Dictionary<string, object>();
+            }
 
             sqlParams = null;
         }
