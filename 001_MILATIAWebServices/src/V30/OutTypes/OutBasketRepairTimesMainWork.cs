@@ -193,7 +193,7 @@ namespace MILATIA.Web.Services.V30.OutTypes
     /// </summary>
     public OutBasketRepairTimesIncludedWork[] INCLUDEDWORK
     {
-      get { return _INCLUDEDWORK.ToArray(); }
+      get { return _INCLUDEDWORK == null ? new OutBasketRepairTimesIncludedWork[0] : _INCLUDEDWORK.ToArray(); }
       set { _INCLUDEDWORK = new List<OutBasketRepairTimesIncludedWork>(value); }
     }
 
