@@ -1208,10 +1208,10 @@ namespace Lanvolia.Client.Custom
 				ds.Tables["544"].Columns.Add("CODE",typeof(System.String));
 				// GETRART is a string here but Int16 in 120 and 124.
 				ds.Tables["544"].Columns.Add("GETRART",typeof(System.String));
-				// BJVON is Int16 here, while BJBIS and every other BJVON in this method are Int32.
-				// Assigning a value above 32767 to this column fails with an exception instead of
-				// being stored.
-				ds.Tables["544"].Columns.Add("BJVON",typeof(System.Int16));
+				// BJVON is Int32 here, like BJBIS and every other BJVON in this method.
+				// A value above 32767 assigned to this column is stored as in the other
+				// tables.
+				ds.Tables["544"].Columns.Add("BJVON",typeof(System.Int32));
 				ds.Tables["544"].Columns.Add("BJBIS",typeof(System.Int32));
 				ds.Tables["544"].Columns.Add("TRMIN",typeof(System.Int32));
 				ds.Tables["544"].Columns.Add("TRMAX",typeof(System.Int32));
