@@ -859,7 +859,7 @@ namespace Lanvolia.Client.Custom
                     strNull.PadLeft(22, ' ') +
                     "9999534" +
                     row["NTYPNR"].ToString().PadLeft(lengthNTypNr, '0') +
-                    row["LKZ"].ToString().PadRight(3, '0') +
+                    row["LKZ"].ToString().PadRight(3, ' ') +
                     strBJVON +
                     strBJBIS
                     );
