@@ -310,7 +310,8 @@ namespace Lanvolia.Client.Custom
                 Infragistics.Win.UltraWinGrid.UltraGridRow firstRow = null;
                 LANVOLIA.Client.V2.MyCursor.SetWaitCursor();
                 this.Working = true;
-
+                try
+                {
                 foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in this.Selected.Rows)
                 {
                     // Tracks the selected row with the lowest visible index, so the view can be
@@ -337,10 +338,13 @@ namespace Lanvolia.Client.Custom
                     this.Selected.Rows.Clear();
                 if (((Lanvolia.Client.Custom.Prop_HandFltEinsp)this.Owner).Grid_GenArts.DataSource != null & changeData == true)
                     this.Load_GenArts();
-
+                }
+                finally
+                {
                 this.Working = false;
 
                 LANVOLIA.Client.V2.MyCursor.SetDefaultCursor();
+                }
             }
         }
 
@@ -412,8 +416,8 @@ namespace Lanvolia.Client.Custom
                     e.KeyCode == System.Windows.Forms.Keys.C ||
                     e.KeyCode == System.Windows.Forms.Keys.Z)
                 {
-                    if (this.ActiveCell == null ||
-                        this.ActiveCell.Column.Key != "PRIO")
+                    if ((this.ActiveCell == null ||
+                        this.ActiveCell.Column.Key != "PRIO") && this.EditMode == true && MainApp.DataModule.CurrentUser.HasModule(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EModules._9751_Erstversorgung) == 1)
                         switch (e.KeyCode)
                         {
                             case System.Windows.Forms.Keys.A:

@@ -90,6 +90,8 @@ namespace Lanvolia.Client.Custom
       bool flag2 = false;
       MyCursor.SetWaitCursor();
       this.Working = true;
+      try
+      {
       for (int index = 0; index < this.Selected.Rows.Count; ++index)
       {
         UltraGridRow row = this.Selected.Rows[index];
@@ -138,8 +140,12 @@ namespace Lanvolia.Client.Custom
         if (this.GenArtEinsp != null && (Decimal)row.Cells["LID_EINSP"].Value == this.GenArtEinsp.EinspLID && (Decimal)row.Cells["DLNR"].Value == this.GenArtEinsp.EinspNr)
           this.GenArtEinsp.Grid_GenArts.Change_ModeImg(this.GenArtLID, this.GenArtNr, (Prop_HandFlt.Prio)mode);
       }
-      this.Working = false;
-      MyCursor.SetDefaultCursor();
+      }
+      finally
+      {
+        this.Working = false;
+        MyCursor.SetDefaultCursor();
+      }
     }
 
     public void Set_Mode_A(object sender, EventArgs e) => this.Set_Mode(0, true);
@@ -429,7 +435,7 @@ namespace Lanvolia.Client.Custom
       // where these keys are typed input. C is accepted only in filter category 2.
       if (!e.Alt && !e.Control && !e.Shift && (e.KeyCode == Keys.A || e.KeyCode == Keys.B || e.KeyCode == Keys.C || e.KeyCode == Keys.Z))
       {
-        if (this.ActiveCell == null || this.ActiveCell.Column.Key != "PRIO")
+        if ((this.ActiveCell == null || this.ActiveCell.Column.Key != "PRIO") && this.EditMode && MainApp.DataModule.CurrentUser.HasModule(EModules.TradeFilter) == 1)
         {
           switch (e.KeyCode)
           {

@@ -526,7 +526,8 @@ namespace Lanvolia.Client.Custom
             {
                 if (e.KeyCode == Keys.A | e.KeyCode == Keys.B | e.KeyCode == Keys.C | e.KeyCode == Keys.Z)
                 {
-                    if (ActiveCell != null && ActiveCell.Column.Key == "PRIO")          // Buchstabe in Prio-Eingabe > nicht ausführen
+                    if (ActiveCell != null && ActiveCell.Column.Key == "PRIO"          // Buchstabe in Prio-Eingabe > nicht ausführen
+                        || !EditMode || MainApp.DataModule.CurrentUser.HasModule(EModules.ModHandFlt) != 1)
                     {
                     }
                     else
