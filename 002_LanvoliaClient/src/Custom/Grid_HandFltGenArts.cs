@@ -385,6 +385,8 @@ namespace Lanvolia.Client.Custom
             // second time.
             Working = true;
 
+            try
+            {
             foreach (UltraGridRow row in Selected.Rows)
             {
                 // Each selected row gets its own service call, and the row is only changed locally
@@ -406,9 +408,12 @@ namespace Lanvolia.Client.Custom
                     ((Prop_HandFltEinsp)this.Owner).Grid_Einsps.ActiveRowScrollRegion.ScrollRowIntoView(((Prop_HandFltEinsp)this.Owner).Grid_Einsps.ActiveRow);
                 }
             };
-
-            Working = false;
-            MyCursor.SetDefaultCursor();
+            }
+            finally
+            {
+                Working = false;
+                MyCursor.SetDefaultCursor();
+            }
         }
 
         private void Set_Mode_Row(UltraGridRow row, Prop_HandFlt.Prio mode)
@@ -517,6 +522,7 @@ namespace Lanvolia.Client.Custom
             // nur im Generierungs-Grid
             if (FilterType != 2)
             {
+                base.OnKeyDown(e);
                 return;
             }
 
