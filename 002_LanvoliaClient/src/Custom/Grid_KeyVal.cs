@@ -515,7 +515,7 @@ namespace Lanvolia.Client.Custom
 						ctxColumn.FilterConditions.Clear();
 						if(Filtered_Tab.Length>0)
 						{
-							ctxColumn.FilterConditions.Add(FilterComparisionOperator.Custom,Filtered_Tab);
+							ctxColumn.FilterConditions.Add(FilterComparisionOperator.Equals,Filtered_Tab);
 						}
 
 						// BEZ is resized to the rows still visible after filtering.
