@@ -133,7 +133,7 @@ namespace Lanvolia.Client.Custom
 								// filter.
 								if(Filtered_LID>-1)		
 								{
-									ctxColFilter.FilterConditions.Add(FilterComparisionOperator.Custom,Filtered_LID);
+									ctxColFilter.FilterConditions.Add(FilterComparisionOperator.Equals,Filtered_LID);
 								}
 							#endregion
 
