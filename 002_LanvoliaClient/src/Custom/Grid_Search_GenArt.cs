@@ -158,6 +158,10 @@ namespace Lanvolia.Client.Custom
 					{
 						e.Row.Cells["IN_TREE"].Value = true;
 					}
+					else
+					{
+						e.Row.Cells["IN_TREE"].Value = false;
+					}
 
 					break;
 			}
