@@ -357,8 +357,8 @@ namespace Lanvolia.Client.Custom
 			// Load info of the selected GenArt
 			if (Mode_React == (int) EMode_Search_Tree.GenArt)
 			{
-				((DlgGenArt) Owner).Prop_GenArt.Load_GenArt((decimal)ActiveRow.Cells["lid"].Value, (decimal)ActiveRow.Cells["genartnr"].Value);
-				((DlgGenArt) Owner).Prop_GenArt.GenArtRow = ActiveRow;
+				if (((DlgGenArt) Owner).Prop_GenArt.Load_GenArt((decimal)ActiveRow.Cells["lid"].Value, (decimal)ActiveRow.Cells["genartnr"].Value))
+					((DlgGenArt) Owner).Prop_GenArt.GenArtRow = ActiveRow;
 				((DlgGenArt) Owner).TCP_Info.Enabled = true;
 				((DlgGenArt) Owner).TC_Info.SelectedTab = ((DlgGenArt) Owner).TCP_Info.Tab;
 			}

@@ -162,14 +162,16 @@ namespace Lanvolia.Client.Custom
             }
         }
 
-        public void Load_GenArt(decimal lid, decimal genartNr)
+        public bool Load_GenArt(decimal lid, decimal genartNr)
         {
-            Load_GenArt(Globals.Services.GenArt.Get_Info(lid, genartNr, Globals.User.LID, Globals.User.Sprache_Data));
+            return Load_GenArt(Globals.Services.GenArt.Get_Info(lid, genartNr, Globals.User.LID, Globals.User.Sprache_Data));
         }
 
-        private void Load_GenArt(GenArt genartInfo)
+        private bool Load_GenArt(GenArt genartInfo)
         {
             CheckSave(true);
+            // Save is still enabled only when saving the pending edits failed; keep them.
+            if (But_Save.Enabled) return false;
             MyCursor.SetWaitCursor();
             ((DlgGenArt)Owner).SuspendLayout();
             ClearControls();
@@ -222,6 +224,7 @@ namespace Lanvolia.Client.Custom
             Working = false;
             ((DlgGenArt)Owner).ResumeLayout();
             MyCursor.SetDefaultCursor();
+            return true;
         }
 
         public void New_GenArt()
