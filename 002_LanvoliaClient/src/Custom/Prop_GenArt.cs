@@ -174,6 +174,8 @@ namespace Lanvolia.Client.Custom
             if (But_Save.Enabled) return false;
             MyCursor.SetWaitCursor();
             ((DlgGenArt)Owner).SuspendLayout();
+            try
+            {
             ClearControls();
             // Population below fires TextChanged and CheckedChanged; this flag makes ValueChanged
             // return early, so loading neither enables Save nor clears the Uni or vehicle-class
@@ -221,9 +223,13 @@ namespace Lanvolia.Client.Custom
                 ((DlgGenArt)Owner).TCP_Krit.Enabled = false;
             else
                 ((DlgGenArt)Owner).TCP_Krit.Enabled = true;
+            }
+            finally
+            {
             Working = false;
             ((DlgGenArt)Owner).ResumeLayout();
             MyCursor.SetDefaultCursor();
+            }
             return true;
         }
 

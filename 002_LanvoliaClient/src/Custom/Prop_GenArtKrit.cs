@@ -153,6 +153,8 @@ namespace Lanvolia.Client.Custom
             MyCursor.SetWaitCursor();
 
             ((DlgGenArt)Owner).SuspendLayout();
+            try
+            {
             // Both grids are emptied before the service calls. If a call fails, neither grid still
             // shows the previous article's criteria.
             ClearControls();
@@ -165,9 +167,13 @@ namespace Lanvolia.Client.Custom
             Grid_PFKrit.DataSource = dt_PfKrit;
             Grid_DefKrit.DataSource = dt_DefKrit;
 
+            }
+            finally
+            {
             ((DlgGenArt)Owner).ResumeLayout();
             //Mauszeigeranpassungen
             MyCursor.SetDefaultCursor();
+            }
 
             // Returns true if at least one grid has a visible row. A grid with no rows gets its
             // data source removed. A filled grid shows an ascending sort indicator on "BEZ", so

@@ -333,6 +333,8 @@ namespace Lanvolia.Client.Custom
             MyCursor.SetWaitCursor();
 
             ((DlgGenArt)Owner).SuspendLayout();
+            try
+            {
             ClearControls();
 
             LID = lid;
@@ -351,9 +353,13 @@ namespace Lanvolia.Client.Custom
 
             ResetControlStatus();
 
+            }
+            finally
+            {
             ((DlgGenArt)Owner).ResumeLayout();
             //Mauszeigeranpassungen
             MyCursor.SetDefaultCursor();
+            }
 
             if (Grid_Syn.Rows.VisibleRowCount > 0) return true;
             else return false;
