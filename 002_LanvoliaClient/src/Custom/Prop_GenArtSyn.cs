@@ -379,9 +379,14 @@ namespace Lanvolia.Client.Custom
             ((DlgGenArt)Owner).SuspendLayout();
 
             // Pending input is handled before LfdNr is replaced by the chosen synonym.
-            CheckSave(true);
+            CheckSave(false);
+            // Dropped input reloads the grid, which activates its first row. The chosen synonym is
+            // made active again, so the click that chose it does not load the first one.
+            foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in Grid_Syn.Rows)
+                if ((decimal)row.Cells["lfdnr"].Value == lfdNr) Grid_Syn.ActiveRow = row;
 
             LfdNr = lfdNr;
+            New_Clicked = false;
 
             Txt_Bez.Text = bez;
             Txt_Bez.Focus();
@@ -423,7 +428,7 @@ namespace Lanvolia.Client.Custom
 		public void New(object sender, System.EventArgs e)
 		{
 			// Pending input is handled before the field is cleared for the new entry.
-			CheckSave(true);
+			CheckSave(false);
 
 			Txt_Bez.Text = "";
 			New_Clicked = true;

@@ -88,6 +88,48 @@ namespace LANVOLIA.Tests.LanvoliaClient
         }
 
         [Fact]
+        public void SynonymsAfterDroppedInputBelongToTheArticle()
+        {
+            decimal nr = Services.GenArt.Create_GenArt(new LANVOLIA.Program.Service.GenArt.GenArt { LID = User.LID, Ass_LID = User.LID, Bez = "Repair set" }, User.Sprache_Data);
+            Pointer.Running(() =>
+            {
+                using (DlgGenArt dialog = OpenDialog())
+                {
+                    Find(dialog, nr);
+                    dialog.TC_Info.SelectedTab = dialog.TCP_Syn.Tab;
+                    Application.DoEvents();
+                    UltraGrid synonyms = Modal.Field<UltraGrid>(dialog.Prop_Syn, "Grid_Syn");
+                    CM_Grid_GenArtSyn menu = Modal.Field<CM_Grid_GenArtSyn>(synonyms, "CM");
+                    Control bez = Modal.Field<Control>(dialog.Prop_Syn, "Txt_Bez");
+                    Button save = Modal.Field<Button>(dialog.Prop_Syn, "But_Save");
+                    Func<string, int> row = name => synonyms.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["bez"].Value == name).VisibleIndex;
+                    Pointer.ChooseBelowRows(synonyms, menu.New);
+                    bez.Text = "Draft";
+
+                    // The user starts another new synonym and drops the draft.
+                    Modal.AnswerMessageBox(DialogResult.No);
+                    Pointer.ChooseBelowRows(synonyms, menu.New);
+                    bez.Text = "Repair kit";
+                    save.PerformClick();
+                    Pointer.ChooseBelowRows(synonyms, menu.New);
+                    bez.Text = "Fitting kit";
+                    save.PerformClick();
+
+                    // The user picks another synonym and drops the draft.
+                    Pointer.Click(synonyms, row("Repair kit"));
+                    bez.Text = "Draft";
+                    Modal.AnswerMessageBox(DialogResult.No);
+                    Pointer.Click(synonyms, row("Fitting kit"));
+                    bez.Text = "Fitting set";
+                    save.PerformClick();
+
+                    Assert.Equal(new[] { "Fitting set", "Repair kit" }, Column(synonyms, "bez"));
+                    Assert.Equal(new[] { "Fitting set", "Repair kit" }, Services.GenArt.Get_Syn(User.LID, nr, User.Sprache_Data).Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["bez"]).OrderBy(v => v).ToArray());
+                }
+            });
+        }
+
+        [Fact]
         public void MandatoryAndDefinedCriteriaOfAnArticleAreShown()
         {
             using (DlgGenArt dialog = OpenDialog())
