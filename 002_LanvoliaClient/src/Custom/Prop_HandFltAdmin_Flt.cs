@@ -614,7 +614,14 @@ namespace Lanvolia.Client.Custom {
 
             //if there are no OnlineExportFile defined then set the filterID to null
             if (!String.IsNullOrEmpty(onlineExpFile)) {
-                onlineFilterID = Convert.ToInt16(onlineExpFile);
+                Int16 parsedOnlineFilterID;
+                if (!Int16.TryParse(onlineExpFile, out parsedOnlineFilterID)) {
+                    MyCursor.SetDefaultCursor();
+                    MessageBox.Show(this, MSG.Get(MSG_LAB.FILE_ONLINEFLT), MSG.Get(MSG_DLG.ERROR), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.Txt_OnlineExpFile.Focus();
+                    return -1;
+                }
+                onlineFilterID = parsedOnlineFilterID;
             }
             else {
                 onlineFilterID = null;
