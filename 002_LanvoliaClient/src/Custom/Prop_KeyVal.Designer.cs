@@ -132,7 +132,12 @@ namespace Lanvolia.Client.Custom
             {
                 MyCursor.SetWaitCursor();
                 ((DlgKrit)this.Owner).SuspendLayout();
-                this.CheckSave(true);
+                this.CheckSave(false);
+                // Dropped input reloads the grid, which activates its first row. The chosen key is
+                // made active again, so the click that chose it does not load the first one.
+                foreach (UltraGridRow row in this.Grid_Keys.Rows)
+                    if ((row.Cells["TAB"].Value.ToString() == tab) && (row.Cells["key"].Value.ToString() == key)) this.Grid_Keys.ActiveRow = row;
+                this.New_Clicked = false;
                 this.Txt_Key.Text = key;
                 this.Txt_Bez.Text = bez;
                 this.Txt_Bez.Focus();
@@ -219,7 +224,7 @@ namespace Lanvolia.Client.Custom
 
         public void New(object sender, EventArgs e)
         {
-            this.CheckSave(true);
+            this.CheckSave(false);
             this.Txt_Key.Text = "";
             this.Txt_Bez.Text = "";
             this.New_Clicked = true;

@@ -40,6 +40,33 @@ namespace LANVOLIA.Tests.LanvoliaClient
         }
     
         [Fact]
+        public void ANewKeyValueAfterDroppedInputStaysInTheTable()
+        {
+            using (DlgKrit dialog = new DlgKrit())
+            {
+                JobCriteriaTests.Open(dialog);
+                DlgCreateKeyTab created = null;
+                Modal.Answer<DlgCreateKeyTab>(d =>
+                {
+                    created = d;
+                    Modal.Field<Control>(d, "Txt_Bez").Text = "Mounting sides";
+                    Modal.Field<Button>(d, "But_Create").PerformClick();
+                });
+                dialog.New_Tab(null, EventArgs.Empty);
+                dialog.Prop_KeyVal.New(null, EventArgs.Empty);
+                Modal.Field<Control>(dialog.Prop_KeyVal, "Txt_Bez").Text = "Draft";
+
+                // The user starts another new value and drops the draft.
+                Modal.AnswerMessageBox(DialogResult.No);
+                dialog.Prop_KeyVal.New(null, EventArgs.Empty);
+                Modal.Field<Control>(dialog.Prop_KeyVal, "Txt_Bez").Text = "Front axle right";
+                Modal.Field<Button>(dialog.Prop_KeyVal, "But_Save").PerformClick();
+
+                Assert.Equal(new[] { "Front axle right" }, Services.Krit.Get_Keys(created.LID, created.TabNr, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r["bez"].ToString()).ToArray());
+            }
+        }
+
+        [Fact]
         public void KeyTablesAreFoundByNumberAndOpened()
         {
             using (DlgKrit dialog = new DlgKrit())
