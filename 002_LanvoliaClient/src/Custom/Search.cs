@@ -368,7 +368,8 @@ namespace Lanvolia.Client.Custom
 			{
 				if (Txt_No_To.Value == null 
 					|| Txt_No_To.Value == System.DBNull.Value 
-					|| Convert.ToDecimal(Txt_No_To.Value) < Convert.ToDecimal(Txt_No_From.Value))
+					|| (Txt_No_From.Value != System.DBNull.Value 
+						&& Convert.ToDecimal(Txt_No_To.Value) < Convert.ToDecimal(Txt_No_From.Value)))
 				{
 					// An empty To, or one lower than From, becomes From. For example, From 120
 					// with To 80 searches 120 to 120 only.
