@@ -223,6 +223,8 @@ namespace Lanvolia.Client.Custom
             MyCursor.SetWaitCursor();
             Working = true;
             this.Change_Controls(false);
+            try
+            {
             switch (Mode_Search)
             {
                 case 1:
@@ -288,9 +290,13 @@ namespace Lanvolia.Client.Custom
             {
                 Grid_GenArts.DataSource = result.Tables["genarts"];
             }
-            this.Change_Controls(true);
-            Working = false;
-            MyCursor.SetDefaultCursor();
+            }
+            finally
+            {
+                this.Change_Controls(true);
+                Working = false;
+                MyCursor.SetDefaultCursor();
+            }
             base.But_Search_Click(sender, e);
         }
     }

@@ -124,6 +124,8 @@ namespace Lanvolia.Client.Custom
             LANVOLIA.Client.V2.MyCursor.SetWaitCursor();
             Working = true;
             this.Change_Controls(false);
+            try
+            {
             // Only mode 1 queries the service. Any other mode leaves the result empty, and the
             // grid ends up cleared.
             if (Mode_Search == 1)
@@ -143,9 +145,13 @@ namespace Lanvolia.Client.Custom
             {
                 Grid_Tabs.DataSource = result.Tables["tabs"];
             }
-            this.Change_Controls(true);
-            Working = false;
-            LANVOLIA.Client.V2.MyCursor.SetDefaultCursor();
+            }
+            finally
+            {
+                this.Change_Controls(true);
+                Working = false;
+                LANVOLIA.Client.V2.MyCursor.SetDefaultCursor();
+            }
             base.But_Search_Click(sender, e);
         }
     }
