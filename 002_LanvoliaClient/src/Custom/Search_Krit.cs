@@ -370,6 +370,8 @@ namespace Lanvolia.Client.Custom
 			LANVOLIA.Client.V2.MyCursor.SetWaitCursor();
 			Working = true;
 			Change_Controls(false);
+			try
+			{
 
 			// A Mode_Search other than 1 or 2 leaves ds_Values empty, so both grids end up cleared
 			// and the key pane hidden.
@@ -410,9 +412,13 @@ namespace Lanvolia.Client.Custom
 				Pan_Keys.Visible=false;
 			}
 
+			}
+			finally
+			{
 			Change_Controls(true);
 			Working = false;
 			LANVOLIA.Client.V2.MyCursor.SetDefaultCursor();
+			}
 
 			// The base handler runs last, after the grids hold the new results.
 			base.But_Search_Click (sender, e);
