@@ -153,10 +153,13 @@ namespace Lanvolia.Client.Dialogs {
       MyCursor.SetWaitCursor();
       this.Refresh();
 
-      Globals.Services.Tree_Parts.Add_Tree_Group(TreeID,Globals.User.LID,Globals.User.Sprache_Data,Txt_Bez.Text);
-
-      MyCursor.SetDefaultCursor();
-      this.Enabled = true;
+      try {
+        Globals.Services.Tree_Parts.Add_Tree_Group(TreeID,Globals.User.LID,Globals.User.Sprache_Data,Txt_Bez.Text);
+      }
+      finally {
+        MyCursor.SetDefaultCursor();
+        this.Enabled = true;
+      }
       // OK is set only after Add_Tree_Group returned; a name that is too short returns early and
       // leaves the dialog open.
       DialogResult = System.Windows.Forms.DialogResult.OK;

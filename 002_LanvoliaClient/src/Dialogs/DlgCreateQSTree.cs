@@ -346,10 +346,13 @@ namespace Lanvolia.Client.Dialogs {
       
       // The selection is the entry at the current scroll position, and the checked flag is passed
       // along with the text.
-      Globals.Services.Tree_Parts.Add_QS_Tree(TreeID,((QS_Info)Image_Index[SB_Image.Value]).QSID,Globals.User.LID,Globals.User.Sprache_Data,Txt_Bez.Text,CB_Std_Bez.Checked);
-
-      MyCursor.SetDefaultCursor();
-      this.Enabled = true;
+      try {
+        Globals.Services.Tree_Parts.Add_QS_Tree(TreeID,((QS_Info)Image_Index[SB_Image.Value]).QSID,Globals.User.LID,Globals.User.Sprache_Data,Txt_Bez.Text,CB_Std_Bez.Checked);
+      }
+      finally {
+        MyCursor.SetDefaultCursor();
+        this.Enabled = true;
+      }
 
       DialogResult = System.Windows.Forms.DialogResult.OK;
       Close();
