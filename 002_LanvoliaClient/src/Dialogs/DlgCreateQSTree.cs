@@ -219,6 +219,12 @@ namespace Lanvolia.Client.Dialogs {
 
     }
 
+    // With no quick start left to offer, nothing can be picked or created.
+    if (Image_Index.Count == 0) {
+      SB_Image.Enabled = PB_Image.Enabled = CB_Std_Bez.Enabled = But_Create.Enabled = false;
+      return;
+    }
+
     SB_Image.Minimum = 0;
     // The range 0..Count-1 gives one scroll position per entry.
     SB_Image.Maximum = Image_Index.Count - 1;

@@ -71,6 +71,30 @@ namespace LANVOLIA.Tests.LanvoliaClient
         }
 
         [Fact]
+        public void NewOpensWhenTheTreeHasEveryQuickStart()
+        {
+            foreach (decimal qsid in new[] { 1m, 2m, 3m })
+                Services.Tree_Parts.Add_QS_Tree(2, qsid, User.LID, User.Sprache_Data, "", true);
+            using (Form form = new Form())
+            {
+                Tree_QS tree = new Tree_QS { TreeID = 2 };
+                form.Controls.Add(tree);
+                form.Show();
+                tree.Load_QS();
+                // DlgCreateQSTree has no quick start left to offer: Create does nothing.
+                Modal.Answer<DlgCreateQSTree>(d =>
+                {
+                    Modal.Field<Button>(d, "But_Create").PerformClick();
+                    d.Close();
+                });
+
+                tree.New(null, EventArgs.Empty);
+
+                Assert.Equal(3, tree.Nodes.Count);
+            }
+        }
+
+        [Fact]
         public void AQuickStartIsTranslatedForTheTree()
         {
             JobQuickStartTests.Run(tree =>
