@@ -284,6 +284,9 @@ namespace Lanvolia.Client.Dialogs
             MyCursor.SetWaitCursor();
             this.Refresh();
 
+            try
+            {
+
             if ((Tree > -1) && (Type > -1)) // Copy Mode
             {
                 decimal New_Tree = Globals.Services.Tree_Parts.Copy_Tree(Tree, Globals.User.LID, Globals.User.Sprache_Data, Txt_Bez.Text, CB_Sort_ABC.Checked);
@@ -299,8 +302,12 @@ namespace Lanvolia.Client.Dialogs
                 Globals.Services.Tree_Parts.Create_Tree((decimal)DD_Typ.Value, Globals.User.LID, Globals.User.Sprache_Data, Txt_Bez.Text, CB_Sort_ABC.Checked, CB_HasGraphicalChildNodes.Visible ? CB_HasGraphicalChildNodes.Checked : false);
             }
 
-            MyCursor.SetDefaultCursor();
-            this.Enabled = true;
+            }
+            finally
+            {
+                MyCursor.SetDefaultCursor();
+                this.Enabled = true;
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
 
