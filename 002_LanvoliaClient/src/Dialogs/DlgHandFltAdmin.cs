@@ -242,6 +242,7 @@ namespace Lanvolia.Client.Dialogs
 				if ((decimal)row.Cells["FID"].Value == FID)
 				{
 					row.Selected = true;
+					this.Grid_Flts.ActiveRow = row;
 					this.Grid_Flts.ActiveRowScrollRegion.ScrollRowIntoView(row);
 
 					break;

@@ -110,5 +110,23 @@ namespace LANVOLIA.Tests.LanvoliaClient
 
             Assert.DoesNotContain("North trucks", FilterNames());
         }
+
+        [Fact]
+        public void AFilterJustSavedIsTheOneDeleted()
+        {
+            int count = FilterNames().Length;
+            ManageFilters(3, dialog =>
+            {
+                Prop_HandFltAdmin_Flt page = Modal.Field<Prop_HandFltAdmin_Flt>(dialog, "Prop_Info");
+                Modal.Field<Control>(page, "Txt_Bez").Text = "North garages";
+                dialog.But_Save.Enabled = true;
+                dialog.But_Save.PerformClick();
+                Modal.AnswerMessageBox(DialogResult.Yes);
+                Modal.Field<Button>(dialog, "But_Delete").PerformClick();
+            });
+
+            Assert.DoesNotContain("North garages", FilterNames());
+            Assert.Equal(count - 1, FilterNames().Length);
+        }
     }
 }
