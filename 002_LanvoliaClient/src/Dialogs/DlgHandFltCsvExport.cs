@@ -120,6 +120,8 @@ namespace Lanvolia.Client.Dialogs
 			// Disables the form while the service call and file write block the UI thread.
 			this.Enabled = false;
 			LANVOLIA.Client.V2.MyCursor.SetWaitCursor();
+			try
+			{
 
 			DataRow[] rows = null;
 			string reportType = string.Empty;
@@ -159,9 +161,13 @@ namespace Lanvolia.Client.Dialogs
 			}
 
 			ExportCsv(rows, reportType);
-			LANVOLIA.Client.V2.MyCursor.SetDefaultCursor();
+			}
+			finally
+			{
+				LANVOLIA.Client.V2.MyCursor.SetDefaultCursor();
 
-			this.Enabled = true;
+				this.Enabled = true;
+			}
 			MessageBox.Show(this, MyGlobals.MSG.Get(MyGlobals.MSG_ERR.EXPORT_FINISHED), MyGlobals.MSG.Get(MyGlobals.MSG_DLG.INFO), MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
@@ -366,9 +372,8 @@ namespace Lanvolia.Client.Dialogs
 			{
 				DataRow newRow = dt.NewRow();
 
-				// The value must fit in a short even though the column is int. A supplier number
-				// above 32767 throws OverflowException.
-				newRow["EINSPNR"] = Convert.ToInt16(row["einspnr"]);
+				// The value is converted to int to match the column type.
+				newRow["EINSPNR"] = Convert.ToInt32(row["einspnr"]);
 				newRow["EINSP"] = ((object[])einspsHT[row["einsp"]])[0];
 				newRow["GENARTNR"] = Convert.ToInt32(row["genartnr"]);
 				newRow["GENART"] = genartsHT[row["genart"]];

@@ -283,9 +283,7 @@ namespace Lanvolia.Client.Dialogs {
 			{
 				DataRow r = dt.NewRow();
 
-                // The value must fit Int16 or Convert throws OverflowException, although the
-                // column is Int32.
-                r["EINSPNR"] = Convert.ToInt16(row["einspnr"]);
+                r["EINSPNR"] = Convert.ToInt32(row["einspnr"]);
 				// Every einsp in "flt" must be a key in einsps; otherwise the lookup gives null
 				// and indexing it throws.
 				r["EINSP"] = ((object[]) einsps[row["einsp"]])[0];
