@@ -74,7 +74,7 @@ namespace Lanvolia.Client.Dialogs
 				List<LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion> tradeFilterVersions = MainApp.DataModule.Functions.TradeFilter.GetTradeFilterVersions(SelectedTraderFilterID);
 				// Only the four highest version IDs that have trade filters for
 				// SelectedTraderFilterID become Equals conditions, which the Or operator combines.
-				foreach (LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion item in tradeFilterVersions?.OrderByDescending((LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion x) => x.ID).Take(4))
+				foreach (LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion item in tradeFilterVersions?.OrderByDescending((LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion x) => x.ID).Take(4) ?? Enumerable.Empty<LANVOLIA.V2.Datatypes.MasterData.MasterDataVersion>())
 				{
 					CB_VID.DisplayLayout.Bands[0].ColumnFilters["id"].FilterConditions.Add(FilterComparisionOperator.Equals, item.ID);
 				}
