@@ -52,6 +52,7 @@ namespace evrilix.ListLabel11
                 // one inch.
                 graphics.ScaleTransform(100.0f / graphics.DpiX, 100.0f / graphics.DpiY);
 			}
+			reference.Dispose();
 
 			if ((clipRectangle != System.Drawing.Rectangle.Empty))
 			{
