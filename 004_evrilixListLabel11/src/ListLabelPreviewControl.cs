@@ -153,7 +153,7 @@ namespace evrilix.ListLabel11
 					SendMessage(Handle, 1029u, 0, value);
 					// An empty previous name means no file was shown. In KeepFile mode nothing is
 					// ever deleted.
-					if (previousFile != string.Empty && m_CloseMode == LlPreviewControlCloseMode.DeleteFile) {
+					if (previousFile != string.Empty && previousFile != value && m_CloseMode == LlPreviewControlCloseMode.DeleteFile) {
 						File.Delete(previousFile);
 					}
 				}
