@@ -59,19 +59,24 @@ namespace evrilix.ListLabel11
 				Content = m_BufferedContent;
 				if (m_ParentComponent.DataSource != null) 
 				{
-					// DataSource is treated as a DataSet here.
+					// DataSource may be a DataSet, a DataTable or a DataView; other sources
+					// declare no schema here.
 					System.Data.DataSet ds = m_ParentComponent.DataSource as System.Data.DataSet;
-					System.Data.DataTable dt;
+					System.Data.DataTable dt = m_ParentComponent.DataSource as System.Data.DataTable;
+					if (m_ParentComponent.DataSource is System.Data.DataView)
+						dt = ((System.Data.DataView)m_ParentComponent.DataSource).Table;
 					// The table named by DataMember is used when it exists; otherwise the first
 					// table is used.
-					if ((m_ParentComponent.DataMember != null) && (ds.Tables[m_ParentComponent.DataMember] != null)) 
+					if ((ds != null) && (m_ParentComponent.DataMember != null) && (ds.Tables[m_ParentComponent.DataMember] != null)) 
 					{
 						dt = ds.Tables[m_ParentComponent.DataMember];
 					}
-					else 
+					else if (ds != null)
 					{
 						dt = ds.Tables[0];
 					}
+					if (dt != null)
+					{
 					m_ParentComponent.Variables.Clear();
 					m_ParentComponent.Fields.Clear();
 					// Columns are declared as table fields only for a List project whose master
@@ -80,6 +85,7 @@ namespace evrilix.ListLabel11
 					foreach (System.Data.DataColumn column in dt.Columns) 
 					{
 						m_ParentComponent.DefineSchemaElement(dt.TableName + "." + column.ColumnName, column.DataType, ta);
+					}
 					}
 				}
 				// The editor is hosted inside this control's window.
