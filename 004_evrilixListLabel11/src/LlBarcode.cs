@@ -134,10 +134,10 @@ namespace evrilix.ListLabel11
 							result = pContent.Substring(0, 1) + "|" + pContent.Substring(1);
 						break;
 					case LlBarcodeType.Postnet:
-						// Example: "1234567890" becomes "12345-67890". This inserts a hyphen,
-						// while IsWellformed only accepts a pipe for Postnet.
-						if (pContent.Length == 10 || pContent.Length == 12)
-							result = pContent.Substring(0, 5) + "-" + pContent.Substring(5);
+						// Example: "123456789" becomes "12345|6789" and "12345678901" becomes
+						// "12345|678901", the two forms IsWellformed accepts for Postnet.
+						if (pContent.Length == 9 || pContent.Length == 11)
+							result = pContent.Substring(0, 5) + "|" + pContent.Substring(5);
 						break;
 					case LlBarcodeType.DP_Identcode:
 						// Example: "12345678901" becomes "12.34567.8901", matching the first
@@ -173,49 +173,48 @@ namespace evrilix.ListLabel11
 		/// <returns>True if <see cref="Content"/> is valid dependent on the <see cref="BarcodeType"/> or else False.</returns>
 		public static bool IsWellformed(string pContent, LlBarcodeType pBarcodeType)
 		{
-			// The patterns are not anchored, so IsMatch succeeds when any substring matches; extra
-			// characters before or after are accepted. A null pContent throws
-			// ArgumentNullException.
+			// The patterns are anchored, so IsMatch succeeds only when the whole content matches.
+			// A null pContent throws ArgumentNullException.
 			switch (pBarcodeType)
 			{
 				case LlBarcodeType.EAN13:
-					return Regex.IsMatch(pContent, @"\d{2}\|\d{5}\|\d{5}")
-						|| Regex.IsMatch(pContent, @"\d{2}\|\d{5}\|\d{5}\|\d{2}")
-						|| Regex.IsMatch(pContent, @"\d{2}\|\d{5}\|\d{5}\|\d{5}")
-						|| Regex.IsMatch(pContent, @"\d{3}\|\d{4}\|\d{5}")
-						|| Regex.IsMatch(pContent, @"\d{3}\|\d{4}\|\d{5}\|\d{2}")
-						|| Regex.IsMatch(pContent, @"\d{3}\|\d{4}\|\d{5}\|\d{5}");
+					return Regex.IsMatch(pContent, @"^\d{2}\|\d{5}\|\d{5}$")
+						|| Regex.IsMatch(pContent, @"^\d{2}\|\d{5}\|\d{5}\|\d{2}$")
+						|| Regex.IsMatch(pContent, @"^\d{2}\|\d{5}\|\d{5}\|\d{5}$")
+						|| Regex.IsMatch(pContent, @"^\d{3}\|\d{4}\|\d{5}$")
+						|| Regex.IsMatch(pContent, @"^\d{3}\|\d{4}\|\d{5}\|\d{2}$")
+						|| Regex.IsMatch(pContent, @"^\d{3}\|\d{4}\|\d{5}\|\d{5}$");
 				case LlBarcodeType.EAN8:
-					return Regex.IsMatch(pContent, @"\d{2}\|\d{5}");
+					return Regex.IsMatch(pContent, @"^\d{2}\|\d{5}$");
 				case LlBarcodeType.EAN14:
 				case LlBarcodeType.UCC14:
-					return Regex.IsMatch(pContent, @"\d{14}");
+					return Regex.IsMatch(pContent, @"^\d{14}$");
 				case LlBarcodeType.PZN:
-					return Regex.IsMatch(pContent, @"\d{6}");
+					return Regex.IsMatch(pContent, @"^\d{6}$");
 				case LlBarcodeType.UPCA:
-					return Regex.IsMatch(pContent, @"\d{1}\|\d{5}\|\d{5}");
+					return Regex.IsMatch(pContent, @"^\d{1}\|\d{5}\|\d{5}$");
 				case LlBarcodeType.UPCE:
-					return Regex.IsMatch(pContent, @"\d{1}\|\d{5}");
+					return Regex.IsMatch(pContent, @"^\d{1}\|\d{5}$");
 				case LlBarcodeType.Code2of5_Industrial:
 				case LlBarcodeType.Code2of5_Datalogic:
 				case LlBarcodeType.Code2of5_Matrix:
 				case LlBarcodeType.Germann_Parcel:
 				case LlBarcodeType.MSI:
-					return Regex.IsMatch(pContent, @"[0-9]+");
+					return Regex.IsMatch(pContent, @"^[0-9]+$");
 				case LlBarcodeType.Code2of5_Interleaved:
 					// Interleaved 2 of 5 encodes digits in pairs, hence the even length check on
 					// the whole string.
-					return Regex.IsMatch(pContent, @"[0-9]+") && ((pContent.Length % 2) == 0);
+					return Regex.IsMatch(pContent, @"^[0-9]+$") && ((pContent.Length % 2) == 0);
 				case LlBarcodeType.Postnet:
-					return Regex.IsMatch(pContent, @"\d{5}")
-						|| Regex.IsMatch(pContent, @"\d{5}\|\d{4}")
-						|| Regex.IsMatch(pContent, @"\d{5}\|\d{6}");
+					return Regex.IsMatch(pContent, @"^\d{5}$")
+						|| Regex.IsMatch(pContent, @"^\d{5}\|\d{4}$")
+						|| Regex.IsMatch(pContent, @"^\d{5}\|\d{6}$");
 				case LlBarcodeType.DP_Identcode:
-					return Regex.IsMatch(pContent, @"\d{2}\.\d{5}\.\d{4}")
-						|| Regex.IsMatch(pContent, @"\d{2}\.\d{4}\.\d{5}")
-						|| Regex.IsMatch(pContent, @"\d{2}\.\d{3}\.\d{6}");
+					return Regex.IsMatch(pContent, @"^\d{2}\.\d{5}\.\d{4}$")
+						|| Regex.IsMatch(pContent, @"^\d{2}\.\d{4}\.\d{5}$")
+						|| Regex.IsMatch(pContent, @"^\d{2}\.\d{3}\.\d{6}$");
 				case LlBarcodeType.DP_Leitcode:
-					return Regex.IsMatch(pContent, @"\d{5}\.\d{3}\.\d{3}\.\d{2}");
+					return Regex.IsMatch(pContent, @"^\d{5}\.\d{3}\.\d{3}\.\d{2}$");
 				// Types not listed are never rejected.
 				default:
 					return true;
