@@ -429,7 +429,7 @@ namespace evrilix.ListLabel11
         [DllImport("cmll11.dll", EntryPoint = "_LlPrintSetProjectParameterA@16", CharSet = CharSet.Ansi, ExactSpelling = true), SuppressUnmanagedCodeSecurity]
         private extern static int _LlPrintSetProjectParameter(int hLlJob, String sParameter, String sValue, int nFlags);
         [DllImport("cmll11.dll", EntryPoint = "_LlPrintGetProjectParameterA@24", CharSet = CharSet.Ansi, ExactSpelling = true), SuppressUnmanagedCodeSecurity]
-        private extern static int _LlPrintGetProjectParameter(int hLlJob, String sParameter, Int32 bEvaluated, StringBuilder pszBuffer, int nBufSize, int pnFlags);
+        private extern static int _LlPrintGetProjectParameter(int hLlJob, String sParameter, Int32 bEvaluated, StringBuilder pszBuffer, int nBufSize, ref int pnFlags);
 
         [DllImport("cmll11.dll", EntryPoint = "_LlDbAddTableA@12", CharSet = CharSet.Ansi, ExactSpelling = true), SuppressUnmanagedCodeSecurity]
         private extern static int _LlDbAddTable(int hLlJob, String pszTableID, String pszDisplayName);
@@ -2798,8 +2798,9 @@ namespace evrilix.ListLabel11
         public String LlPrintGetProjectParameter(String parameter, Boolean evaluated, LlProjectParameterFlag flags)
         {
             StringBuilder value = new StringBuilder(c_BufferSize);
-            // evaluated is passed as 1 or 0, and flags as the raw enum value.
-            LLException.CheckReturn(_LlPrintGetProjectParameter(m_hJob, parameter, evaluated ? 1 : 0, value, value.Capacity, (int) flags));
+            // evaluated is passed as 1 or 0, and flags by reference as the raw enum value.
+            int nFlags = (int) flags;
+            LLException.CheckReturn(_LlPrintGetProjectParameter(m_hJob, parameter, evaluated ? 1 : 0, value, value.Capacity, ref nFlags));
             return value.ToString();
         }
         /// <summary>
