@@ -352,6 +352,9 @@ namespace evrilix.ListLabel11
             // After the native append, this file is closed and reopened so Count includes the new
             // pages.
             m_Core.LlStgsysAppend(m_Handle, previewFile.Handle.ToInt32());
+            // An instance wrapping a raw handle has no file name to reopen, so it stays open as is.
+            if (m_Filename == null)
+                return;
             this.Close();
             // The file is reopened writable (readOnly false) with the default temp path, whatever
             // mode it was first opened in.
@@ -367,6 +370,8 @@ namespace evrilix.ListLabel11
 		public void Append(System.IntPtr handle)
 		{
             m_Core.LlStgsysAppend(m_Handle, handle.ToInt32());
+            if (m_Filename == null)
+                return;
             this.Close();
             this.Init(m_Filename, null, false, true);
 		}
@@ -402,7 +407,7 @@ namespace evrilix.ListLabel11
 		public void Print(string printerName1, string printerName2)
 		{
             // The last index is Count - 1. For a 10-page file this prints indices 0..9.
-            Print(printerName1, printerName2, 0, this.Count - 1);
+            Print(printerName1, printerName2, 0, (m_Count < 0 ? m_Core.LlStgsysGetPageCount(m_Handle) : this.Count) - 1);
 		}
 
         // ----------------------------------------------------------------------
