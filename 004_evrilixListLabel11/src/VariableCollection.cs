@@ -340,6 +340,7 @@ namespace evrilix.ListLabel11
                 if (valueBytes.Length > 79 && valueBytes[78] == 66 && valueBytes[79] == 77)
                 {
                     ms.Write(valueBytes, 78, valueBytes.Length - 78);
+                    ms.Position = 0;
                     System.Drawing.Bitmap image = new System.Drawing.Bitmap(ms);
                     ms.Close();
                     Add(name, image);
