@@ -117,9 +117,10 @@ namespace evrilix.ListLabel11
 			}
 
 			// The first MoveNext positions on page one so OnQueryPageSettings and OnPrintPage can
-			// read Current; its result is not checked, so an empty file still reaches Current.
+			// read Current; an empty file cancels the job before any page is queried.
 			m_Enumerator = (PreviewFileEnumerator)this.PreviewFile.GetEnumerator();
-			m_Enumerator.MoveNext();
+			if (!m_Enumerator.MoveNext())
+				e.Cancel = true;
 		}
 
 
