@@ -119,7 +119,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
 			{
 				_LIDs.Add(value);
 
-				this.Grid_LID.Rows.Refresh(RefreshRow.FireInitializeRow);
+				this.Grid_LID.Rows.Refresh(RefreshRow.ReloadData);
 				Grid_LID.SetCaption();
 				foreach(UltraGridRow row in this.Grid_LID.Rows)
 				{

@@ -273,7 +273,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
             if (exists == false)
             {
                 _KIDs.Add(value);
-                Grid_KID.Rows.Refresh(RefreshRow.FireInitializeRow);
+                Grid_KID.Rows.Refresh(RefreshRow.ReloadData);
                 Grid_KID.SetCaption();
                 foreach (var row in Grid_KID.Rows)
                 {
