@@ -92,6 +92,35 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // A program given to a trader and saved, then the trader copied from the list: the copy
+    // carries the program just saved.
+    [Fact]
+    public void CopyOfASavedTraderCarriesItsNewSystem()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        var detail = Ui.Field<CtlAdminTrader_TraderDetail>(dialog, "Ctl_Detail");
+        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(detail, "TPC_User").Tab;
+        Application.DoEvents();
+        MyGrid traders = Ui.Field<MyGrid>(dialog, "Grid_Trader");
+        var listed = traders.Rows.First(r => ((Trader)r.ListObject).ID == 2000);
+        Ui.Click(traders, listed);
+        MyGrid grid = Ui.Field<MyGrid>(Ui.Field<CtlAdminTrader_TraderDetailSystems>(detail, "Ctl_Systems"), "Grid_ModuleMain");
+        var added = grid.Rows.First(r => ((ModuleMain)r.ListObject).ID > 0 && !(bool)r.Cells["selected"].Value);
+        short system = ((ModuleMain)added.ListObject).ID;
+        added.Cells["selected"].Value = true;
+        Assert.Empty(Ui.AnsweringMessageBoxes(() => Assert.Equal(MyUserControl.ESaveError.NONE, detail.Save(false))));
+
+        typeof(DlgAdminTrader).GetField("selectedTraderForContextMenu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(dialog, listed.ListObject);
+        Ui.Call(dialog, "But_Copy_Click", dialog, EventArgs.Empty);
+
+        Assert.Equal(-1, detail.TraderID);
+        Assert.True(Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[system].Visible);
+      }
+    }
+
     // A new key is defined for a trader: the first key not yet defined is offered, and its
     // length limits and default come back in the definition.
     [Fact]

@@ -129,7 +129,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
 
             // The clone is taken before CheckSave, so it reflects the entry as it was when the
             // menu opened, whatever CheckSave then saves or discards.
-            Trader copy = MILATIA.Cloner.XmlClone(this.selectedTraderForContextMenu);
+            Trader copy = MILATIA.Cloner.XmlClone(this.DataModule.Functions.Kundenverwaltung.Trader.Traders[this.selectedTraderForContextMenu.ID]);
 
             if (this.Ctl_Detail.CheckSave() != MyUserControl.ESaveError.NONE)
             {
