@@ -152,6 +152,32 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // A date key whose standard default is today plus days: after "Today" is ticked and the
+    // standard restored, the standard default is saved again.
+    [Fact]
+    public void RestoredStandardOfADateKeyIsSaved()
+    {
+      short keyID = dm.Functions.Kundenverwaltung.MasterData.Keys.Keys.Min();
+      var offered = new KeyDefinition { KeyType = EKeyType.Date, KeyMode = EKeyMode.Trader, EditMode = EEditMode.Rw, Default = "NOW+14", SortNr = 1 };
+      offered.ID = keyID;
+      using (var dialog = new DlgAdminTraderKeyDefinition
+      {
+        IsNewKey = true, KeyMode = EKeyMode.Trader, ModuleID = 1, TraderID = 1000,
+        AvailableKeys = new Dictionary<short, KeyDefinition> { { keyID, offered } }, DefinedKeys = new List<short>(),
+      })
+      {
+        dialog.Show();
+        Application.DoEvents();
+        Ui.Field<MyCheckBox>(dialog, "CB_Date_Today").Checked = true;
+        JobLoginTests.Modal(() => Ui.Call(dialog, "But_Standard_Click", dialog, EventArgs.Empty), answer: DialogResult.Yes);
+
+        Assert.Empty(Ui.AnsweringMessageBoxes(() => Ui.Call(dialog, "But_Save_Click", dialog, EventArgs.Empty)));
+
+        Assert.Equal(DialogResult.OK, dialog.DialogResult);
+        Assert.Equal("NOW+14", dialog.KeyDefinition.Default);
+      }
+    }
+
     // A program (system) ticked in the systems grid is given to the trader and shows its tab.
     [Fact]
     public void SystemTickedForATraderIsStored()

@@ -327,9 +327,8 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
         /// <param name="e">Die Eventargs.</param>
         private void Drop_DynamicValues_Function_ValueChanged(object sender, EventArgs e)
         {
-            // SelectedRow may be null if the value is cleared, which would throw here before the
-            // null check on the list object.
-            DynamicFunction i = this.Drop_DynamicValues_Function.SelectedRow.ListObject as DynamicFunction;
+            // SelectedRow may be null if the value is cleared; then no function is taken.
+            DynamicFunction i = this.Drop_DynamicValues_Function.SelectedRow == null ? null : this.Drop_DynamicValues_Function.SelectedRow.ListObject as DynamicFunction;
             if ((i != null) && (i.SubFunctions != null))
             {
                 // The sub-function list is rebound on every function change; a single choice is
@@ -692,6 +691,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
                         }
                         else
                         {
+                            this.CB_Date_Today.Checked = false;
                             this.Txt_Date_TodayPlusX.Text = keyDefinition.Default.Replace("NOW+", "");
                         }
                     }
@@ -770,6 +770,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
                     }
                     else
                     {
+                        this.CB_TextBox_DefaultValue.Checked = false;
                         this.Txt_TextBox_DefaultValue.Text = keyDefinition.Default;
                     }
 
