@@ -305,7 +305,8 @@ namespace LANVOLIA.Client.V2.Dialogs
             // Switching the address clears the customer-management data and re-evaluates Save the
             // same way ValueChanged does.
             But_Save.Enabled = Drop_SprData.Value != null;
-            DataModule.Functions.Kundenverwaltung.Clear();
+            if (!this._Working)
+                DataModule.Functions.Kundenverwaltung.Clear();
         }
 
         private void Drop_LID_InitializeLayout(object sender, InitializeLayoutEventArgs e)
