@@ -103,9 +103,9 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
 
         private void FilterImportJobs()
         {
-            // Keeps at most the first successful trade-data import or load job in the list's
-            // existing order; the order of ImportJobs decides which job is rescheduled.
-            ImportJobs = ImportJobs.Where(job => job.JobStatus == LANVOLIA.V2.Datatypes.CatalogData.Enums.EJobStatus.Success && (job.JobType == LANVOLIA.V2.Datatypes.CatalogData.Enums.EJobType.TradeDataImport || job.JobType == LANVOLIA.V2.Datatypes.CatalogData.Enums.EJobType.TradeDataLoad)).Take(1).ToList();
+            // Keeps every successful trade-data import or load job in the list's existing order;
+            // for a system with several jobs, the order of ImportJobs decides which one is shown.
+            ImportJobs = ImportJobs.Where(job => job.JobStatus == LANVOLIA.V2.Datatypes.CatalogData.Enums.EJobStatus.Success && (job.JobType == LANVOLIA.V2.Datatypes.CatalogData.Enums.EJobType.TradeDataImport || job.JobType == LANVOLIA.V2.Datatypes.CatalogData.Enums.EJobType.TradeDataLoad)).ToList();
         }
 
         private List<ImportJobOnlineSystemDefinition> GetImportJobOnlineSystemDefinitions(List<int> invalidOnlineSystems)
