@@ -855,7 +855,9 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
                         OpenDetailTab(customerSearchResult, null);
                     }
                 }
-                else if (e.KeyCode == Keys.Delete)
+                else if (e.KeyCode == Keys.Delete
+                    && DataModule.CurrentUser.HasModule(EModules.CustomerEdit) == 1
+                    && DataModule.CurrentUser.HasModule(EModules.CustomerReadOnly) != 1)
                 {
                     DeleteCustomer();
                 }
