@@ -58,6 +58,24 @@ namespace LANVOLIA.Tests.ClientV2
       Directory.Delete(folder, true);
     }
 
+    // Job 10a: an activation list exported where its file cannot be written (a folder in the
+    // file's place) is reported as an error.
+    [Fact]
+    public void ActivationsExportThatCannotBeWrittenIsAnError()
+    {
+      string folder = Path.Combine(Path.GetTempPath(), "activations-" + Guid.NewGuid().ToString("N"));
+      Directory.CreateDirectory(Path.Combine(folder, "S-0100.csv"));
+      using (var dialog = new DlgKndVerwCustomerActivations())
+      {
+        dialog.Initialize(2000, 2, "S-0100", 1, 1, false);
+        dialog.Show();
+        Application.DoEvents();
+        Ui.Field<Control>(dialog, "Txt_Path").Text = folder;
+        Assert.Equal(new[] { "Error" }, Ui.AnsweringMessageBoxes(() => Ui.Call(dialog, "But_Export_Click", dialog, EventArgs.Empty)));
+      }
+      Directory.Delete(folder, true);
+    }
+
     // Job 10c: the catalogue statistic of the search dialog charts the trader's hits per day and
     // exports them as CSV.
     [Fact]

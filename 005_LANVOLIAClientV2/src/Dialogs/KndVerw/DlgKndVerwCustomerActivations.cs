@@ -115,8 +115,13 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
             }
             catch (System.IO.IOException ex)
             {
-                // Only IO errors are caught; any other exception leaves the handler after the
+                // Only IO and access errors are caught; any other exception leaves the handler after the
                 // finally block has reset the cursor.
+                MessageBox.Show(this, ex.Message, DataModule.LanguageManager.GetText(596), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            catch (UnauthorizedAccessException ex)
+            {
                 MessageBox.Show(this, ex.Message, DataModule.LanguageManager.GetText(596), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
