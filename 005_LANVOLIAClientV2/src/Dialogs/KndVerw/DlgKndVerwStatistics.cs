@@ -204,6 +204,16 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
                     {
                         item.DataBez = TrdModuleMain.Bez;
                     }
+                    else
+                    {
+                        foreach (ModuleMain module in this.DataModule.Functions.Kundenverwaltung.MasterData.ModuleMains.Values)
+                        {
+                            if (module.ID == item.ID)
+                            {
+                                item.DataBez = module.Bez;
+                            }
+                        }
+                    }
                     Drop_System.DisplayLayout.Bands[0].ColumnFilters["ID"].FilterConditions.Add(FilterComparisionOperator.Equals, item.ID);
                 }
             }
