@@ -35,7 +35,7 @@ namespace LANVOLIA.Client.V2.MyControls
 		public void SetMenuItemVisibility()
 		{
 			// Erst mal die Sichtbarkeit des eigenen Menues ueberpruefen
-			if (Available && HasDropDownItems)
+			if (HasDropDownItems)
 			{
 				// Starts as "hide"; cleared as soon as one reachable child is found. With no
 				// matching children the menu is hidden.
