@@ -73,6 +73,8 @@ namespace LANVOLIA.Client.V2.MyControls
 
         public void StopIndicator()
         {
+            // A start not yet shown on the UI thread is dropped, so it cannot show the indicator again.
+            indicatorBackgroundWorker?.CancelAsync();
             IndicatorPictureBox.Image = null;
             IndicatorPictureBox.Visible = false;
             Application.DoEvents();
@@ -89,7 +91,7 @@ namespace LANVOLIA.Client.V2.MyControls
             StatusTextLabel.Text = string.Empty;
             IndicatorPictureBox.Visible = false;
 
-            indicatorBackgroundWorker = new System.ComponentModel.BackgroundWorker();
+            indicatorBackgroundWorker = new System.ComponentModel.BackgroundWorker { WorkerSupportsCancellation = true };
             // Created here rather than in the constructor, so StartIndicator only works once the
             // control has been created.
             indicatorBackgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(IndicatorBackgroundWorker_DoWork);
@@ -97,11 +99,16 @@ namespace LANVOLIA.Client.V2.MyControls
 
         private void IndicatorBackgroundWorker_DoWork(object sender, EventArgs e)
         {
-            // DoWork runs on a thread pool thread, so these control changes are made off the UI
+            // DoWork runs on a thread pool thread, so these control changes are marshalled to the UI
             // thread.
-            IndicatorPictureBox.Visible = true;
-            IndicatorPictureBox.Image = Properties.Resources.LoadingAnimation;
-            Application.DoEvents();
+            Invoke((MethodInvoker)delegate
+            {
+                if (indicatorBackgroundWorker.CancellationPending)
+                    return;
+                IndicatorPictureBox.Visible = true;
+                IndicatorPictureBox.Image = Properties.Resources.LoadingAnimation;
+                Application.DoEvents();
+            });
         }
 
         #endregion
