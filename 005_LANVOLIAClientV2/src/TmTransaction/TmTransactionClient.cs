@@ -77,8 +77,10 @@ namespace LANVOLIA.Client.V2.TmTransaction
                 stream.Write(postBytes, 0, postBytes.Length);
             }
             // The response body is ignored, and a non-success HTTP status comes back as a
-            // WebException. The response is never disposed.
-            webRequest.GetResponse();
+            // WebException. The response is disposed at once.
+            using (webRequest.GetResponse())
+            {
+            }
         }
     }
 }
