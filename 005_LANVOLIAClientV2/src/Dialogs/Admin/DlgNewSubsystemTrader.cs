@@ -124,7 +124,8 @@ namespace LANVOLIA.Client.V2.Dialogs.Admin
             // Changing Katalog on the user control may reset its value, so the current assignment
             // is saved first and put back afterwards.
             var value = Ctl_Users.Value;
-            Ctl_Users.Katalog = (short)Drop_KID.Value;
+            if (Drop_KID.Value != null)
+                Ctl_Users.Katalog = (short)Drop_KID.Value;
             Ctl_Users.Value = value;
             Data_ValueChanged(sender, e);
         }

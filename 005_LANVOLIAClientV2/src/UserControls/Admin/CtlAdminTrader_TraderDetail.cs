@@ -174,7 +174,10 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
       // written back afterwards.
       List<CustomerUserID> lst = Ctl_Users.Value; 
       //Kann sein dass wenn der katalog zurückgesetzt wird, die auswahl noch nicht gelöscht ist. Demnach die alte value holen, und setzten.
-      Ctl_Users.Katalog = (short)Drop_KID.Value;
+      if (Drop_KID.Value != null)
+      {
+        Ctl_Users.Katalog = (short)Drop_KID.Value;
+      }
       Ctl_Users.Value = lst;
 
       Data_ValueChanged(sender, e);
