@@ -408,6 +408,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
     /// <param name="row"></param>
     protected void SetGridComboStandardValues(UltraGridRow row)
     {
+      row.Cells["visible"].Value = false;
       row.Cells["selected"].Value = EDefaultType.Removed;
       row.Cells["default"].Value = EDefaultType.Removed;
       // Reset rows also become read-only; editing returns only when the visible cell is ticked,
@@ -615,7 +616,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
 
       foreach (UltraGridRow r in Grid_Keys.Rows)
       {
-        if ((bool)r.Cells["visible"].Value)
+        if ((r.Cells["visible"].Value is bool) && (bool)r.Cells["visible"].Value)
           r.Cells["default"].Activation = act;
 
         // On switching to Single the first row with a default keeps it and later ones are cleared;
