@@ -526,6 +526,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
                     Ctl_Keys.KeyDefinitions = _ExternSystemDefinitions[(int)_SelectedSystem];
                 }
 
+                Ctl_Keys.KeySettings = null;
                 if (_ExternSystemSettings.ContainsKey((int)_SelectedSystem))
                 {
                     Ctl_Keys.KeySettings = _ExternSystemSettings[(int)_SelectedSystem].KeySettings;
