@@ -354,6 +354,22 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // Delete in the roles' menu after New, with no role picked, deletes nothing.
+    [Fact]
+    public void RoleDeleteWithNoRolePickedDeletesNothing()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 1000, "TPC_Roles");
+        var roles = Ui.Field<CtlAdminTrader_TraderDetailSystemRoles>(detail, "Ctl_Roles");
+        MyGrid grid = Ui.Field<MyGrid>(roles, "Grid_Roles");
+        int count = grid.Rows.Count;
+        Ui.Call(roles, "MI_New_Click", roles, EventArgs.Empty);
+        Assert.Empty(JobLoginTests.Modal(() => Ui.Call(roles, "MI_Delete_Click", roles, EventArgs.Empty), answer: DialogResult.Yes));
+        Assert.Equal(count, grid.Rows.Count);
+      }
+    }
+
     // The roles tab stays open while other traders are picked; the role names' column is made
     // as narrow as the new trader's names (it closed the program once).
     [Fact]

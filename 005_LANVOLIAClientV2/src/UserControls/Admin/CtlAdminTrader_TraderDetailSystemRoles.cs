@@ -388,7 +388,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
 
         private void MI_Delete_Click(object sender, EventArgs e)
         {
-            if (this.Grid_Roles.Selected.Rows != null)
+            if (this.Grid_Roles.Selected.Rows.Count > 0)
             {
                 DialogResult Result = MessageBox.Show(this, this._lManager.GetText(599), this._lManager.GetText(593), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 if (Result == DialogResult.No)
