@@ -149,7 +149,7 @@ namespace LANVOLIA.Client.V2.UserControls
                 _MustSave = But_Save.Enabled = false;
                 // Replaces the cached record for this ID with the edited copy only after a
                 // successful save; on failure the cache keeps its previous values.
-                this.DataModule.Functions.Katalog.KIDs[_Katalog.ID] = _Katalog;
+                this.DataModule.Functions.Katalog.KIDs[_Katalog.ID] = Cloner.Clone(_Katalog);
             }
             // DataSaved fires after every attempt, successful or not, just as DataSaving fired
             // before it.
