@@ -496,7 +496,7 @@ namespace LANVOLIA.Client.V2.UserControls {
             if (this.adminMode && e.Cell.Column == e.Cell.Band.Columns["but_edit"]) {
                 var key = (KeyDefinition)e.Cell.Row.ListObject;
                 var keyDef = new DlgAdminTraderKeyDefinition();
-                keyDef.KeyMode = this.keyMode;
+                keyDef.KeyMode = this.KeyMode;
                 keyDef.ModuleMode = this.ModuleMode;
                 keyDef.KeyDefinition = key;
                 keyDef.ModuleID = this.ModuleID;
@@ -1029,9 +1029,10 @@ namespace LANVOLIA.Client.V2.UserControls {
                     if (keyValues.ContainsKey(keyDef.ID)) {
                         row.Cells["value"].Value = keyDef.ConvertKeyValueToValue(keyValues[keyDef.ID]);
                     } else if (useDefaultValues && !string.IsNullOrEmpty(keyDef.Default)) {
-                        // "FIRSTROW" takes the first entry of the cell's value list. Any other
-                        // default string is written into the cell as it stands.
-                        row.Cells["value"].Value = keyDef.Default == "FIRSTROW" ? row.Cells["value"].ValueList.GetValue(0) : keyDef.Default;
+                        // "FIRSTROW" takes the first entry of the cell's value list, or the
+                        // NullValue when the cell has no list. Any other default string is
+                        // written into the cell as it stands.
+                        row.Cells["value"].Value = keyDef.Default == "FIRSTROW" ? (row.Cells["value"].ValueList != null ? row.Cells["value"].ValueList.GetValue(0) : keyDef.NullValue) : keyDef.Default;
                     } else {
                         row.Cells["value"].Value = keyDef.NullValue;
                     }
@@ -1067,6 +1068,7 @@ namespace LANVOLIA.Client.V2.UserControls {
 
                         break;
                     case EKeyType.MultiChoice:
+                    case EKeyType.DynamicMultiChoice:
                         if (keyDef.Default == "FIRSTROW") {
                             // The value list is set in InitializeRow only when dynamic values
                             // exist, so without it the value stays untouched.
@@ -1079,7 +1081,6 @@ namespace LANVOLIA.Client.V2.UserControls {
 
                         break;
                     case EKeyType.Password:
-                    case EKeyType.DynamicMultiChoice:
                         if (keyDef.Default == "CALCULATE") {
                             if (!string.IsNullOrEmpty(keyDef.RegExp)) {
                                 row.Cells["value"].Value = this.DataModule.Functions.GetPassword(keyDef.LengthMin, keyDef.LengthMax, (Regex)row.Cells["value"].Tag);

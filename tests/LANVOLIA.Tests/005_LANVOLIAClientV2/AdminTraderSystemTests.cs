@@ -141,6 +141,28 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // A trader key of a system edited in its definition dialog (opened with the row's edit
+    // button) stays a trader key when saved.
+    [Fact]
+    public void SystemKeyEditedInItsDefinitionStaysATraderKey()
+    {
+      using (var dialog = new DlgAdminTrader())
+      {
+        var detail = Open(dialog, 1000, "TPC_General");
+        var tab = Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[1];
+        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = tab;
+        Application.DoEvents();
+        var keys = Ui.Field<global::Infragistics.Win.UltraWinGrid.UltraGrid>(Ui.Field<CtlAdminTrader_TraderDetailSystemKeys>((CtlAdminTrader_TraderDetailSystem)tab.Tag, "Ctl_Keys"), "Grid_Trader");
+        var manual = keys.Rows.Single(r => ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)r.ListObject).ID == (short)EKey.LinkToManual);
+        Assert.Empty(JobLoginTests.Modal(() => ClickCellButton(keys, manual, "but_edit"), form => Ui.Call(form, "But_Save_Click", form, EventArgs.Empty)));
+        Assert.Equal(EKeyMode.Trader, ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)manual.ListObject).KeyMode);
+        Save(detail);
+
+        TraderModuleMain saved = dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(1000).Value.ModuleMains.Single(m => m.Module == 1);
+        Assert.Equal(EKeyMode.Trader, saved.KeyDefinitions.Single(k => k.ID == (short)EKey.LinkToManual).KeyMode);
+      }
+    }
+
     // A new extern system of a main module (its number from the server, its type and name from
     // the base-info dialog) gets a key value, is made available, is translated (the translation
     // dialog shows its Save button) and is saved with the trader; the system it had stays.
