@@ -683,9 +683,9 @@ namespace LANVOLIA.Client.V2.UserControls
                     }
                     else if (useDefaultValues && !string.IsNullOrEmpty(aKeyDefinition.Default))
                     {
-                        // "FIRSTROW" takes the first entry of the row's value list, so it relies
-                        // on that list being set.
-                        aRow.Cells["value"].Value = (aKeyDefinition.Default == "FIRSTROW") ? aRow.Cells["value"].ValueList.GetValue(0) : aKeyDefinition.Default;
+                        // "FIRSTROW" takes the first entry of the row's value list. Without a
+                        // list, the key's NullValue is used.
+                        aRow.Cells["value"].Value = (aKeyDefinition.Default == "FIRSTROW") ? (aRow.Cells["value"].ValueList != null ? aRow.Cells["value"].ValueList.GetValue(0) : aKeyDefinition.NullValue) : aKeyDefinition.Default;
                     }
                     else
                     {
@@ -770,6 +770,7 @@ namespace LANVOLIA.Client.V2.UserControls
                             row.Cells["value"].Value = DateTime.Now.AddDays(Convert.ToInt16(aKeyDefinition.Default.Replace("NOW+", ""))).Date;
                         break;
                     case EKeyType.List:
+                    case EKeyType.DynamicList:
                         if (aKeyDefinition.Default == "FIRSTROW")
                         {
                             if (row.Cells["value"].ValueList != null)
@@ -779,7 +780,6 @@ namespace LANVOLIA.Client.V2.UserControls
                             row.Cells["value"].Value = aKeyDefinition.Default;
                         break;
                     case EKeyType.Password:
-                    case EKeyType.DynamicList:
                         // "CALCULATE" generates a password only when the key has a pattern.
                         // Without one, the value is left unchanged.
                         if (aKeyDefinition.Default == "CALCULATE")
