@@ -120,6 +120,34 @@ namespace LANVOLIA.Tests.ClientV2
       Assert.Equal(new DateTime(2027, 9, 30), dm.Settings.CurrentKID.Deadline);
     }
 
+    // Job 8: after a save, an undo of further edits shows the saved languages, not those from
+    // before the save.
+    [Fact]
+    public void CatalogueManagementUndoAfterASaveShowsTheSavedValues()
+    {
+      dm.Functions.Katalog.LoadKIDs(true);
+      List<short> before = dm.Functions.Katalog.GetSprs();
+      using (var dialog = new DlgKatalogManage(dm.Settings.CurrentKID.Deadline))
+      {
+        dialog.Show();
+        Application.DoEvents();
+        var manage = Ui.Field<CtlKatalogManage_Manage>(dialog, "Ctl_Manage");
+        var languages = Ui.Field<CtlKatalogManage_AssignLanguage>(manage, "Assign_Language");
+        short removed = before[0];
+        DoubleClick(Ui.Field<MyGrid>(languages, "Grid_Assigned"), r => ((Language)r.ListObject).SprachNr == removed);
+        Assert.Empty(JobLoginTests.Modal(() => Ui.Call(manage, "But_Save_Click", manage, EventArgs.Empty)));
+        DoubleClick(Ui.Field<MyGrid>(languages, "Grid_UAssigned"), r => ((Language)r.ListObject).SprachNr == removed);
+        Assert.True(manage.MustSave);
+
+        Ui.Call(manage, "UndoChanges");
+
+        Assert.Equal(before.Where(n => n != removed).OrderBy(n => n), languages.Value.OrderBy(n => n));
+        DoubleClick(Ui.Field<MyGrid>(languages, "Grid_UAssigned"), r => ((Language)r.ListObject).SprachNr == removed);
+        Assert.Empty(JobLoginTests.Modal(() => Ui.Call(manage, "But_Save_Click", manage, EventArgs.Empty)));
+      }
+      Assert.Equal(before.OrderBy(n => n), dm.Functions.Katalog.GetSprs().OrderBy(n => n));
+    }
+
     // Job 8: a search tree taken out can be put back beside the other tree of its type.
     [Fact]
     public void CatalogueManagementAssignsBothTreesOfOneType()

@@ -260,6 +260,22 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog
             {
                 tmpResult = ESaveError.NONE;
 
+                if (this._HasTree)
+                {
+                    this._Trees = this.DataModule.Functions.Katalog.GetTrees();
+                }
+
+                if (this._HasLanguage)
+                {
+                    this._Sprs = this.DataModule.Functions.Katalog.GetSprs();
+                }
+
+                if (this._HasEinspeiser)
+                {
+                    this._EinspsAssigned = this.DataModule.Functions.Katalog.GetEinspsAssigned();
+                    this._EinspsExcluded = this.DataModule.Functions.Katalog.GetEinspsExclude();
+                }
+
                 this._MustSave = this.But_Save.Enabled = false;
             }
 
