@@ -232,16 +232,19 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog
           this.LoadAvailableTimes(e.Row);
 
           var dateValue = e.Row.Cells["TimeSpansPicker"];
-          dateValue.ValueList.MoveFirstItemLastItem(false);
-          foreach (var item in ((ValueList)dateValue.ValueList).ValueListItems)
+          if (dateValue.ValueList != null)
           {
-            var onlineSystemTimeSpan = (LANVOLIA.V2.Datatypes.CatalogData.OnlineSystemTimeSpan)(item.DataValue);
-            // The loop keeps the first preselected slot unless one of them matches the planned
-            // time ID.
-            if (onlineSystemTimeSpan.ID == this.OnlineSystemDefinitions[(int)e.Row.Cells["ID"].Value].PlannedTime)
+            dateValue.ValueList.MoveFirstItemLastItem(false);
+            foreach (var item in ((ValueList)dateValue.ValueList).ValueListItems)
             {
-              dateValue.Value = onlineSystemTimeSpan;
-              break;
+              var onlineSystemTimeSpan = (LANVOLIA.V2.Datatypes.CatalogData.OnlineSystemTimeSpan)(item.DataValue);
+              // The loop keeps the first preselected slot unless one of them matches the planned
+              // time ID.
+              if (onlineSystemTimeSpan.ID == this.OnlineSystemDefinitions[(int)e.Row.Cells["ID"].Value].PlannedTime)
+              {
+                dateValue.Value = onlineSystemTimeSpan;
+                break;
+              }
             }
           }
         }
