@@ -297,7 +297,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
             Dictionary<int, String> traderDescriptions = new Dictionary<int, string>();
             // With no trader list, the trader and extern-system groups are both left out, and
-            // Catalog selections then look up group "8", which does not exist.
+            // Catalog selections then find no group "8" to narrow.
             if (this.DataModule.Functions.Kundenverwaltung.Trader.AllTraders != null)
             {
                 traderDescriptions = this.InitializeLANVOLIAAddOnTrader(selectedTrader);
@@ -431,11 +431,11 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
                     switch ((EAddOn)addOn)
                     {
                         case EAddOn.Catalog:
-                            group = this.Groups["8"]; //LANVOLIA-Traders
+                            if (this.Groups.Exists("8")) group = this.Groups["8"]; //LANVOLIA-Traders
                             break;
                         case EAddOn.Trader:
                             // Group 13 is built only when not in main-client mode, so its
-                            // existence is checked here; groups 6 and 8 are indexed directly.
+                            // existence is checked here, as is group 8's; group 6 is indexed directly.
                             if (this.Groups.Exists("13")) group = this.Groups["13"]; //LANVOLIA-Externe Systeme
                             break;
                         case EAddOn.Licensee:
