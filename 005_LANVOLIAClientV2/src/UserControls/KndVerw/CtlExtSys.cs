@@ -420,10 +420,10 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && ExternSystemGroups != null)
             {
-                // Handlers attached in Initialize are detached here; calling Dispose before
-                // Initialize would hit null fields.
+                // Handlers attached in Initialize are detached here, once Initialize has built
+                // the grid and the groups.
                 foreach (CtlExtSysGroup CtlExtSysGroup in ExternSystemGroups.Values)
                 {
                     CtlExtSysGroup.ValueChanged -= GridExtSysKeys_ValueChanged;
@@ -454,6 +454,9 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
                     }
                 }
             }
+
+            if (externSystemGrid == null)
+                return;
 
             externSystemGrid.BeginUpdate();
 
