@@ -208,6 +208,23 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // Job 10: an editor who is a main client opens a main client: its flag stays as stored, and
+    // the main-client choice stays locked, also when a new customer is added.
+    [Fact]
+    public void MainClientEditorKeepsTheLoadedFlagAndTheLock()
+    {
+      using (var info = new CtlMainClientInfo())
+      {
+        info.Initialize(new List<LANVOLIA.KndVerw.V3.Datatypes.MainClient.MainClientInfo>(), new LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserInfo.CustomerUserInfo_V2 { IKndNr = 2 }, true);
+        info.IsMainClient = true;
+        info.HandleStatusNotification(LANVOLIA.V2.Datatypes.Enums.ENotificationMode.StartUp);
+        Assert.True(info.IsMainClient);
+        Assert.False(Ui.Field<MyComboBox>(info, "Drop_MainClients").Enabled);
+        info.HandleStatusNotification(LANVOLIA.V2.Datatypes.Enums.ENotificationMode.Add);
+        Assert.False(Ui.Field<MyComboBox>(info, "Drop_MainClients").Enabled);
+      }
+    }
+
     // Job 10a: the release code of the user's program, and an activation code of a system with PC
     // code, which the customer's activation list then shows.
     [Fact]

@@ -88,9 +88,9 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
                     // choice is fixed to its own IKndNr. Initialize must run first, because
                     // editorCustomerUserInfo is still null before that.
                     Drop_MainClients.Value = editorCustomerUserInfo.IKndNr;
+                    this.CB_IsMainClient.Checked = false;
                     this.Drop_MainClients.Enabled = false;
 
-                    this.CB_IsMainClient.Checked = false;
                     this.CB_IsMainClient.Enabled = false;
                     this.CB_IsMainClient.Visible = false;
                 }
@@ -107,7 +107,6 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
                 {
                     this.Drop_MainClients.Enabled = false;
 
-                    this.CB_IsMainClient.Checked = false;
                     this.CB_IsMainClient.Enabled = false;
                     this.CB_IsMainClient.Visible = false;
                 }
