@@ -488,7 +488,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && _GridModuleSubs != null)
             {
                 _GridModuleSubs.ModuleSelectionChanged -= GridModuleSubs_ModuleSelectionChanged;
                 _GridModuleSubs.ValueChanged -= GridModuleSubs_ValueChanged;
