@@ -224,12 +224,18 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             {
                 // Removal works because delegates built from the same instance and method compare
                 // equal.
-                this.moduleMainGrid.ModuleSelectionChanged -= new ModuleSelectionChangedHandler(GridModuleMains_ModuleSelectionChanged);
-                this.moduleMainGrid.ValueChanged -= new EventHandler(this.GridModuleMains_ValueChanged);
-                this.moduleSubControl.HeightChanged -= new HeightChangedEventHandler(this.CtlModuleSubs_HeightChanged);
-                this.moduleSubControl.GroupExpanded -= new Infragistics.Win.UltraWinExplorerBar.GroupExpandedEventHandler(this.CtlModuleSubs_HeightChanged);
-                this.moduleSubControl.GroupCollapsed -= new Infragistics.Win.UltraWinExplorerBar.GroupCollapsedEventHandler(this.CtlModuleSubs_HeightChanged);
-                this.moduleSubControl.ValueChanged -= new EventHandler(this.CtlModuleSubs_ValueChanged);
+                if (this.moduleMainGrid != null)
+                {
+                    this.moduleMainGrid.ModuleSelectionChanged -= new ModuleSelectionChangedHandler(GridModuleMains_ModuleSelectionChanged);
+                    this.moduleMainGrid.ValueChanged -= new EventHandler(this.GridModuleMains_ValueChanged);
+                }
+                if (this.moduleSubControl != null)
+                {
+                    this.moduleSubControl.HeightChanged -= new HeightChangedEventHandler(this.CtlModuleSubs_HeightChanged);
+                    this.moduleSubControl.GroupExpanded -= new Infragistics.Win.UltraWinExplorerBar.GroupExpandedEventHandler(this.CtlModuleSubs_HeightChanged);
+                    this.moduleSubControl.GroupCollapsed -= new Infragistics.Win.UltraWinExplorerBar.GroupCollapsedEventHandler(this.CtlModuleSubs_HeightChanged);
+                    this.moduleSubControl.ValueChanged -= new EventHandler(this.CtlModuleSubs_ValueChanged);
+                }
             }
             base.Dispose(disposing);
         }
