@@ -802,6 +802,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
                 // The handlers attached in AddSystems are detached here as well, so the module
                 // controls no longer call into this control.
+                if (_ModuleMainGroupControls != null)
                 foreach (CtlUserModule ctlModule in _ModuleMainGroupControls.Keys)
                 {
                     ctlModule.GroupExpanded -= new GroupExpandedEventHandler(GroupExpandedChanged);
