@@ -130,13 +130,13 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
                     // or no URL is set, the grid's action stays null as cleared just above.
                     if (LfdNr > 0 && passwordResetUrl != null)
                     {
-                        // The username is read at assignment time from the key setting with key 1
-                        // of the current grid content. If the key settings change later, the
-                        // captured value stays the one read here.
-                        var username = CustomerUserModuleMain.GetKeySetting(1)?.Value;
-
+                        // The username is read when the action runs, from the key setting with key 1
+                        // of the grid content at that time, so later key setting changes are used.
                         passwordResetGrid.PasswordResetAction = () =>
+                        {
+                            var username = CustomerUserModuleMain.GetKeySetting(1)?.Value;
                             this.HandleTmTransactionPasswordReset(passwordResetUrl, username);
+                        };
                     }
                 }
             }
