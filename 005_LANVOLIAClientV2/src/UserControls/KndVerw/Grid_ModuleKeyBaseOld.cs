@@ -104,10 +104,12 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 				{
 					foreach (UltraGridChildBand band in row.ChildBands)
 					{
-						// Only the first child band of the first row with children is searched;
-						// its result is returned even if it is -2, so later rows are never
-						// checked.
-						return GetParentComboValue(band.Rows);
+						// Child bands are searched in turn until one holds a filled Table key.
+						int result = GetParentComboValue(band.Rows);
+						if (result != -2)
+						{
+							return result;
+						}
 					}
 				}
 			}
