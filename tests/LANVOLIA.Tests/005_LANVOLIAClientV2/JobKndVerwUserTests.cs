@@ -225,6 +225,28 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // Job 10: an expired licence renewed with a start in the past: the start moves to today and
+    // the end follows it, not the past date; an end in the past moves to today and so does the
+    // start it fills.
+    [Fact]
+    public void LicenceDatesInThePastMoveToToday()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        var systems = Ui.Field<CtlSystemsModules>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "EB_ModulesSystems");
+        DateTime today = dm.Functions.Kundenverwaltung.MasterData.SystemTime.Date;
+        systems.LoadModules(new List<CustomerUserModuleMain> { new CustomerUserModuleMain { Module = 1, CDate = today, FullFrom = today.AddDays(-60), FullTo = today.AddDays(-30) } }, new List<CustomerUserModuleSub>());
+        UltraGridRow row = Ui.Field<MyGrid>(systems, "moduleMainGrid").Rows.Single(r => ((ModuleMain)r.ListObject).ID == 1);
+        row.Cells["fullfrom"].Value = today.AddDays(-10);
+        Assert.Equal(new object[] { today, today }, new[] { row.Cells["fullfrom"].Value, row.Cells["fullto"].Value });
+
+        row.Cells["fullfrom"].Value = null;
+        row.Cells["fullto"].Value = today.AddDays(-10);
+        Assert.Equal(new object[] { today, today }, new[] { row.Cells["fullfrom"].Value, row.Cells["fullto"].Value });
+      }
+    }
+
     // Job 10a: the release code of the user's program, and an activation code of a system with PC
     // code, which the customer's activation list then shows.
     [Fact]

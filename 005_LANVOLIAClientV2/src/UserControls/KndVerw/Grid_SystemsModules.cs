@@ -603,6 +603,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
                         // A licence start in the past is moved to the system date. Only the date
                         // part is compared, so any time earlier on the current day is accepted.
                         e.Cell.Value = sysDate;
+                        selElement = sysDate;
                     }
 
                     // automatically push to date
@@ -624,6 +625,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
                     if (selElement < sysDate)
                     {
                         e.Cell.Value = sysDate;
+                        selElement = sysDate;
                     }
 
                     if (fullCellFrom.Value != null)
