@@ -10,10 +10,29 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData
     public class DynamicFunction : MasterDataBaseWithoutBez<string>
     {
         /// <summary>
-        /// Left out of binary serialization; SubFunctionsArray is the form that gets serialized.
+        /// Left out of binary serialization; an array copy is serialized in its place.
         /// </summary>
         [System.NonSerialized()]
         private Dictionary<string, DynamicFunctionSub> subFunctions;
+        /// <summary>
+        /// Array copy of the sub-functions carried by binary serialization.
+        /// </summary>
+        private DynamicFunctionSub[] subFunctionsSerialized;
+
+        [System.Runtime.Serialization.OnSerializing]
+        private void OnSerializingSubFunctions(System.Runtime.Serialization.StreamingContext context)
+        {
+            this.subFunctionsSerialized = this.SubFunctionsArray;
+        }
+
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserializedSubFunctions(System.Runtime.Serialization.StreamingContext context)
+        {
+            if (this.subFunctionsSerialized != null)
+            {
+                this.SubFunctionsArray = this.subFunctionsSerialized;
+            }
+        }
         /// <summary>
         /// Hidden from XML because a Dictionary cannot be XML-serialized; SubFunctionsArray stands
         /// in for it.
