@@ -15,6 +15,27 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.MasterData
         [System.NonSerialized()]
         private Dictionary<int, FunctionModeInfo> modes;
 
+        /// <summary>
+        /// Binary-serialized form of modes, filled only around serialization.
+        /// </summary>
+        private FunctionModeInfo[] modesArray;
+
+        [System.Runtime.Serialization.OnSerializing]
+        private void OnSerializingModes(System.Runtime.Serialization.StreamingContext context)
+        {
+            this.modesArray = this.ModesArray;
+        }
+
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserializedModes(System.Runtime.Serialization.StreamingContext context)
+        {
+            if (this.modesArray != null)
+            {
+                this.ModesArray = this.modesArray;
+            }
+            this.modesArray = null;
+        }
+
         public bool Geo { get; set; }
 
         /// <summary>
