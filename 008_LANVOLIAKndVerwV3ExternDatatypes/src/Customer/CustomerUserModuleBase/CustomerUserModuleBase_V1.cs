@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Serialization;
+using System.Runtime.Serialization;
 using Newtonsoft.Json;
 
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Helper;
@@ -12,8 +13,9 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleBase
 {
 	/// <summary>
 	/// Carries the demo and full periods plus the add-ons and key values of a user module. The
-	/// dictionaries are serialized only through their array forms.
+	/// dictionaries travel in XML and JSON through their array forms.
 	/// </summary>
+	[Serializable]
 	public class CustomerUserModuleBase_V1 : UpdatableEntry
 	{
 		#region public System.Nullable<DateTime> DemoFrom
@@ -54,9 +56,9 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleBase
 
         #region public LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleAddOn.CustomerUserModuleAddOn_V1[] AddOnsArray
         /// <summary>
-        /// Not binary-serialized; the add-ons travel through AddOnsArray.
+        /// Binary-serialized with the module; XML and JSON carry the add-ons through AddOnsArray.
         /// </summary>
-        [System.NonSerialized]
+        [OptionalField]
         private Dictionary<short, CustomerUserModuleAddOn_V1> _AddOns = null;
         /// <summary>
         /// Alle Addons
@@ -106,9 +108,9 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleBase
 
         #region public LANVOLIA.KndVerw.V3.Extern.Datatypes.KeyValue.KeyValue_V2[] KeyValuesArray
         /// <summary>
-        /// Not binary-serialized; values travel through KeyValuesArray.
+        /// Binary-serialized with the module; XML and JSON carry the values through KeyValuesArray.
         /// </summary>
-        [System.NonSerialized]
+        [OptionalField]
 		private Dictionary<short, KeyValue_V2> _KeyValues;
 		/// <summary>
 		/// Alle KeyValue-Schluesse
