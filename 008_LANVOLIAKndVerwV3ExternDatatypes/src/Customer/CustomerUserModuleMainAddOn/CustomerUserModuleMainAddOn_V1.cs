@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
+using System.Runtime.Serialization;
 
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Helper;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleMainAddOnKey;
@@ -32,9 +33,9 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleMainAd
 
         #region public LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleMainAddOnKey.CustomerUserModuleMainAddOnKey_V1[] KeysArray
         /// <summary>
-        /// Not binary-serialized; the keys travel only through KeysArray.
+        /// Binary-serialized with the add-on; XML and JSON carry the keys through KeysArray.
         /// </summary>
-        [System.NonSerialized]
+        [OptionalField]
         private Dictionary<int, CustomerUserModuleMainAddOnKey_V1> _Keys = null;
         /// <summary>
         /// Alle AddOnSchluessel
