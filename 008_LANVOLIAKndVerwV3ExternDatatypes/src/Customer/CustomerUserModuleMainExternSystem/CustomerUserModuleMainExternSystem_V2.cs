@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
+using System.Runtime.Serialization;
 
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Helper;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleAddOn;
@@ -76,7 +77,7 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleMainEx
             }
         }
         /// <summary>
-        /// Excluded from binary serialization; the values travel only through KeyValuesArray.
+        /// Excluded from binary serialization; the values travel as an array copy of KeyValuesArray.
         /// </summary>
         [System.NonSerialized]
         private Dictionary<short, KeyValue_V2> _KeyValues;
@@ -140,6 +141,25 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleMainEx
             }
 		}
         #endregion public LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserModuleAddOn.CustomerUserModuleAddOn_V1[] AddOnsArray
+
+        [OptionalField]
+        private KeyValue_V2[] _KeyValuesSerialized;
+        [OptionalField]
+        private CustomerUserModuleAddOn_V1[] _AddOnsSerialized;
+
+        [OnSerializing]
+        private void OnSerializingStoreArrays(StreamingContext context)
+        {
+            this._KeyValuesSerialized = this.KeyValuesArray;
+            this._AddOnsSerialized = this.AddOnsArray;
+        }
+
+        [OnDeserialized]
+        private void OnDeserializedRestoreArrays(StreamingContext context)
+        {
+            if (this._KeyValuesSerialized != null) this.KeyValuesArray = this._KeyValuesSerialized;
+            if (this._AddOnsSerialized != null) this.AddOnsArray = this._AddOnsSerialized;
+        }
 
         #region public LANVOLIA.KndVerw.V3.Extern.Datatypes.KeyValue.KeyValue_V2 GetKeyValue(LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.EKey keyID)
         /// <summary>
