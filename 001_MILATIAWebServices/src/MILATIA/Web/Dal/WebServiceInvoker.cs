@@ -83,8 +83,7 @@ namespace MILATIA.Web.Dal
         }
 
         /// <summary>
-        /// Any exception from the call or from logging is swallowed, so the caller gets no signal
-        /// whether the call succeeded.
+        /// Any exception from the call or from logging is passed on to the caller.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Invoke(InvokerDelegate methodCall) 
@@ -98,7 +97,7 @@ namespace MILATIA.Web.Dal
             }
             catch
             {
-                // ignore exceptions :-(
+                throw;
             }
         }
     }
