@@ -385,6 +385,8 @@ namespace Lanvolia.Client.Custom
             // second time.
             Working = true;
 
+            try
+            {
             foreach (UltraGridRow row in Selected.Rows)
             {
                 // Each selected row gets its own service call, and the row is only changed locally
@@ -406,9 +408,12 @@ namespace Lanvolia.Client.Custom
                     ((Prop_HandFltEinsp)this.Owner).Grid_Einsps.ActiveRowScrollRegion.ScrollRowIntoView(((Prop_HandFltEinsp)this.Owner).Grid_Einsps.ActiveRow);
                 }
             };
-
-            Working = false;
-            MyCursor.SetDefaultCursor();
+            }
+            finally
+            {
+                Working = false;
+                MyCursor.SetDefaultCursor();
+            }
         }
 
         private void Set_Mode_Row(UltraGridRow row, Prop_HandFlt.Prio mode)
@@ -517,6 +522,7 @@ namespace Lanvolia.Client.Custom
             // nur im Generierungs-Grid
             if (FilterType != 2)
             {
+                base.OnKeyDown(e);
                 return;
             }
 
@@ -526,7 +532,8 @@ namespace Lanvolia.Client.Custom
             {
                 if (e.KeyCode == Keys.A | e.KeyCode == Keys.B | e.KeyCode == Keys.C | e.KeyCode == Keys.Z)
                 {
-                    if (ActiveCell != null && ActiveCell.Column.Key == "PRIO")          // Buchstabe in Prio-Eingabe > nicht ausführen
+                    if (ActiveCell != null && ActiveCell.Column.Key == "PRIO"          // Buchstabe in Prio-Eingabe > nicht ausführen
+                        || !EditMode || MainApp.DataModule.CurrentUser.HasModule(EModules.ModHandFlt) != 1)
                     {
                     }
                     else

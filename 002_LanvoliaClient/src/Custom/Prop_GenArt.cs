@@ -162,16 +162,20 @@ namespace Lanvolia.Client.Custom
             }
         }
 
-        public void Load_GenArt(decimal lid, decimal genartNr)
+        public bool Load_GenArt(decimal lid, decimal genartNr)
         {
-            Load_GenArt(Globals.Services.GenArt.Get_Info(lid, genartNr, Globals.User.LID, Globals.User.Sprache_Data));
+            return Load_GenArt(Globals.Services.GenArt.Get_Info(lid, genartNr, Globals.User.LID, Globals.User.Sprache_Data));
         }
 
-        private void Load_GenArt(GenArt genartInfo)
+        private bool Load_GenArt(GenArt genartInfo)
         {
             CheckSave(true);
+            // Save is still enabled only when saving the pending edits failed; keep them.
+            if (But_Save.Enabled) return false;
             MyCursor.SetWaitCursor();
             ((DlgGenArt)Owner).SuspendLayout();
+            try
+            {
             ClearControls();
             // Population below fires TextChanged and CheckedChanged; this flag makes ValueChanged
             // return early, so loading neither enables Save nor clears the Uni or vehicle-class
@@ -219,9 +223,14 @@ namespace Lanvolia.Client.Custom
                 ((DlgGenArt)Owner).TCP_Krit.Enabled = false;
             else
                 ((DlgGenArt)Owner).TCP_Krit.Enabled = true;
+            }
+            finally
+            {
             Working = false;
             ((DlgGenArt)Owner).ResumeLayout();
             MyCursor.SetDefaultCursor();
+            }
+            return true;
         }
 
         public void New_GenArt()

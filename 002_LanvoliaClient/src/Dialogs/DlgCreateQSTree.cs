@@ -219,6 +219,12 @@ namespace Lanvolia.Client.Dialogs {
 
     }
 
+    // With no quick start left to offer, nothing can be picked or created.
+    if (Image_Index.Count == 0) {
+      SB_Image.Enabled = PB_Image.Enabled = CB_Std_Bez.Enabled = But_Create.Enabled = false;
+      return;
+    }
+
     SB_Image.Minimum = 0;
     // The range 0..Count-1 gives one scroll position per entry.
     SB_Image.Maximum = Image_Index.Count - 1;
@@ -346,10 +352,13 @@ namespace Lanvolia.Client.Dialogs {
       
       // The selection is the entry at the current scroll position, and the checked flag is passed
       // along with the text.
-      Globals.Services.Tree_Parts.Add_QS_Tree(TreeID,((QS_Info)Image_Index[SB_Image.Value]).QSID,Globals.User.LID,Globals.User.Sprache_Data,Txt_Bez.Text,CB_Std_Bez.Checked);
-
-      MyCursor.SetDefaultCursor();
-      this.Enabled = true;
+      try {
+        Globals.Services.Tree_Parts.Add_QS_Tree(TreeID,((QS_Info)Image_Index[SB_Image.Value]).QSID,Globals.User.LID,Globals.User.Sprache_Data,Txt_Bez.Text,CB_Std_Bez.Checked);
+      }
+      finally {
+        MyCursor.SetDefaultCursor();
+        this.Enabled = true;
+      }
 
       DialogResult = System.Windows.Forms.DialogResult.OK;
       Close();

@@ -58,6 +58,24 @@ namespace LANVOLIA.Tests.ClientV2
       Directory.Delete(folder, true);
     }
 
+    // Job 10a: an activation list exported where its file cannot be written (a folder in the
+    // file's place) is reported as an error.
+    [Fact]
+    public void ActivationsExportThatCannotBeWrittenIsAnError()
+    {
+      string folder = Path.Combine(Path.GetTempPath(), "activations-" + Guid.NewGuid().ToString("N"));
+      Directory.CreateDirectory(Path.Combine(folder, "S-0100.csv"));
+      using (var dialog = new DlgKndVerwCustomerActivations())
+      {
+        dialog.Initialize(2000, 2, "S-0100", 1, 1, false);
+        dialog.Show();
+        Application.DoEvents();
+        Ui.Field<Control>(dialog, "Txt_Path").Text = folder;
+        Assert.Equal(new[] { "Error" }, Ui.AnsweringMessageBoxes(() => Ui.Call(dialog, "But_Export_Click", dialog, EventArgs.Empty)));
+      }
+      Directory.Delete(folder, true);
+    }
+
     // Job 10c: the catalogue statistic of the search dialog charts the trader's hits per day and
     // exports them as CSV.
     [Fact]
@@ -187,6 +205,45 @@ namespace LANVOLIA.Tests.ClientV2
         var saved = dm.Functions.Kundenverwaltung.Customer.GetCustomerUserData(2, 1).Value.ModuleSubs.Select(m => m.Module).ToList();
         Assert.DoesNotContain((short)EModules.TRANS, saved);
         Assert.Contains((short)EModules.KEY, saved);
+      }
+    }
+
+    // Job 10: an editor who is a main client opens a main client: its flag stays as stored, and
+    // the main-client choice stays locked, also when a new customer is added.
+    [Fact]
+    public void MainClientEditorKeepsTheLoadedFlagAndTheLock()
+    {
+      using (var info = new CtlMainClientInfo())
+      {
+        info.Initialize(new List<LANVOLIA.KndVerw.V3.Datatypes.MainClient.MainClientInfo>(), new LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserInfo.CustomerUserInfo_V2 { IKndNr = 2 }, true);
+        info.IsMainClient = true;
+        info.HandleStatusNotification(LANVOLIA.V2.Datatypes.Enums.ENotificationMode.StartUp);
+        Assert.True(info.IsMainClient);
+        Assert.False(Ui.Field<MyComboBox>(info, "Drop_MainClients").Enabled);
+        info.HandleStatusNotification(LANVOLIA.V2.Datatypes.Enums.ENotificationMode.Add);
+        Assert.False(Ui.Field<MyComboBox>(info, "Drop_MainClients").Enabled);
+      }
+    }
+
+    // Job 10: an expired licence renewed with a start in the past: the start moves to today and
+    // the end follows it, not the past date; an end in the past moves to today and so does the
+    // start it fills.
+    [Fact]
+    public void LicenceDatesInThePastMoveToToday()
+    {
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        var systems = Ui.Field<CtlSystemsModules>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "EB_ModulesSystems");
+        DateTime today = dm.Functions.Kundenverwaltung.MasterData.SystemTime.Date;
+        systems.LoadModules(new List<CustomerUserModuleMain> { new CustomerUserModuleMain { Module = 1, CDate = today, FullFrom = today.AddDays(-60), FullTo = today.AddDays(-30) } }, new List<CustomerUserModuleSub>());
+        UltraGridRow row = Ui.Field<MyGrid>(systems, "moduleMainGrid").Rows.Single(r => ((ModuleMain)r.ListObject).ID == 1);
+        row.Cells["fullfrom"].Value = today.AddDays(-10);
+        Assert.Equal(new object[] { today, today }, new[] { row.Cells["fullfrom"].Value, row.Cells["fullto"].Value });
+
+        row.Cells["fullfrom"].Value = null;
+        row.Cells["fullto"].Value = today.AddDays(-10);
+        Assert.Equal(new object[] { today, today }, new[] { row.Cells["fullfrom"].Value, row.Cells["fullto"].Value });
       }
     }
 
