@@ -64,8 +64,8 @@ namespace Lanvolia.Client.Custom
     public void Load_Data()
     {
       this.DataSource = null;
-      this.DataSource = (object)Lanvolia.Client.Globals.Services.HandFlt.Get_Flt_GenArt_Einsp(
-          (decimal)(int)this.SelectedTradeFilterVersion, this.FltID, this.GenArtLID, this.GenArtNr);
+      this.DataSource = Lanvolia.Client.Globals.Services.HandFlt.Get_Flt_GenArt_Einsp(
+          this.SelectedTradeFilterVersion, this.FltID, this.GenArtLID, this.GenArtNr);
       CM.DisplayOptions((EFilterCategories)FilterCategory);
       Set_ShowFilter(null, null);
       this.Working = true;
@@ -99,7 +99,7 @@ namespace Lanvolia.Client.Custom
         {
           if (!flag2)
           {
-            if (System.Windows.Forms.MessageBox.Show((IWin32Window)this, Lanvolia.Client.Globals.MSG.Get(MSG_ERR.DEL_GEN_MODE), Lanvolia.Client.Globals.MSG.Get(MSG_DLG.WARNING), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+            if (System.Windows.Forms.MessageBox.Show(this, Lanvolia.Client.Globals.MSG.Get(MSG_ERR.DEL_GEN_MODE), Lanvolia.Client.Globals.MSG.Get(MSG_DLG.WARNING), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
               flag1 = true;
             flag2 = true;
           }
@@ -107,26 +107,26 @@ namespace Lanvolia.Client.Custom
             continue;
         }
         Lanvolia.Client.Globals.Services.HandFlt.Set_Mode_GenArt(
-            (decimal)this.SelectedTradeFilterVersion,
+            this.SelectedTradeFilterVersion,
             this.FltID,
-            (decimal)mode,
+            mode,
             (decimal)row.Cells["LID_EINSP"].Value,
             (decimal)row.Cells["DLNR"].Value,
             this.GenArtLID,
             this.GenArtNr);
-        row.Cells["GEN"].Value = (object)0;
-        row.Cells["MODEID"].Value = (object)mode;
-        row.Cells["IMG_MODE"].Value = (object)MainApp.ResGet.Image_HandFltMode((Decimal)mode);
+        row.Cells["GEN"].Value = 0;
+        row.Cells["MODEID"].Value = mode;
+        row.Cells["IMG_MODE"].Value = MainApp.ResGet.Image_HandFltMode(mode);
         // Modes 2 and 3 carry no priority, so PRIO is cleared and locked. Every other mode starts
         // again at priority 1.
         if (mode != 2 && mode != 3)
         {
-          row.Cells["PRIO"].Value = (object)1;
+          row.Cells["PRIO"].Value = 1;
           row.Cells["PRIO"].Activation = Activation.AllowEdit;
         }
         else
         {
-          row.Cells["PRIO"].Value = (object)DBNull.Value;
+          row.Cells["PRIO"].Value = DBNull.Value;
           row.Cells["PRIO"].Activation = Activation.NoEdit;
         }
         row.Update();
@@ -263,7 +263,7 @@ namespace Lanvolia.Client.Custom
       }
       else
       {
-        if ((Decimal)e.Row.Cells["GEN"].Value == 1M && System.Windows.Forms.MessageBox.Show((IWin32Window)this, Lanvolia.Client.Globals.MSG.Get(MSG_ERR.DEL_GEN_MODE), Lanvolia.Client.Globals.MSG.Get(MSG_DLG.WARNING), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+        if ((Decimal)e.Row.Cells["GEN"].Value == 1M && System.Windows.Forms.MessageBox.Show(this, Lanvolia.Client.Globals.MSG.Get(MSG_ERR.DEL_GEN_MODE), Lanvolia.Client.Globals.MSG.Get(MSG_DLG.WARNING), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
         {
           this.Working = true;
           e.Row.Cells["PRIO"].Value = e.Row.Cells["PRIO"].OriginalValue;
@@ -273,7 +273,7 @@ namespace Lanvolia.Client.Custom
         }
         MyCursor.SetWaitCursor();
         Lanvolia.Client.Globals.Services.HandFlt.Set_Prio_GenArt(
-            (decimal)this.SelectedTradeFilterVersion,
+            this.SelectedTradeFilterVersion,
             this.FltID,
             (decimal)e.Row.Cells["PRIO"].Value,
             (decimal)e.Row.Cells["LID_EINSP"].Value,
@@ -285,7 +285,7 @@ namespace Lanvolia.Client.Custom
         // GEN is cleared only after the save, and again under Working, so the Update below does
         // not save twice.
         this.Working = true;
-        e.Row.Cells["GEN"].Value = (object)0;
+        e.Row.Cells["GEN"].Value = 0;
         e.Row.Update();
         this.Working = false;
       }
@@ -308,7 +308,7 @@ namespace Lanvolia.Client.Custom
       for (int index = 0; index < e.Band.SortedColumns.Count; ++index)
       {
         objArray[index] = new object[2];
-        objArray[index][0] = (object)e.Band.SortedColumns[index].Key;
+        objArray[index][0] = e.Band.SortedColumns[index].Key;
         objArray[index][1] = e.Band.SortedColumns[index].SortIndicator;
       }
       e.Band.SortedColumns.Clear();
@@ -355,7 +355,7 @@ namespace Lanvolia.Client.Custom
       if (!MainApp.Run)
         return;
       this.CM.Owner = this;
-      this.ContextMenu = (ContextMenu)this.CM;
+      this.ContextMenu = this.CM;
       this.CM.Set_Functions();
     }
 
@@ -370,8 +370,8 @@ namespace Lanvolia.Client.Custom
       e.Layout.Bands[0].Columns["IMG_MODE"].DataType = typeof(Bitmap);
       e.Layout.Bands[0].Columns["IMG_MODE"].Header.VisiblePosition = 0;
       // PRIO accepts 1 to 999; MaxLength 3 matches the upper bound.
-      e.Layout.Bands[0].Columns["PRIO"].MinValue = (object)1;
-      e.Layout.Bands[0].Columns["PRIO"].MaxValue = (object)999;
+      e.Layout.Bands[0].Columns["PRIO"].MinValue = 1;
+      e.Layout.Bands[0].Columns["PRIO"].MaxValue = 999;
       e.Layout.Bands[0].Columns["PRIO"].MaxLength = 3;
       e.Layout.Bands[0].Columns["GEN"].Style = ColumnStyle.CheckBox;
       e.Layout.Bands[0].Columns["LID_EINSP"].Hidden = true;
@@ -418,12 +418,12 @@ namespace Lanvolia.Client.Custom
       // Rows in modes 2, 3 or 5 have no editable priority.
       if (Convert.ToInt32(e.Row.Cells["MODEID"].Value) == 5 || Convert.ToInt32(e.Row.Cells["MODEID"].Value) == 3 || Convert.ToInt32(e.Row.Cells["MODEID"].Value) == 2)
         e.Row.Cells["PRIO"].Activation = Activation.NoEdit;
-      e.Row.Cells["IMG_MODE"].Value = (object)MainApp.ResGet.Image_HandFltMode((Decimal)e.Row.Cells["MODEID"].Value);
+      e.Row.Cells["IMG_MODE"].Value = MainApp.ResGet.Image_HandFltMode((Decimal)e.Row.Cells["MODEID"].Value);
       // LID is narrowed to short to index the licensee table; it must fit in that range and be
       // present there.
       Licensee licensee = MainApp.DataModule.Functions.Katalog.LIDs[(short)(Decimal)e.Row.Cells["LID"].Value];
-      e.Row.Cells["LICENSEE"].Value = (object)licensee.Bez;
-      e.Row.Cells["LICENSEE"].Appearance.Image = (object)licensee.Icon;
+      e.Row.Cells["LICENSEE"].Value = licensee.Bez;
+      e.Row.Cells["LICENSEE"].Appearance.Image = licensee.Icon;
       if ((Decimal)e.Row.Cells["NEW"].Value == 1M)
         e.Row.Appearance.BackColor = Color.FromArgb(-2228259);
       base.OnInitializeRow(e);
@@ -440,20 +440,20 @@ namespace Lanvolia.Client.Custom
           switch (e.KeyCode)
           {
             case Keys.A:
-              this.Set_Mode_A((object)null, (EventArgs)e);
+              this.Set_Mode_A(null, e);
               break;
             case Keys.B:
-              this.Set_Mode_B((object)null, (EventArgs)e);
+              this.Set_Mode_B(null, e);
               break;
             case Keys.C:
-              if (this.FilterCategory == (short)2)
+              if (this.FilterCategory == 2)
               {
-                this.Set_Mode_C((object)null, (EventArgs)e);
+                this.Set_Mode_C(null, e);
                 break;
               }
               break;
             case Keys.Z:
-              this.Set_Mode_Z((object)null, (EventArgs)e);
+              this.Set_Mode_Z(null, e);
               break;
           }
         }
@@ -495,7 +495,7 @@ namespace Lanvolia.Client.Custom
         }
         else
         {
-          UltraGridRow element = (UltraGridRow)null;
+          UltraGridRow element = null;
           object elem = this.DisplayLayout.UIElement.ElementFromPoint(new Point(e.X, e.Y));
           if (elem != null)
             element = (UltraGridRow)((UIElement)elem).GetContext(typeof(UltraGridRow));

@@ -470,7 +470,7 @@ namespace Lanvolia.Client.Custom
 
             // A PRIO cleared by the user is not saved. The cell gets its original value back, and
             // no service call or warning follows.
-            if ((object)e.Row.Cells["PRIO"].Value == DBNull.Value)
+            if (e.Row.Cells["PRIO"].Value == DBNull.Value)
             {
                 e.Row.Cells["PRIO"].Value = e.Row.Cells["PRIO"].OriginalValue;
             }

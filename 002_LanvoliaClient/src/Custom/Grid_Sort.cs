@@ -244,7 +244,7 @@ namespace Lanvolia.Client.Custom
         {
             foreach (UltraGridRow current in base.Rows)
             {
-                current.Cells["sortnr"].Value = Convert.ToDecimal((int) (current.VisibleIndex + 1));
+                current.Cells["sortnr"].Value = Convert.ToDecimal(current.VisibleIndex + 1);
             }
         }
 

@@ -60,7 +60,7 @@ namespace Lanvolia.Client.Dialogs
             this.CM.Owner = this;
 
             this.CM.Set_Functions();
-            this.ContextMenu = (ContextMenu)this.CM;
+            this.ContextMenu = this.CM;
 
             base.OnCreateControl();
         }
