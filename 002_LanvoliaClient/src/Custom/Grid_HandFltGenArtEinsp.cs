@@ -86,8 +86,8 @@ namespace Lanvolia.Client.Custom
     {
       if (this.Selected.Rows.Count < 1)
         return;
-      bool flag1 = false;
-      bool flag2 = false;
+      bool genConfirmed = false;
+      bool genAsked = false;
       MyCursor.SetWaitCursor();
       this.Working = true;
       try
@@ -97,13 +97,13 @@ namespace Lanvolia.Client.Custom
         UltraGridRow row = this.Selected.Rows[index];
         if ((Decimal)row.Cells["GEN"].Value == 1M)
         {
-          if (!flag2)
+          if (!genAsked)
           {
             if (System.Windows.Forms.MessageBox.Show(this, Lanvolia.Client.Globals.MSG.Get(MSG_ERR.DEL_GEN_MODE), Lanvolia.Client.Globals.MSG.Get(MSG_DLG.WARNING), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
-              flag1 = true;
-            flag2 = true;
+              genConfirmed = true;
+            genAsked = true;
           }
-          if (!flag1)
+          if (!genConfirmed)
             continue;
         }
         Lanvolia.Client.Globals.Services.HandFlt.Set_Mode_GenArt(
@@ -190,8 +190,8 @@ namespace Lanvolia.Client.Custom
     /// </summary>
     public void Set_ShowFilter(object sender, EventArgs e)
     {
-      bool flag1 = false;
-      bool flag2 = false;
+      bool newMatches = false;
+      bool modeMatches = false;
       this.SuspendLayout();
       if (sender != null)
       {
@@ -207,27 +207,27 @@ namespace Lanvolia.Client.Custom
         {
           if (!this.CM.ShowAll.Checked)
           {
-            flag1 = false;
-            flag2 = false;
+            newMatches = false;
+            modeMatches = false;
             // A row is shown when both tests pass. The new test passes when ShowNew is off or the
             // row is new. The mode test passes when no mode item is checked or the row's mode
             // matches any checked one. For example, ShowNew with ShowA shows only new rows in mode
             // A.
             if (!this.CM.ShowNew.Checked || this.CM.ShowNew.Checked && (Decimal)row.Cells["NEW"].Value == 1M)
-              flag1 = true;
+              newMatches = true;
             if (!this.CM.ShowA.Checked && !this.CM.ShowB.Checked && (!this.CM.ShowC.Checked && !this.CM.ShowZ.Checked) && !this.CM.ShowX.Checked)
-              flag2 = true;
+              modeMatches = true;
             else if (this.CM.ShowA.Checked && (Prop_HandFlt.Prio)Convert.ToInt32(row.Cells["MODEID"].Value) == Prop_HandFlt.Prio.A)
-              flag2 = true;
+              modeMatches = true;
             else if (this.CM.ShowB.Checked && (Prop_HandFlt.Prio)Convert.ToInt32(row.Cells["MODEID"].Value) == Prop_HandFlt.Prio.B)
-              flag2 = true;
+              modeMatches = true;
             else if (this.CM.ShowC.Checked && (Prop_HandFlt.Prio)Convert.ToInt32(row.Cells["MODEID"].Value) == Prop_HandFlt.Prio.C)
-              flag2 = true;
+              modeMatches = true;
             else if (this.CM.ShowZ.Checked && (Prop_HandFlt.Prio)Convert.ToInt32(row.Cells["MODEID"].Value) == Prop_HandFlt.Prio.Z)
-              flag2 = true;
+              modeMatches = true;
             else if ((Prop_HandFlt.Prio)Convert.ToInt32(row.Cells["MODEID"].Value) == Prop_HandFlt.Prio.NichtBearbeitet && this.CM.ShowX.Checked)
-              flag2 = true;
-            if (flag1 && flag2)
+              modeMatches = true;
+            if (newMatches && modeMatches)
               row.Hidden = false;
             else
               row.Hidden = true;
@@ -304,21 +304,21 @@ namespace Lanvolia.Client.Custom
       base.OnAfterSortChange(e);
       this.Working = true;
       this.SuspendLayout();
-      object[][] objArray = new object[e.Band.SortedColumns.Count][];
+      object[][] columnList = new object[e.Band.SortedColumns.Count][];
       for (int index = 0; index < e.Band.SortedColumns.Count; ++index)
       {
-        objArray[index] = new object[2];
-        objArray[index][0] = e.Band.SortedColumns[index].Key;
-        objArray[index][1] = e.Band.SortedColumns[index].SortIndicator;
+        columnList[index] = new object[2];
+        columnList[index][0] = e.Band.SortedColumns[index].Key;
+        columnList[index][1] = e.Band.SortedColumns[index].SortIndicator;
       }
       e.Band.SortedColumns.Clear();
-      foreach (object[] objArray2 in objArray)
+      foreach (object[] sortedColumn in columnList)
       {
-        if (e.Band.Columns[(string)objArray2[0]] != e.Band.Columns["MODEID"])
+        if (e.Band.Columns[(string)sortedColumn[0]] != e.Band.Columns["MODEID"])
         {
-          if (e.Band.Columns[(string)objArray2[0]] == e.Band.Columns["IMG_MODE"])
-            e.Band.Columns["MODEID"].SortIndicator = (SortIndicator)objArray2[1];
-          e.Band.Columns[(string)objArray2[0]].SortIndicator = (SortIndicator)objArray2[1];
+          if (e.Band.Columns[(string)sortedColumn[0]] == e.Band.Columns["IMG_MODE"])
+            e.Band.Columns["MODEID"].SortIndicator = (SortIndicator)sortedColumn[1];
+          e.Band.Columns[(string)sortedColumn[0]].SortIndicator = (SortIndicator)sortedColumn[1];
         }
       }
       this.ResumeLayout();
@@ -495,21 +495,21 @@ namespace Lanvolia.Client.Custom
         }
         else
         {
-          UltraGridRow element = null;
+          UltraGridRow row = null;
           object elem = this.DisplayLayout.UIElement.ElementFromPoint(new Point(e.X, e.Y));
           if (elem != null)
-            element = (UltraGridRow)((UIElement)elem).GetContext(typeof(UltraGridRow));
-          if (element != null)
+            row = (UltraGridRow)((UIElement)elem).GetContext(typeof(UltraGridRow));
+          if (row != null)
           {
-            if (!element.Selected)
+            if (!row.Selected)
             {
               this.Selected.Rows.Clear();
-              this.ActiveRow = element;
-              element.Selected = true;
+              this.ActiveRow = row;
+              row.Selected = true;
             }
             if (this.EditMode && MainApp.DataModule.CurrentUser.HasModule(EModules.TradeFilter) == 1)
             {
-              this.CM.Mode = Convert.ToInt32(element.Cells["MODEID"].Value);
+              this.CM.Mode = Convert.ToInt32(row.Cells["MODEID"].Value);
               CM.DisplayOptions((EFilterCategories)FilterCategory);
             }
           }
