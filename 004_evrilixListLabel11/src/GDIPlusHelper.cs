@@ -30,11 +30,11 @@ namespace evrilix.ListLabel11
 			if ((refhDC != IntPtr.Zero))
 			{
 				// Expects handles of type HGDIOBJ
-				graphics = Graphics.FromHdc((IntPtr)hDC, (IntPtr)refhDC); // use this only with HGDIOBJ!
+				graphics = Graphics.FromHdc(hDC, refhDC); // use this only with HGDIOBJ!
 			}
 			else
 			{
-				graphics = Graphics.FromHdc((IntPtr)hDC);
+				graphics = Graphics.FromHdc(hDC);
 			}
 
 			// Screen graphics used only for its DPI as the scaling reference.

@@ -822,13 +822,13 @@ namespace evrilix.ListLabel11
 				case 31:
 				{
 					if (EnableMenu != null)
-						this.OnEnableMenu(new EnableMenuEventArgs((IntPtr)lParam, new DesignerWindow() ));
+						this.OnEnableMenu(new EnableMenuEventArgs(lParam, new DesignerWindow() ));
 					break;
 				}
 				case 32:
 				{
 					if (ModifyMenu != null)
-						this.OnModifyMenu(new ModifyMenuEventArgs((IntPtr)lParam, new DesignerWindow() ));
+						this.OnModifyMenu(new ModifyMenuEventArgs(lParam, new DesignerWindow() ));
 					break;
 				}
 				case 33:
