@@ -276,7 +276,7 @@ namespace Lanvolia.Client.Dialogs
 			DlgTrans Dlg=new DlgTrans();
 			arr[0]=Search_GenArt.Selected_LID;
 			arr[1]=Search_GenArt.Selected_GenArtNr;
-			Dlg.Mode=1;
+			Dlg.Mode=DlgTrans.MODES.GENART;
 			Dlg.Data=arr;
 			Dlg.Load_Data();
 			if (Dlg.ShowDialog(this)==DialogResult.OK)

@@ -347,7 +347,7 @@ namespace Lanvolia.Client.Dialogs
             DlgTrans Dialog = new DlgTrans();
             Data[0] = this.Search_Krit.Selected_LID;
             Data[1] = this.Search_Krit.Selected_KritNr;
-            Dialog.Mode = 3;
+            Dialog.Mode = DlgTrans.MODES.KRIT_KEYTYPE;
             Dialog.Data = Data;
             Dialog.Load_Data();
             if (Dialog.ShowDialog(this) == DialogResult.OK)
@@ -397,7 +397,7 @@ namespace Lanvolia.Client.Dialogs
             Data[0] = this.Prop_KeyVal.Selected_Tab_LID;
             Data[1] = this.Prop_KeyVal.Selected_Tab_Nr;
             Data[2] = this.Prop_KeyVal.Selected_Key;
-            Dialog.Mode = 2;
+            Dialog.Mode = DlgTrans.MODES.KRIT;
             Dialog.Data = Data;
             Dialog.Load_Data();
             if (Dialog.ShowDialog(this) == DialogResult.OK)

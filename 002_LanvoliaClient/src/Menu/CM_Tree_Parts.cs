@@ -74,7 +74,7 @@ namespace Lanvolia.Client.Menu
 
       // Handlers are wired only in Mode 1, and Owner must be a Tree_Parts or each cast throws.
       // Repeated calls add the handlers again, so every click would then run them more than once.
-      if(this.Mode == 1)
+      if(this.Mode == MODES.TREE)
       {
         New_Tree.Click += new EventHandler(((Tree_Parts) this.Owner).New_Tree);
         New_Node.Click += new EventHandler(((Tree_Parts) this.Owner).New_Node);
