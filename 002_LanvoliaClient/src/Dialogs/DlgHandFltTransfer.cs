@@ -286,7 +286,7 @@ namespace Lanvolia.Client.Dialogs
 			{
 				return;
 			}
-			bool flag = true;
+			bool confirmed = true;
 			// The form stays disabled during the transfer so Start cannot run twice.
 			Enabled = false;
 			MyCursor.SetWaitCursor();
@@ -295,9 +295,9 @@ namespace Lanvolia.Client.Dialogs
 			// transfer but still restores the form.
 			if (einsp_NotIn_EinspGA.Length > 0 && MessageBox.Show(this, MSG.Get(MSG_ERR.EINSP_NOTIN_FLT) + "\n\n" + einsp_NotIn_EinspGA, MSG.Get(MSG_DLG.WARNING), System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Exclamation) != DialogResult.OK)
 			{
-				flag = false;
+				confirmed = false;
 			}
-			if (flag)
+			if (confirmed)
 			{
 				try
 				{
