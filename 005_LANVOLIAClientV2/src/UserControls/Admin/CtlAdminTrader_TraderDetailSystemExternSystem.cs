@@ -298,7 +298,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
 
                     // The chosen type is stored as key setting 42; SetExternSystemAvailableKeys
                     // reads it back to choose the available keys on selection.
-                    tmpSettings.KeySettings.Add(new KeyValue { Key = 42, Value = Convert.ToString(externSystemType) });
+                    tmpSettings.KeySettings.Add(new KeyValue { Key = (short)EModuleMainKey.ExternSysType, Value = Convert.ToString(externSystemType) });
 
                     _ExternSystemsList.Add(tmpExternSystem);
                     _ExternSystemSettings[tmpExternSystem.System] = tmpSettings;
@@ -566,7 +566,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
 
                     foreach (var tmpKeySettings in tmpSettings.KeySettings)
                     {
-                        if (tmpKeySettings.Key == 42)
+                        if (tmpKeySettings.Key == (short)EModuleMainKey.ExternSysType)
                         {
                             tmpFound = true;
                             short tmpType = Convert.ToInt16(tmpKeySettings.Value);
