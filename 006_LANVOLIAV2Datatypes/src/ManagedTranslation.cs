@@ -38,8 +38,8 @@ namespace LANVOLIA.V2.Datatypes
                 if (SprBez != null && LanguageManager != null)
                     if (SprBez.ContainsKey(LanguageManager.Language.SprachNr))
                         return SprBez[LanguageManager.Language.SprachNr];
-                    else if (SprBez.ContainsKey((short)255))
-                        return SprBez[(short)255];
+                    else if (SprBez.ContainsKey(255))
+                        return SprBez[255];
                 return null;
             }
         }

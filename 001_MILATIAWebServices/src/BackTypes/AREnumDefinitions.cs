@@ -218,23 +218,23 @@ namespace MILATIA.Web.Services.EnumTypes
         /// ELoginError.Password and LanvoliaFalschesPasswort. Codes -96001, -98001 and -94xxx have no
         /// member here, so Enum.IsDefined is false for them.
         /// </summary>
-        LanvoliaDatenSindFehlerhaft = (int)-95001,
+        LanvoliaDatenSindFehlerhaft = -95001,
 
-        LanvoliaFehlerBeimSerialisieren = (int)-95002,
-
-
-        LanvoliaFalschesPasswort = (int)-96002,
-
-        LanvoliaBenutzerEexistiertNicht = (int)-96003,
-
-        LanvoliaAuthentifizierungFehlgeschlagen = (int)-96004,
-
-        LanvoliaSessionAbgelaufen = (int)-97001,
+        LanvoliaFehlerBeimSerialisieren = -95002,
 
 
-        LanvoliaFehlerBeimAusführenDerStoredProc = (int)-98002,
+        LanvoliaFalschesPasswort = -96002,
 
-        LanvoliaUnbekannterFehler = (int)-99001
+        LanvoliaBenutzerEexistiertNicht = -96003,
+
+        LanvoliaAuthentifizierungFehlgeschlagen = -96004,
+
+        LanvoliaSessionAbgelaufen = -97001,
+
+
+        LanvoliaFehlerBeimAusführenDerStoredProc = -98002,
+
+        LanvoliaUnbekannterFehler = -99001
     }
 
 }

@@ -42,7 +42,7 @@ namespace LANVOLIA.KndVerw.V3.Datatypes.Customer
         {
             if (this.Users != null && this.Users.Count > 0)
                 foreach (CustomerUser user in this.Users)
-                    if (user.LfdNr == (int)lfdNr)
+                    if (user.LfdNr == lfdNr)
                         return user;
 
             return null;

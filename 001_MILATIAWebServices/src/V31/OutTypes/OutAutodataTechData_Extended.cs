@@ -24,7 +24,7 @@ namespace MILATIA.Web.Services.V31.OutTypes
             get
             {
                 // Enum.IsDefined checks the exact number against the declared members.
-                if (!System.Enum.IsDefined(typeof(MILATIA.Web.Services.V31.EnumTypes.EAutodata_TDInfoType), (int)InfoType))
+                if (!System.Enum.IsDefined(typeof(MILATIA.Web.Services.V31.EnumTypes.EAutodata_TDInfoType), InfoType))
                     return MILATIA.Web.Services.V31.EnumTypes.EAutodata_TDInfoType.Misc;
                 else
                     return (MILATIA.Web.Services.V31.EnumTypes.EAutodata_TDInfoType)InfoType;

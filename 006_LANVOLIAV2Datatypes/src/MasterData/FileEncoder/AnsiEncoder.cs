@@ -44,7 +44,7 @@ namespace LANVOLIA.V2.Datatypes.MasterData.FileEncoder
             foreach (Language language in languages)
             {
                 // Later languages with the same number overwrite earlier ones instead of throwing.
-                this.languageEncodings[language.SprachNr] = Encoding.GetEncoding((int)language.WindowsCodePage);
+                this.languageEncodings[language.SprachNr] = Encoding.GetEncoding(language.WindowsCodePage);
             }
         }
 

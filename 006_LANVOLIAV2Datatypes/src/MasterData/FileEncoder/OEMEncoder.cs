@@ -30,7 +30,7 @@ namespace LANVOLIA.V2.Datatypes.MasterData.FileEncoder
 
             foreach (Language language in languages)
             {
-                this.languageEncodings[language.SprachNr] = Encoding.GetEncoding((int)language.WindowsCodePage);
+                this.languageEncodings[language.SprachNr] = Encoding.GetEncoding(language.WindowsCodePage);
             }
         }
 

@@ -273,7 +273,7 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserInfo
                     // negative, throws here.
                     StringBuilder sb = new StringBuilder(String.Empty.PadLeft(2000, '0'));
                     foreach (CustomerUserModuleSub_V1 ms in _InternalCustomerUserInfo.ModuleSubs.Values)
-                        sb[(int)ms.ModuleSubID] = '1';
+                        sb[ms.ModuleSubID] = '1';
                     _TraderModulesArr = sb.ToString();
                     // Trailing zeros are cut after the last '1', so positions 0 and 3 give "1001".
                     // With no '1' at all, LastIndexOf returns -1 and the result is empty, which
@@ -300,7 +300,7 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserInfo
                     StringBuilder sb = new StringBuilder(String.Empty.PadLeft(2000, '0'));
                     foreach (CustomerUserModuleSub_V1 ms in _InternalCustomerUserInfo.ModuleSubs.Values)
                         if (ms.CustomerUserHasModuleSub)
-                            sb[(int)ms.ModuleSubID] = '1';
+                            sb[ms.ModuleSubID] = '1';
                     _UserModulesArr = sb.ToString();
                     _UserModulesArr = _UserModulesArr.Substring(0, _UserModulesArr.LastIndexOf('1') + 1);
                 }
@@ -468,7 +468,7 @@ namespace LANVOLIA.KndVerw.V3.Extern.Datatypes.Customer.CustomerUserInfo
             // A negative module (GlobalData) has no position and counts as missing.
             if (((int)module >= 0) && (TraderModulesArr.Length >= ((int)module + 1)) && (TraderModulesArr[(int)module] == '1'))
                 return ((UserModulesArr.Length >= ((int)module + 1)) && (UserModulesArr[(int)module] == '1')) ? (short)1 : (short)0;
-            return (short)-1;
+            return -1;
         }
 
         public bool SetAlert(short alert, string ip)
