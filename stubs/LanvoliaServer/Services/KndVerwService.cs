@@ -235,7 +235,7 @@ namespace LanvoliaServer.Services
             TraderDto trader = request.Trader;
             DataTable table = Store.Table("Trader");
             DataRow row = trader.ID == 0 ? null : Find("Trader", trader.ID);
-            if (row != null && (long)(int)row["Changeset"] != (trader.Changeset ?? -1))
+            if (row != null && (int)row["Changeset"] != (trader.Changeset ?? -1))
                 throw new ServiceError(EError.CHANGESET_LOCK, "trader " + trader.ID + " was changed by someone else");
             if (trader.Deleted)
             {

@@ -39,7 +39,7 @@ namespace MILATIA.Windows.Forms
             for (Control c = control; c != null && (lm == null || rm == null); c = ParentOf(c))
             {
                 IManagedControl managed = c as IManagedControl;
-                if (managed == null || (skipFirst && managed == (object)control)) continue;
+                if (managed == null || (skipFirst && managed == control)) continue;
                 if (lm == null) lm = managed.LanguageManager;
                 if (rm == null) rm = managed.RightsManager;
             }
