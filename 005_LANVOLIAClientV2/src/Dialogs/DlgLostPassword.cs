@@ -33,7 +33,7 @@ namespace LANVOLIA.Client.V2.Dialogs
 
             //Initialize Data
             if (DesignMode || DataModule == null) return;
-            DataModule.Functions.StyleManager.ApplyStyleWarningLabel((UltraLabel)Lab_Info);
+            DataModule.Functions.StyleManager.ApplyStyleWarningLabel(Lab_Info);
         }
 
         /// <summary>

@@ -164,15 +164,15 @@ namespace LANVOLIA.Client.V2.Dialogs
             this.LoadApplicationLanguages();
             LoadCustomerManagementAddresses();
 
-            this.Drop_LID.Value = (object)this.DataModule.Settings.LID;
-            this.Drop_KID.Value = (object)this.DataModule.Settings.KID;
-            this.Drop_SprData.Value = (object)this.DataModule.Settings.SprNrData;
-            this.Drop_SprApp.Value = (object)this.DataModule.Settings.SprNrApp;
+            this.Drop_LID.Value = this.DataModule.Settings.LID;
+            this.Drop_KID.Value = this.DataModule.Settings.KID;
+            this.Drop_SprData.Value = this.DataModule.Settings.SprNrData;
+            this.Drop_SprApp.Value = this.DataModule.Settings.SprNrApp;
             // A stored ID of 0 is treated as unset and falls back to the entry with KeyID 1.
-            this.Drop_KndVerwUrl.Value = (object)(this.DataModule.Settings.WebServices.KndVerwUrlID == 0 ? 1 : this.DataModule.Settings.WebServices.KndVerwUrlID);
+            this.Drop_KndVerwUrl.Value = this.DataModule.Settings.WebServices.KndVerwUrlID == 0 ? 1 : this.DataModule.Settings.WebServices.KndVerwUrlID;
             this.CB_TreeShowUpdates.Checked = this.DataModule.Settings.TreeParts.ShowUpdates;
             this.CB_LoadTradersFromSelectedCatalogue.Checked = this.DataModule.Settings.Kundenverwaltung.LoadOnlyCatalogueTrader;
-            this.NE_MaxOpenCustomer.Value = (object)this.DataModule.Settings.Kundenverwaltung.MaxOpenCustomer;
+            this.NE_MaxOpenCustomer.Value = this.DataModule.Settings.Kundenverwaltung.MaxOpenCustomer;
             this.AdvancedGEOStatisticCheckBox.Checked = this.DataModule.Settings.Kundenverwaltung.Statistic.AdvancedGEOStatistic;
             this.EnableProxyCheckBox.Checked = httpProxy.UseProxy;
             // Setting Checked to its existing value raises no CheckedChanged. The handler is
@@ -230,14 +230,14 @@ namespace LANVOLIA.Client.V2.Dialogs
             // only the message is shown and the dialog stays open.
             if (!this.DataModule.Settings.Save())
             {
-                ManagedMessageBox.Show(this._lManager, (IWin32Window)this, 595, 596, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ManagedMessageBox.Show(this._lManager, this, 595, 596, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
                 Language languageBySprNr = this._lManager.GetLanguageBySprNr(this.DataModule.Settings.SprNrApp);
                 // The interface language is only switched when the saved language is a different
                 // object from the current one. This avoids a needless reload of texts.
-                if ((object)this._lManager.Language != (object)languageBySprNr)
+                if (this._lManager.Language != languageBySprNr)
                     this._lManager.Language = languageBySprNr;
                 this.DialogResult = DialogResult.OK;
                 this.Close();
@@ -276,7 +276,7 @@ namespace LANVOLIA.Client.V2.Dialogs
                     row.Hidden = !sprs.Contains(((Language)row.ListObject).SprachNr);
                 this.Drop_SprData.Enabled = this.Drop_SprData.Rows.VisibleRowCount > 0;
                 if (!this.Drop_SprData.Enabled)
-                    this.Drop_SprData.Value = (object)null;
+                    this.Drop_SprData.Value = null;
                 else if (this.Drop_SprData.SelectedRow == null || this.Drop_SprData.SelectedRow.Hidden)
                     this.Drop_SprData.Rows.GetRowAtVisibleIndex(0).Selected = true;
                 MyCursor.SetDefaultCursor();
@@ -334,14 +334,14 @@ namespace LANVOLIA.Client.V2.Dialogs
                 // Catalogues are filtered to the chosen licensee. The old condition is cleared
                 // first so filters do not pile up.
                 this.Drop_KID.DisplayLayout.Bands[0].ColumnFilters["lid"].ClearFilterConditions();
-                this.Drop_KID.DisplayLayout.Bands[0].ColumnFilters["lid"].FilterConditions.Add(FilterComparisionOperator.Equals, (object)listObject.ID);
+                this.Drop_KID.DisplayLayout.Bands[0].ColumnFilters["lid"].FilterConditions.Add(FilterComparisionOperator.Equals, listObject.ID);
                 if (this.Drop_KID.Rows.VisibleRowCount > 0)
                 {
                     // Returning to the saved licensee restores the saved catalogue. Any other
                     // licensee starts with its first visible catalogue. If there are none, the
                     // catalogue combo is disabled.
-                    if ((int)listObject.ID == (int)this.DataModule.Settings.LID)
-                        this.Drop_KID.Value = (object)this.DataModule.Settings.KID;
+                    if (listObject.ID == this.DataModule.Settings.LID)
+                        this.Drop_KID.Value = this.DataModule.Settings.KID;
                     else
                         this.Drop_KID.Rows.GetRowAtVisibleIndex(0).Selected = true;
                     this.Drop_KID.Enabled = true;
@@ -393,7 +393,7 @@ namespace LANVOLIA.Client.V2.Dialogs
         {
             this.Drop_SprApp.DisplayMember = "bez";
             this.Drop_SprApp.ValueMember = "sprachnr";
-            this.Drop_SprApp.DataSource = (object)new List<Language>((IEnumerable<Language>)this._lManager.GetAllAllowedLanguages());
+            this.Drop_SprApp.DataSource = new List<Language>(this._lManager.GetAllAllowedLanguages());
         }
 
         private void LoadCatalogues()
@@ -402,21 +402,21 @@ namespace LANVOLIA.Client.V2.Dialogs
             katalog.LoadKIDs(false);
             this.Drop_KID.DisplayMember = "bez";
             this.Drop_KID.ValueMember = "id";
-            this.Drop_KID.DataSource = (object)new List<Catalog>((IEnumerable<Catalog>)katalog.KIDs.Values);
+            this.Drop_KID.DataSource = new List<Catalog>(katalog.KIDs.Values);
         }
 
         private void LoadCustomerManagementAddresses()
         {
             Drop_KndVerwUrl.DisplayMember = "Description";
             Drop_KndVerwUrl.ValueMember = "KeyID";
-            Drop_KndVerwUrl.DataSource = (object)new List<CustomerUserModuleAddOnKey_V1>(DataModule.CurrentUser.GetAddOn(EAddOn.Kundenadressverwaltung_WebServiceUrl).AddOnKeys.Values);
+            Drop_KndVerwUrl.DataSource = new List<CustomerUserModuleAddOnKey_V1>(DataModule.CurrentUser.GetAddOn(EAddOn.Kundenadressverwaltung_WebServiceUrl).AddOnKeys.Values);
         }
 
         private void LoadDataLangauges(short versionID)
         {
             // Returns early when the version is unchanged, so the list is not rebuilt on every
             // licensee change. versionData starts at 0, so the first call with -1 always loads.
-            if ((int)versionData == (int)versionID)
+            if (versionData == versionID)
                 return;
             versionData = versionID;
             lastSprNr = -1;
@@ -433,27 +433,27 @@ namespace LANVOLIA.Client.V2.Dialogs
             // licensee's real version, so selecting the same licensee later hits the early return.
             // For example, if CurrentLID.VersionData is 5 and Drop_LID selects a licensee with
             // version 5, nothing is reloaded.
-            if ((int)versionID == -1)
+            if (versionID == -1)
             {
-                Drop_SprData.DataSource = (object)new List<Language>((IEnumerable<Language>)this.DataModule.Functions.DataCache.CurrentTecDocDataLanguages.Values);
+                Drop_SprData.DataSource = new List<Language>(this.DataModule.Functions.DataCache.CurrentTecDocDataLanguages.Values);
                 this.versionData = this.DataModule.Settings.CurrentLID.VersionData;
             }
             else
-                Drop_SprData.DataSource = (object)new List<Language>((IEnumerable<Language>)this.DataModule.Functions.DataCache.GetTecDocDataLanguages(versionID).Values);
+                Drop_SprData.DataSource = new List<Language>(this.DataModule.Functions.DataCache.GetTecDocDataLanguages(versionID).Values);
         }
 
         private void LoadLicensees()
         {
             Drop_LID.DisplayMember = "bez";
             Drop_LID.ValueMember = "id";
-            Drop_LID.DataSource = (object)new List<Licensee>((IEnumerable<Licensee>)this.DataModule.Functions.Katalog.LIDs.Values);
+            Drop_LID.DataSource = new List<Licensee>(this.DataModule.Functions.Katalog.LIDs.Values);
         }
 
         private DialogResult OpenFTPProxySettingsDialog()
         {
             ProxySettingsDialog proxySettingsDialog = new ProxySettingsDialog();
             proxySettingsDialog.ProxySettings = this.ftpProxy;
-            DialogResult dialogResult = proxySettingsDialog.ShowDialog((IWin32Window)this);
+            DialogResult dialogResult = proxySettingsDialog.ShowDialog(this);
             if (dialogResult == DialogResult.OK)
                 this.ftpProxy = proxySettingsDialog.ProxySettings;
             return dialogResult;
@@ -463,7 +463,7 @@ namespace LANVOLIA.Client.V2.Dialogs
         {
             ProxySettingsDialog proxySettingsDialog = new ProxySettingsDialog();
             proxySettingsDialog.ProxySettings = this.httpProxy;
-            if (proxySettingsDialog.ShowDialog((IWin32Window)this) != DialogResult.OK)
+            if (proxySettingsDialog.ShowDialog(this) != DialogResult.OK)
                 return;
             // Same rule for the HTTP proxy: it is replaced only when the dialog returns OK.
             this.httpProxy = proxySettingsDialog.ProxySettings;

@@ -301,7 +301,7 @@ namespace LANVOLIA.Client.V2.UserControls
                     KeyDefinition aKeyDefinition = (KeyDefinition)e.Cell.Row.ListObject;
                     // The Regex stored in the cell's Tag by OnInitializeRow is passed on, together
                     // with the key's length limits.
-                    e.Cell.Row.Cells["value"].Value = DataModule.Functions.GetPassword((int)aKeyDefinition.LengthMin, (int)aKeyDefinition.LengthMax, (Regex)e.Cell.Row.Cells["value"].Tag);
+                    e.Cell.Row.Cells["value"].Value = DataModule.Functions.GetPassword(aKeyDefinition.LengthMin, aKeyDefinition.LengthMax, (Regex)e.Cell.Row.Cells["value"].Tag);
                 }
             }
         }
@@ -506,7 +506,7 @@ namespace LANVOLIA.Client.V2.UserControls
                         // MaxLength is cast from LengthMax. Values longer than 60 characters get a
                         // multiline box 70 pixels high, and OnKeyUp only strips line breaks when
                         // the length is 60 or less.
-                        aTextBox = new MyTextBox() { MaxLength = (int)aKeyDefinition.LengthMax };
+                        aTextBox = new MyTextBox() { MaxLength = aKeyDefinition.LengthMax };
                         if (aKeyDefinition.LengthMax > 60)
                         {
                             aTextBox.Scrollbars = ScrollBars.Both;
@@ -785,7 +785,7 @@ namespace LANVOLIA.Client.V2.UserControls
                         if (aKeyDefinition.Default == "CALCULATE")
                         {
                             if (!String.IsNullOrEmpty(aKeyDefinition.RegExp))
-                                row.Cells["value"].Value = DataModule.Functions.GetPassword((int)aKeyDefinition.LengthMin, (int)aKeyDefinition.LengthMax, (Regex)row.Cells["value"].Tag);
+                                row.Cells["value"].Value = DataModule.Functions.GetPassword(aKeyDefinition.LengthMin, aKeyDefinition.LengthMax, (Regex)row.Cells["value"].Tag);
                         }
                         else
                             row.Cells["value"].Value = aKeyDefinition.Default;

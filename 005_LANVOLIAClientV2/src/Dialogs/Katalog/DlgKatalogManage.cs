@@ -130,7 +130,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
             this.TC_Main.BeginInit();
             this.TC_Main.SuspendLayout();
             this.SuspendLayout();
-            this.TPC_Manage.Controls.Add((Control)this.Ctl_Manage);
+            this.TPC_Manage.Controls.Add(this.Ctl_Manage);
             this.TPC_Manage.Location = new System.Drawing.Point(1, 23);
             this.TPC_Manage.Name = "TPC_Manage";
             this.TPC_Manage.Size = new System.Drawing.Size(662, 583);
@@ -140,14 +140,14 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
             this.Ctl_Manage.Location = new System.Drawing.Point(0, 0);
             this.Ctl_Manage.MustSave = false;
             this.Ctl_Manage.Name = "Ctl_Manage";
-            this.Ctl_Manage.Owner = (IWin32Window)null;
+            this.Ctl_Manage.Owner = null;
             this.Ctl_Manage.Size = new System.Drawing.Size(662, 583);
             this.Ctl_Manage.TabIndex = 0;
             this.Ctl_Manage.UseCheckSave = true;
             this.Ctl_Manage.Working = false;
             this.Ctl_Manage.DataSaving += new NormDelegate(this.Ctl_DataSaving);
             this.Ctl_Manage.DataSaved += new NormDelegate(this.Ctl_DataSaved);
-            this.TPC_Parameter.Controls.Add((Control)this.Ctl_Parameter);
+            this.TPC_Parameter.Controls.Add(this.Ctl_Parameter);
             this.TPC_Parameter.Location = new System.Drawing.Point(-10000, -10000);
             this.TPC_Parameter.Name = "TPC_Parameter";
             this.TPC_Parameter.Size = new System.Drawing.Size(662, 583);
@@ -157,25 +157,25 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
             this.Ctl_Parameter.Location = new System.Drawing.Point(0, 0);
             this.Ctl_Parameter.MustSave = false;
             this.Ctl_Parameter.Name = "Ctl_Parameter";
-            this.Ctl_Parameter.Owner = (IWin32Window)null;
+            this.Ctl_Parameter.Owner = null;
             this.Ctl_Parameter.Size = new System.Drawing.Size(662, 583);
             this.Ctl_Parameter.TabIndex = 0;
             this.Ctl_Parameter.UseCheckSave = true;
             this.Ctl_Parameter.Working = false;
             this.Ctl_Parameter.DataSaving += new NormDelegate(this.Ctl_DataSaving);
             this.Ctl_Parameter.DataSaved += new NormDelegate(this.Ctl_DataSaved);
-            this.TC_Main.Controls.Add((Control)this.ultraTabSharedControlsPage1);
-            this.TC_Main.Controls.Add((Control)this.TPC_Manage);
-            this.TC_Main.Controls.Add((Control)this.TPC_Parameter);
+            this.TC_Main.Controls.Add(this.ultraTabSharedControlsPage1);
+            this.TC_Main.Controls.Add(this.TPC_Manage);
+            this.TC_Main.Controls.Add(this.TPC_Parameter);
             this.TC_Main.Dock = DockStyle.Fill;
             this.TC_Main.Location = new System.Drawing.Point(0, 0);
             this.TC_Main.Name = "TC_Main";
             this.TC_Main.SharedControlsPage = this.ultraTabSharedControlsPage1;
             this.TC_Main.Size = new System.Drawing.Size(666, 609);
             this.TC_Main.TabIndex = 4;
-            ultraTab1.TabPage = (UltraTabPageControl)this.TPC_Manage;
+            ultraTab1.TabPage = this.TPC_Manage;
             ultraTab1.Text = nameof(TPC_Manage);
-            ultraTab2.TabPage = (UltraTabPageControl)this.TPC_Parameter;
+            ultraTab2.TabPage = this.TPC_Parameter;
             ultraTab2.Text = nameof(TPC_Parameter);
             this.TC_Main.Tabs.AddRange(new UltraTab[2]
             {
@@ -190,7 +190,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(666, 609);
-            this.Controls.Add((Control)this.TC_Main);
+            this.Controls.Add(this.TC_Main);
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -199,7 +199,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = nameof(DlgKatalogManage);
             this.TextID = 562;
-            this.Controls.SetChildIndex((Control)this.TC_Main, 0);
+            this.Controls.SetChildIndex(this.TC_Main, 0);
             this.TPC_Manage.ResumeLayout(false);
             this.TPC_Parameter.ResumeLayout(false);
             this.TC_Main.EndInit();

@@ -144,7 +144,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
 
                 foreach (CustomerUser liste in customerUserList)
                 {
-                    items.Add(new StatisticDateHandlerObject { ID = _IKndNr.Value, ID2 = liste.LfdNr, DataBez = ((CustomerUserModuleBase)liste.GetModuleMain(-1)).GetKeySetting(1).Value });
+                    items.Add(new StatisticDateHandlerObject { ID = _IKndNr.Value, ID2 = liste.LfdNr, DataBez = liste.GetModuleMain(-1).GetKeySetting(1).Value });
                 }
                 
                 Drop_StatisticObject.Enabled = true;

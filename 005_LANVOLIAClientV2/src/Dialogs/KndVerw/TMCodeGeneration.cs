@@ -52,24 +52,24 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
       // Without a DataModule, nothing is bound and the texts are not loaded.
       if (this.DataModule == null)
         return;
-      this.Text = string.Format("{0}", (object) this.LanguageManager.GetText(1323));
+      this.Text = string.Format("{0}", this.LanguageManager.GetText(1323));
       this.Drop_Trader.DisplayLayout.Bands[0].ColHeadersVisible = true;
       this.Drop_Trader.DisplayMember = "Bez";
       this.Drop_Trader.ValueMember = "ID";
       // Only traders whose ModuleMains contain 22 are offered, which is the same module number
       // passed to code generation and export. If none match, no trader is preselected.
-      List<Trader> list = Enumerable.Select<KeyValuePair<int, Trader>, Trader>(Enumerable.Where<KeyValuePair<int, Trader>>((IEnumerable<KeyValuePair<int, Trader>>) this.DataModule.Functions.Kundenverwaltung.Trader.Traders, (Func<KeyValuePair<int, Trader>, bool>) (x => x.Value.ModuleMains.Contains((short) 22))), (Func<KeyValuePair<int, Trader>, Trader>) (x => x.Value)).ToList<Trader>();
-      this.Drop_Trader.DataSource = (object) list;
+      List<Trader> list = Enumerable.Select<KeyValuePair<int, Trader>, Trader>(Enumerable.Where<KeyValuePair<int, Trader>>(this.DataModule.Functions.Kundenverwaltung.Trader.Traders, x => x.Value.ModuleMains.Contains(22)), x => x.Value).ToList<Trader>();
+      this.Drop_Trader.DataSource = list;
       // Assigning Value raises Drop_Trader_ValueChanged, which loads the price groups grid for
       // this first trader.
       if (list.Count > 0)
-        this.Drop_Trader.Value = (object) list[0].ID;
+        this.Drop_Trader.Value = list[0].ID;
       this.Drop_Version.DisplayMember = "bez";
       this.Drop_Version.ValueMember = "ID";
-      List<CodeVersion> codeVersionList = ((IEnumerable<CodeVersion>) this.DataModule.Functions.Kundenverwaltung.MasterData.CodeVersions.Values).ToList<CodeVersion>();
-      this.Drop_Version.DataSource = (object) codeVersionList;
+      List<CodeVersion> codeVersionList = this.DataModule.Functions.Kundenverwaltung.MasterData.CodeVersions.Values.ToList<CodeVersion>();
+      this.Drop_Version.DataSource = codeVersionList;
       if (codeVersionList.Count > 0)
-        this.Drop_Version.Value = (object) ((MasterDataBase<short>)codeVersionList[0]).ID;
+        this.Drop_Version.Value = codeVersionList[0].ID;
       this.PriceGroupsGrid.DisplayLayout.Bands[0].ColHeadersVisible = true;
       this.PriceGroupsGrid.DisplayLayout.CaptionVisible = DefaultableBoolean.True;
       this.PriceGroupsGrid.DisplayLayout.Override.AllowUpdate = DefaultableBoolean.True;
@@ -86,7 +86,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
       folderBrowserDialog.RootFolder = Environment.SpecialFolder.Desktop;
       folderBrowserDialog.ShowNewFolderButton = true;
       string path = string.Empty;
-      if (folderBrowserDialog.ShowDialog((IWin32Window) this) == DialogResult.OK)
+      if (folderBrowserDialog.ShowDialog(this) == DialogResult.OK)
         path = folderBrowserDialog.SelectedPath;
       else
         return;
@@ -99,23 +99,23 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
         // The file name is built as folder\traderId_QuarterYear.csv. For example, trader 15 with
         // quarter 3 of 2019 gives "15_32019.csv". The append flag is false, so an existing file
         // with that name is overwritten.
-        StreamWriter streamWriter = new StreamWriter(string.Format("{0}\\{1}_{2}{3}.csv", (object) path, (object) traderId, (object) codeVersion.Quarter, (object) codeVersion.Year), false, Encoding.UTF8);
+        StreamWriter streamWriter = new StreamWriter(string.Format("{0}\\{1}_{2}{3}.csv", path, traderId, codeVersion.Quarter, codeVersion.Year), false, Encoding.UTF8);
         // The header has five quoted captions separated by semicolons. Each data row below writes
         // its five values in the same order, separated by semicolons and without quotes.
-        streamWriter.WriteLine("\"{0}\";\"{1}\";\"{2}\";\"{3}\";\"{4}\"", (object) this.DataModule.LanguageManager.GetText(639), (object) this.DataModule.LanguageManager.GetText(848), (object) this.DataModule.LanguageManager.GetText(631), (object) this.DataModule.LanguageManager.GetText(801), (object) this.DataModule.LanguageManager.GetText(645));
+        streamWriter.WriteLine("\"{0}\";\"{1}\";\"{2}\";\"{3}\";\"{4}\"", this.DataModule.LanguageManager.GetText(639), this.DataModule.LanguageManager.GetText(848), this.DataModule.LanguageManager.GetText(631), this.DataModule.LanguageManager.GetText(801), this.DataModule.LanguageManager.GetText(645));
         // The codes are read with module 22 and the selected version, matching the arguments used
         // by But_Calculate_Click.
-        foreach (ResellerCode resellerCode in this.DataModule.Functions.Kundenverwaltung.TMDvd.GetResellerCodesV1(traderId, (short) 22, versionid))
+        foreach (ResellerCode resellerCode in this.DataModule.Functions.Kundenverwaltung.TMDvd.GetResellerCodesV1(traderId, 22, versionid))
           streamWriter.WriteLine(resellerCode.CustomerNo + ";" + resellerCode.LicenseFrom.ToString() + ";" + resellerCode.LicenseTo.ToString() + ";" + resellerCode.Code + ";" + resellerCode.ResellerCodeLastUpdate.ToString());
         streamWriter.Flush();
         streamWriter.Close();
         MyCursor.SetDefaultCursor();
-        int num = (int) ManagedMessageBox.Show(this._lManager, (IWin32Window) this, 683, 597, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        int num = (int) ManagedMessageBox.Show(this._lManager, this, 683, 597, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       }
       catch
       {
         MyCursor.SetDefaultCursor();
-        int num = (int) ManagedMessageBox.Show(this._lManager, (IWin32Window) this, 1327, 596, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        int num = (int) ManagedMessageBox.Show(this._lManager, this, 1327, 596, MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
     }
 
@@ -151,8 +151,8 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
             short result = 0;
             // Only amounts that parse as Int16 and are above zero trigger generation, which gives
             // 1 to 32767 codes per row. Zero and unparsable text are skipped.
-            if (Int16.TryParse(value.ToString(), out result) && result > (short) 0)
-              this.DataModule.Functions.Kundenverwaltung.TMDvd.GenerateResellerCodesV1(traderId, (short) 22, from, to, num1, priceGroupid, result);
+            if (Int16.TryParse(value.ToString(), out result) && result > 0)
+              this.DataModule.Functions.Kundenverwaltung.TMDvd.GenerateResellerCodesV1(traderId, 22, from, to, num1, priceGroupid, result);
           }
         }
       }
@@ -169,7 +169,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
       this.Btn_Download.Enabled = true;
       this.PriceGroupsGrid.Enabled = true;
       // This message appears after every run that does not throw, even if no row had an amount.
-      int num = (int) ManagedMessageBox.Show(this._lManager, (IWin32Window) this, 1325, 597, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+      int num = (int) ManagedMessageBox.Show(this._lManager, this, 1325, 597, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     private void Drop_Trader_InitializeLayout(object sender, InitializeLayoutEventArgs e)
@@ -177,7 +177,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
       // The catalogue filter is added only outside restricted mode and only when the setting
       // limits loading to catalogue traders.
       if (!this.DataModule.IsRestrictedMode && this.DataModule.Settings.Kundenverwaltung.LoadOnlyCatalogueTrader)
-        e.Layout.Bands[0].ColumnFilters["catalogid"].FilterConditions.Add(FilterComparisionOperator.Equals, (object) this.DataModule.Settings.KID);
+        e.Layout.Bands[0].ColumnFilters["catalogid"].FilterConditions.Add(FilterComparisionOperator.Equals, this.DataModule.Settings.KID);
       e.Layout.Bands[0].Columns["CatalogBez"].Header.Caption = this._lManager.GetText(576);
       e.Layout.Bands[0].Columns["CatalogBez"].Header.VisiblePosition = 0;
       e.Layout.Bands[0].Columns["CatalogBez"].Hidden = false;
@@ -196,11 +196,11 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
       {
         // Changing the trader rebinds the grid, which triggers InitializeLayout again and
         // recreates the Amount column. Any amounts entered for the previous trader are discarded.
-        this.PriceGroupsGrid.DataSource = (object) this.DataModule.Functions.Kundenverwaltung.TMDvd.GetPriceGroupsV1((int) Convert.ToInt16(this.Drop_Trader.Value));
+        this.PriceGroupsGrid.DataSource = this.DataModule.Functions.Kundenverwaltung.TMDvd.GetPriceGroupsV1(Convert.ToInt16(this.Drop_Trader.Value));
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show((IWin32Window) this, ex.Message, this.DataModule.LanguageManager.GetText(596), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        int num = (int) MessageBox.Show(this, ex.Message, this.DataModule.LanguageManager.GetText(596), MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
     }
 
@@ -233,11 +233,11 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
       column2.MinWidth = 150;
       column2.PerformAutoResize(PerformAutoSizeType.VisibleRows, false);
       column2.DataType = typeof (short);
-      column2.DefaultCellValue = (object) 0;
+      column2.DefaultCellValue = 0;
       column2.Style = ColumnStyle.IntegerNonNegativeWithSpin;
       // The maximum is short.MaxValue, which keeps entries within the Int16 range parsed when
       // generating.
-      column2.MaxValue = (object) (short) 32767;
+      column2.MaxValue = (short) 32767;
       UltraGridColumn column3 = columns["PriceGroupID"];
       // PriceGroupID stays hidden but must remain in the band, because But_Calculate_Click reads
       // it for every row.
@@ -403,7 +403,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
       this.Drop_Trader.DisplayLayout.ViewStyle = ViewStyle.SingleBand;
       this.Drop_Trader.DisplayStyle = EmbeddableElementDisplayStyle.VisualStudio2005;
       this.Drop_Trader.DropDownStyle = UltraComboStyle.DropDownList;
-      this.Drop_Trader.Font = new System.Drawing.Font("Microsoft YaHei", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.Drop_Trader.Font = new System.Drawing.Font("Microsoft YaHei", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
       this.Drop_Trader.Location = new System.Drawing.Point(168, 10);
       this.Drop_Trader.MaxBandDepth = 1;
       this.Drop_Trader.Name = "Drop_Trader";
@@ -486,7 +486,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
       this.Drop_Version.DisplayLayout.ViewStyle = ViewStyle.SingleBand;
       this.Drop_Version.DisplayStyle = EmbeddableElementDisplayStyle.VisualStudio2005;
       this.Drop_Version.DropDownStyle = UltraComboStyle.DropDownList;
-      this.Drop_Version.Font = new System.Drawing.Font("Microsoft YaHei", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.Drop_Version.Font = new System.Drawing.Font("Microsoft YaHei", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
       this.Drop_Version.Location = new System.Drawing.Point(168, 58);
       this.Drop_Version.MaxBandDepth = 1;
       this.Drop_Version.Name = "Drop_Version";
@@ -619,18 +619,18 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(584, 562);
-      this.Controls.Add((Control) this.PriceGroupsGrid);
-      this.Controls.Add((Control) this.LicenseToLabel);
-      this.Controls.Add((Control) this.LicenseFromLabel);
-      this.Controls.Add((Control) this.Btn_Download);
-      this.Controls.Add((Control) this.But_Calculate);
-      this.Controls.Add((Control) this.DTP_LicenseTo);
-      this.Controls.Add((Control) this.DTP_LicenseFrom);
-      this.Controls.Add((Control) this.Drop_Version);
-      this.Controls.Add((Control) this.Drop_Trader);
-      this.Controls.Add((Control) this.LicenseLabel);
-      this.Controls.Add((Control) this.VersionLabel);
-      this.Controls.Add((Control) this.TraderLabel);
+      this.Controls.Add(this.PriceGroupsGrid);
+      this.Controls.Add(this.LicenseToLabel);
+      this.Controls.Add(this.LicenseFromLabel);
+      this.Controls.Add(this.Btn_Download);
+      this.Controls.Add(this.But_Calculate);
+      this.Controls.Add(this.DTP_LicenseTo);
+      this.Controls.Add(this.DTP_LicenseFrom);
+      this.Controls.Add(this.Drop_Version);
+      this.Controls.Add(this.Drop_Trader);
+      this.Controls.Add(this.LicenseLabel);
+      this.Controls.Add(this.VersionLabel);
+      this.Controls.Add(this.TraderLabel);
       this.FormBorderStyle = FormBorderStyle.FixedDialog;
       this.KeyPreview = true;
       this.MaximizeBox = false;
@@ -642,18 +642,18 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
       this.StartPosition = FormStartPosition.CenterParent;
       this.Text = "TranslationDialog";
       this.TextID = 1270;
-      this.Controls.SetChildIndex((Control) this.TraderLabel, 0);
-      this.Controls.SetChildIndex((Control) this.VersionLabel, 0);
-      this.Controls.SetChildIndex((Control) this.LicenseLabel, 0);
-      this.Controls.SetChildIndex((Control) this.Drop_Trader, 0);
-      this.Controls.SetChildIndex((Control) this.Drop_Version, 0);
-      this.Controls.SetChildIndex((Control) this.DTP_LicenseFrom, 0);
-      this.Controls.SetChildIndex((Control) this.DTP_LicenseTo, 0);
-      this.Controls.SetChildIndex((Control) this.But_Calculate, 0);
-      this.Controls.SetChildIndex((Control) this.Btn_Download, 0);
-      this.Controls.SetChildIndex((Control) this.LicenseFromLabel, 0);
-      this.Controls.SetChildIndex((Control) this.LicenseToLabel, 0);
-      this.Controls.SetChildIndex((Control) this.PriceGroupsGrid, 0);
+      this.Controls.SetChildIndex(this.TraderLabel, 0);
+      this.Controls.SetChildIndex(this.VersionLabel, 0);
+      this.Controls.SetChildIndex(this.LicenseLabel, 0);
+      this.Controls.SetChildIndex(this.Drop_Trader, 0);
+      this.Controls.SetChildIndex(this.Drop_Version, 0);
+      this.Controls.SetChildIndex(this.DTP_LicenseFrom, 0);
+      this.Controls.SetChildIndex(this.DTP_LicenseTo, 0);
+      this.Controls.SetChildIndex(this.But_Calculate, 0);
+      this.Controls.SetChildIndex(this.Btn_Download, 0);
+      this.Controls.SetChildIndex(this.LicenseFromLabel, 0);
+      this.Controls.SetChildIndex(this.LicenseToLabel, 0);
+      this.Controls.SetChildIndex(this.PriceGroupsGrid, 0);
       ((ISupportInitialize) this.Drop_Trader).EndInit();
       ((ISupportInitialize) this.Drop_Version).EndInit();
       ((ISupportInitialize) this.DTP_LicenseFrom).EndInit();

@@ -365,7 +365,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Stammdaten
         // the log.
         if ((result = this.DataModule.Functions.Einspeiser.ImportEinsp(einspInfo, hnr)) < 0)
         {
-          if (result == (short)-2)
+          if (result == -2)
           {
             this.WriteLogEntry(logWriter, this._lManager.GetText(730)); // Einspeiser muss eindeutig sein
           }

@@ -496,7 +496,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
       Grid_AdrTypes.EditModeValues = valuesET;
       #endregion
       //Userliste
-      Ctl_Users.Katalog = (short)trader.CatalogID;
+      Ctl_Users.Katalog = trader.CatalogID;
       Ctl_Users.Value = detail.Customers;
       #region Role
       List<short> systems = new List<short>();

@@ -890,7 +890,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
                 {
                     ManagedMessageBox.Show(_lManager, this, 594, 596, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     UltraGridCell tmpCell = tmpObject as UltraGridCell;
-                    ((System.Windows.Forms.Control)tmpCell.Band.Layout.Grid).Focus();
+                    tmpCell.Band.Layout.Grid.Focus();
                     tmpCell.Row.Activate();
                     tmpCell.Activate();
                     ((UltraGrid)tmpCell.Band.Layout.Grid).PerformAction(UltraGridAction.EnterEditMode);

@@ -931,11 +931,11 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
                 {
                     // codeversion is required only where it is shown, that is, for systems with a
                     // non-zero Code.
-                    if (!row.Cells["codeversion"].Hidden && (object)row.Cells["codeversion"].Value == null)
+                    if (!row.Cells["codeversion"].Hidden && row.Cells["codeversion"].Value == null)
                     {
                         return row.Cells["codeversion"];
                     }
-                    else if ((bool)row.Cells["demo"].Value && (object)row.Cells["demo_days"].Value == null)
+                    else if ((bool)row.Cells["demo"].Value && row.Cells["demo_days"].Value == null)
                     {
                         return row.Cells["demo_days"];
                     }
@@ -947,11 +947,11 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
                 if ((bool)row.Cells["selected"].Value)
                 {
                     // A selected module must have a default type.
-                    if ((object)row.Cells["default"].Value == null)
+                    if (row.Cells["default"].Value == null)
                     {
                         return row.Cells["default"];
                     }
-                    else if ((bool)row.Cells["demo"].Value && (object)row.Cells["demo_days"].Value == null)
+                    else if ((bool)row.Cells["demo"].Value && row.Cells["demo_days"].Value == null)
                     {
                         return row.Cells["demo_days"];
                     }

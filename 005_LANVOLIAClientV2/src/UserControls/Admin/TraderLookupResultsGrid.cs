@@ -70,7 +70,7 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
 
             Int16 i16_moduleMainId = (Int16)e.Row.Cells["ModuleMainID"].Value;
             if (this.DataModule.Functions.Kundenverwaltung.MasterData.ModuleMains.ContainsKey(i16_moduleMainId))
-                e.Row.Cells["ModuleMainDescription"].Value = ((MasterDataBaseWithBez<Int16>)this.DataModule.Functions.Kundenverwaltung.MasterData.ModuleMains[i16_moduleMainId]).Bez;
+                e.Row.Cells["ModuleMainDescription"].Value = this.DataModule.Functions.Kundenverwaltung.MasterData.ModuleMains[i16_moduleMainId].Bez;
         }
         #endregion
     }

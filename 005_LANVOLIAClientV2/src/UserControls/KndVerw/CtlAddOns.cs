@@ -188,7 +188,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
                             // An add-on that appears in more than one non-parameter setting would
                             // add a second group with the same key.
-                            UltraExplorerBarGroup explorerBarGroup = this.Groups.Add(addOn.AddOn.ToString(), ((MasterDataBaseWithBez<short>)this.DataModule.Functions.Kundenverwaltung.MasterData.AddOns[addOn.AddOn]).Bez);
+                            UltraExplorerBarGroup explorerBarGroup = this.Groups.Add(addOn.AddOn.ToString(), this.DataModule.Functions.Kundenverwaltung.MasterData.AddOns[addOn.AddOn].Bez);
                             MyExplorerBarContainerControl ctlContainer = new MyExplorerBarContainerControl();
                             Grid_Addons addonGrid = new Grid_Addons();
 
@@ -196,7 +196,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
                             ((System.ComponentModel.ISupportInitialize)(addonGrid)).BeginInit();
 
                             addonGrid.FireValueChangedOnSetValue = true;
-                            addonGrid.DefaultType = (EDefaultType)addOnSetting.DefaultType;
+                            addonGrid.DefaultType = addOnSetting.DefaultType;
                             addonGrid.SelectedTextID = 776;
                             addonGrid.Selected2TextID = 626;
                             addonGrid.BezTextID = 574;
@@ -509,7 +509,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
             MyExplorerBarContainerControl ctlContainer = new MyExplorerBarContainerControl();
             Grid_Addons addonGrid = new Grid_Addons();
-            UltraExplorerBarGroup explorerBarGroup = this.Groups.Add(addOnCatalog.ToString(), ((MasterDataBaseWithBez<short>)this.DataModule.Functions.Kundenverwaltung.MasterData.AddOns[addOnCatalog]).Bez);
+            UltraExplorerBarGroup explorerBarGroup = this.Groups.Add(addOnCatalog.ToString(), this.DataModule.Functions.Kundenverwaltung.MasterData.AddOns[addOnCatalog].Bez);
 
             addonGrid.IgnoreColumnsByValue = GetSelectAllExclusion(EKey.Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Katalog);
 
@@ -529,7 +529,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             // selected.
             addonGrid.GetOnlyVisibleValues = true;
             addonGrid.ShowDevModeColumn = false;
-            ((Grid_Addons)addonGrid).ShowSelectAll = true;
+            addonGrid.ShowSelectAll = true;
 
             explorerBarGroup.Expanded = true; //Es muss die Expandedeigenschaft auf 'true' gesetzt werden, da es bei der anschliessenden Heightberechnung sonst nicht mehr mitgesetzt
             explorerBarGroup.Visible = true;
@@ -579,7 +579,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             List<Grid_SimpleSelect.SimpleSelectValue> values = new List<Grid_SimpleSelect.SimpleSelectValue>();
             MyExplorerBarContainerControl ctlContainer = new MyExplorerBarContainerControl();
             Grid_Addons addonGrid = new Grid_Addons();
-            UltraExplorerBarGroup explorerBarGroup = this.Groups.Add(addOn.ToString(), ((MasterDataBaseWithBez<short>)this.DataModule.Functions.Kundenverwaltung.MasterData.AddOns[addOn]).Bez);
+            UltraExplorerBarGroup explorerBarGroup = this.Groups.Add(addOn.ToString(), this.DataModule.Functions.Kundenverwaltung.MasterData.AddOns[addOn].Bez);
 
             lanvoliaAddOnDependencies[addOn] = new Dictionary<int, List<int>>();
 
@@ -598,7 +598,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             addonGrid.Tag = addOn;
             addonGrid.GetOnlyVisibleValues = true;
             addonGrid.ShowDevModeColumn = false;
-            ((Grid_Addons)addonGrid).ShowSelectAll = true;
+            addonGrid.ShowSelectAll = true;
 
             // The extern-system group starts collapsed, unlike the other LANVOLIA groups.
             explorerBarGroup.Expanded = false;
@@ -644,7 +644,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             List<Grid_SimpleSelect.SimpleSelectValue> values = new List<Grid_SimpleSelect.SimpleSelectValue>();
             MyExplorerBarContainerControl ctlContainer = new MyExplorerBarContainerControl();
             Grid_Addons addonGrid = new Grid_Addons();
-            UltraExplorerBarGroup explorerBarGroup = this.Groups.Add(addOn.ToString(), ((MasterDataBaseWithBez<short>)this.DataModule.Functions.Kundenverwaltung.MasterData.AddOns[addOn]).Bez);
+            UltraExplorerBarGroup explorerBarGroup = this.Groups.Add(addOn.ToString(), this.DataModule.Functions.Kundenverwaltung.MasterData.AddOns[addOn].Bez);
 
             addonGrid.IgnoreColumnsByValue = GetSelectAllExclusion(EKey.Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Licensee);
 
@@ -663,7 +663,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             addonGrid.Tag = addOn;
             addonGrid.GetOnlyVisibleValues = true;
             addonGrid.ShowDevModeColumn = false;
-            ((Grid_Addons)addonGrid).ShowSelectAll = true;
+            addonGrid.ShowSelectAll = true;
 
             explorerBarGroup.Expanded = true; //Es muss die Expandedeigenschaft auf 'true' gesetzt werden, da es bei der anschliessenden Heightberechnung sonst nicht mehr mitgesetzt
             explorerBarGroup.Visible = true;
@@ -709,7 +709,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             List<Grid_SimpleSelect.SimpleSelectValue> values = new List<Grid_SimpleSelect.SimpleSelectValue>();
             MyExplorerBarContainerControl ctlContainer = new MyExplorerBarContainerControl();
             Grid_Addons addonGrid = new Grid_Addons();
-            UltraExplorerBarGroup explorerBarGroup = this.Groups.Add(addOn.ToString(), ((MasterDataBaseWithBez<short>)this.DataModule.Functions.Kundenverwaltung.MasterData.AddOns[addOn]).Bez);
+            UltraExplorerBarGroup explorerBarGroup = this.Groups.Add(addOn.ToString(), this.DataModule.Functions.Kundenverwaltung.MasterData.AddOns[addOn].Bez);
 
             ctlContainer.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(addonGrid)).BeginInit();
@@ -724,7 +724,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             addonGrid.Tag = addOn;
             addonGrid.GetOnlyVisibleValues = true;
             addonGrid.ShowDevModeColumn = false;
-            ((Grid_Addons)addonGrid).ShowSelectAll = true;
+            addonGrid.ShowSelectAll = true;
 
             explorerBarGroup.Expanded = true; //Es muss die Expandedeigenschaft auf 'true' gesetzt werden, da es bei der anschliessenden Heightberechnung sonst nicht mehr mitgesetzt
             explorerBarGroup.Visible = true;
@@ -767,7 +767,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             List<Grid_SimpleSelect.SimpleSelectValue> values = new List<Grid_SimpleSelect.SimpleSelectValue>();
             MyExplorerBarContainerControl ctlContainer = new MyExplorerBarContainerControl();
             Grid_Addons addonGrid = new Grid_Addons();
-            UltraExplorerBarGroup explorerBarGroup = this.Groups.Add(addOnTrader.ToString(), ((MasterDataBaseWithBez<short>)this.DataModule.Functions.Kundenverwaltung.MasterData.AddOns[addOnTrader]).Bez);
+            UltraExplorerBarGroup explorerBarGroup = this.Groups.Add(addOnTrader.ToString(), this.DataModule.Functions.Kundenverwaltung.MasterData.AddOns[addOnTrader].Bez);
 
             addonGrid.IgnoreColumnsByValue = GetSelectAllExclusion(EKey.Unternehmensentwicklung_Benutzerverwaltung_Module_Katalog_Modul_OESP_Ausschluss_Trader);
 
@@ -788,7 +788,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             addonGrid.Tag = addOnTrader;
             addonGrid.GetOnlyVisibleValues = true;
             addonGrid.ShowDevModeColumn = false;
-            ((Grid_Addons)addonGrid).ShowSelectAll = true;
+            addonGrid.ShowSelectAll = true;
 
             explorerBarGroup.Expanded = true; //Es muss die Expandedeigenschaft auf 'true' gesetzt werden, da es bei der anschliessenden Heightberechnung sonst nicht mehr mitgesetzt
             explorerBarGroup.Visible = true;

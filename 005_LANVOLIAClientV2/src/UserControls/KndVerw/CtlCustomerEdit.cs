@@ -560,7 +560,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 					DeleteCustomer();
 
 					if(this.CustomerDeletedEventHandler != null) {
-						CustomerDeletedEventHandler((int)CtlBaseInfo.IKndNr.Value);
+						CustomerDeletedEventHandler(CtlBaseInfo.IKndNr.Value);
 					}
 				}
 				else if(TPC_User.Tab.Selected)
@@ -738,7 +738,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 					}
 					else if(cumm.Module == -1)
 					{
-						KeyValue kv = (KeyValue)cumm.GetKeySetting(1);
+						KeyValue kv = cumm.GetKeySetting(1);
 						if(kv != null) kv.Value = null;
 					}
 				}
@@ -1280,7 +1280,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 					CustomerUser cUser = ((UltraExplorerBarItem)itemElement.SelectableItem).Tag as CustomerUser;
 					if(cUser != null)
 					{
-						CustomerUserModuleBase multifunc = (CustomerUserModuleBase)cUser.GetModuleMain(-1);
+						CustomerUserModuleBase multifunc = cUser.GetModuleMain(-1);
 						KeyValue keyName = multifunc.GetKeySetting(1);
 						KeyValue keyPassword = multifunc.GetKeySetting(2);
 						KeyValue keyActive = multifunc.GetKeySetting(4);

@@ -178,13 +178,13 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             // the loops below depend on that split.
             UltraExplorerBarGroup extSysGridGroup = Groups.Add("ExtSysGrid", "_");
             MyExplorerBarContainerControl extSysGridContainer = new MyExplorerBarContainerControl();
-            ((Control)extSysGridContainer).SuspendLayout();
+            extSysGridContainer.SuspendLayout();
             externSystemGrid = new Grid_ExtSys(externSystemSettingsList);
             ((ISupportInitialize)externSystemGrid).BeginInit();
             // Setting values programmatically also raises ValueChanged, which keeps the section
             // visibility in step with the selection.
             externSystemGrid.FireValueChangedOnSetValue = true;
-            ((Control)externSystemGrid).Dock = DockStyle.Fill;
+            externSystemGrid.Dock = DockStyle.Fill;
             externSystemGrid.EditMode = DataModule.CurrentUser.HasModule(EModules.OVKalkAdministrationRight) == 1;
 
             externSystemGrid.EnableEditModeFilter = true;
@@ -197,12 +197,12 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             externSystemGrid.TextID = -1;
             externSystemGrid.SelectedTextID = 776;
             extSysGridGroup.Container = extSysGridContainer;
-            ((Control)extSysGridContainer).Controls.Add((Control)externSystemGrid);
-            ((Control)this).Controls.Add((Control)extSysGridContainer);
-            ((Control)extSysGridContainer).ResumeLayout(false);
+            extSysGridContainer.Controls.Add(externSystemGrid);
+            this.Controls.Add(extSysGridContainer);
+            extSysGridContainer.ResumeLayout(false);
             ((ISupportInitialize)externSystemGrid).EndInit();
             ((ISupportInitialize)this).EndInit();
-            ((Control)this).ResumeLayout(false);
+            this.ResumeLayout(false);
 
             List<Grid_SimpleSelect.SimpleSelectValue> data = new List<Grid_SimpleSelect.SimpleSelectValue>();
             List<TraderModuleMainExternSystemSetting> defaultEntries = new List<TraderModuleMainExternSystemSetting>();
@@ -230,10 +230,10 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
                         UltraExplorerBarGroup group = Groups.Add(externSystem.System.ToString(), name);
                         MyExplorerBarContainerControl container = new MyExplorerBarContainerControl();
-                        ((Control)container).SuspendLayout();
+                        container.SuspendLayout();
 
                         CtlExtSysGroup CtlExtSysGroup = ExternSystemGroups[externSystem.System] = new CtlExtSysGroup();
-                        ((Control)CtlExtSysGroup).Dock = DockStyle.Fill;
+                        CtlExtSysGroup.Dock = DockStyle.Fill;
                         ((ISupportInitialize)CtlExtSysGroup).BeginInit();
 
                         group.Expanded = true;
@@ -249,9 +249,9 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
                         CtlExtSysGroup.GroupExpanded += ExtSysGroupsHeightChanged;
                         CtlExtSysGroup.GroupCollapsed += ExtSysGroupsHeightChanged;
 
-                        ((Control)container).Controls.Add((Control)CtlExtSysGroup);
-                        ((Control)this).Controls.Add((Control)container);
-                        ((Control)container).ResumeLayout(false);
+                        container.Controls.Add(CtlExtSysGroup);
+                        this.Controls.Add(container);
+                        container.ResumeLayout(false);
                         ((ISupportInitialize)CtlExtSysGroup).EndInit();
 
                         CtlExtSysGroup.Initialize(trader, moduleMain, showOnlyDefinedExternSystemGroups, visibleItems, externSystem, Setting);

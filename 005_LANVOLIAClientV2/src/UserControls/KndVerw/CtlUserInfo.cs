@@ -522,7 +522,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
                     // overwrites cu.LfdNr with the server's number, otherwise it would never fire.
                     if (!cu.LfdNr.HasValue && tmTransactionPasswordSetupUrl != null)
                     {
-                        string username = cu.GetModuleMain((short)-1)?.GetKeySetting((short)KeyValue.KeyDefinitions.BenutzerName)?.Value;
+                        string username = cu.GetModuleMain(-1)?.GetKeySetting((short)KeyValue.KeyDefinitions.BenutzerName)?.Value;
                         HandleTmTransactionPasswordSetup(tmTransactionPasswordSetupUrl, username);
                     }
                     // From now on this control and every module control carry the server's LfdNr,

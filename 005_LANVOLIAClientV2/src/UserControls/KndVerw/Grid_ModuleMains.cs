@@ -182,7 +182,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
                     traderModulesBase.Add(item.Module, item);
                     // Each module must exist in the master data module list, otherwise the lookup
                     // fails.
-                    moduleMains.Add(this.DataModule.Functions.Kundenverwaltung.MasterData.ModuleMains[(short)item.Module]);
+                    moduleMains.Add(this.DataModule.Functions.Kundenverwaltung.MasterData.ModuleMains[item.Module]);
                 }
             }
 
@@ -203,7 +203,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
             // one.
             for (int i = excludeTraderModules.Count - 1; i >= 0; i--)
             {
-                if (!this.DataModule.Functions.Kundenverwaltung.MasterData.ModuleMains[(short)excludeTraderModules[i].Module].SubModules.Contains(moduleSub))
+                if (!this.DataModule.Functions.Kundenverwaltung.MasterData.ModuleMains[excludeTraderModules[i].Module].SubModules.Contains(moduleSub))
                     excludeTraderModules.RemoveAt(i);
             }
 

@@ -461,12 +461,12 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
             // traderModulesBase must contain every bound ID; a missing key makes the indexer throw
             // here.
-            e.Row.Cells["priceextern"].Value = ((TraderModuleBase)traderModulesBase[currentObject.ID]).PriceExtern;
+            e.Row.Cells["priceextern"].Value = traderModulesBase[currentObject.ID].PriceExtern;
 
             // A trader-specific name takes priority over the module's own name.
-            if (((TraderModuleBase)traderModulesBase[currentObject.ID]).Bez != null)
+            if (traderModulesBase[currentObject.ID].Bez != null)
             {
-                e.Row.Cells["custombez"].Value = (((TraderModuleBase)traderModulesBase[currentObject.ID]).Bez);
+                e.Row.Cells["custombez"].Value = (traderModulesBase[currentObject.ID].Bez);
             }
             else
             {
@@ -475,12 +475,12 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
             // The per-row date cells are hidden for modules without the matching licence type,
             // even when the column itself is shown for other rows.
-            if (!((TraderModuleBase)traderModulesBase[currentObject.ID]).DateFull)
+            if (!traderModulesBase[currentObject.ID].DateFull)
             {
                 e.Row.Cells["fullfrom"].Hidden = true;
                 e.Row.Cells["fullto"].Hidden = true;
             }
-            if (!((TraderModuleBase)traderModulesBase[currentObject.ID]).DateDemo.HasValue)
+            if (!traderModulesBase[currentObject.ID].DateDemo.HasValue)
             {
                 e.Row.Cells["demofrom"].Hidden = true;
                 e.Row.Cells["demoto"].Hidden = true;

@@ -340,7 +340,7 @@ namespace LANVOLIA.Client.V2.UserControls.Stammdaten
 				{
 					e.Layout.Bands[0].Columns[Column.ColumnKey].Hidden = false;
 					e.Layout.Bands[0].Columns[Column.ColumnKey].Header.Caption = Column.Bez;
-					e.Layout.Bands[0].Columns[Column.ColumnKey].Header.VisiblePosition = (int)Column.SortNr;
+					e.Layout.Bands[0].Columns[Column.ColumnKey].Header.VisiblePosition = Column.SortNr;
 					if (Column.Filter)
 						e.Layout.Bands[0].Columns[Column.ColumnKey].AllowRowFiltering = Infragistics.Win.DefaultableBoolean.True;
 					else
