@@ -91,7 +91,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
     protected override void OnClosing(CancelEventArgs e)
     {
       var result = CheckSaveV2(true);
-      if (result.Code != (EError)0)
+      if (result.Code != EError.None)
       {
         e.Cancel = true;
       }
@@ -241,7 +241,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
             // MustSave is not cleared here.
             result = new SaveError
             {
-              Code = (EError)0,
+              Code = EError.None,
               DialogResult = DialogResult.OK,
               ShowMessage = false
             };
@@ -290,7 +290,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
 
         result = new SaveError
         {
-          Code = (EError)0,
+          Code = EError.None,
           DialogResult = DialogResult.OK,
           ShowMessage = false
         };
@@ -328,7 +328,7 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
     {
       // A selection change is blocked while pending edits cannot be saved.
       var result = CheckSaveV2(true);
-      if (result.Code != (EError)0)
+      if (result.Code != EError.None)
       {
         e.Cancel = true;
       }
