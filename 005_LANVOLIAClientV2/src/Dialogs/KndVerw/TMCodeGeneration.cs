@@ -110,12 +110,12 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
         streamWriter.Flush();
         streamWriter.Close();
         MyCursor.SetDefaultCursor();
-        int num = (int) ManagedMessageBox.Show(this._lManager, this, 683, 597, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        ManagedMessageBox.Show(this._lManager, this, 683, 597, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       }
       catch
       {
         MyCursor.SetDefaultCursor();
-        int num = (int) ManagedMessageBox.Show(this._lManager, this, 1327, 596, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        ManagedMessageBox.Show(this._lManager, this, 1327, 596, MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
     }
 
@@ -169,7 +169,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
       this.Btn_Download.Enabled = true;
       this.PriceGroupsGrid.Enabled = true;
       // This message appears after every run that does not throw, even if no row had an amount.
-      int num = (int) ManagedMessageBox.Show(this._lManager, this, 1325, 597, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+      ManagedMessageBox.Show(this._lManager, this, 1325, 597, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     private void Drop_Trader_InitializeLayout(object sender, InitializeLayoutEventArgs e)
@@ -200,7 +200,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(this, ex.Message, this.DataModule.LanguageManager.GetText(596), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show(this, ex.Message, this.DataModule.LanguageManager.GetText(596), MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
     }
 
