@@ -386,50 +386,50 @@ namespace LANVOLIA.Client.V2.Dialogs
 					DataModule.WebServicesProxy = _Proxy;
 					DataModule.WebServiceKeepAlive = CB_KeepAlive.Checked;
 					DataModule.WebServiceExpect100Continue = CB_Expect100Continue.Checked;
-					LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Customer.LoginCustomerUser.LoginCustomerUser_V2> result2 = DataModule.Functions.User.LoginCustomerUser(Txt_Username.Text, Txt_Password.Text, catalogID);
-					if (result2.Code == EError.Code0)
+					LANVOLIA.V2.Datatypes.Response.Result<LANVOLIA.KndVerw.V3.Extern.Datatypes.Response.Customer.LoginCustomerUser.LoginCustomerUser_V2> loginResult = DataModule.Functions.User.LoginCustomerUser(Txt_Username.Text, Txt_Password.Text, catalogID);
+					if (loginResult.Code == EError.Code0)
 					{
-						DataModule.IsCustomerMainClient = DataModule.Functions.Kundenverwaltung.Customer.IsCustomerMainClient(result2.Value.CustomerUser.IKndNr);
+						DataModule.IsCustomerMainClient = DataModule.Functions.Kundenverwaltung.Customer.IsCustomerMainClient(loginResult.Value.CustomerUser.IKndNr);
 						DataModule.Functions.SetStatisticEnvironmentInformation();
 						base.DialogResult = DialogResult.OK;
 					}
 					else
 					{
-						string text2 = "";
-						switch (result2.Code)
+						string message = "";
+						switch (loginResult.Code)
 						{
 						case EError.GET_KUNDENNUMMER_MANDANT_DISABLED_1:
-							text2 = _lManager.GetText(10027);
+							message = _lManager.GetText(10027);
 							break;
 						case EError.LOGIN_PASSWORT_WRONG_1:
 						case EError.LOGIN_USER_NOT_FOUND_1:
-							text2 = _lManager.GetText(10026);
+							message = _lManager.GetText(10026);
 							break;
 						default:
 						{
 							// The seven arguments fill {0}..{6}: a heading, then code, log id and
 							// error text, each with its label.
-							string text3 = "{0}\n\n{1}: {2}\n{3}: {4}\n{5}:\n{6}";
+							string format = "{0}\n\n{1}: {2}\n{3}: {4}\n{5}:\n{6}";
 							object[] obj = new object[7]
 							{
 								_lManager.GetText(10066),
 								_lManager.GetText(10063),
-								result2.Code,
+								loginResult.Code,
 								_lManager.GetText(10064),
-								result2.LogId,
+								loginResult.LogId,
 								_lManager.GetText(10065),
-								result2.ErrorMessage
+								loginResult.ErrorMessage
 							};
-							text2 = string.Format(text3, obj);
+							message = string.Format(format, obj);
 							break;
 						}
 						}
-						MessageBox.Show(this, text2, _lManager.GetText(10019), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-						if (result2.Code == EError.LOGIN_USER_NOT_FOUND_1)
+						MessageBox.Show(this, message, _lManager.GetText(10019), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						if (loginResult.Code == EError.LOGIN_USER_NOT_FOUND_1)
 						{
 							Txt_Username.Focus();
 						}
-						else if (result2.Code == EError.LOGIN_PASSWORT_WRONG_1)
+						else if (loginResult.Code == EError.LOGIN_PASSWORT_WRONG_1)
 						{
 							Txt_Password.Focus();
 						}

@@ -477,9 +477,9 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
                     ManagedMessageBox.Show(_lManager, this, 683, 597, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                MessageBox.Show(this, ex2.Message, this.DataModule.LanguageManager.GetText(596), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, ex.Message, this.DataModule.LanguageManager.GetText(596), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

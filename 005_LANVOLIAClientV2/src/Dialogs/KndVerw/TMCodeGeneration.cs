@@ -123,8 +123,8 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
     {
       // The combo states are saved before disabling so the restore below returns them to how they
       // were. The other controls are always re-enabled.
-      bool enabled1 = this.Drop_Trader.Enabled;
-      bool enabled2 = this.Drop_Version.Enabled;
+      bool traderEnabled = this.Drop_Trader.Enabled;
+      bool versionEnabled = this.Drop_Version.Enabled;
       this.Drop_Trader.Enabled = false;
       this.Drop_Version.Enabled = false;
       this.DTP_LicenseFrom.Enabled = false;
@@ -138,7 +138,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
       try
       {
         int traderId = Convert.ToInt32(this.Drop_Trader.Value);
-        short num1 = Convert.ToInt16(this.Drop_Version.Value);
+        short versionid = Convert.ToInt16(this.Drop_Version.Value);
         DateTime from = Convert.ToDateTime(this.DTP_LicenseFrom.Value);
         DateTime to = Convert.ToDateTime(this.DTP_LicenseTo.Value);
         foreach (UltraGridRow row in this.PriceGroupsGrid.Rows)
@@ -152,7 +152,7 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
             // Only amounts that parse as Int16 and are above zero trigger generation, which gives
             // 1 to 32767 codes per row. Zero and unparsable text are skipped.
             if (Int16.TryParse(value.ToString(), out result) && result > 0)
-              this.DataModule.Functions.Kundenverwaltung.TMDvd.GenerateResellerCodesV1(traderId, 22, from, to, num1, priceGroupid, result);
+              this.DataModule.Functions.Kundenverwaltung.TMDvd.GenerateResellerCodesV1(traderId, 22, from, to, versionid, priceGroupid, result);
           }
         }
       }
@@ -161,8 +161,8 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
         // The wait cursor is reset even when generation throws.
         MyCursor.SetDefaultCursor();
       }
-      this.Drop_Trader.Enabled = enabled1;
-      this.Drop_Version.Enabled = enabled2;
+      this.Drop_Trader.Enabled = traderEnabled;
+      this.Drop_Version.Enabled = versionEnabled;
       this.DTP_LicenseFrom.Enabled = true;
       this.DTP_LicenseTo.Enabled = true;
       this.But_Calculate.Enabled = true;
