@@ -410,7 +410,7 @@ namespace LANVOLIA.Client.V2.Dialogs
 							// The seven arguments fill {0}..{6}: a heading, then code, log id and
 							// error text, each with its label.
 							string format = "{0}\n\n{1}: {2}\n{3}: {4}\n{5}:\n{6}";
-							object[] obj = new object[7]
+							object[] args = new object[7]
 							{
 								_lManager.GetText(10066),
 								_lManager.GetText(10063),
@@ -420,7 +420,7 @@ namespace LANVOLIA.Client.V2.Dialogs
 								_lManager.GetText(10065),
 								loginResult.ErrorMessage
 							};
-							message = string.Format(format, obj);
+							message = string.Format(format, args);
 							break;
 						}
 						}
@@ -478,23 +478,23 @@ namespace LANVOLIA.Client.V2.Dialogs
 						return;
 					}
 					{
-						Control[] array = new Control[2] { Lab_FallbackUrl, Txt_FallbackUrl };
+						Control[] fallbackRow = new Control[2] { Lab_FallbackUrl, Txt_FallbackUrl };
 						// After OnCreateControl the fallback row sits on the catalog row. For
 						// example, deltaY = 40 - 9 = 31, and everything with Top >= 40 moves down
 						// 31 pixels, including the catalog row.
 						int deltaY = Lab_FallbackUrl.Top - Lab_Url.Top;
-						int top = array.Min((Control control) => control.Top);
+						int top = fallbackRow.Min((Control control) => control.Top);
 						base.Height += deltaY;
 						// The two buttons are anchored to the bottom, so the taller form already
 						// moves them; shifting them as well would move them twice.
-						base.Controls.OfType<Control>().Where((Control control) => control.Top >= top).Except(array)
+						base.Controls.OfType<Control>().Where((Control control) => control.Top >= top).Except(fallbackRow)
 							.Except(new Control[2] { But_Proxy, But_Login })
 							.ToList()
 							.ForEach(delegate(Control lowerControl)
 							{
 								lowerControl.Top += deltaY;
 							});
-						array.ToList().ForEach(delegate(Control control)
+						fallbackRow.ToList().ForEach(delegate(Control control)
 						{
 							control.Visible = true;
 						});

@@ -91,17 +91,17 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
 
         private void TC_Main_SelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
         {
-            bool flag = false;
+            bool found = false;
             foreach (Control control in e.Tab.TabPage.Controls)
             {
                 if (control is MyUserControl)
                 {
                     this._CheckSaveControl = (MyUserControl)control;
-                    flag = true;
+                    found = true;
                     break;
                 }
             }
-            if (flag)
+            if (found)
                 return;
             // A page without a user control clears the target so no stale control from the
             // previous tab is checked.
