@@ -12,7 +12,7 @@ using Xunit;
 
 namespace LANVOLIA.Tests.ClientV2
 {
-  /// <summary>Job 14: licensee and catalogue administration (DlgAdminLID) against the stand-in server.</summary>
+  /// <summary>Licensee and catalogue administration (DlgAdminLID) against the stand-in server.</summary>
   [Collection("DataModule settings file")]
   public class AdminLIDTests : IClassFixture<DataModuleFixture>
   {

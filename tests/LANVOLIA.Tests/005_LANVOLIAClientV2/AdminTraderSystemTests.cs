@@ -16,7 +16,7 @@ using Xunit;
 namespace LANVOLIA.Tests.ClientV2
 {
   /// <summary>
-  /// Job 15, the parts of a trader beyond its general data: roles, users, module keys, extern
+  /// The parts of a trader beyond its general data: roles, users, module keys, extern
   /// systems and add-ons, each edited in the trader detail of DlgAdminTrader and saved with the trader.
   /// </summary>
   [Collection("DataModule settings file")]

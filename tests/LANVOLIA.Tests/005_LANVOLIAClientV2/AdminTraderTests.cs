@@ -17,7 +17,7 @@ using Xunit;
 
 namespace LANVOLIA.Tests.ClientV2
 {
-  /// <summary>Job 15: trader administration (DlgAdminTrader and its sub-dialogs) against the stand-in server.</summary>
+  /// <summary>Trader administration (DlgAdminTrader and its sub-dialogs) against the stand-in server.</summary>
   [Collection("DataModule settings file")]
   public class AdminTraderTests : IClassFixture<DataModuleFixture>
   {

@@ -51,7 +51,7 @@ namespace LANVOLIA.Tests.ClientV2
       return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
     }
 
-    // Job 10d: the customer export writes one line per hit of the search, under the search's columns.
+    // The customer export writes one line per hit of the search, under the search's columns.
     [Fact]
     public void CustomerExportWritesTheHitsOfATraderUnderTheSearchColumns()
     {
@@ -68,7 +68,7 @@ namespace LANVOLIA.Tests.ClientV2
       Assert.All(lines.Skip(1), line => Assert.StartsWith(trader.Bez, line));
     }
 
-    // Job 15 (trader admin): the pick list keeps the second flag only on chosen values, and the
+    // Trader admin: the pick list keeps the second flag only on chosen values, and the
     // value lists follow the rows shown.
     [Fact]
     public void PickListKeepsTheSecondFlagOnlyOnChosenValues()
@@ -96,7 +96,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 15 (trader admin, IP filter tab): the addresses round-trip, and a wrong entry stops the save.
+    // Trader admin, IP filter tab: the addresses round-trip, and a wrong entry stops the save.
     [Fact]
     public void IPFilterTakesAddressesAndRangesAndRejectsOthers()
     {
@@ -135,7 +135,7 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal(((MasterDataVersion)versions.Items[0]).ID, dialog.VersionID);
       }
     }
-      // Job 21 (import jobs of a trade filter): the job grid shows the server's jobs with a 24-hour
+      // Import jobs of a trade filter: the job grid shows the server's jobs with a 24-hour
     // clock (14:30 stays 14:30).
     [Fact]
     public void ImportJobGridShowsTheJobsWithA24HourClock()
@@ -159,7 +159,7 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal(dm.Functions.CatalogData.JobStatus[shown[0].JobStatus], grid.Rows[0].Cells["JobStatusText"].Value);
       }
     }
-      // Job 16: a catalogue number finds its traders; the chosen one is handed on for customer
+      // A catalogue number finds its traders; the chosen one is handed on for customer
     // management.
     [Fact]
     public void CatalogNumberFindsTheTraderToOpen()
@@ -182,7 +182,7 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal(((TraderSearchResult)grid.Rows[0].ListObject).TraderID, chosen);
       }
     }
-      // Job 11: the GEO statistic opens (the web map itself cannot load here), lists the places a
+      // The GEO statistic opens (the web map itself cannot load here), lists the places a
     // trader's users called from, and lists the customer users of a place.
     [Fact]
     public void GeoStatisticListsThePlacesAndTheirUsers()
@@ -211,7 +211,7 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Contains(details.CustomerUserLocationEntries, e => e.IKndNr == 2 && e.Username == "editor" && e.TraderDescription == "South Parts Dealer" && e.CDate == new DateTime(2026, 12, 1));
       }
     }
-      // Job 22: the search-tree export writes the tree from the server as CSV: a header and one line
+      // The search-tree export writes the tree from the server as CSV: a header and one line
     // per node, article, criterion and value, all with the header's cells.
     [Fact]
     public void SearchTreeExportWritesTheTreeAsCsv()

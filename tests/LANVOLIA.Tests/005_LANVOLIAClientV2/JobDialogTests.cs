@@ -12,7 +12,7 @@ using Xunit;
 
 namespace LANVOLIA.Tests.ClientV2
 {
-  /// <summary>Jobs 3, 5, 6 and 7: settings, about, manual and the loading indicator.</summary>
+  /// <summary>Settings, about, manual and the loading indicator.</summary>
   [Collection("DataModule settings file")]
   public class JobDialogTests : IClassFixture<DataModuleFixture>
   {
@@ -38,7 +38,7 @@ namespace LANVOLIA.Tests.ClientV2
       owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
     }
 
-    // Job 5: the About box shows the update server's version of the client; Ctrl+U, confirmed,
+    // The About box shows the update server's version of the client; Ctrl+U, confirmed,
     // without an installed updater ends in the program's error 923.
     [Fact]
     public void AboutShowsTheServersVersionAndReportsAFailedReinstall()
@@ -69,7 +69,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 6: the manual opens on the user's manual address, although the page is out of reach.
+    // The manual opens on the user's manual address, although the page is out of reach.
     [Fact]
     public void ManualOpensOnAnUnreachablePage()
     {
@@ -81,7 +81,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 7: the loading indicator loads the customer master data and closes itself.
+    // The loading indicator loads the customer master data and closes itself.
     [Fact]
     public void LoadingIndicatorLoadsTheMasterDataAndCloses()
     {
@@ -98,7 +98,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 3: the settings dialog saves what it shows, with the changed maximum of open customers,
+    // The settings dialog saves what it shows, with the changed maximum of open customers,
     // to the settings file.
     [Fact]
     public void SettingsAreSavedToTheSettingsFile()

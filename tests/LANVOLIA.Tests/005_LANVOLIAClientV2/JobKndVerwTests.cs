@@ -13,7 +13,7 @@ using Xunit;
 
 namespace LANVOLIA.Tests.ClientV2
 {
-  /// <summary>Job 10, customer management, against the stand-in server.</summary>
+  /// <summary>Customer management, against the stand-in server.</summary>
   [Collection("DataModule settings file")]
   public class JobKndVerwTests : IClassFixture<DataModuleFixture>
   {
@@ -34,7 +34,7 @@ namespace LANVOLIA.Tests.ClientV2
       return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
     }
 
-    // Job 10: a search lists the trader's customers; one opens in its own tab with its modules
+    // A search lists the trader's customers; one opens in its own tab with its modules
     // (under Mono too), its memo is saved to the server, and a user of it opens.
     [Fact]
     public void SearchOpensACustomerWhoseMemoIsSavedAndWhoseUserOpens()

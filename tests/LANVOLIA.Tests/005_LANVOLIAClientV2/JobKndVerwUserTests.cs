@@ -20,7 +20,7 @@ using Xunit;
 
 namespace LANVOLIA.Tests.ClientV2
 {
-  /// <summary>Jobs 10a-10c and the user parts of job 10 (customer management) against the stand-in server.</summary>
+  /// <summary>Customer management: the customer number file, activations, statistics and the user parts against the stand-in server.</summary>
   [Collection("DataModule settings file")]
   public class JobKndVerwUserTests : IClassFixture<DataModuleFixture>
   {
@@ -31,7 +31,7 @@ namespace LANVOLIA.Tests.ClientV2
       dm = Ui.Prepare(fixture.DataModule, true);
     }
 
-    // Job 10b: the customer number file of a catalogue lists its traders' customers; a file that
+    // The customer number file of a catalogue lists its traders' customers; a file that
     // cannot be written is reported as an error, not as done.
     [Fact]
     public void CustomerFileIsWrittenAndAFailedWriteIsAnError()
@@ -58,7 +58,7 @@ namespace LANVOLIA.Tests.ClientV2
       Directory.Delete(folder, true);
     }
 
-    // Job 10a: an activation list exported where its file cannot be written (a folder in the
+    // An activation list exported where its file cannot be written (a folder in the
     // file's place) is reported as an error.
     [Fact]
     public void ActivationsExportThatCannotBeWrittenIsAnError()
@@ -76,7 +76,7 @@ namespace LANVOLIA.Tests.ClientV2
       Directory.Delete(folder, true);
     }
 
-    // Job 10c: the catalogue statistic of the search dialog charts the trader's hits per day and
+    // The catalogue statistic of the search dialog charts the trader's hits per day and
     // exports them as CSV.
     [Fact]
     public void CatalogueStatisticChartsTheTradersHitsAndExportsThem()
@@ -108,7 +108,7 @@ namespace LANVOLIA.Tests.ClientV2
       File.Delete(file);
     }
 
-    // Job 10: the user's e-mail address edited in his general address and saved; it comes back
+    // The user's e-mail address edited in his general address and saved; it comes back
     // from the server, with his other addresses.
     [Fact]
     public void UsersAddressIsEditedAndSaved()
@@ -130,7 +130,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 10: an add-on key (a second catalogue the trader offers) chosen for the user and saved.
+    // An add-on key (a second catalogue the trader offers) chosen for the user and saved.
     [Fact]
     public void UsersAddOnIsChosenAndSaved()
     {
@@ -150,7 +150,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 10: the trader's external system ticked for the user and saved; it comes back ticked
+    // The trader's external system ticked for the user and saved; it comes back ticked
     // when the customer is opened again.
     [Fact]
     public void UsersExternalSystemIsTickedAndSaved()
@@ -166,7 +166,7 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.Equal(new[] { 1 }, ExternSystems(dialog).SelectedValues);
     }
 
-    // Job 10: the user's tooltip tells when he was created and changed, and by whom: once admin
+    // The user's tooltip tells when he was created and changed, and by whom: once admin
     // saved him, the customer opened anew shows the seed's creation and admin's change of today.
     [Fact]
     public void UsersTooltipShowsHisCreationAndChange()
@@ -190,7 +190,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 10: a module taken from the user in his module list and saved.
+    // A module taken from the user in his module list and saved.
     [Fact]
     public void UsersModuleIsTakenAndSaved()
     {
@@ -208,7 +208,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 10: an editor who is a main client opens a main client: its flag stays as stored, and
+    // An editor who is a main client opens a main client: its flag stays as stored, and
     // the main-client choice stays locked, also when a new customer is added.
     [Fact]
     public void MainClientEditorKeepsTheLoadedFlagAndTheLock()
@@ -225,7 +225,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 10: an expired licence renewed with a start in the past: the start moves to today and
+    // An expired licence renewed with a start in the past: the start moves to today and
     // the end follows it, not the past date; an end in the past moves to today and so does the
     // start it fills.
     [Fact]
@@ -247,7 +247,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 10a: the release code of the user's program, and an activation code of a system with PC
+    // The release code of the user's program, and an activation code of a system with PC
     // code, which the customer's activation list then shows.
     [Fact]
     public void ReleaseAndActivationCodesOfAUser()
@@ -308,7 +308,7 @@ namespace LANVOLIA.Tests.ClientV2
       Assert.False(edit.SaveButtonStatus);
     }
 
-    // Job 10c: the user statistic the customer editor opens charts the open user's hits and
+    // The user statistic the customer editor opens charts the open user's hits and
     // exports them per user.
     [Fact]
     public void UserStatisticOfTheEditorChartsAndExportsTheUsersHits()
@@ -389,7 +389,7 @@ namespace LANVOLIA.Tests.ClientV2
 
 namespace LANVOLIA.Tests.ClientV2
 {
-  /// <summary>Job 10: demo reset, deleting users and customers, the activation limit (a server of their own: they change the seed customers).</summary>
+  /// <summary>Customer management: demo reset, deleting users and customers, the activation limit (a server of their own: they change the seed customers).</summary>
   [Collection("DataModule settings file")]
   public class JobKndVerwSeedChangingTests : IClassFixture<DataModuleFixture>
   {
@@ -436,7 +436,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 10a: beyond the server's activation limit a code is given only once the user confirms.
+    // Beyond the server's activation limit a code is given only once the user confirms.
     [Fact]
     public void ActivationBeyondTheLimitNeedsConfirmation()
     {
@@ -460,7 +460,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 10: a new customer saved from its own tab, then its first user, which the editor offers
+    // A new customer saved from its own tab, then its first user, which the editor offers
     // with the customer number as user name.
     [Fact]
     public void NewCustomerIsSavedWithItsFirstUser()

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace LANVOLIA.Tests.ClientV2
 {
-  /// <summary>Job 2, the login dialog, against the stand-in server and its update service.</summary>
+  /// <summary>The login dialog, against the stand-in server and its update service.</summary>
   [Collection("DataModule settings file")]
   public class JobLoginTests : IClassFixture<DataModuleFixture>
   {
@@ -84,7 +84,7 @@ namespace LANVOLIA.Tests.ClientV2
       return dialog;
     }
 
-    // Job 2: the seed's editor logs in; a wrong password is refused with the program's message.
+    // The seed's editor logs in; a wrong password is refused with the program's message.
     [Fact]
     public void LoginTakesTheRightPasswordAndRefusesAWrongOne()
     {
@@ -107,7 +107,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 2: a lost password is sent for the user name typed; the proxy settings chosen in the
+    // A lost password is sent for the user name typed; the proxy settings chosen in the
     // proxy dialog are the ones the login uses.
     [Fact]
     public void LostPasswordIsSentAndProxySettingsAreTaken()
@@ -147,7 +147,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 2, update check: without the updater no login is possible (10021); with it installed
+    // Update check: without the updater no login is possible (10021); with it installed
     // (as 003 installs it), Ctrl+U asks the server for the version 0.0.0.1 and offers the update
     // (10024); declined, the login does not run.
     [Fact]

@@ -21,7 +21,7 @@ using Xunit;
 
 namespace LANVOLIA.Tests.ClientV2
 {
-  /// <summary>Jobs 20 and 21: trade filter 1 loaded into its online systems from DlgHandFlt, and its import jobs.</summary>
+  /// <summary>Trade filter 1 loaded into its online systems from DlgHandFlt, and its import jobs.</summary>
   [Collection("DataModule settings file")]
   public class JobTradeFilterLoadTests : IClassFixture<ProgramFixture>
   {
@@ -32,7 +32,7 @@ namespace LANVOLIA.Tests.ClientV2
       dm = Ui.Prepare(MainApp.DataModule, false);
     }
 
-    // Job 20: Load in the trade filter dialog plans an import job into the checked online system
+    // Load in the trade filter dialog plans an import job into the checked online system
     // and notifies the user and each extra recipient once.
     [Fact]
     public void LoadPlansAnImportJobAndNotifiesEachRecipientOnce()
@@ -72,7 +72,7 @@ namespace LANVOLIA.Tests.ClientV2
       Assert.Equal(EJobType.TradeFilterImport, job.JobType);
     }
 
-    // Job 21: a planned import job is moved to another slot and then revoked from the import-job
+    // A planned import job is moved to another slot and then revoked from the import-job
     // grid of the trade filter dialog.
     [Fact]
     public void APlannedImportJobIsRescheduledAndRevoked()
@@ -114,7 +114,7 @@ namespace LANVOLIA.Tests.ClientV2
     }
   }
 
-  /// <summary>Job 9: the trade references (TradeReferenceManagerDialog) opened from the KID menu.</summary>
+  /// <summary>The trade references (TradeReferenceManagerDialog) opened from the KID menu.</summary>
   [Collection("DataModule settings file")]
   public class JobTradeReferenceTests : IClassFixture<ProgramFixture>
   {

@@ -20,7 +20,7 @@ using Xunit;
 
 namespace LANVOLIA.Tests.ClientV2
 {
-  /// <summary>Jobs 4, 8, 12 and 13: user data, catalogue management, express release, TM-DVD codes.</summary>
+  /// <summary>User data, catalogue management, express release, TM-DVD codes.</summary>
   [Collection("DataModule settings file")]
   public class JobUserDataAndCodesTests : IClassFixture<DataModuleFixture>
   {
@@ -33,7 +33,7 @@ namespace LANVOLIA.Tests.ClientV2
       dm.Functions.Kundenverwaltung.Clear();
     }
 
-    // Job 4: new passwords that differ are refused with their own message; the changed address
+    // New passwords that differ are refused with their own message; the changed address
     // and the new password are then saved.
     [Fact]
     public void UserDataSavesTheAddressAndTheNewPassword()
@@ -68,7 +68,7 @@ namespace LANVOLIA.Tests.ClientV2
       Assert.Equal(MILATIA.Enums.EError.None, dm.Functions.User.LoginCustomerUser("admin", "secret1", null).Code);
     }
 
-    // Job 4 with the server gone after the login: the user data show the connection-error text.
+    // With the server gone after the login: the user data show the connection-error text.
     [Fact]
     public void UserDataWithTheServerGoneShowTheConnectionError()
     {
@@ -85,7 +85,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 8: the catalogue gets a language and loses a search tree and a data supplier (each
+    // The catalogue gets a language and loses a search tree and a data supplier (each
     // double-clicked across), and its parameters are changed; all is stored on the server.
     [Fact]
     public void CatalogueManagementStoresAssignmentsAndParameters()
@@ -120,7 +120,7 @@ namespace LANVOLIA.Tests.ClientV2
       Assert.Equal(new DateTime(2027, 9, 30), dm.Settings.CurrentKID.Deadline);
     }
 
-    // Job 8: after a save, an undo of further edits shows the saved languages, not those from
+    // After a save, an undo of further edits shows the saved languages, not those from
     // before the save.
     [Fact]
     public void CatalogueManagementUndoAfterASaveShowsTheSavedValues()
@@ -148,7 +148,7 @@ namespace LANVOLIA.Tests.ClientV2
       Assert.Equal(before.OrderBy(n => n), dm.Functions.Katalog.GetSprs().OrderBy(n => n));
     }
 
-    // Job 8: a search tree taken out can be put back beside the other tree of its type.
+    // A search tree taken out can be put back beside the other tree of its type.
     [Fact]
     public void CatalogueManagementAssignsBothTreesOfOneType()
     {
@@ -168,7 +168,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 12: the express release offers the traders with express codes; the activation code of
+    // The express release offers the traders with express codes; the activation code of
     // a module with PC codes is recorded for the customer, the test release's is not.
     [Fact]
     public void ExpressReleaseRecordsActivationsOnlyOutsideTheTestRelease()
@@ -202,7 +202,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 13: reseller codes are made per price group for the trader with the TM-DVD module and
+    // Reseller codes are made per price group for the trader with the TM-DVD module and
     // written to a CSV file under five captions.
     [Fact]
     public void ResellerCodesAreGeneratedAndExported()

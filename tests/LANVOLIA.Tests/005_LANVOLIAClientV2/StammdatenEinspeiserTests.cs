@@ -12,7 +12,7 @@ using Xunit;
 
 namespace LANVOLIA.Tests.ClientV2
 {
-  /// <summary>Jobs 18 and 19: the data suppliers' master data (DlgStammdatenEinspeiser) against the stand-in server.</summary>
+  /// <summary>The data suppliers' master data (DlgStammdatenEinspeiser) against the stand-in server.</summary>
   [Collection("DataModule settings file")]
   public class StammdatenEinspeiserTests : IClassFixture<DataModuleFixture>
   {
@@ -79,7 +79,7 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
-    // Job 19: the suppliers read from the folders of a TAF delivery (001.txt) are imported for
+    // The suppliers read from the folders of a TAF delivery (001.txt) are imported for
     // the chosen licensee, with their manufacturer number, and a log is written.
     [Fact]
     public void SuppliersOfATafDeliveryAreReadAndImported()
