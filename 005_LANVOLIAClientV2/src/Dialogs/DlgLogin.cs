@@ -364,10 +364,10 @@ namespace LANVOLIA.Client.V2.Dialogs
 						{
 							// eUpdaterStatus stays UpdateAvailable, so this click never reaches
 							// the login.
-							EUpdaterStatus eUpdaterStatus2 = DataModule.RunUpdater(programInfo);
-							if (eUpdaterStatus2 != EUpdaterStatus.Success)
+							EUpdaterStatus runStatus = DataModule.RunUpdater(programInfo);
+							if (runStatus != EUpdaterStatus.Success)
 							{
-								UpdaterUpdaterExited(eUpdaterStatus2);
+								UpdaterUpdaterExited(runStatus);
 							}
 						}
 						break;

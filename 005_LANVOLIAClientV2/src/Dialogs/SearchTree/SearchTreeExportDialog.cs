@@ -214,24 +214,24 @@ namespace LANVOLIA.Client.V2.Dialogs.SearchTree
                 searchTreeNodes = this.SortTreeNodes(searchTree.ChildNodes.Values);
             }
 
-            var index1 = 0;
-            var index2 = 1;
-            var index3 = 2;
+            var licenseeIndex = 0;
+            var treeIndex = 1;
+            var nodeIndex = 2;
             // Column layout mirrors the header: two tree cells, MaximumLevel + 1 node ID cells,
             // six article, criterion and value ID cells, the tree description, MaximumLevel + 1
-            // node description cells, then three descriptions. With MaximumLevel 2, index4 is 5
-            // and index11 is 12.
-            var index4 = index3 + maximumLevel + 1;
-            var index5 = index4 + 1;
-            var index6 = index5 + 1;
-            var index7 = index6 + 1;
-            var index8 = index7 + 1;
-            var index9 = index8 + 1;
-            var index10 = index9 + 1;
-            var index11 = index10 + 1;
-            var index12 = index11 + maximumLevel + 1;
-            var index13 = index12 + 1;
-            var index14 = index13 + 1;
+            // node description cells, then three descriptions. With MaximumLevel 2, genericArticleLicenseeIndex is 5
+            // and nodeDescriptionIndex is 12.
+            var genericArticleLicenseeIndex = nodeIndex + maximumLevel + 1;
+            var genericArticleIndex = genericArticleLicenseeIndex + 1;
+            var criteriaLicenseeIndex = genericArticleIndex + 1;
+            var criteriaIndex = criteriaLicenseeIndex + 1;
+            var keyValueLicenseeIndex = criteriaIndex + 1;
+            var keyValueIndex = keyValueLicenseeIndex + 1;
+            var treeDescriptionIndex = keyValueIndex + 1;
+            var nodeDescriptionIndex = treeDescriptionIndex + 1;
+            var genericArticleDescriptionIndex = nodeDescriptionIndex + maximumLevel + 1;
+            var criteriaDescriptionIndex = genericArticleDescriptionIndex + 1;
+            var keyValueDescriptionIndex = criteriaDescriptionIndex + 1;
 
             foreach (var searchTreeNode in searchTreeNodes)
             {
@@ -239,24 +239,24 @@ namespace LANVOLIA.Client.V2.Dialogs.SearchTree
                 // Inside the loops below each article clears the criterion and value cells and
                 // each criterion the value cells, so no row carries cells of a previous one.
                 var values = new object[exportCellCount];
-                values[index1] = searchTree.LicenseeID;
-                values[index2] = TreeID;
-                values[index10] = searchTree.Description;
+                values[licenseeIndex] = searchTree.LicenseeID;
+                values[treeIndex] = TreeID;
+                values[treeDescriptionIndex] = searchTree.Description;
 
                 if (searchTreeNode.ParentNode != null)
                 {
                     // Fills in the ancestors' ID and description columns so every row carries the
                     // full path from the root down to this node.
-                    this.SetParentNodeIDAndDescription(index3, index11, searchTreeNode.ParentNode, values);
+                    this.SetParentNodeIDAndDescription(nodeIndex, nodeDescriptionIndex, searchTreeNode.ParentNode, values);
                 }
 
                 // Level indexes into the node ID and description column blocks, so it must lie
                 // between 0 and MaximumLevel or the write lands in another column or outside the
                 // array.
-                values[index3 + searchTreeNode.Level] = searchTreeNode.ID;
+                values[nodeIndex + searchTreeNode.Level] = searchTreeNode.ID;
                 // Descriptions are wrapped in double quotes so a semicolon inside them does not
                 // split the cell. Quotes inside a description are not escaped.
-                values[index11 + searchTreeNode.Level] = $"\"{searchTreeNode.Description}\"";
+                values[nodeDescriptionIndex + searchTreeNode.Level] = $"\"{searchTreeNode.Description}\"";
 
                 // Each level writes its row before descending. The node row comes before its
                 // articles, each article before its criteria, and each criterion before its
@@ -267,10 +267,10 @@ namespace LANVOLIA.Client.V2.Dialogs.SearchTree
                 {
                     foreach (var searchTreeGenericArticle in this.SortGenericArticles(searchTreeNode.GenericArticles.Values))
                     {
-                        values[index4] = searchTreeGenericArticle.LicenseeID;
-                        values[index5] = searchTreeGenericArticle.ID;
-                        values[index12] = $"\"{searchTreeGenericArticle.Description}\"";
-                        values[index6] = values[index7] = values[index8] = values[index9] = values[index13] = values[index14] = null;
+                        values[genericArticleLicenseeIndex] = searchTreeGenericArticle.LicenseeID;
+                        values[genericArticleIndex] = searchTreeGenericArticle.ID;
+                        values[genericArticleDescriptionIndex] = $"\"{searchTreeGenericArticle.Description}\"";
+                        values[criteriaLicenseeIndex] = values[criteriaIndex] = values[keyValueLicenseeIndex] = values[keyValueIndex] = values[criteriaDescriptionIndex] = values[keyValueDescriptionIndex] = null;
 
                         stringBuilder.AppendFormat(exportFormatTemplate, values);
 
@@ -278,10 +278,10 @@ namespace LANVOLIA.Client.V2.Dialogs.SearchTree
                         {
                             foreach (var searchTreeCriteria in this.SortCriteria(searchTreeGenericArticle.Criteria.Values))
                             {
-                                values[index6] = searchTreeCriteria.LicenseeID;
-                                values[index7] = searchTreeCriteria.ID;
-                                values[index13] = $"\"{searchTreeCriteria.Description}\"";
-                                values[index8] = values[index9] = values[index14] = null;
+                                values[criteriaLicenseeIndex] = searchTreeCriteria.LicenseeID;
+                                values[criteriaIndex] = searchTreeCriteria.ID;
+                                values[criteriaDescriptionIndex] = $"\"{searchTreeCriteria.Description}\"";
+                                values[keyValueLicenseeIndex] = values[keyValueIndex] = values[keyValueDescriptionIndex] = null;
 
                                 stringBuilder.AppendFormat(exportFormatTemplate, values);
 
@@ -289,9 +289,9 @@ namespace LANVOLIA.Client.V2.Dialogs.SearchTree
                                 {
                                     foreach (var searchTreeCriteriaKeyValue in this.SortCriteriaKeyValues(searchTreeCriteria.KeyValues.Values))
                                     {
-                                        values[index8] = searchTreeCriteriaKeyValue.LicenseeID;
-                                        values[index9] = searchTreeCriteriaKeyValue.ID;
-                                        values[index14] = $"\"{searchTreeCriteriaKeyValue.Description}\"";
+                                        values[keyValueLicenseeIndex] = searchTreeCriteriaKeyValue.LicenseeID;
+                                        values[keyValueIndex] = searchTreeCriteriaKeyValue.ID;
+                                        values[keyValueDescriptionIndex] = $"\"{searchTreeCriteriaKeyValue.Description}\"";
 
                                         stringBuilder.AppendFormat(exportFormatTemplate, values);
                                     }

@@ -120,15 +120,15 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
                 // caller never gets back systems or modules outside the current allowance.
                 for (int i = 0; i < this._TraderRoles.Count; i++)
                 {
-                    var list = this._TraderRoles[i].ModuleMains;
+                    var systemIDs = this._TraderRoles[i].ModuleMains;
                     // AvailableSystems must be set before Roles is read, because it is queried
                     // here with no null check.
-                    for (int j = 0; j < list.Count; j++)
+                    for (int j = 0; j < systemIDs.Count; j++)
                     {
-                        short systemID = list[j];
+                        short systemID = systemIDs[j];
                         if (!this.AvailableSystems.Contains(systemID))
                         {
-                            list.Remove(systemID);
+                            systemIDs.Remove(systemID);
                             // Remove shifts the later items down one slot, so j steps back to look
                             // at the same index again. Example: for [3, 7, 9] with 7 not allowed,
                             // 9 moves to index 1 and is checked next.
@@ -136,15 +136,15 @@ namespace LANVOLIA.Client.V2.UserControls.Admin
                         }
                     }
 
-                    var list2 = this._TraderRoles[i].ModuleSubs;
-                    for (int j = 0; j < list2.Count; j++)
+                    var moduleIDs = this._TraderRoles[i].ModuleSubs;
+                    for (int j = 0; j < moduleIDs.Count; j++)
                     {
-                        short moduleID = list2[j];
+                        short moduleID = moduleIDs[j];
                         // When AvailableModules is null, module pruning is skipped and every
                         // module ID is kept.
                         if (this.AvailableModules != null && !this.AvailableModules.Contains(moduleID))
                         {
-                            list2.Remove(moduleID);
+                            moduleIDs.Remove(moduleID);
                             j--;
                         }
                     }
