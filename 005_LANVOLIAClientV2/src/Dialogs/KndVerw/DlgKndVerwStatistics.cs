@@ -204,15 +204,9 @@ namespace LANVOLIA.Client.V2.Dialogs.KndVerw
                     {
                         item.DataBez = TrdModuleMain.Bez;
                     }
-                    else
+                    else if (this.DataModule.Functions.Kundenverwaltung.MasterData.ModuleMains.TryGetValue((short)item.ID, out ModuleMain module))
                     {
-                        foreach (ModuleMain module in this.DataModule.Functions.Kundenverwaltung.MasterData.ModuleMains.Values)
-                        {
-                            if (module.ID == item.ID)
-                            {
-                                item.DataBez = module.Bez;
-                            }
-                        }
+                        item.DataBez = module.Bez;
                     }
                     Drop_System.DisplayLayout.Bands[0].ColumnFilters["ID"].FilterConditions.Add(FilterComparisionOperator.Equals, item.ID);
                 }
