@@ -129,28 +129,45 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog
             if (this._HasTree)
             {
                 this.GB_Trees.Visible = true;
-
-                this._Trees = this.DataModule.Functions.Katalog.GetTrees();
             }
 
             if (this._HasLanguage)
             {
                 this.GB_Languages.Visible = true;
-
-                this._Sprs = this.DataModule.Functions.Katalog.GetSprs();
             }
 
             if (this._HasEinspeiser)
             {
                 this.GB_Einspeiser.Visible = true;
-
-                this._EinspsAssigned = this.DataModule.Functions.Katalog.GetEinspsAssigned();
-                this._EinspsExcluded = this.DataModule.Functions.Katalog.GetEinspsExclude();
             }
 
+            this.LoadStoredLists();
             // The values are applied after the data source exists, since the Value setters work on
             // the grid rows.
             this.LoadValues();
+        }
+
+        /// <summary>
+        /// Reads the catalogue's stored trees, languages and data suppliers, which LoadValues
+        /// shows and an undo goes back to.
+        /// </summary>
+        private void LoadStoredLists()
+        {
+            if (this._HasTree)
+            {
+                this._Trees = this.DataModule.Functions.Katalog.GetTrees();
+            }
+
+            if (this._HasLanguage)
+            {
+                this._Sprs = this.DataModule.Functions.Katalog.GetSprs();
+            }
+
+            if (this._HasEinspeiser)
+            {
+                this._EinspsAssigned = this.DataModule.Functions.Katalog.GetEinspsAssigned();
+                this._EinspsExcluded = this.DataModule.Functions.Katalog.GetEinspsExclude();
+            }
         }
 
         private void LoadValues()
@@ -259,22 +276,7 @@ namespace LANVOLIA.Client.V2.UserControls.Katalog
             else
             {
                 tmpResult = ESaveError.NONE;
-
-                if (this._HasTree)
-                {
-                    this._Trees = this.DataModule.Functions.Katalog.GetTrees();
-                }
-
-                if (this._HasLanguage)
-                {
-                    this._Sprs = this.DataModule.Functions.Katalog.GetSprs();
-                }
-
-                if (this._HasEinspeiser)
-                {
-                    this._EinspsAssigned = this.DataModule.Functions.Katalog.GetEinspsAssigned();
-                    this._EinspsExcluded = this.DataModule.Functions.Katalog.GetEinspsExclude();
-                }
+                this.LoadStoredLists();
 
                 this._MustSave = this.But_Save.Enabled = false;
             }
