@@ -15,20 +15,27 @@ namespace LANVOLIA.Tests.LanvoliaClient
     [Collection("DataModule settings file")]
     public class JobKeyTableTests : IClassFixture<ProgramFixture>
     {
+        /// <summary>The user creates a key table of that name in the pool (DlgCreateKeyTab from New_Tab).</summary>
+        private static DlgCreateKeyTab NewTable(DlgKrit dialog, string name)
+        {
+            DlgCreateKeyTab created = null;
+            Modal.Answer<DlgCreateKeyTab>(d =>
+            {
+                created = d;
+                Modal.Field<Control>(d, "Txt_Bez").Text = name;
+                Modal.Field<Button>(d, "But_Create").PerformClick();
+            });
+            dialog.New_Tab(null, EventArgs.Empty);
+            return created;
+        }
+
         [Fact]
         public void ANewTableGetsANewKeyValue()
         {
             using (DlgKrit dialog = new DlgKrit())
             {
                 JobCriteriaTests.Open(dialog);
-                DlgCreateKeyTab created = null;
-                Modal.Answer<DlgCreateKeyTab>(d =>
-                {
-                    created = d;
-                    Modal.Field<Control>(d, "Txt_Bez").Text = "Sensor positions";
-                    Modal.Field<Button>(d, "But_Create").PerformClick();
-                });
-                dialog.New_Tab(null, EventArgs.Empty);
+                DlgCreateKeyTab created = NewTable(dialog, "Sensor positions");
                 Assert.Equal(MainApp.LID_POOL, created.LID);
 
                 dialog.Prop_KeyVal.New(null, EventArgs.Empty);
@@ -45,14 +52,7 @@ namespace LANVOLIA.Tests.LanvoliaClient
             using (DlgKrit dialog = new DlgKrit())
             {
                 JobCriteriaTests.Open(dialog);
-                DlgCreateKeyTab created = null;
-                Modal.Answer<DlgCreateKeyTab>(d =>
-                {
-                    created = d;
-                    Modal.Field<Control>(d, "Txt_Bez").Text = "Mounting sides";
-                    Modal.Field<Button>(d, "But_Create").PerformClick();
-                });
-                dialog.New_Tab(null, EventArgs.Empty);
+                DlgCreateKeyTab created = NewTable(dialog, "Mounting sides");
                 dialog.Prop_KeyVal.New(null, EventArgs.Empty);
                 Modal.Field<Control>(dialog.Prop_KeyVal, "Txt_Bez").Text = "Draft";
 

@@ -30,7 +30,7 @@ namespace LANVOLIA.Tests.ClientV2
     }
 
     /// <summary>Opens the trader administration with the trader picked in its list and the given tab shown.</summary>
-    private static CtlAdminTrader_TraderDetail Open(DlgAdminTrader dialog, int trader, string tab)
+    internal static CtlAdminTrader_TraderDetail Open(DlgAdminTrader dialog, int trader, string tab)
     {
       dialog.Show();
       Application.DoEvents();

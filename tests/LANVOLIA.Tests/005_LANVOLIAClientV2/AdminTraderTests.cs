@@ -99,14 +99,8 @@ namespace LANVOLIA.Tests.ClientV2
     {
       using (var dialog = new DlgAdminTrader())
       {
-        dialog.Show();
-        Application.DoEvents();
-        var detail = Ui.Field<CtlAdminTrader_TraderDetail>(dialog, "Ctl_Detail");
-        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(detail, "TPC_User").Tab;
-        Application.DoEvents();
-        MyGrid traders = Ui.Field<MyGrid>(dialog, "Grid_Trader");
-        var listed = traders.Rows.First(r => ((Trader)r.ListObject).ID == 2000);
-        Ui.Click(traders, listed);
+        var detail = AdminTraderSystemTests.Open(dialog, 2000, "TPC_User");
+        var listed = Ui.Field<MyGrid>(dialog, "Grid_Trader").Rows.First(r => ((Trader)r.ListObject).ID == 2000);
         MyGrid grid = Ui.Field<MyGrid>(Ui.Field<CtlAdminTrader_TraderDetailSystems>(detail, "Ctl_Systems"), "Grid_ModuleMain");
         var added = grid.Rows.First(r => ((ModuleMain)r.ListObject).ID > 0 && !(bool)r.Cells["selected"].Value);
         short system = ((ModuleMain)added.ListObject).ID;
@@ -184,13 +178,7 @@ namespace LANVOLIA.Tests.ClientV2
     {
       using (var dialog = new DlgAdminTrader())
       {
-        dialog.Show();
-        Application.DoEvents();
-        var detail = Ui.Field<CtlAdminTrader_TraderDetail>(dialog, "Ctl_Detail");
-        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = Ui.Field<MyTabPageControl>(detail, "TPC_User").Tab;
-        Application.DoEvents();
-        MyGrid traders = Ui.Field<MyGrid>(dialog, "Grid_Trader");
-        Ui.Click(traders, traders.Rows.First(r => ((Trader)r.ListObject).ID == 1000));
+        var detail = AdminTraderSystemTests.Open(dialog, 1000, "TPC_User");
         Assert.Equal(new short[] { 1 }, dm.Functions.Kundenverwaltung.Trader.GetTraderDetail(1000).Value.ModuleMains.Select(m => m.Module).Where(m => m > 0));
 
         var systems = Ui.Field<CtlAdminTrader_TraderDetailSystems>(detail, "Ctl_Systems");
