@@ -125,10 +125,7 @@ namespace LANVOLIA.Tests.ClientV2
       using (var dialog = new DlgAdminTrader())
       {
         var detail = Open(dialog, 1000, "TPC_General");
-        var tab = Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[1];
-        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = tab;
-        Application.DoEvents();
-        var keys = Ui.Field<global::Infragistics.Win.UltraWinGrid.UltraGrid>(Ui.Field<CtlAdminTrader_TraderDetailSystemKeys>((CtlAdminTrader_TraderDetailSystem)tab.Tag, "Ctl_Keys"), "Grid_Trader");
+        var keys = Ui.Field<global::Infragistics.Win.UltraWinGrid.UltraGrid>(SystemPage<CtlAdminTrader_TraderDetailSystemKeys>(detail, "TPC_Keys", "Ctl_Keys"), "Grid_Trader");
         var manual = keys.Rows.Single(r => ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)r.ListObject).ID == (short)EKey.LinkToManual);
         Assert.Equal("about:blank", manual.Cells["value"].Value);
         manual.Cells["value"].Value = "http://manual.example/";
@@ -149,10 +146,7 @@ namespace LANVOLIA.Tests.ClientV2
       using (var dialog = new DlgAdminTrader())
       {
         var detail = Open(dialog, 1000, "TPC_General");
-        var tab = Ui.Field<Dictionary<short, global::Infragistics.Win.UltraWinTabControl.UltraTab>>(detail, "_ModuleMainTabs")[1];
-        Ui.Field<MyTabControl>(detail, "TC_Main").SelectedTab = tab;
-        Application.DoEvents();
-        var keys = Ui.Field<global::Infragistics.Win.UltraWinGrid.UltraGrid>(Ui.Field<CtlAdminTrader_TraderDetailSystemKeys>((CtlAdminTrader_TraderDetailSystem)tab.Tag, "Ctl_Keys"), "Grid_Trader");
+        var keys = Ui.Field<global::Infragistics.Win.UltraWinGrid.UltraGrid>(SystemPage<CtlAdminTrader_TraderDetailSystemKeys>(detail, "TPC_Keys", "Ctl_Keys"), "Grid_Trader");
         var manual = keys.Rows.Single(r => ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)r.ListObject).ID == (short)EKey.LinkToManual);
         Assert.Empty(JobLoginTests.Modal(() => ClickCellButton(keys, manual, "but_edit"), form => Ui.Call(form, "But_Save_Click", form, EventArgs.Empty)));
         Assert.Equal(EKeyMode.Trader, ((LANVOLIA.KndVerw.V3.Datatypes.MasterData.KeyDefinition)manual.ListObject).KeyMode);
