@@ -178,5 +178,24 @@ namespace LANVOLIA.Tests.ClientV2
         Assert.DoesNotContain(dm.Functions.CatalogData.TradeData.TradeReferences.Values, r => r.Description == "North online reference");
       }
     }
+
+    // Deselecting the only selected reference leaves the grid without a selection; the edit
+    // fields keep the reference instead of the dialog failing on the empty selection.
+    [Fact]
+    public void DeselectingTheReferenceKeepsItsFields()
+    {
+      dm.Functions.CatalogData.LoadAllData(null);
+      using (var dialog = new TradeReferenceManagerDialog { PreSelectedTradeReferenceID = 2 })
+      {
+        dialog.Show();
+        Application.DoEvents();
+        MyGrid grid = Ui.Field<MyGrid>(dialog, "AvailableTradeReferencesGrid");
+
+        grid.Selected.Rows[0].Selected = false;
+
+        Assert.Empty(grid.Selected.Rows);
+        Assert.Equal("South filter reference", Ui.Field<MyTextBox>(dialog, "DescriptionTextBox").Text);
+      }
+    }
   }
 }

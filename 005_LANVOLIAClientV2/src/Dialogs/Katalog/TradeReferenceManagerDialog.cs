@@ -312,8 +312,8 @@ namespace LANVOLIA.Client.V2.Dialogs.Katalog
     private void AvailableTradeReferencesGrid_AfterSelectChange(object sender, EventArgs e)
     {
       // Selections made while the grid is being bound must not overwrite the edit fields or the
-      // saved last selection.
-      if (this._Working)
+      // saved last selection; an emptied selection (a deselected row) leaves them as they are.
+      if (this._Working || this.AvailableTradeReferencesGrid.Selected.Rows.Count == 0)
       {
         return;
       }
