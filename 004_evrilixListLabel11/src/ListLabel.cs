@@ -2740,10 +2740,12 @@ namespace evrilix.ListLabel11
 			get 
 			{ 
 				// The last designer file is read from a per-user registry key named after the
-				// current process.
+				// current process. Before any file was stored there, it is empty.
 				string regPath = String.Format(@"Software\evrilix\CMBTLL\{0}", System.Diagnostics.Process.GetCurrentProcess().ProcessName);
 				Microsoft.Win32.RegistryKey CmbtllKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(regPath);
-				return CmbtllKey.GetValue("LastFile").ToString();
+				if (CmbtllKey == null)
+					return "";
+				return CmbtllKey.GetValue("LastFile", "").ToString();
 			}
 		}
 		#endregion

@@ -76,6 +76,13 @@ namespace LANVOLIA.Tests.ListLabel11
             Assert.Empty(Directory.GetFiles(dir));
         }
 
+        [Fact]
+        public void LastDesignerFileIsEmptyBeforeAnyDesignerFileWasStored()
+        {
+            using (var ll = new ListLabel())
+                Assert.Equal("", ll.LastDesignerFile);
+        }
+
         private class DateReport : ListLabel
         {
             public DateTime RoundTrip(DateTime date)
