@@ -2310,7 +2310,10 @@ namespace evrilix.ListLabel11
 						if (args4.Suppress == false) 
 							Core.LlDbAddTableRelation(relation.ChildTable.TableName, relation.ParentTable.TableName, relation.RelationName, args4.DisplayName);
 
-						DefineChildTables(m_oDataSet.Tables[relation.ChildTable.TableName]);
+						// A relation of the table to itself is declared, but not followed: this
+						// loop already walks that table's child relations.
+						if (relation.ChildTable != dt)
+							DefineChildTables(m_oDataSet.Tables[relation.ChildTable.TableName]);
 					}
 				}
 			}
