@@ -763,6 +763,7 @@ namespace Lanvolia.Client.Dialogs
 			this.VersionComboBox.Size = new System.Drawing.Size(264, 25);
 			this.VersionComboBox.TabIndex = 8;
 			this.VersionComboBox.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.VersionComboBox_InitializeLayout);
+			this.VersionComboBox.ValueChanged += new System.EventHandler(this.VersionComboBox_ValueChanged);
 			// 
 			// FilterSettingsGroupBox
 			// 

@@ -119,6 +119,31 @@ namespace LANVOLIA.Tests.LanvoliaClient
                 System.IO.File.Delete(file);
             }
         }
+
+        [Fact]
+        public void TheCdFileHasTheChosenVersionsRecords()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lanvolia-fltexp-" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                TradeFilterMenu.Run<DlgHandFltExp>("But_Exp_Flt", d =>
+                {
+                    // The user picks version 1 of "North cars" instead of the preset version 2.
+                    Modal.Field<UltraCombo>(d, "VersionComboBox").Value = (short)1;
+                    Modal.Field<UltraOptionSet>(d, "OS_Mode").Value = "CD";
+                    Modal.Field<Control>(d, "Txt_File").Text = file;
+                    Modal.AnswerMessageBox(DialogResult.OK);
+                    Modal.Field<Button>(d, "But_Export").PerformClick();
+                });
+
+                // Version 1 has no delivered articles, so its file has no record (version 2's has four).
+                Assert.Empty(System.IO.File.ReadAllLines(file));
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
     }
 
     [Collection("DataModule settings file")]
