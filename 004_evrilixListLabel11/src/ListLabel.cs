@@ -3615,8 +3615,9 @@ namespace evrilix.ListLabel11
 						bool passToNextRecord = this.m_MasterSourceEnumerator.MoveNext();
 						// In AsVariables mode each master record closes its detail table. Then the
 						// state is reset, the next master's variables are defined, a page is
-						// started, and this method calls itself for the next record's fields.
-						if (passToNextRecord)
+						// started, and the next record's detail rows are defined, until no master
+						// record is left.
+						while (passToNextRecord)
 						{
 							while (Core.LlPrintFields() == -998)
 							{
@@ -3634,14 +3635,11 @@ namespace evrilix.ListLabel11
 							while (!Core.LlPrint())
 								OnAutoDefineNewPage(new AutoDefineNewPageEventArgs(e.IsDesignMode));
 						
-							DefineElementsEventArgs fArgs = new DefineElementsEventArgs(e.UserData, e.IsDesignMode, e.ProgressPercent, e.IsDesignMode, false);
-							this.OnAutoDefineFields(fArgs);
-							e.IsLastRecord = fArgs.IsLastRecord;
+							OnAutoDefineNewLine(new AutoDefineNewLineEventArgs(e.IsDesignMode));
+							this.DefineDetailRows(e.IsDesignMode, true, e.ProgressPercent);
+							passToNextRecord = this.m_MasterSourceEnumerator.MoveNext();
 						}
-						else
-						{
-							e.IsLastRecord = !passToNextRecord;
-						}
+						e.IsLastRecord = !passToNextRecord;
 					}
 					break;
 
