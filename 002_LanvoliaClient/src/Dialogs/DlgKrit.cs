@@ -333,11 +333,11 @@ namespace Lanvolia.Client.Dialogs
                 return;
             }
 
+            this.TC_Prop.SelectedTab = this.TCP_Prop_KeyVal.Tab;
             this.TCP_Prop_KeyVal.Enabled = true;
             this.TCP_Prop_Krit.Enabled = false;
 
             this.Prop_Krit.ClearControls();
-            this.TC_Prop.SelectedTab = this.TCP_Prop_KeyVal.Tab;
             this.Prop_KeyVal.Load_Tab(Dialog.LID, Dialog.TabNr, -1, -1);
         }
 

@@ -67,6 +67,23 @@ namespace LANVOLIA.Tests.LanvoliaClient
         }
 
         [Fact]
+        public void ACriterionsUnsavedNameIsAskedForBeforeANewTableOpens()
+        {
+            using (DlgKrit dialog = new DlgKrit())
+            {
+                JobCriteriaTests.Open(dialog);
+                dialog.Load_Krit(MainApp.LID_POOL, 400);
+                Modal.Field<Control>(Modal.Field<Prop_Krit>(dialog, "Prop_Krit"), "Txt_Bez").Text = "Thread size";
+
+                // Asked about the unsaved name, the user saves it.
+                Modal.AnswerMessageBox(DialogResult.Yes);
+                NewTable(dialog, "Thread sizes");
+
+                Assert.Equal("Thread size", Services.Krit.Get_Info_Krit(MainApp.LID_POOL, 400, User.LID, User.Sprache_Data).Bez);
+            }
+        }
+
+        [Fact]
         public void KeyTablesAreFoundByNumberAndOpened()
         {
             using (DlgKrit dialog = new DlgKrit())
