@@ -119,6 +119,7 @@ namespace evrilix.ListLabel11
 		private LlDebug m_Debug;
 
 		private LlLanguage m_Language = LlLanguage.Default;
+		private CultureInfo m_Culture;
 		
 		private int m_MaxRTFVersion = 0x0300;
 
@@ -479,6 +480,7 @@ namespace evrilix.ListLabel11
 			// init List & Label core
 			if (culture != null )
 			{
+				m_Culture = culture;
 				Core.LlJobOpenLCID(culture.LCID);
 			}
 			else
@@ -1222,7 +1224,8 @@ namespace evrilix.ListLabel11
 			{
 				m_Language = value;
 
-				// close the job and and open it again
+				// close the job and and open it again; the culture given at construction is
+				// kept while no language is set
 				bool flagOpened = (Core.Handle != -1);
 				string licensingInfo = LicensingInfo;
 				string projectPassword = ProjectPassword;
@@ -1271,7 +1274,10 @@ namespace evrilix.ListLabel11
 				// MaxRtfVersion is set before LlJobOpen. It is the one value written between close
 				// and open, and the MaxRTFVersion setter relies on this setter to apply it.
 				Core.LlSetOption(LlOption.MaxRtfVersion, m_MaxRTFVersion);
-				Core.LlJobOpen((int) Language);
+				if (m_Culture != null && Language == LlLanguage.Default)
+					Core.LlJobOpenLCID(m_Culture.LCID);
+				else
+					Core.LlJobOpen((int) Language);
 
 				// Settings are restored only when a job was open before. Otherwise the engine
 				// keeps its defaults for the new job.
