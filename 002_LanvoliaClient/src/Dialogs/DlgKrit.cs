@@ -286,13 +286,13 @@ namespace Lanvolia.Client.Dialogs
 
         public void New_Krit(object sender, EventArgs e)
         {
+            this.TC_Prop.SelectedTab = this.TCP_Prop_Krit.Tab;
             this.Prop_Krit.New_Krit();
 
             this.TCP_Prop_Krit.Enabled = true;
             this.TCP_Prop_KeyVal.Enabled = false;
 
             this.Prop_KeyVal.ClearControls();
-            this.TC_Prop.SelectedTab = this.TCP_Prop_Krit.Tab;
 
             this.Prop_Krit.Focus();
         }

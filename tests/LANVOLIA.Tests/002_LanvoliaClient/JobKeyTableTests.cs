@@ -84,6 +84,24 @@ namespace LANVOLIA.Tests.LanvoliaClient
         }
 
         [Fact]
+        public void AnUnsavedKeyValueIsAskedForBeforeANewCriterion()
+        {
+            using (DlgKrit dialog = new DlgKrit())
+            {
+                JobCriteriaTests.Open(dialog);
+                DlgCreateKeyTab created = NewTable(dialog, "Axle sides");
+                dialog.Prop_KeyVal.New(null, EventArgs.Empty);
+                Modal.Field<Control>(dialog.Prop_KeyVal, "Txt_Bez").Text = "Rear axle right";
+
+                // Asked about the unsaved value, the user saves it.
+                Modal.AnswerMessageBox(DialogResult.Yes);
+                dialog.New_Krit(null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "Rear axle right" }, Services.Krit.Get_Keys(created.LID, created.TabNr, User.LID, User.Sprache_Data).Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r["bez"].ToString()).ToArray());
+            }
+        }
+
+        [Fact]
         public void KeyTablesAreFoundByNumberAndOpened()
         {
             using (DlgKrit dialog = new DlgKrit())
