@@ -491,6 +491,33 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // The editor's delete of a customer, first cancelled: the search list keeps him; then
+    // confirmed: the list drops him.
+    [Fact]
+    public void CustomerLeavesTheSearchListOnlyWhenTheEditorDeletesHim()
+    {
+      int ikndnr = dm.Functions.Kundenverwaltung.Customer.SetCustomer(new Customer { Trader = 2000, CustomerNo = "S-0400" }).Value.IKndNr;
+      using (var dialog = new DlgKndVerw())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        dialog.SelectedTraderID = 2000;
+        dialog.SelectTrader();
+        dialog.ExecuteSearch("%", false);
+        var listed = Ui.Field<List<CustomerSearchResult>>(dialog, "customerSearchResults");
+        dialog.OpenDetailTab(listed.First(h => h.IKndNr == ikndnr), null);
+        Application.DoEvents();
+        var edit = Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs").Values.Cast<CtlCustomerEdit>().Single();
+        var actions = Ui.Field<UltraExplorerBar>(edit, "EB_Actions");
+        Assert.Equal(new[] { "Delete" }, Answering(DialogResult.Cancel, () => Ui.Call(edit, "EB_Actions_ItemClick", actions, new ItemEventArgs(actions.Groups["Actions"].Items["Delete"]))));
+        Assert.Contains(ikndnr, listed.Select(h => h.IKndNr));
+
+        Assert.Equal(new[] { "Delete" }, Answering(DialogResult.OK, () => Ui.Call(edit, "EB_Actions_ItemClick", actions, new ItemEventArgs(actions.Groups["Actions"].Items["Delete"]))));
+        Assert.DoesNotContain(ikndnr, listed.Select(h => h.IKndNr));
+        Assert.Empty(Ui.Field<System.Collections.IDictionary>(dialog, "detailTabs"));
+      }
+    }
+
     /// <summary>Runs the action and answers every message box it shows with the button of that result (else OK); gives their captions.</summary>
     private static List<string> Answering(DialogResult answer, Action action)
     {

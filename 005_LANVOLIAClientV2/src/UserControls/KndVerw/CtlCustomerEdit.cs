@@ -558,10 +558,6 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 				if(TPC_Base.Tab.Selected)
 				{
 					DeleteCustomer();
-
-					if(this.CustomerDeletedEventHandler != null) {
-						CustomerDeletedEventHandler(CtlBaseInfo.IKndNr.Value);
-					}
 				}
 				else if(TPC_User.Tab.Selected)
 				{
@@ -839,6 +835,10 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 				if(res.Code == EError.NoError)
 				{
 					EB_Actions.Groups["Actions"].Items["Save"].Settings.Enabled = DefaultableBoolean.False;
+					// Raised before the tab closes, because closing it detaches the listeners.
+					if(this.CustomerDeletedEventHandler != null) {
+						CustomerDeletedEventHandler(CtlBaseInfo.IKndNr.Value);
+					}
 					_ParentTab.Close();
 				}
 				else
