@@ -275,6 +275,23 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // A user listed in the open customer, whom another operator deleted meanwhile: opening
+    // him reports the server's error and opens nothing.
+    [Fact]
+    public void UserDeletedMeanwhileIsReportedAndNotOpened()
+    {
+      short lfdnr = dm.Functions.Kundenverwaltung.Customer.SetCustomerUser(2, new CustomerUser()).Value.LfdNr;
+      using (var dialog = new DlgKndVerw())
+      {
+        CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+        Ui.Call(edit, "EB_Main_GroupClick", Ui.Field<UltraExplorerBar>(edit, "EB_Main"), new GroupEventArgs(Ui.Field<UltraExplorerBar>(edit, "EB_Main").Groups["General"]));
+        Assert.Equal(EError.NoError, dm.Functions.Kundenverwaltung.Customer.SetCustomerUser(2, new CustomerUser { LfdNr = lfdnr, Deleted = true }).Code);
+
+        Assert.Equal(new[] { "Error" }, Ui.AnsweringMessageBoxes(() => edit.SelectedUser = lfdnr));
+        Assert.True(Ui.Field<global::Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(edit, "TPC_Base").Tab.Selected);
+      }
+    }
+
     /// <summary>The external systems' grid of the user's program (Catalogue client), in customer 2 opened anew.</summary>
     internal static Grid_SimpleSelect ExternSystems(DlgKndVerw dialog)
     {

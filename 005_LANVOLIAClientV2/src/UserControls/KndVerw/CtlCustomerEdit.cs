@@ -771,16 +771,17 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 		}
 		/// <summary>
 		/// user.LfdNr must be set, because it is cast to short for highlighting and passed to the
-		/// server lookup.
+		/// server lookup. If the additional data cannot be loaded, nothing is opened.
 		/// </summary>
 		protected void OpenUser(CustomerUser user)
 		{
+			if(!LoadAdditionalUserData(user))
+				return;
+
 			CtlUserInfo.CreateNaviagtionBar();
 
 			TPC_User.Tab.Selected = true;
 			HightlightUser((short)user.LfdNr, false);
-
-			LoadAdditionalUserData(user);
 
 			CtlUserInfo.CustomerUser = user;
 
@@ -807,17 +808,23 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
 		/// <summary>
 		/// Fetches the parts the list does not carry (demo modules, sub-modules, roles) and stores
-		/// them on the same user object. Both _Customer.IKndNr and user.LfdNr must have values. The
-		/// result is read without checking res.Code.
+		/// them on the same user object. Both _Customer.IKndNr and user.LfdNr must have values. A
+		/// failed call is shown and returns false, leaving the user unchanged.
 		/// </summary>
-		private void LoadAdditionalUserData(CustomerUser user)
+		private bool LoadAdditionalUserData(CustomerUser user)
 		{
 			Result<CustomerUser> res = DataModule.Functions.Kundenverwaltung.Customer.GetCustomerUserData(_Customer.IKndNr.Value, (int)user.LfdNr);
+			if(res.Code != EError.NoError)
+			{
+				ErrorMessages.ShowError(_lManager, this, res, DataModule.Arguments.ShowErrMsg);
+				return false;
+			}
 
 			user.ModuleMainsDemo = res.Value.ModuleMainsDemo;
 			user.ModuleSubs = res.Value.ModuleSubs;
 			user.ModuleSubsDemo = res.Value.ModuleSubsDemo;
 			user.Roles = res.Value.Roles;
+			return true;
 		}
 		/// <summary>
 		/// Deleting is a soft delete: only IKndNr and Deleted = true are sent. On success the whole
