@@ -68,6 +68,29 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // A customer's tab still open when the dialog goes: the customer editor's mouse-wheel
+    // filter, which sees every message of the program, goes with it.
+    [Fact]
+    public void CustomerEditorsWheelFilterGoesWithTheDialog()
+    {
+      object filter;
+      using (var dialog = new DlgKndVerw())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        dialog.SelectedTraderID = 2000;
+        dialog.SelectTrader();
+        dialog.ExecuteSearch("%", false);
+        dialog.OpenDetailTab(Field<MyGrid>(dialog, "Grid_SearchResults").Rows.Select(r => (CustomerSearchResult)r.ListObject).First(h => h.IKndNr == 2), null);
+        Application.DoEvents();
+        filter = Field<GlobalMouseHandler>(Field<IDictionary>(dialog, "detailTabs").Values.Cast<CtlCustomerEdit>().Single(), "_GlobalMouseHandler");
+        Assert.NotNull(filter);
+      }
+      // Mono keeps the program's message filters in this list.
+      var filters = (IList)typeof(Application).GetField("message_filters", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+      Assert.DoesNotContain(filter, filters.Cast<object>());
+    }
+
     // The GEO statistic of a trader: a location's callers are listed, the list is scrolled to
     // the right, and a new load empties it (its next paint failed and closed the program).
     [Fact]

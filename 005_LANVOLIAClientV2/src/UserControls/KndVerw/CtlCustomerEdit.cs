@@ -73,8 +73,8 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 			EB_Main.GroupSpacing = 2;
 
 			// Application.AddMessageFilter applies to the whole process, so this handler sees
-			// wheel messages meant for any window. It is removed again only in
-			// TabControl_TabClosing.
+			// wheel messages meant for any window. It is removed again in TabControl_TabClosing,
+			// or at the latest in Dispose.
 			_GlobalMouseHandler = new GlobalMouseHandler();	// Initialize the MouseHandler class
 			System.Windows.Forms.Application.AddMessageFilter(_GlobalMouseHandler);	// Add message filter
 			_GlobalMouseHandler.MouseWheelMoved += new GlobalMouseHandler.GloablMouseHookListener(OnMouseWheelMoved);
@@ -1260,7 +1260,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 			}
 
 			// Detaching happens only once closing is certain. The global message filter stays
-			// registered for the application from OnCreateControl until this point.
+			// registered for the application from OnCreateControl until this point (or Dispose).
 			_ParentTab.TabControl.TabClosing -= TabControl_TabClosing;
 
 			System.Windows.Forms.Application.RemoveMessageFilter(_GlobalMouseHandler);	// Entfernen des MessageFilters
@@ -1356,12 +1356,17 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
 		/// <summary>
 		/// Detaches the handlers wired in InitializeComponent so the child controls do not keep
-		/// this instance alive.
+		/// this instance alive, and the global message filter if its tab never closed.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
 			if(disposing)
 			{
+				if(_GlobalMouseHandler != null)
+				{
+					System.Windows.Forms.Application.RemoveMessageFilter(_GlobalMouseHandler);
+					_GlobalMouseHandler.MouseWheelMoved -= new GlobalMouseHandler.GloablMouseHookListener(OnMouseWheelMoved); _GlobalMouseHandler = null;
+				}
 				if(CtlBaseInfo != null)
 				{
 					CtlBaseInfo.ValueChanged -= Data_ValueChanged;
