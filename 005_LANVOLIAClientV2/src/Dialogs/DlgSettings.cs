@@ -144,8 +144,9 @@ namespace LANVOLIA.Client.V2.Dialogs
             // _Working stays set while the controls are filled from the settings, and is cleared
             // at the end of this method.
             this._Working = true;
-            this.httpProxy = this.DataModule.Settings.WebServices.Proxy;
-            this.ftpProxy = this.DataModule.Settings.WebServices.FTPProxy;
+            // Copies, so that the proxy controls change the settings only on save.
+            this.httpProxy = MILATIA.Cloner.Clone(this.DataModule.Settings.WebServices.Proxy);
+            this.ftpProxy = MILATIA.Cloner.Clone(this.DataModule.Settings.WebServices.FTPProxy);
             this.GeneralTabPageControl.Tab.Text = this.LanguageManager.GetText(590);
             this.MasterDataTabPageControl.Tab.Text = this.LanguageManager.GetText(553);
             this.CustomerManagementTabPageControl.Tab.Text = this.LanguageManager.GetText(564);

@@ -98,6 +98,25 @@ namespace LANVOLIA.Tests.ClientV2
       }
     }
 
+    // The proxy switched over and the FTP proxy set otherwise in the settings dialog, which is
+    // then closed without saving: the program's proxies stay as they were.
+    [Fact]
+    public void ProxyChangesGoWhenTheSettingsAreNotSaved()
+    {
+      bool http = dm.Settings.WebServices.Proxy.UseProxy, ftp = dm.Settings.WebServices.FTPProxy.UseProxy;
+      using (var dialog = new DlgSettings())
+      {
+        dialog.Show();
+        Application.DoEvents();
+        var enable = Field<LANVOLIA.Client.V2.MyControls.MyCheckBox>(dialog, "EnableProxyCheckBox");
+        enable.Checked = !enable.Checked;
+        Field<LANVOLIA.Client.V2.MyControls.MyRadioButton>(dialog, ftp ? "NoProxyRadioButton" : "UseCustomProxyRadioButton").Checked = true;
+        dialog.Close();
+      }
+      Assert.Equal(http, dm.Settings.WebServices.Proxy.UseProxy);
+      Assert.Equal(ftp, dm.Settings.WebServices.FTPProxy.UseProxy);
+    }
+
     // The settings dialog saves what it shows, with the changed maximum of open customers,
     // to the settings file.
     [Fact]
