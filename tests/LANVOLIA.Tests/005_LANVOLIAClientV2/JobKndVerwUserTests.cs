@@ -12,6 +12,8 @@ using LANVOLIA.Client.V2.UserControls.KndVerw;
 using LANVOLIA.KndVerw.V3.Datatypes.Customer;
 using LANVOLIA.KndVerw.V3.Datatypes.Customer.Enums;
 using LANVOLIA.KndVerw.V3.Datatypes.MasterData;
+using LANVOLIA.KndVerw.V3.Datatypes.MasterData.Enums;
+using LANVOLIA.KndVerw.V3.Datatypes.Trader;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums;
 using LANVOLIA.KndVerw.V3.Extern.Datatypes.Enums.AddOn;
 using LANVOLIA.Tests.LANVOLIADataModule;
@@ -289,6 +291,35 @@ namespace LANVOLIA.Tests.ClientV2
 
         Assert.Equal(new[] { "Error" }, Ui.AnsweringMessageBoxes(() => edit.SelectedUser = lfdnr));
         Assert.True(Ui.Field<global::Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(edit, "TPC_Base").Tab.Selected);
+      }
+    }
+
+    // A trader's sub-module given a key for his customers: navigating to its settings in a
+    // user lands on that group's header, just above its settings, below the module list.
+    [Fact]
+    public void SubModuleSettingsNavigationLandsOnTheirGroup()
+    {
+      var trader = dm.Functions.Kundenverwaltung.Trader.Traders[2000];
+      TraderModuleSub keys = trader.Detail.ModuleSubs.Single(m => m.Module == (short)EModules.KEY);
+      keys.KeyDefinitions.Add(new KeyDefinition { ID = (short)EKey.LinkToManual, KeyMode = EKeyMode.CurrentCustomerStep, KeyType = EKeyType.TextBox, EditMode = EEditMode.Input, LengthMax = 100, SortNr = 1 });
+      Assert.Equal(EError.NoError, dm.Functions.Kundenverwaltung.Trader.Save(trader).Code);
+      try
+      {
+        using (var dialog = new DlgKndVerw())
+        {
+          CtlCustomerEdit edit = OpenUser(dialog, 2, 1);
+          var modules = Ui.Field<CtlModuleSubs>(Ui.Field<CtlSystemsModules>(Ui.Field<CtlUserInfo>(edit, "CtlUserInfo"), "EB_ModulesSystems"), "moduleSubControl");
+          Application.DoEvents();
+          UltraExplorerBarGroup settings = modules.Groups[((short)EModules.KEY).ToString()];
+          Assert.True(settings.Visible);
+          int offset = modules.NavigateToPosition(new LANVOLIA.Client.V2.DataTypes.HierarchicalObject<UltraExplorerBarGroup> { Parent = settings }, 0);
+          Assert.InRange(offset, settings.Container.Top - modules.GetGroupHeaderHeight(settings), settings.Container.Top);
+        }
+      }
+      finally
+      {
+        keys.KeyDefinitions.Clear();
+        dm.Functions.Kundenverwaltung.Trader.Save(trader);
       }
     }
 

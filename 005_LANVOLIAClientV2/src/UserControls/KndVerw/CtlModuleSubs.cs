@@ -346,8 +346,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
         /// <summary>
         /// Adds the height of every visible group above the target to the offset, and only the
-        /// header of the target itself. The "Modules" group is added up front and then again inside
-        /// the loop, because it is visible and is not the target.
+        /// header of the target itself. The "Modules" group is added up front, so the loop skips it.
         /// </summary>
         public int NavigateToPosition(HierarchicalObject<UltraExplorerBarGroup> hObject, int offset)
         {
@@ -356,7 +355,7 @@ namespace LANVOLIA.Client.V2.UserControls.KndVerw
 
             foreach (UltraExplorerBarGroup grp in Groups)
             {
-                if (grp.Visible)
+                if (grp.Visible && grp.Key != "Modules")
                 {
                     if (grp == hObject.Parent)
                     {
