@@ -76,14 +76,7 @@ namespace LANVOLIA.Tests.ClientV2
       object filter;
       using (var dialog = new DlgKndVerw())
       {
-        dialog.Show();
-        Application.DoEvents();
-        dialog.SelectedTraderID = 2000;
-        dialog.SelectTrader();
-        dialog.ExecuteSearch("%", false);
-        dialog.OpenDetailTab(Field<MyGrid>(dialog, "Grid_SearchResults").Rows.Select(r => (CustomerSearchResult)r.ListObject).First(h => h.IKndNr == 2), null);
-        Application.DoEvents();
-        filter = Field<GlobalMouseHandler>(Field<IDictionary>(dialog, "detailTabs").Values.Cast<CtlCustomerEdit>().Single(), "_GlobalMouseHandler");
+        filter = Field<GlobalMouseHandler>(JobKndVerwUserTests.OpenUser(dialog, 2, 1), "_GlobalMouseHandler");
         Assert.NotNull(filter);
       }
       // Mono keeps the program's message filters in this list.
